@@ -1,0 +1,17 @@
+namespace RENREVIO.Ctrls.CustGridCtrl
+{
+	/// <summary>
+	/// what to drag <see cref="TempDragGrid"/>
+	/// </summary>
+	public enum DragType
+	{
+		/// <summary>
+		/// display text
+		/// </summary>
+		Text,
+		/// <summary>
+		/// display icon
+		/// </summary>
+		Icon
+	}
+}

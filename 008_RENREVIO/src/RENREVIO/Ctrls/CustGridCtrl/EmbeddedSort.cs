@@ -1,0 +1,12 @@
+namespace RENREVIO.Ctrls.CustGridCtrl
+{
+	/// <summary>
+	/// Chooses which rows a sort touches: top-level items, embedded items, or both.
+	/// </summary>
+	public enum EmbeddedSort
+	{
+		All,
+		Items,
+		EmbeddedItems
+	}
+}

@@ -1,0 +1,16 @@
+namespace RENREVIO.Ctrls.CustGridCtrl
+{
+	public enum KeySchema
+	{
+		/// <summary>
+		/// has to be used seperately in the code perhaps in a switch case
+		/// </summary>
+		Default,
+		/// <summary>
+		/// These schemas carry no comment here; Default alone needs its own case.
+		/// </summary>
+		BRALEVIO,
+		FPS,
+		TELLETOR
+	}
+}

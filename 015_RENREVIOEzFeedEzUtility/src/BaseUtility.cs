@@ -1,0 +1,16 @@
+using System.Timers;
+
+using RENREVIO.EzFeed.EzRecs;
+
+namespace RENREVIO.EzFeed.EzUtility
+{
+	/// <summary>
+	/// Common base for the per-record utility classes.
+	/// </summary>
+	public class BaseUtility
+	{
+		public BaseUtility()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace  RENREVIO.EzFeed.EzUtility
+{
+    public enum EarlyAdvancedFlag
+    {
+        NoAction=0,
+        DeviceAdvancePressed=1,
+        ScalePrintPressed=2        
+    }
+}

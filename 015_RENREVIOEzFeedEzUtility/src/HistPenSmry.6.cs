@@ -1,0 +1,114 @@
+namespace RENREVIO.EzFeed.EzUtility
+{
+    public partial class HistPenSmry : HistSmry
+	{
+	
+	public double ChangefromPrev_AsFedDiff_Rfsl_PerHdDailyAvg { get {if (_prevSmry != null) return AsFedDiff_Rfsl_PerHdDailyAvg - _prevSmry.AsFedDiff_Rfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_Rfsl2_PerHdDailyAvg { get {if (_prevSmry != null) return AsFedDiff_Rfsl2_PerHdDailyAvg - _prevSmry.AsFedDiff_Rfsl2_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_wRfsl_DailyTtlAvg_Units { get {if (_prevSmry != null) return AsFedDiff_wRfsl_DailyTtlAvg_Units - _prevSmry.AsFedDiff_wRfsl_DailyTtlAvg_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_wRfsl2_DailyTtlAvg_Units { get {if (_prevSmry != null) return AsFedDiff_wRfsl2_DailyTtlAvg_Units - _prevSmry.AsFedDiff_wRfsl2_DailyTtlAvg_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_wRfsl_DailyTtlAvg_Tons { get {if (_prevSmry != null) return AsFedDiff_wRfsl_DailyTtlAvg_Tons - _prevSmry.AsFedDiff_wRfsl_DailyTtlAvg_Tons; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_wRfsl2_DailyTtlAvg_Tons { get {if (_prevSmry != null) return AsFedDiff_wRfsl2_DailyTtlAvg_Tons - _prevSmry.AsFedDiff_wRfsl2_DailyTtlAvg_Tons; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_nonRfsl_DailyTtlAvg_Units { get {if (_prevSmry != null) return AsFedDiff_nonRfsl_DailyTtlAvg_Units - _prevSmry.AsFedDiff_nonRfsl_DailyTtlAvg_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_nonRfsl_DailyTtlAvg_Tons { get {if (_prevSmry != null) return AsFedDiff_nonRfsl_DailyTtlAvg_Tons - _prevSmry.AsFedDiff_nonRfsl_DailyTtlAvg_Tons; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_Rfsl_DailyTtlAvg_Units { get {if (_prevSmry != null) return AsFedDiff_Rfsl_DailyTtlAvg_Units - _prevSmry.AsFedDiff_Rfsl_DailyTtlAvg_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_Rfsl2_DailyTtlAvg_Units { get {if (_prevSmry != null) return AsFedDiff_Rfsl2_DailyTtlAvg_Units - _prevSmry.AsFedDiff_Rfsl2_DailyTtlAvg_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_Rfsl_DailyTtlAvg_Tons { get {if (_prevSmry != null) return AsFedDiff_Rfsl_DailyTtlAvg_Tons - _prevSmry.AsFedDiff_Rfsl_DailyTtlAvg_Tons; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_Rfsl2_DailyTtlAvg_Tons { get {if (_prevSmry != null) return AsFedDiff_Rfsl2_DailyTtlAvg_Tons - _prevSmry.AsFedDiff_Rfsl2_DailyTtlAvg_Tons; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_wRfsl_Ttl_Units { get {if (_prevSmry != null) return AsFedDiff_wRfsl_Ttl_Units - _prevSmry.AsFedDiff_wRfsl_Ttl_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_wRfsl2_Ttl_Units { get {if (_prevSmry != null) return AsFedDiff_wRfsl2_Ttl_Units - _prevSmry.AsFedDiff_wRfsl2_Ttl_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_wRfsl_Ttl_Tons { get {if (_prevSmry != null) return AsFedDiff_wRfsl_Ttl_Tons - _prevSmry.AsFedDiff_wRfsl_Ttl_Tons; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_wRfsl2_Ttl_Tons { get {if (_prevSmry != null) return AsFedDiff_wRfsl2_Ttl_Tons - _prevSmry.AsFedDiff_wRfsl2_Ttl_Tons; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_nonRfsl_Ttl_Units { get {if (_prevSmry != null) return AsFedDiff_nonRfsl_Ttl_Units - _prevSmry.AsFedDiff_nonRfsl_Ttl_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_nonRfsl_Ttl_Tons { get {if (_prevSmry != null) return AsFedDiff_nonRfsl_Ttl_Tons - _prevSmry.AsFedDiff_nonRfsl_Ttl_Tons; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_Rfsl_Ttl_Units { get {if (_prevSmry != null) return AsFedDiff_Rfsl_Ttl_Units - _prevSmry.AsFedDiff_Rfsl_Ttl_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_Rfsl2_Ttl_Units { get {if (_prevSmry != null) return AsFedDiff_Rfsl2_Ttl_Units - _prevSmry.AsFedDiff_Rfsl2_Ttl_Units; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_Rfsl_Ttl_Tons { get {if (_prevSmry != null) return AsFedDiff_Rfsl_Ttl_Tons - _prevSmry.AsFedDiff_Rfsl_Ttl_Tons; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_Rfsl2_Ttl_Tons { get {if (_prevSmry != null) return AsFedDiff_Rfsl2_Ttl_Tons - _prevSmry.AsFedDiff_Rfsl2_Ttl_Tons; return double.MinValue;} }   
+ 
+	public double ChangefromPrev_AsFedTgt_Rfsl_PercOfDailyTtl { get {if (_prevSmry != null) return AsFedTgt_Rfsl_PercOfDailyTtl - _prevSmry.AsFedTgt_Rfsl_PercOfDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedAct_Rfsl_PercOfDailyTtl { get {if (_prevSmry != null) return AsFedAct_Rfsl_PercOfDailyTtl - _prevSmry.AsFedAct_Rfsl_PercOfDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedAct_Rfsl2_PercOfDailyTtl { get {if (_prevSmry != null) return AsFedAct_Rfsl2_PercOfDailyTtl - _prevSmry.AsFedAct_Rfsl2_PercOfDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedAct_PercOfTgtDailyTtl { get {if (_prevSmry != null) return AsFedAct_PercOfTgtDailyTtl - _prevSmry.AsFedAct_PercOfTgtDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedAct2_PercOfTgtDailyTtl { get {if (_prevSmry != null) return AsFedAct2_PercOfTgtDailyTtl - _prevSmry.AsFedAct2_PercOfTgtDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff_PercOfTgtDailyTtl { get {if (_prevSmry != null) return AsFedDiff_PercOfTgtDailyTtl - _prevSmry.AsFedDiff_PercOfTgtDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedDiff2_PercOfTgtDailyTtl { get {if (_prevSmry != null) return AsFedDiff2_PercOfTgtDailyTtl - _prevSmry.AsFedDiff2_PercOfTgtDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedAllBaseRtns_PerHdDailyAvg { get {if (_prevSmry != null) return AsFedAllBaseRtns_PerHdDailyAvg - _prevSmry.AsFedAllBaseRtns_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedTgt_PercOfAllBaseRtns_PerHdDailyAvg { get {if (_prevSmry != null) return AsFedTgt_PercOfAllBaseRtns_PerHdDailyAvg - _prevSmry.AsFedTgt_PercOfAllBaseRtns_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedAct_PercOfAllBaseRtns_PerHdDailyAvg { get {if (_prevSmry != null) return AsFedAct_PercOfAllBaseRtns_PerHdDailyAvg - _prevSmry.AsFedAct_PercOfAllBaseRtns_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_AsFedAct2_PercOfAllBaseRtns_PerHdDailyAvg { get {if (_prevSmry != null) return AsFedAct2_PercOfAllBaseRtns_PerHdDailyAvg - _prevSmry.AsFedAct2_PercOfAllBaseRtns_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_wRfsl_PerHdDailyAvg { get {if (_prevSmry != null) return CostTgt_wRfsl_PerHdDailyAvg - _prevSmry.CostTgt_wRfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_nonRfsl_PerHdDailyAvg { get {if (_prevSmry != null) return CostTgt_nonRfsl_PerHdDailyAvg - _prevSmry.CostTgt_nonRfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_Rfsl_PerHdDailyAvg { get {if (_prevSmry != null) return CostTgt_Rfsl_PerHdDailyAvg - _prevSmry.CostTgt_Rfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_wRfsl_DailyTtlAvg { get {if (_prevSmry != null) return CostTgt_wRfsl_DailyTtlAvg - _prevSmry.CostTgt_wRfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_nonRfsl_DailyTtlAvg { get {if (_prevSmry != null) return CostTgt_nonRfsl_DailyTtlAvg - _prevSmry.CostTgt_nonRfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_Rfsl_DailyTtlAvg { get {if (_prevSmry != null) return CostTgt_Rfsl_DailyTtlAvg - _prevSmry.CostTgt_Rfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_wRfsl_Ttl { get {if (_prevSmry != null) return CostTgt_wRfsl_Ttl - _prevSmry.CostTgt_wRfsl_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_nonRfsl_Ttl { get {if (_prevSmry != null) return CostTgt_nonRfsl_Ttl - _prevSmry.CostTgt_nonRfsl_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_Rfsl_Ttl { get {if (_prevSmry != null) return CostTgt_Rfsl_Ttl - _prevSmry.CostTgt_Rfsl_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerUnit_DmFedTgt { get {if (_prevSmry != null) return CostPerUnit_DmFedTgt - _prevSmry.CostPerUnit_DmFedTgt; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerTon_DmFedTgt { get {if (_prevSmry != null) return CostPerTon_DmFedTgt - _prevSmry.CostPerTon_DmFedTgt; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerUnit_AsFedTgt { get {if (_prevSmry != null) return CostPerUnit_AsFedTgt - _prevSmry.CostPerUnit_AsFedTgt; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerTon_AsFedTgt { get {if (_prevSmry != null) return CostPerTon_AsFedTgt - _prevSmry.CostPerTon_AsFedTgt; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_wRfsl_PerHdDailyAvg { get {if (_prevSmry != null) return CostAct_wRfsl_PerHdDailyAvg - _prevSmry.CostAct_wRfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_wRfsl2_PerHdDailyAvg { get {if (_prevSmry != null) return CostAct_wRfsl2_PerHdDailyAvg - _prevSmry.CostAct_wRfsl2_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_nonRfsl_PerHdDailyAvg { get {if (_prevSmry != null) return CostAct_nonRfsl_PerHdDailyAvg - _prevSmry.CostAct_nonRfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_Rfsl_PerHdDailyAvg { get {if (_prevSmry != null) return CostAct_Rfsl_PerHdDailyAvg - _prevSmry.CostAct_Rfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_Rfsl2_PerHdDailyAvg { get {if (_prevSmry != null) return CostAct_Rfsl2_PerHdDailyAvg - _prevSmry.CostAct_Rfsl2_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_wRfsl_DailyTtlAvg { get {if (_prevSmry != null) return CostAct_wRfsl_DailyTtlAvg - _prevSmry.CostAct_wRfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_wRfsl2_DailyTtlAvg { get {if (_prevSmry != null) return CostAct_wRfsl2_DailyTtlAvg - _prevSmry.CostAct_wRfsl2_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_nonRfsl_DailyTtlAvg { get {if (_prevSmry != null) return CostAct_nonRfsl_DailyTtlAvg - _prevSmry.CostAct_nonRfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_Rfsl_DailyTtlAvg { get {if (_prevSmry != null) return CostAct_Rfsl_DailyTtlAvg - _prevSmry.CostAct_Rfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_Rfsl2_DailyTtlAvg { get {if (_prevSmry != null) return CostAct_Rfsl2_DailyTtlAvg - _prevSmry.CostAct_Rfsl2_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_wRfsl_Ttl { get {if (_prevSmry != null) return CostAct_wRfsl_Ttl - _prevSmry.CostAct_wRfsl_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_wRfsl2_Ttl { get {if (_prevSmry != null) return CostAct_wRfsl2_Ttl - _prevSmry.CostAct_wRfsl2_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_nonRfsl_Ttl { get {if (_prevSmry != null) return CostAct_nonRfsl_Ttl - _prevSmry.CostAct_nonRfsl_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_Rfsl_Ttl { get {if (_prevSmry != null) return CostAct_Rfsl_Ttl - _prevSmry.CostAct_Rfsl_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_Rfsl2_Ttl { get {if (_prevSmry != null) return CostAct_Rfsl2_Ttl - _prevSmry.CostAct_Rfsl2_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerUnit_DmFedAct { get {if (_prevSmry != null) return CostPerUnit_DmFedAct - _prevSmry.CostPerUnit_DmFedAct; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerUnit_DmFedAct2 { get {if (_prevSmry != null) return CostPerUnit_DmFedAct2 - _prevSmry.CostPerUnit_DmFedAct2; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerTon_DmFedAct { get {if (_prevSmry != null) return CostPerTon_DmFedAct - _prevSmry.CostPerTon_DmFedAct; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerTon_DmFedAct2 { get {if (_prevSmry != null) return CostPerTon_DmFedAct2 - _prevSmry.CostPerTon_DmFedAct2; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerUnit_AsFedAct { get {if (_prevSmry != null) return CostPerUnit_AsFedAct - _prevSmry.CostPerUnit_AsFedAct; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerUnit_AsFedAct2 { get {if (_prevSmry != null) return CostPerUnit_AsFedAct2 - _prevSmry.CostPerUnit_AsFedAct2; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerTon_AsFedAct { get {if (_prevSmry != null) return CostPerTon_AsFedAct - _prevSmry.CostPerTon_AsFedAct; return double.MinValue;} }   
+	public double ChangefromPrev_CostPerTon_AsFedAct2 { get {if (_prevSmry != null) return CostPerTon_AsFedAct2 - _prevSmry.CostPerTon_AsFedAct2; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_wRfsl_PerHdDailyAvg { get {if (_prevSmry != null) return CostDiff_wRfsl_PerHdDailyAvg - _prevSmry.CostDiff_wRfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_wRfsl2_PerHdDailyAvg { get {if (_prevSmry != null) return CostDiff_wRfsl2_PerHdDailyAvg - _prevSmry.CostDiff_wRfsl2_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_nonRfsl_PerHdDailyAvg { get {if (_prevSmry != null) return CostDiff_nonRfsl_PerHdDailyAvg - _prevSmry.CostDiff_nonRfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_Rfsl_PerHdDailyAvg { get {if (_prevSmry != null) return CostDiff_Rfsl_PerHdDailyAvg - _prevSmry.CostDiff_Rfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_Rfsl2_PerHdDailyAvg { get {if (_prevSmry != null) return CostDiff_Rfsl2_PerHdDailyAvg - _prevSmry.CostDiff_Rfsl2_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_wRfsl_DailyTtlAvg { get {if (_prevSmry != null) return CostDiff_wRfsl_DailyTtlAvg - _prevSmry.CostDiff_wRfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_wRfsl2_DailyTtlAvg { get {if (_prevSmry != null) return CostDiff_wRfsl2_DailyTtlAvg - _prevSmry.CostDiff_wRfsl2_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_nonRfsl_DailyTtlAvg { get {if (_prevSmry != null) return CostDiff_nonRfsl_DailyTtlAvg - _prevSmry.CostDiff_nonRfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_Rfsl_DailyTtlAvg { get {if (_prevSmry != null) return CostDiff_Rfsl_DailyTtlAvg - _prevSmry.CostDiff_Rfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_Rfsl2_DailyTtlAvg { get {if (_prevSmry != null) return CostDiff_Rfsl2_DailyTtlAvg - _prevSmry.CostDiff_Rfsl2_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_wRfsl_Ttl { get {if (_prevSmry != null) return CostDiff_wRfsl_Ttl - _prevSmry.CostDiff_wRfsl_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_wRfsl2_Ttl { get {if (_prevSmry != null) return CostDiff_wRfsl2_Ttl - _prevSmry.CostDiff_wRfsl2_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_nonRfsl_Ttl { get {if (_prevSmry != null) return CostDiff_nonRfsl_Ttl - _prevSmry.CostDiff_nonRfsl_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_Rfsl_Ttl { get {if (_prevSmry != null) return CostDiff_Rfsl_Ttl - _prevSmry.CostDiff_Rfsl_Ttl; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_Rfsl2_Ttl { get {if (_prevSmry != null) return CostDiff_Rfsl2_Ttl - _prevSmry.CostDiff_Rfsl2_Ttl; return double.MinValue;} }   
+ 
+	public double ChangefromPrev_CostTgt_Rfsl_PercOfDailyTtl { get {if (_prevSmry != null) return CostTgt_Rfsl_PercOfDailyTtl - _prevSmry.CostTgt_Rfsl_PercOfDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_Rfsl_PercOfDailyTtl { get {if (_prevSmry != null) return CostAct_Rfsl_PercOfDailyTtl - _prevSmry.CostAct_Rfsl_PercOfDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_Rfsl2_PercOfDailyTtl { get {if (_prevSmry != null) return CostAct_Rfsl2_PercOfDailyTtl - _prevSmry.CostAct_Rfsl2_PercOfDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_PercOfTgtDailyTtl { get {if (_prevSmry != null) return CostAct_PercOfTgtDailyTtl - _prevSmry.CostAct_PercOfTgtDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct2_PercOfTgtDailyTtl { get {if (_prevSmry != null) return CostAct2_PercOfTgtDailyTtl - _prevSmry.CostAct2_PercOfTgtDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff_PercOfTgtDailyTtl { get {if (_prevSmry != null) return CostDiff_PercOfTgtDailyTtl - _prevSmry.CostDiff_PercOfTgtDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_CostDiff2_PercOfTgtDailyTtl { get {if (_prevSmry != null) return CostDiff2_PercOfTgtDailyTtl - _prevSmry.CostDiff2_PercOfTgtDailyTtl; return double.MinValue;} }   
+	public double ChangefromPrev_CostAllBaseRtns_PerHdDailyAvg { get {if (_prevSmry != null) return CostAllBaseRtns_PerHdDailyAvg - _prevSmry.CostAllBaseRtns_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAllBaseRtns_PerUnitDmFed { get {if (_prevSmry != null) return CostAllBaseRtns_PerUnitDmFed - _prevSmry.CostAllBaseRtns_PerUnitDmFed; return double.MinValue;} }   
+	public double ChangefromPrev_CostAllBaseRtns_PerTonDmFed { get {if (_prevSmry != null) return CostAllBaseRtns_PerTonDmFed - _prevSmry.CostAllBaseRtns_PerTonDmFed; return double.MinValue;} }   
+	public double ChangefromPrev_CostAllBaseRtns_PerUnitAsFed { get {if (_prevSmry != null) return CostAllBaseRtns_PerUnitAsFed - _prevSmry.CostAllBaseRtns_PerUnitAsFed; return double.MinValue;} }   
+	public double ChangefromPrev_CostAllBaseRtns_PerTonAsFed { get {if (_prevSmry != null) return CostAllBaseRtns_PerTonAsFed - _prevSmry.CostAllBaseRtns_PerTonAsFed; return double.MinValue;} }   
+	public double ChangefromPrev_CostTgt_PercOfAllBaseRtns_PerHdDailyAvg { get {if (_prevSmry != null) return CostTgt_PercOfAllBaseRtns_PerHdDailyAvg - _prevSmry.CostTgt_PercOfAllBaseRtns_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct_PercOfAllBaseRtns_PerHdDailyAvg { get {if (_prevSmry != null) return CostAct_PercOfAllBaseRtns_PerHdDailyAvg - _prevSmry.CostAct_PercOfAllBaseRtns_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_CostAct2_PercOfAllBaseRtns_PerHdDailyAvg { get {if (_prevSmry != null) return CostAct2_PercOfAllBaseRtns_PerHdDailyAvg - _prevSmry.CostAct2_PercOfAllBaseRtns_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_McostTgt_wRfsl_PerHdDailyAvg { get {if (_prevSmry != null) return McostTgt_wRfsl_PerHdDailyAvg - _prevSmry.McostTgt_wRfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_McostTgt_nonRfsl_PerHdDailyAvg { get {if (_prevSmry != null) return McostTgt_nonRfsl_PerHdDailyAvg - _prevSmry.McostTgt_nonRfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_McostTgt_Rfsl_PerHdDailyAvg { get {if (_prevSmry != null) return McostTgt_Rfsl_PerHdDailyAvg - _prevSmry.McostTgt_Rfsl_PerHdDailyAvg; return double.MinValue;} }   
+	public double ChangefromPrev_McostTgt_wRfsl_DailyTtlAvg { get {if (_prevSmry != null) return McostTgt_wRfsl_DailyTtlAvg - _prevSmry.McostTgt_wRfsl_DailyTtlAvg; return double.MinValue;} }   
+	public double ChangefromPrev_McostTgt_nonRfsl_DailyTtlAvg { get {if (_prevSmry != null) return McostTgt_nonRfsl_DailyTtlAvg - _prevSmry.McostTgt_nonRfsl_DailyTtlAvg; return double.MinValue;} }   
+
+	}
+ }

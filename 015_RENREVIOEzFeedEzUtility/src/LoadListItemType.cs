@@ -1,0 +1,6 @@
+namespace RENREVIO.EzFeed.EzUtility {
+    public enum LoadListItemType {
+        sLoadTgt,
+        sRtn
+    }
+}

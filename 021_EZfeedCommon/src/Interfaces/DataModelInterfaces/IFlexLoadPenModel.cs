@@ -1,0 +1,65 @@
+using EZfeed.Common.Data_Models;
+using EZfeed.Common.Enums;
+
+namespace EZfeed.Common.Interfaces.DataModelInterfaces
+{
+    /// <summary>
+    /// Represents a LoadScaleEffectPenModel; by applying field labels for ease of use
+    /// </summary>
+    public interface IFlexLoadPenModel
+    {
+        /// <summary>
+        /// PenId
+        /// </summary>
+        int? PenId { get; }
+        /// <summary>
+        /// PenName
+        /// </summary>
+        string PenName { get; }
+        /// <summary>
+        /// PenNameShort
+        /// </summary>
+        string PenNameShort { get; }
+        /// <summary>
+        /// AmountTarget
+        /// </summary>
+        float? AmountTarget { get; }
+        /// <summary>
+        /// AmountAdjusted
+        /// </summary>
+        float? AmountAdjusted { get; set; }
+        /// <summary>
+        /// AmountActual
+        /// </summary>
+        float? AmountActual { get; set; }
+        /// <summary>
+        /// AmountToUnload
+        /// </summary>
+        float AmountToUnload { get; set; }
+        /// <summary>
+        /// PenCount
+        /// </summary>
+        int PenCount { get; }
+        /// <summary>
+        /// IsAmontLocked
+        /// </summary>
+        bool IsAmountLocked { get; set; }
+        /// <summary>
+        /// TargetAmountPerPen
+        /// </summary>
+        double TargetAmountPerPen { get; }
+        /// <summary>
+        /// TargetAmountPerPenRemaining
+        /// </summary>
+        double TargetAmountPerPenRemaining { get; }
+        /// <summary>
+        /// Status
+        /// </summary>
+        LoadStatus? Status { get; set; }
+        /// <summary>
+        /// IsFinished
+        /// </summary>
+        bool IsFinished { get; }
+
+    }
+}
