@@ -99,7 +99,7 @@ namespace EZfeed.Common
             // This key will exist when EZfeed is/has been installed for the respective entity.
 
             // First, lets see if the EZfeed key exists.
-            using (var key = Registry.LocalMachine.OpenSubKey(@"Software\Obsafen\EZfeed", false))
+            using (var key = Registry.LocalMachine.OpenSubKey(_registryPath.Substring(_registryPath.IndexOf('\\') + 1), false))
             {
                 // Without the key every field keeps its default and the method reports false.
                 if (key == null)
@@ -172,7 +172,7 @@ namespace EZfeed.Common
         /// </summary>
         public Boolean DeleteSettings()
         {
-            using (var key = Registry.LocalMachine.OpenSubKey(@"Software\Obsafen\EZfeed", true))
+            using (var key = Registry.LocalMachine.OpenSubKey(_registryPath.Substring(_registryPath.IndexOf('\\') + 1), true))
             {
                 if (key == null)
                     return false;
