@@ -28,7 +28,9 @@ namespace LANNOLOR.Common
 		/// </summary>
 		Soap,
 		Binary,
-		String
+		String,
+		Xml = String,
+		BinarySerializer = Binary
 	}
 }
 namespace LANNOLOR.Database.Conversion
@@ -241,6 +243,7 @@ namespace LANNOLOR.Trace
 		Off = 0,
 		Error = 1,
 		Warn = 2,
+		Warning = Warn,
 		Info = 3,
 		Success = 4,
 		Debug = 5,

@@ -1124,6 +1124,10 @@ namespace LANNOLOR.Host
 		internal SessionProtocolException()
             :base("A protocol violation has occurred.")
         { }
+
+		internal SessionProtocolException(string message)
+            :base(message)
+        { }
     }
 
 
@@ -1164,7 +1168,7 @@ namespace LANNOLOR.Host
 
 
 	[Serializable]
-	public class SessionHostProgramCheckException : SessionException 
+	public class SessionHostProgramCheckException : SessionProtocolException 
 	{
 		internal SessionHostProgramCheckException()
             :base("The host terminated the session -- probably the host application program checked.")
@@ -1172,7 +1176,7 @@ namespace LANNOLOR.Host
     }
 
 	[Serializable]
-	public class SessionHostTerminatedException : SessionException 
+	public class SessionHostTerminatedException : SessionProtocolException 
 	{
 		internal SessionHostTerminatedException()
             :base("The host unexpectedly terminated the session.")

@@ -169,12 +169,12 @@ namespace LANNOLOR.Host
 		}
 
 		/// <summary>
-		/// Only allowed while the status is NotInited; after that it throws
+		/// Only allowed while the status is NotInit; after that it throws
 		/// SessionAlreadyInitException.
 		/// </summary>
 		public void SetTerminalInfo(TerminalInfo ti)
 		{
-			if (_ses.Status != SessionStatus.NotInited)
+			if (_ses.Status != SessionStatus.NotInit)
 				throw new SessionAlreadyInitException();
 
 			_ses.SetTerminalInfo(ti);

@@ -13,6 +13,10 @@ namespace LANNOLOR.Host
 	{
 		private delegate void InternalSessionCallback();
 
+		public bool EnhancedMode { get; set; }
+		public byte[] Nonce { get; set; }
+		public byte[] HostKey { get; set; }
+
 		public const int CM_SEND_RECEIVED = 1;
 		public const int CM_COMPLETE_DATA_RECEIVED = 2;
 
@@ -423,7 +427,7 @@ namespace LANNOLOR.Host
 					}
 
 					if (m_error != null)
-						throw new SessionErrorException();
+						throw new SessionErrorException(m_error);
 
 					return m_status;
 				}
@@ -554,7 +558,7 @@ namespace LANNOLOR.Host
 				}
 
 				if (m_error != null)
-					throw new SessionErrorException();
+					throw new SessionErrorException(m_error);
 
 				if (m_status == SessionStatus.Receiving)
 					throw new SessionReceivingException();
@@ -609,7 +613,7 @@ namespace LANNOLOR.Host
 				}
 
 				if (m_error != null)
-					throw new SessionErrorException();
+					throw new SessionErrorException(m_error);
 
 				// Initting is accepted, so a client may call BeginReceive straight after its first
 				// Send, before logon finishes.
@@ -656,7 +660,7 @@ namespace LANNOLOR.Host
 				// Any status other than Receiving or Ready, for example NotInit after an error or
 				// Cleanup, ends the wait.
 				if (status != SessionStatus.Receiving)
-					throw new SessionErrorException();
+					throw new SessionErrorException(m_error);
 				System.Threading.Thread.Sleep(1);
 			}
 

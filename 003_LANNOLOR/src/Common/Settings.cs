@@ -6,7 +6,7 @@ using System.Threading;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace RENREVIO.CommonCE
+namespace LANNOLOR.Common
 {
     /*******************************************************/
 
