@@ -94,7 +94,7 @@ namespace ElriZo.ScanAPI
 		{	
 			get
 			{
-				return (flagsInner & ScannerAttributes.VisibleLight) > 0;
+				return (flagsInner & ScannerAttributes.GoodReadLight) > 0;
 			}
 		}
 		
@@ -105,7 +105,7 @@ namespace ElriZo.ScanAPI
 		{	
 			get
 			{
-				return (flagsInner & ScannerAttributes.ConfigurableSound) > 0;			
+				return (flagsInner & ScannerAttributes.GoodReadSound) > 0;			
 			}
 		}
 	}

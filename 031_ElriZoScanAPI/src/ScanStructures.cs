@@ -29,12 +29,12 @@ namespace ElriZo.ScanAPI
     }
 
     /// <summary>
-    /// Flag values are tested bitwise. GoodReadSound is 0x16, which overlaps SoftwareTrigger (0x02)
-    /// and SoftwareAbortTrigger (0x04), so a test on it is not independent of those bits.
+    /// Flag values are tested bitwise.
     /// </summary>
     [Flags]
     public enum ScannerAttributes
     {
+        None = 0,
         /// <summary>Scanner has a hardware trigger switch</summary>
         HardwareTrigger = 0x01,
         /// <summary>Scanner can receive software trigger switch commands</summary>
@@ -44,7 +44,7 @@ namespace ElriZo.ScanAPI
         /// <summary>Scanner is equiped with a good read light</summary>
         GoodReadLight = 0x08,
         /// <summary> Scanner is equipped with a good read sound</summary>
-        GoodReadSound = 0x16
+        GoodReadSound = 0x10
     };
     
 }

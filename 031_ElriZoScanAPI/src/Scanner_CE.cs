@@ -300,10 +300,10 @@ namespace ElriZo.ScanAPI
 				case ScanResult.SR_TOO_MANY_USERS :
 					exception = new SocketScannerInUseException(s, sMessage);
 					break;
-				// SR_INVALID_SOUND_TYPE and SR_INVALID_PARAMETER get the base type, the same as
+				// SR_INVALID_SOUND_TYPE and SR_INVALID_PARAMETERS get the base type, the same as
 				// the default case.
 				case ScanResult.SR_INVALID_SOUND_TYPE :
-				case ScanResult.SR_INVALID_PARAMETER :
+				case ScanResult.SR_INVALID_PARAMETERS :
 					exception = new SocketScannerException(s, sMessage);
 					break;
 				case ScanResult.SR_WAVFILE_NOT_FOUND :
