@@ -190,7 +190,7 @@ public partial class DB4 : IDisposable
     /// Initializes user record from byte array
     /// </summary>
     /// <param name="obj">Record with fields</param>
-    public static void SetByteArray(byte[] aRec, ref Int16 nLength, out MemoryStream ms, out BinaryReader br, out BinaryWriter bw, out Int16 nVerN, Int16 nCurrVer, out byte[] baDataRecord, IDB4Record obj, DB4Fld[] aFlds)
+    public static void SetByteArray(byte[] aRec, ref Int16 nLength, ref MemoryStream ms, ref BinaryReader br, ref BinaryWriter bw, ref Int16 nVerN, Int16 nCurrVer, ref byte[] baDataRecord, IDB4Record obj, DB4Fld[] aFlds)
     {
         // The record type is checked before any streams are built, so a wrong record never reaches
         // the upgrade logic.
@@ -203,7 +203,7 @@ public partial class DB4 : IDisposable
         SetByteArrayHelper(aRec, ref nLength, out ms, out br, out bw, out nVerN, nCurrVer, out baDataRecord, obj, aFlds, msWorking, brWorking, bwWorking);
         }
 
-    public static void SetByteArray(byte[] aRec, ref Int16 nLength, out MemoryStream ms, out BinaryReader br, out BinaryWriter bw, out Int16 nVerN, Int16 nCurrVer, out byte[] baDataRecord, IDB4Record obj, DB4Fld[] aFlds, MemoryStream msWorking, BinaryReader brWorking, BinaryWriter bwWorking)
+    public static void SetByteArray(byte[] aRec, ref Int16 nLength, ref MemoryStream ms, ref BinaryReader br, ref BinaryWriter bw, ref Int16 nVerN, Int16 nCurrVer, ref byte[] baDataRecord, IDB4Record obj, DB4Fld[] aFlds, MemoryStream msWorking, BinaryReader brWorking, BinaryWriter bwWorking)
     {
         SetByteArrayHelper(aRec, ref nLength, out ms, out br, out bw, out nVerN, nCurrVer, out baDataRecord, obj, aFlds, msWorking, brWorking, bwWorking);
     }
@@ -389,7 +389,7 @@ public partial class DB4 : IDisposable
         return abRC;
     }
 
-    public static byte[] SetEmpty(DB4Fld[] flds, out MemoryStream ms, out BinaryReader br, out BinaryWriter bw, out Int16 nRecLth)
+    public static byte[] SetEmpty(DB4Fld[] flds, ref MemoryStream ms, ref BinaryReader br, ref BinaryWriter bw, ref Int16 nRecLth)
     {
         Int16 nRecLth2 = RecordLth(flds);
         byte[] abRC = new byte[nRecLth2];
@@ -400,7 +400,7 @@ public partial class DB4 : IDisposable
         return abRC;
     }
 
-    public static byte[] Initialize(DB4Fld[] flds, out MemoryStream ms, out BinaryReader br, out BinaryWriter bw, IDB4Record rec, out Int16 nRecLth)
+    public static byte[] Initialize(DB4Fld[] flds, ref MemoryStream ms, ref BinaryReader br, ref BinaryWriter bw, IDB4Record rec, ref Int16 nRecLth)
     {
         MemoryStream memstrm = rec.MemStream;
         BinaryWriter binWriter = rec.BWriter;
@@ -417,7 +417,7 @@ public partial class DB4 : IDisposable
             // Allocate a blank buffer. This avoids the client code having to replicate
             // this functionality and the need for callers to include a write stream or an
             // empty initialized record just to get the functionality from these methods
-            abRC = SetEmpty(flds, out memstrm, out binReader, out binWriter, out nLth);
+            abRC = SetEmpty(flds, ref memstrm, ref binReader, ref binWriter, ref nLth);
             }
 
         for (Int16 i = 0; i < flds.Length; i++)

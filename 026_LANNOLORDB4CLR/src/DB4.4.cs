@@ -198,6 +198,115 @@ namespace LANNOLOR.DB4CLR
 		}
 
 		/// <summary>
+		/// The real open path. Keeps the shim in m_db4 on OK (and on TempOpenOK for a temporary
+		/// open), takes the key length from the engine and reads back the file and record log
+		/// settings.
+		/// </summary>
+		private unsafe DB4RC OpenHelper(string strSecToken, bool bExclusive, bool bTemp, bool bExcpOnly)
+		{
+			if ( !ChkCurrentDB4(m_strMachine == null ? "" : m_strMachine) )
+			{
+				throw new DB4Exception(m_rm.GetString("DB4NotInstalled"));
+			}
+
+			if ( m_db4 != null || m_db4RecLog != null )
+			{
+				throw new DB4Exception(m_rm.GetString("ObjectOpen"));
+			}
+
+			if ( m_strDatabaseName == null || m_strDatabaseName == "" )
+			{
+				throw new DB4Exception(m_rm.GetString("MissingDBName"));
+			}
+
+			m_db4 = new DB4Shim();
+
+			short sRetCode;
+			uint uKeyLth;
+			if ( bTemp )
+			{
+				((IDB4OpenTemp) m_db4).OpenTemp(m_strDatabaseName, (byte)(m_bReadOnly ? 1 : 0),
+					(uint)m_nMaxDataCacheInKB, (uint)m_nMaxIndexCacheInKB,
+					(uint)m_nInitDataCacheInKB, (uint)m_nInitIndexCacheInKB,
+					(ushort)m_nKeyVerPairs, m_nStaleTime, out uKeyLth, (byte)(bExclusive ? 1 : 0),
+					(strSecToken == null ? "" : strSecToken), out sRetCode,
+					(m_strMachine == null ? "" : m_strMachine));
+			}
+			else
+			{
+				((IDB4Encrypt) m_db4).Open(m_strDatabaseName, (byte)(m_bReadOnly ? 1 : 0),
+					(uint)m_nMaxDataCacheInKB, (uint)m_nMaxIndexCacheInKB,
+					(uint)m_nInitDataCacheInKB, (uint)m_nInitIndexCacheInKB,
+					(ushort)m_nKeyVerPairs, m_nStaleTime, out uKeyLth, (byte)(bExclusive ? 1 : 0),
+					(strSecToken == null ? "" : strSecToken), out sRetCode,
+					(m_strMachine == null ? "" : m_strMachine));
+			}
+
+			DB4RETCODES retcode = (DB4RETCODES) sRetCode;
+			if ( retcode != DB4RETCODES.OK && retcode != DB4RETCODES.OPENTEMPOK )
+			{
+				m_db4 = null;
+				if ( !bExcpOnly )
+				{
+					if ( retcode == DB4RETCODES.FILENOTFOUNDORCANTOPEN )
+						return DB4RC.UnableOpen;
+					if ( retcode == DB4RETCODES.ENCRYPTED )
+						return DB4RC.Encrypted;
+					if ( retcode == DB4RETCODES.MULTIUSERS )
+						return DB4RC.MultUsers;
+					if ( retcode == DB4RETCODES.HISPEED )
+						return DB4RC.HighSpeed;
+					if ( retcode == DB4RETCODES.INVSECTOKEN )
+						return DB4RC.InvSecurityToken;
+				}
+				throw BuildException(sRetCode);
+			}
+
+			m_nKeyLth = (int)uKeyLth;
+
+			uint uBlkSize, uLth, uBufSize;
+			short nCompFormat, sInfoRC;
+			byte bDataComp, bKeyComp, bReadOnly, bPermReadOnly, bRemote, bEncrypted, bActive, bEnabled, bReset;
+			((IDB4Encrypt) m_db4).GetFileInfoEx(out uBlkSize, out uLth, out bDataComp, out nCompFormat,
+				out bKeyComp, out bReadOnly, out bPermReadOnly, out bRemote, out bEncrypted, out sInfoRC);
+			if ( sInfoRC == (short) DB4RETCODES.OK )
+			{
+				m_nBlkSize = (int)uBlkSize;
+				m_bDataCompress = bDataComp != 0;
+				m_bKeyCompress = bKeyComp != 0;
+				m_eCompressType = (DB4COMPRESSTYPE)nCompFormat;
+				m_bInProc = bRemote == 0;
+				m_bEncrypted = bEncrypted != 0;
+			}
+
+			// Record log state of this database, as the RecLog properties report it.
+			SDateTime sdtReset = new SDateTime();
+			byte[] abLogName = new byte[520];
+			fixed ( byte* pbLogName = &abLogName[0] )
+			{
+				((IDB4Encrypt) m_db4).GetRecordLogStatus(m_strDatabaseName, out bActive, out bEnabled,
+					out uBufSize, pbLogName, out uLth, (uint)(abLogName.Length / 2), out bReset,
+					&sdtReset, out bEncrypted, out sInfoRC, (m_strMachine == null ? "" : m_strMachine));
+			}
+			if ( sInfoRC == (short) DB4RETCODES.OK )
+			{
+				m_bRecLogActive = bActive != 0;
+				m_bRecLogEnabled = bEnabled != 0;
+				m_bRecLogReset = bReset != 0;
+				m_dtRecLogCreatedReset = SDateTimeToDateTime(sdtReset);
+			}
+
+			return retcode == DB4RETCODES.OPENTEMPOK ? DB4RC.TempOpenOK : DB4RC.OK;
+		}
+
+		private static DateTime SDateTimeToDateTime(SDateTime sdt)
+		{
+			if ( sdt.nYear < 1 || sdt.nMonth < 1 || sdt.nDay < 1 )
+				return DateTime.MinValue;
+			return new DateTime(sdt.nYear, sdt.nMonth, sdt.nDay, sdt.nHour, sdt.nMinute, sdt.nSecond, sdt.nMilli);
+		}
+
+		/// <summary>
 		/// Uses the instance's m_bUseExistEncrypt setting. The shorter overloads below always pass
 		/// 1 to keep the existing encryption.
 		/// </summary>
@@ -613,6 +722,57 @@ namespace LANNOLOR.DB4CLR
 		public void GetHiSpeedRollBackDateE(out DateTime dtOut)
 		{
 			this.GetHiSpeedRollBackDate(out dtOut, true);
+		}
+
+		/// <summary>
+		/// Asks for the time of the copy a hi-speed session rolls back to, through the open
+		/// handle or a short-lived shim by name.
+		/// </summary>
+		private unsafe DB4RC GetHiSpeedRollBackDate(out DateTime dtOut, bool bExcpOnly)
+		{
+			dtOut = DateTime.MinValue;
+
+			if ( !ChkCurrentDB4(m_strMachine == null ? "" : m_strMachine) )
+			{
+				throw new DB4Exception(m_rm.GetString("DB4NotInstalled"));
+			}
+
+			if ( m_strDatabaseName == null || m_strDatabaseName == "" )
+			{
+				throw new DB4Exception(m_rm.GetString("MissingDBName"));
+			}
+
+			IDB4 db4 = (m_db4 != null ? m_db4 : new DB4Shim());
+			uint uTime;
+			short sRetCode;
+			char[] acDate = new char[50];
+			fixed ( char* pcDate = &acDate[0] )
+			{
+				db4.GetHiSpeedRollBackDate(m_strDatabaseName, out uTime, pcDate, (ushort)acDate.Length,
+					out sRetCode, (m_strMachine == null ? "" : m_strMachine));
+			}
+			if ( db4 != m_db4 )
+			{
+				ReleaseHelper.Release((DB4Shim) db4);
+			}
+
+			DB4RETCODES retcode = (DB4RETCODES) sRetCode;
+			if ( retcode == DB4RETCODES.OK )
+			{
+				// The engine gives seconds since 1 Jan 1970 UTC.
+				dtOut = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(uTime).ToLocalTime();
+				return DB4RC.OK;
+			}
+			if ( retcode == DB4RETCODES.NOTHISPEEDMODE && !bExcpOnly )
+			{
+				return DB4RC.NotHiSpeed;
+			}
+			if ( retcode == DB4RETCODES.FILENOTFOUNDORCANTOPEN && !bExcpOnly )
+			{
+				return DB4RC.UnableOpen;
+			}
+
+			throw BuildException(sRetCode);
 		}
 
 		public DB4RC GetLastComError(out int nOutput)

@@ -712,6 +712,126 @@ namespace LANNOLOR.DB4CLR {
             m_brRecLog = new BinaryReader(m_msRecLog);
         }
         //----------------------------------------------------------
+        private DB4RC OpenRecordLog(DateTime dtStart, String strSecToken, bool bExcpOnly) {
+            return OpenRecordLogHelper(0, 0, dtStart, strSecToken, bExcpOnly);
+        }
+        //----------------------------------------------------------
+        private DB4RC OpenRecordLogArchive(DateTime dtStart, String strSecToken, bool bExcpOnly) {
+            return OpenRecordLogHelper(1, 0, dtStart, strSecToken, bExcpOnly);
+        }
+        //----------------------------------------------------------
+        private DB4RC OpenRecordLogDisconnected(long nMaxBufSize, DateTime dtStart,
+                                                String strSecToken, bool bExcpOnly) {
+            return OpenRecordLogHelper(2, nMaxBufSize, dtStart, strSecToken, bExcpOnly);
+        }
+        //----------------------------------------------------------
+        // Opens the record log (nKind 0), its archive (1) or the log read without the database
+        // (2) of the named database, on a shim kept in m_db4RecLog until CloseRecordLog.
+        private unsafe DB4RC OpenRecordLogHelper(int nKind, long nMaxBufSize, DateTime dtStart,
+                                                String strSecToken, bool bExcpOnly) {
+            if(!ChkCurrentDB4(m_strMachine == null ? "" : m_strMachine))
+                throw new DB4Exception(m_rm.GetString("DB4NotInstalled"));
+
+            if(m_db4 != null || m_db4RecLog != null)
+                throw new DB4Exception(m_rm.GetString("ObjectOpen"));
+
+            if(m_strDatabaseName == null || m_strDatabaseName == "")
+                throw new DB4Exception(m_rm.GetString("MissingDBName"));
+
+            if(nMaxBufSize > uint.MaxValue)
+                throw new DB4Exception(m_rm.GetString("MaxBuffTooLong"));
+
+            IDB4Encrypt db4 = (IDB4Encrypt)new DB4Shim();
+            SDateTime sdtStart = new SDateTime(), sdtOnFile = new SDateTime();
+            sdtStart.nYear = (short)dtStart.Year;
+            sdtStart.nMonth = (sbyte)dtStart.Month;
+            sdtStart.nDay = (sbyte)dtStart.Day;
+            sdtStart.nHour = (sbyte)dtStart.Hour;
+            sdtStart.nMinute = (sbyte)dtStart.Minute;
+            sdtStart.nSecond = (sbyte)dtStart.Second;
+            sdtStart.nMilli = (ushort)dtStart.Millisecond;
+            byte[] abLogName = new byte[520];
+            uint uChars;
+            short nRetCode;
+            string strToken = strSecToken == null ? "" : strSecToken;
+            string strMachine = m_strMachine == null ? "" : m_strMachine;
+            fixed (byte *pLogName = &abLogName[0]) {
+                if(nKind == 0)
+                    db4.OpenRecordLog(m_strDatabaseName, &sdtStart, pLogName, out uChars,
+                        (uint)(abLogName.Length / 2), &sdtOnFile, strToken, out nRetCode, strMachine);
+                else if(nKind == 1)
+                    db4.OpenRecordLogArchive(m_strDatabaseName, &sdtStart, pLogName, out uChars,
+                        (uint)(abLogName.Length / 2), &sdtOnFile, strToken, out nRetCode, strMachine);
+                else
+                    db4.OpenRecordLogDisconnected(m_strDatabaseName, (uint)nMaxBufSize, &sdtStart, pLogName,
+                        out uChars, (uint)(abLogName.Length / 2), &sdtOnFile, strToken, out nRetCode, strMachine);
+            }
+
+            DB4RETCODES retCode = (DB4RETCODES)nRetCode;
+            if(retCode != DB4RETCODES.OK) {
+                ReleaseHelper.Release((DB4Shim)db4);
+                if(!bExcpOnly) {
+                    if(retCode == DB4RETCODES.FILENOTFOUNDORCANTOPEN)
+                        return DB4RC.UnableOpen;
+                    if(retCode == DB4RETCODES.UNABLEOPENRECLOG)
+                        return DB4RC.UnableOpenRecLogFile;
+                    if(retCode == DB4RETCODES.RECLOGNOTENABLED)
+                        return DB4RC.NotRecordLogging;
+                    if(retCode == DB4RETCODES.INVSECTOKEN)
+                        return DB4RC.InvSecurityToken;
+                }
+                throw BuildException(nRetCode);
+            }
+
+            m_db4RecLog = db4;
+            m_dtRecLogCreatedReset = SDateTimeToDateTime(sdtOnFile);
+            if(nKind == 2)
+                m_nRecLogMaxLth = (int)nMaxBufSize;
+            AllocForRecLogRead();
+            return DB4RC.OK;
+        }
+        //----------------------------------------------------------
+        // Reads the next record log record: [type][key length, 2 bytes][user data length, 2 bytes]
+        // [user data][key data length, 4 bytes][key data][after data length, 4 bytes][after data].
+        private unsafe DB4RC NextRecordLogRecord(out DB4LOGRECORD logRec, bool bExcpOnly) {
+            logRec = null;
+
+            if(m_db4RecLog == null)
+                if(bExcpOnly)
+                    throw new DB4Exception(m_rm.GetString("NotOpen"));
+                else
+                    return DB4RC.RecLogNotOpen;
+
+            IDB4ReadRecordLog db4 = (IDB4ReadRecordLog)m_db4RecLog;
+            short nRetCode;
+            uint uLth;
+            SDateTime sdtRec = new SDateTime();
+            while(true) {
+                fixed (byte *pRec = &m_baRecLogRec[0])
+                    db4.NextRecordLogRecord(pRec, out uLth, (uint)m_baRecLogRec.Length, &sdtRec, out nRetCode);
+                if(nRetCode != (short)DB4RETCODES.BUFFERTOOSMALL)
+                    break;
+                // The engine reports the length it needs; the record is read again.
+                m_baRecLogRec = new byte[uLth];
+                m_msRecLog = new MemoryStream(m_baRecLogRec);
+                m_brRecLog = new BinaryReader(m_msRecLog);
+            }
+
+            if(nRetCode == (short)DB4RETCODES.EOF)
+                return DB4RC.EndOfRecords;
+            if(nRetCode != (short)DB4RETCODES.OK)
+                throw BuildException(nRetCode);
+
+            m_msRecLog.Seek(0, SeekOrigin.Begin);
+            DB4LOGRECORD.RecordType eType = (DB4LOGRECORD.RecordType)m_brRecLog.ReadByte();
+            int nKeyLth = m_brRecLog.ReadUInt16();
+            byte[] abUserData = m_brRecLog.ReadBytes(m_brRecLog.ReadUInt16());
+            byte[] abKeyData = m_brRecLog.ReadBytes(m_brRecLog.ReadInt32());
+            byte[] abAfterData = m_brRecLog.ReadBytes(m_brRecLog.ReadInt32());
+            logRec = new DB4LOGRECORD(SDateTimeToDateTime(sdtRec), eType, nKeyLth, abUserData, abKeyData, abAfterData);
+            return DB4RC.OK;
+        }
+        //----------------------------------------------------------
         // Get the next record log record
         public DB4RC NextRecordLogRecord(out DB4LOGRECORD logRec) {
             return NextRecordLogRecord(out logRec, false); 

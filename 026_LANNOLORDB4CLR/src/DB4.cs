@@ -23,6 +23,15 @@ namespace LANNOLOR.DB4CLR
         private int             m_nInitDataCacheInKB;
 
         protected static ResourceManager m_rm;
+
+        // Message texts ship in DB4Strings.resx; the engine is asked for IDB4DatabaseInfo, the
+        // latest interface, before any by-name operation.
+        static DB4()
+        {
+            m_rm = new ResourceManager("LANNOLOR.DB4CLR.DB4Strings", typeof(DB4).Assembly);
+            m_baIDB4DBIGuid = typeof(IDB4DatabaseInfo).GUID.ToByteArray();
+        }
+
         protected string        m_strDatabaseName;
         protected byte          m_uRecFldLth;
         protected int           m_nMaxRecLth;

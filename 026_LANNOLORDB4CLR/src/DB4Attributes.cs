@@ -69,6 +69,19 @@ namespace LANNOLOR.DB4CLR
 		}
 
 		/// <summary>
+		/// Form whose type is given by the RecFldType named property.
+		/// </summary>
+		public DB4RecFldAttribute()
+		{
+		}
+
+		public DB4RecFldType RecFldType
+		{
+			get { return _type; }
+			set { _type = value; }
+		}
+
+		/// <summary>
 		/// optional parameter, defaults to -1, which means need to look it up
 		/// </summary>
 		public short Length
@@ -301,6 +314,17 @@ namespace LANNOLOR.DB4CLR
 		public DB4RecordToolGendPropAttribute ()
 		{
 		}
+
+		/// <summary>
+		/// Forms that also carry the generated value and a flag; the tool reads neither.
+		/// </summary>
+		public DB4RecordToolGendPropAttribute (bool bGend)
+		{
+		}
+
+		public DB4RecordToolGendPropAttribute (object oValue, bool bGend)
+		{
+		}
 	}
 
 
@@ -329,10 +353,10 @@ namespace LANNOLOR.DB4CLR
 		short nKeyLth;
 		short nVerNumb = -1; // version 1 default
 		short nKeyFlds;
-		short nExtraBytes = -1; // -1 is default
+		public short nExtraBytes = -1; // -1 is default
 		string strRecName = null; // default to $this.Name
-		short nFlds;
-		bool bLegacy;
+		public short nFlds;
+		public bool bLegacy;
 		/// <summary>
 		/// Every argument is required, so the -1 and null field initialisers are always
 		/// overwritten.
@@ -347,6 +371,38 @@ namespace LANNOLOR.DB4CLR
 			this.nFlds = nFlds;
 			this.bLegacy = bLegacy;
 		}
+
+		/// <summary>
+		/// The same arguments under other names (long, so that positional calls keep the form above).
+		/// </summary>
+		public DB4RecordPersistRecInfoAttribute (long byteSize, long recType, long version, long locSize, string _className_, long minReadVersion, bool mustReadEntireRecord)
+			: this ((short)byteSize, (short)recType, (short)version, (short)locSize, _className_, (short)minReadVersion, mustReadEntireRecord)
+		{
+		}
+
+		/// <summary>
+		/// Form without version and legacy flag, which keep their defaults.
+		/// </summary>
+		public DB4RecordPersistRecInfoAttribute (short KeyLth, short nKeyFlds, short nExtraBytes, string strRecType, short nFlds)
+		{
+			this.nKeyLth = KeyLth;
+			this.nKeyFlds = nKeyFlds;
+			this.nExtraBytes = nExtraBytes;
+			this.strRecName = strRecType;
+			this.nFlds = nFlds;
+		}
+
+		/// <summary>
+		/// Named-property form.
+		/// </summary>
+		public DB4RecordPersistRecInfoAttribute ()
+		{
+		}
+
+		public short nRecordLth { get { return nKeyLth; } set { nKeyLth = value; } }
+		public short nBitFloatDay { get { return nVerNumb; } set { nVerNumb = value; } }
+		public string strRecType { get { return strRecName; } set { strRecName = value; } }
+		public short nCountKeyFields { get { return nKeyFlds; } set { nKeyFlds = value; } }
 
 		public short KeyLth
 		{
@@ -397,11 +453,11 @@ namespace LANNOLOR.DB4CLR
 	[AttributeUsage (AttributeTargets.Field, AllowMultiple=true)]
 	public sealed class DB4RecordPersistFldInfoAttribute: Attribute
 	{
-		short nOffset;
-		short nLth;
+		public short nOffset;
+		public short nLth;
 		short nDelVerNumb;
 		string strInitFunc;
-		DB4RecFldType eFldType;
+		public DB4RecFldType eFldType;
 		object oConstValue;
 		string strTableColName;
 		string strTableColCaption;
@@ -448,6 +504,77 @@ namespace LANNOLOR.DB4CLR
 				bMatchFalseVal, nFldArrayIndex, strTrueVals, strFalseVals, strEnumVals, strEnumType, strEnumBaseType, 
 				strFullEnumBaseType, 1);
 		}
+
+		/// <summary>
+		/// Form with one more string before nReps, which the tool does not use.
+		/// </summary>
+		public DB4RecordPersistFldInfoAttribute (short nOffset, short nLth, short nDelVerNumb, 
+			string strInitFunc, DB4RecFldType eFldType, object oConstValue, 
+			string strTableColName, string strTableColCaption, string strPropType, 
+			string strFieldName, bool bNoGenProp, short nKeyFld, bool bMatchTrueVal, 
+			bool bMatchFalseVal, short nFldArrayIndex, string strTrueVals, 
+			string strFalseVals, string strEnumVals, string strEnumType, 
+			string strEnumBaseType, string strFullEnumBaseType, string strUnused, short nReps)
+			: this (nOffset, nLth, nDelVerNumb, strInitFunc, eFldType, oConstValue, strTableColName, 
+				strTableColCaption, strPropType, strFieldName, bNoGenProp, nKeyFld, bMatchTrueVal,
+				bMatchFalseVal, nFldArrayIndex, strTrueVals, strFalseVals, strEnumVals, strEnumType, strEnumBaseType, 
+				strFullEnumBaseType, nReps)
+		{
+		}
+
+		/// <summary>
+		/// The 22 arguments above under other names (long, so that positional calls keep the forms
+		/// above).
+		/// </summary>
+		public DB4RecordPersistFldInfoAttribute (long offset, long size, long decPlcs, 
+			string initialize, DB4RecFldType recordFldTyp, object defValue, 
+			string name, string altName, string _fldType_, 
+			string _pascalName_, bool hasBeenDeleted, long minReadVersion, bool MC_ProdSpec, 
+			bool MC_Legacy, long fldOrder, string info, 
+			string detailedInfo, string units, string tvCaption, 
+			string mc_captionOveride, string mc_speedCodeName, long layoutVersion)
+		{
+			Ctr ((short)offset, (short)size, (short)decPlcs, initialize, recordFldTyp, defValue, name, 
+				altName, _fldType_, _pascalName_, hasBeenDeleted, (short)minReadVersion, MC_ProdSpec,
+				MC_Legacy, (short)fldOrder, info, detailedInfo, units, tvCaption, mc_captionOveride, 
+				mc_speedCodeName, (short)layoutVersion);
+		}
+
+		/// <summary>
+		/// Short form without field type; the field type stays Unknown.
+		/// </summary>
+		public DB4RecordPersistFldInfoAttribute (string strFldName, string strPropName, string strType, 
+			short nLth, string Init, short nOffset, short nKeyFldNo = 0, object ConstValue = null)
+		{
+			Ctr (nOffset, nLth, 0, Init, DB4RecFldType.Unknown, ConstValue ?? typeof (DB4RecordNullPlaceHolder), 
+				strFldName, strFldName, strType, strPropName, false, nKeyFldNo, false, false, 0, "", "", "", 
+				"", "", "", 1);
+		}
+
+		/// <summary>
+		/// Named-property form; the properties below stand for the constructor arguments.
+		/// </summary>
+		public DB4RecordPersistFldInfoAttribute ()
+		{
+			strTrueVals = strFalseVals = new string [0];
+		}
+
+		public short nExtLth { get { return nDelVerNumb; } set { nDelVerNumb = value; } }
+		public string InitFuncN { get { return strInitFunc; } set { strInitFunc = value; } }
+		public object oConst
+		{
+			get { return oConstValue; }
+			set { oConstValue = (!(value is string) && value != null && value.ToString () == "LANNOLOR.DB4CLR.DB4RecordNullPlaceHolder") ? null : value; }
+		}
+		public string strName { get { return strTableColName; } set { strTableColName = value; } }
+		public string strDesc { get { return strTableColCaption; } set { strTableColCaption = value; } }
+		public string strDataType { get { return strPropType; } set { strPropType = value; } }
+		public string strDefName { get { return strFieldName; } set { strFieldName = value; } }
+		public bool bDeleted { get { return bNoGenProp; } set { bNoGenProp = value; } }
+		public short nOrigSeqN { get { return nKeyFld; } set { nKeyFld = value; } }
+		public bool bDisabled { get { return bMatchTrueVal; } set { bMatchTrueVal = value; } }
+		public bool bOldFld { get { return bMatchFalseVal; } set { bMatchFalseVal = value; } }
+		public short nOrigFldN { get { return nFldArrayIndex; } set { nFldArrayIndex = value; } }
 
 		/// <summary>
 		/// Shared body of both constructors. The true, false and enum lists use the ParseValues
@@ -707,6 +834,18 @@ namespace LANNOLOR.DB4CLR
 
 		public DB4RecordAttribute()
 		{
+		}
+
+		/// <summary>
+		/// Positional form; the lengths and counts after the extra bytes are the record's own
+		/// constants and are not kept here.
+		/// </summary>
+		public DB4RecordAttribute(short nVersion, string strRecordName, bool bLegacy, short nDefRecLth, short nExtraBytes, short nBitFlds, short nKeyFlds, short nKeyLth)
+		{
+			_nVersion = nVersion;
+			_strRecordName = strRecordName;
+			_bLegacy = bLegacy;
+			_nExtraBytes = nExtraBytes;
 		}
 
 		public string RecordName

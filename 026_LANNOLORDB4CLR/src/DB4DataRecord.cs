@@ -77,6 +77,31 @@ namespace LANNOLOR.DB4CLR
         }
 
         /// <summary>
+        /// Object-initializer form; the properties below set the layout.
+        /// </summary>
+        public DB4Fld()
+        {
+          nReps = 1;
+        }
+
+        public Init oInitFunc { get { return m_init; } set { m_init = value; } }
+        public string strName { get { return strColumnName; } set { strColumnName = value; } }
+        public string strPublicName { get { return strColumnCaption; } set { strColumnCaption = value; } }
+        public Type dtType { get { return tDataType; } set { tDataType = value; } }
+        public short nDeclLth { get { return (short)nTotFldLth; } set { nTotFldLth = value; } }
+        public short nLowVer, nHighVer;
+
+        /// <summary>
+        /// The 11 arguments below under other names (nMaxLth long, so that positional calls keep
+        /// that form).
+        /// </summary>
+        public DB4Fld(short offset, short nLength, short nBits, Init init, object constValue, 
+              string sName, string sOldName, Type sType, short keyFldNumber, short nVer, long nMaxLth)
+        {
+          Ctr(offset, nLength, nBits, init, constValue, sName, sOldName, sType, keyFldNumber, nVer, (int)nMaxLth);
+        }
+
+        /// <summary>
         /// Single-occurrence field: nReps is 1 and nTotFldLth is 0.
         /// </summary>
         public DB4Fld(short o, short l, short d, Init I, object oConst, 

@@ -7,6 +7,18 @@ namespace LANNOLOR.DB4CLR
 public partial class DB4RecBuilder
 {
     /// <summary>
+    /// The name a field type was first declared under. DB4RecFldType also holds other spellings
+    /// of the same values, and ToString may return any of them.
+    /// </summary>
+    static string FldTypeName(DB4RecFldType type)
+    {
+        foreach (FieldInfo fi in typeof(DB4RecFldType).GetFields(BindingFlags.Public | BindingFlags.Static))
+            if ((DB4RecFldType)fi.GetValue(null) == type)
+                return fi.Name;
+        return type.ToString();
+    }
+
+    /// <summary>
     /// Adds each IDB4 member to the generated class only when the compiled class does not already
     /// declare it, so a hand-written version always wins over the generated one. Every generated
     /// member carries DB4RecordToolGend so it can be told apart from user code.
@@ -23,9 +35,9 @@ public partial class DB4RecBuilder
             // The length is stored before the call because it is passed by ref, and
             // DB4.SetByteArray can change the stored value.
             sw.WriteLine(@"			_DB4Rec_nRecLth = nRecLth;");
-            sw.WriteLine(@"			LANNOLOR.DB4CLR.DB4.SetByteArray(aRec, ref _DB4Rec_nRecLth, out _DB4Rec_ms, out _DB4Rec_br,");
-            sw.WriteLine(@"				out _DB4Rec_bw, out _DB4Rec_nVerN, _DB4Rec_nCurrVer,");
-            sw.WriteLine(@"				out _DB4Rec_baDataRecord, this, _DB4Rec_Flds);");
+            sw.WriteLine(@"			LANNOLOR.DB4CLR.DB4.SetByteArray(aRec, ref _DB4Rec_nRecLth, ref _DB4Rec_ms, ref _DB4Rec_br,");
+            sw.WriteLine(@"				ref _DB4Rec_bw, ref _DB4Rec_nVerN, _DB4Rec_nCurrVer,");
+            sw.WriteLine(@"				ref _DB4Rec_baDataRecord, this, _DB4Rec_Flds);");
             sw.WriteLine(@"		}");
             sw.WriteLine();
         }
@@ -39,9 +51,9 @@ public partial class DB4RecBuilder
             sw.WriteLine(@"		public void SetByteArrayNxt(byte [] aRec, short nRecLth)");
             sw.WriteLine(@"		{");
             sw.WriteLine(@"			_DB4Rec_nRecLth = nRecLth;");
-            sw.WriteLine(@"			LANNOLOR.DB4CLR.DB4.SetByteArray(aRec, ref _DB4Rec_nRecLth, out _DB4Rec_ms, out _DB4Rec_br,");
-            sw.WriteLine(@"				out _DB4Rec_bw, out _DB4Rec_nVerN, _DB4Rec_nCurrVer,");
-            sw.WriteLine(@"				out _DB4Rec_baDataRecord, this, _DB4Rec_Flds,");
+            sw.WriteLine(@"			LANNOLOR.DB4CLR.DB4.SetByteArray(aRec, ref _DB4Rec_nRecLth, ref _DB4Rec_ms, ref _DB4Rec_br,");
+            sw.WriteLine(@"				ref _DB4Rec_bw, ref _DB4Rec_nVerN, _DB4Rec_nCurrVer,");
+            sw.WriteLine(@"				ref _DB4Rec_baDataRecord, this, _DB4Rec_Flds,");
             sw.WriteLine(@"				_DB4Rec_ms_prealloc, _DB4Rec_br_prealloc, _DB4Rec_bw_prealloc);");
             sw.WriteLine(@"		}");
             sw.WriteLine();
@@ -153,8 +165,8 @@ public partial class DB4RecBuilder
             sw.WriteLine(@"		[LANNOLOR.DB4CLR.DB4RecordToolGend]");
             sw.WriteLine(@"		public void SetEmpty()");
             sw.WriteLine(@"		{");
-            sw.WriteLine(@"			_DB4Rec_baDataRecord = LANNOLOR.DB4CLR.DB4.SetEmpty(_DB4Rec_Flds, out _DB4Rec_ms,");
-            sw.WriteLine(@"				out _DB4Rec_br, out _DB4Rec_bw, out _DB4Rec_nRecLth);");
+            sw.WriteLine(@"			_DB4Rec_baDataRecord = LANNOLOR.DB4CLR.DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms,");
+            sw.WriteLine(@"				ref _DB4Rec_br, ref _DB4Rec_bw, ref _DB4Rec_nRecLth);");
             sw.WriteLine();
         }
 
@@ -165,8 +177,8 @@ public partial class DB4RecBuilder
             sw.WriteLine(@"		[LANNOLOR.DB4CLR.DB4RecordToolGend]");
             sw.WriteLine(@"		public void Initialize()");
             sw.WriteLine(@"		{");
-            sw.WriteLine(@"			_DB4Rec_baDataRecord = LANNOLOR.DB4CLR.DB4.Initialize(_DB4Rec_Flds, out _DB4Rec_ms,");
-            sw.WriteLine(@"				out _DB4Rec_br, out _DB4Rec_bw, this, out _DB4Rec_nRecLth);");
+            sw.WriteLine(@"			_DB4Rec_baDataRecord = LANNOLOR.DB4CLR.DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms,");
+            sw.WriteLine(@"				ref _DB4Rec_br, ref _DB4Rec_bw, this, ref _DB4Rec_nRecLth);");
             sw.WriteLine(@"		}");
             sw.WriteLine();
         }

@@ -155,6 +155,94 @@ namespace LANNOLOR.DB4CLR
                 }
             }
 
+            // Hands out the next word found outside comments and string or char literals, with its
+            // column. Returns true at end of input. A line holding the start or end marker of
+            // generated code reports its line number in nGendLine or nEndGendLine (else -1).
+            internal bool NextToken(out string strWord, out int nColumn, out int nGendLine, out int nEndGendLine)
+            {
+                strWord = null;
+                nColumn = -1;
+                nGendLine = nEndGendLine = -1;
+                while(caWords == null || nIndexNext >= caWords.Length)
+                {
+                    string strLine = ReadNextLine();
+                    if(strLine == null)
+                        return true;
+                    if(strLine.IndexOf("{DB4RecordTool Generated}") != -1)
+                        nGendLine = nLine;
+                    if(strLine.IndexOf("{DB4RecordTool End Generated}") != -1)
+                        nEndGendLine = nLine;
+                    MaskLine(strLine);
+                }
+                strWord = caWords[nIndexNext];
+                nColumn = naWords[nIndexNext++];
+                return false;
+            }
+
+            // True while inside a /* */ comment that began on an earlier line.
+            private bool bInComment;
+
+            // Blanks comments and the insides of literals out of the line, keeping every column,
+            // and splits what is left into the word arrays again.
+            private void MaskLine(string strLine)
+            {
+                char[] ach = strLine.ToCharArray();
+                char chQuote = '\0';
+                for(int i = 0; i < ach.Length; i++)
+                {
+                    char chNext = i + 1 < ach.Length ? ach[i + 1] : '\0';
+                    if(bInComment)
+                    {
+                        if(ach[i] == '*' && chNext == '/')
+                        {
+                            bInComment = false;
+                            ach[i + 1] = ' ';
+                        }
+                        ach[i] = ' ';
+                    }
+                    else if(chQuote != '\0')
+                    {
+                        if(ach[i] == '\\' && chNext != '\0')
+                            ach[i] = ach[++i] = ' ';
+                        else if(ach[i] == chQuote)
+                            chQuote = '\0';
+                        else
+                            ach[i] = ' ';
+                    }
+                    else if(ach[i] == '/' && chNext == '/')
+                    {
+                        for(; i < ach.Length; i++)
+                            ach[i] = ' ';
+                    }
+                    else if(ach[i] == '/' && chNext == '*')
+                    {
+                        bInComment = true;
+                        ach[i] = ach[++i] = ' ';
+                    }
+                    else if(ach[i] == '"' || ach[i] == '\'')
+                        chQuote = ach[i];
+                }
+
+                string strMasked = new string(ach);
+                ArrayList alWords = new ArrayList(), alCols = new ArrayList();
+                int nStart = -1;
+                for(int i = 0; i <= ach.Length; i++)
+                {
+                    bool bWhite = i == ach.Length || ach[i] == ' ' || ach[i] == '\t';
+                    if(!bWhite && nStart == -1)
+                        nStart = i;
+                    else if(bWhite && nStart != -1)
+                    {
+                        alWords.Add(strMasked.Substring(nStart, i - nStart));
+                        alCols.Add(nStart);
+                        nStart = -1;
+                    }
+                }
+                caWords = (string[])alWords.ToArray(typeof(string));
+                naWords = (int[])alCols.ToArray(typeof(int));
+                nIndexNext = 0;
+            }
+
             #endregion
             #region Dispose
             public void Dispose()

@@ -172,7 +172,7 @@ public partial class DB4RecBuilder {
 								// both.
 								if ( fldFromPersist.type == DB4RecFldType.Boolean  ||  fldFromPersist.type == DB4RecFldType.BooleanString ) {
 									if ( !gci.bLegacy  &&  fldFromPersist.nReps > 1  &&  fldFromSrc.nReps > fldFromPersist.nReps  &&
-										DB4.BytesOfBits( (int)fldFromPersist.nReps ) == DB4.BytesOfBits( (int)fldFromSrc.nReps ) )
+										DB4.BytesOfBits( fldFromPersist.nReps ) == DB4.BytesOfBits( fldFromSrc.nReps ) )
 										bFail = false;
 								}
 								if ( bFail ) {
@@ -415,9 +415,9 @@ public partial class DB4RecBuilder {
 			for ( int i = 0; i < asmFld.nReps; i++ ) {
 				// GetDateTimeFromAttr returning true is treated here as failure, which makes the
 				// constant differ.
-				if ( RecHelper.GetDateTimeFromAttr( out dtTime, ((Array)asmFld.oConst).GetValue(i) ) )
+				if ( RecHelper.GetDateTimeFromAttr( ref dtTime, ((Array)asmFld.oConst).GetValue(i) ) )
 					return false;
-				if ( RecHelper.GetDateTimeFromAttr( out dtSaved, ((Array)genFld.oConst).GetValue(i) ) )
+				if ( RecHelper.GetDateTimeFromAttr( ref dtSaved, ((Array)genFld.oConst).GetValue(i) ) )
 					return false;
 				if ( ((DateTime)dtTime) != ((DateTime)dtSaved) )
 					return false;

@@ -90,7 +90,7 @@ namespace LANNOLOR.DB4CLR
 				if( bFound)
 				{
 					string strError = "Field {0}:  Type {1} not allowed in key fields.  In class defined starting at {2}[{3}]";
-					object [] oaErrorData = { fi.Name, ((DB4RecFldType) fldAttr.FieldType).ToString(), strSrc, (object) nLine};
+					object [] oaErrorData = { fi.Name, FldTypeName(fldAttr.FieldType), strSrc, (object) nLine};
 					Console.WriteLine( strError, oaErrorData);
 					return 2;
 				}

@@ -97,9 +97,9 @@ namespace LANNOLOR.DB4CLR
 						case DB4RecFldType.EnumString:
 						case DB4RecFldType.BooleanString:
 							if (fgi.oConst == null)
-								sw.WriteLine("\t\t\t\t\tobject [] oa = LANNOLOR.DB4CLR.DB4.GetArrayVals(_FldArray[_DB4Rec_{0}_Index].nOffset, _FldArray[_DB4Rec_{0}_Index].nReps, _FldArray[_DB4Rec_{0}_Index].nLth, LANNOLOR.DB4CLR.DB4RecFldType.{1}, _Rec.MemStream, _Rec.BReader);", fgi.strName, fgi.type);
+								sw.WriteLine("\t\t\t\t\tobject [] oa = LANNOLOR.DB4CLR.DB4.GetArrayVals(_FldArray[_DB4Rec_{0}_Index].nOffset, _FldArray[_DB4Rec_{0}_Index].nReps, _FldArray[_DB4Rec_{0}_Index].nLth, LANNOLOR.DB4CLR.DB4RecFldType.{1}, _Rec.MemStream, _Rec.BReader);", fgi.strName, FldTypeName(fgi.type));
 							else
-								sw.WriteLine("\t\t\t\t\tobject [] oa = LANNOLOR.DB4CLR.DB4.GetConstArrayVals(_FldArray[_DB4Rec_{0}_Index], LANNOLOR.DB4CLR.DB4RecFldType.{1});", fgi.strName, fgi.type);
+								sw.WriteLine("\t\t\t\t\tobject [] oa = LANNOLOR.DB4CLR.DB4.GetConstArrayVals(_FldArray[_DB4Rec_{0}_Index], LANNOLOR.DB4CLR.DB4RecFldType.{1});", fgi.strName, FldTypeName(fgi.type));
 							switch (fgi.type)
 							{
 								case DB4RecFldType.EnumString:
@@ -130,9 +130,9 @@ namespace LANNOLOR.DB4CLR
 							break;
 						default:
 							if (fgi.oConst != null)
-								sw.WriteLine("\t\t\t\t\treturn LANNOLOR.DB4CLR.DB4.GetConstArrayVals(_FldArray[_DB4Rec_{0}_Index], LANNOLOR.DB4CLR.DB4RecFldType.{1});", fgi.strName, fgi.type);
+								sw.WriteLine("\t\t\t\t\treturn LANNOLOR.DB4CLR.DB4.GetConstArrayVals(_FldArray[_DB4Rec_{0}_Index], LANNOLOR.DB4CLR.DB4RecFldType.{1});", fgi.strName, FldTypeName(fgi.type));
 							else
-								sw.WriteLine("\t\t\t\t\treturn LANNOLOR.DB4CLR.DB4.GetArrayVals(_FldArray[_DB4Rec_{0}_Index].nOffset, _FldArray[_DB4Rec_{0}_Index].nReps, _FldArray[_DB4Rec_{0}_Index].nLth, LANNOLOR.DB4CLR.DB4RecFldType.{1}, _Rec.MemStream, _Rec.BReader);", fgi.strName, fgi.type);
+								sw.WriteLine("\t\t\t\t\treturn LANNOLOR.DB4CLR.DB4.GetArrayVals(_FldArray[_DB4Rec_{0}_Index].nOffset, _FldArray[_DB4Rec_{0}_Index].nReps, _FldArray[_DB4Rec_{0}_Index].nLth, LANNOLOR.DB4CLR.DB4RecFldType.{1}, _Rec.MemStream, _Rec.BReader);", fgi.strName, FldTypeName(fgi.type));
 							break;
 					}
 					sw.WriteLine("\t\t\t\t}");
@@ -207,7 +207,7 @@ namespace LANNOLOR.DB4CLR
 								sw.WriteLine("\t\t\t\t\tLANNOLOR.DB4CLR.DB4.SetArrayVals(_FldArray[_DB4Rec_{0}_Index].nOffset, _FldArray[_DB4Rec_{0}_Index].nReps, _FldArray[_DB4Rec_{0}_Index].nLth, LANNOLOR.DB4CLR.DB4RecFldType.BooleanString, _Rec.MemStream, _Rec.BReader, _Rec.BWriter, oaChgd);", fgi.strName);
 								break;
 							default:
-								sw.WriteLine("\t\t\t\t\tLANNOLOR.DB4CLR.DB4.SetArrayVals(_FldArray[_DB4Rec_{0}_Index].nOffset, _FldArray[_DB4Rec_{0}_Index].nReps, _FldArray[_DB4Rec_{0}_Index].nLth, LANNOLOR.DB4CLR.DB4RecFldType.{1}, _Rec.MemStream, _Rec.BReader, _Rec.BWriter, value);", fgi.strName, fgi.type);
+								sw.WriteLine("\t\t\t\t\tLANNOLOR.DB4CLR.DB4.SetArrayVals(_FldArray[_DB4Rec_{0}_Index].nOffset, _FldArray[_DB4Rec_{0}_Index].nReps, _FldArray[_DB4Rec_{0}_Index].nLth, LANNOLOR.DB4CLR.DB4RecFldType.{1}, _Rec.MemStream, _Rec.BReader, _Rec.BWriter, value);", fgi.strName, FldTypeName(fgi.type));
 								break;
 						}
 						sw.WriteLine("\t\t\t\t}");

@@ -39,7 +39,7 @@ namespace LANNOLOR.DB4CLR
                     strLth = fld.nLth.ToString();
 
                 sw.Write("{0}, {1}, \"{2}\", LANNOLOR.DB4CLR.DB4RecFldType.{3}, ",
-                    strLth, fld.nDelVer, fld.strInitFunc, fld.type.ToString());
+                    strLth, fld.nDelVer, fld.strInitFunc, FldTypeName(fld.type));
 
                 string str = "typeof(LANNOLOR.DB4CLR.DB4RecordNullPlaceHolder)"; // for null value == place holder
                 if (fld.oConst != null)

@@ -287,6 +287,17 @@ namespace LANNOLOR.DB4CLR
     {	// not to be instantiated by consumers
     }
 
+    internal DB4LOGRECORD(DateTime dtTime, RecordType eType, int nKeyLth, byte[] baUserData, byte[] baKeyData, byte[] baAfterData)
+    {
+      m_dtTime = dtTime;
+      m_eType = eType;
+      m_nKeyLth = nKeyLth;
+      m_baUserData = baUserData;
+      m_baKeyData = baKeyData;
+      m_baAfterData = baAfterData;
+      m_bFilled = true;
+    }
+
     #region attributes
     /// <summary>
     /// Get the timestamp of the log record.
@@ -535,7 +546,8 @@ namespace LANNOLOR.DB4CLR
       /// <summary>
       /// Replication checkpoint has finished.
       /// </summary>
-      cpStateDone = 4			
+      cpStateDone = 4,
+      complete = cpStateDone
     }
     /// <summary>
     /// Parameter names match the public fields, so this. is needed to assign the fields rather than

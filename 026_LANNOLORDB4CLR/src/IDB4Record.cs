@@ -3,12 +3,6 @@ using System.IO;
 namespace LANNOLOR.DB4CLR
 {
 	/// <summary>
-	/// Delegate that sets up the field at position nIndex using the record's shared stream, reader
-	/// and writer.
-	/// </summary>
-	public delegate void Init(DB4Fld[] aFlds, short nIndex,  MemoryStream ms, BinaryReader br, BinaryWriter wr, IDB4Record rec);
-
-	/// <summary>
 	/// Record lengths are passed as short, so a record cannot exceed 32767 bytes.
 	/// </summary>
 	public interface IDB4Record

@@ -13,12 +13,17 @@ namespace LANNOLOR.DB4CLR
         NOTFOUND             =   3,
         ONFILE               =   4,
         EOF                  =   5,
+        EOF_NEXT             =   EOF,
+        ENDOFRECORDS         =   EOF,
+        NOUPDATE             =   7,
         FILENOTFOUNDORCANTOPEN=  11,
         FILEEXISTS           =   23,
         MULTIUSERS           =   54,
+        MULTUSERS            =   MULTIUSERS,
         ENCRYPTED            =   138,
         INVRECLTH            =   46,
         RECTOOLONG           =   48,
+        REC_TOO_BIG          =   RECTOOLONG,
         OPENTEMPOK           =   143,
         WRONGVER             =   72,
         CANTCLOSEALL         =   111,
@@ -58,11 +63,16 @@ namespace LANNOLOR.DB4CLR
 		/// gives an unnamed enum value.
 		/// </summary>
 		REPLREPOEXISTSSAME	 =	 153,
-		REPLREPOEXISTSDIFF	 =	 154
+		REPLREPOEXISTSDIFF	 =	 154,
+
+        // Other spellings of the codes above, as the callers use them.
+        KeyNotFound = NOTFOUND, LocalRecordNotFound = NOTFOUND, E_NOT_FOUND = NOTFOUND, Eof = EOF,
+        DatafileTableAlreadyLocked = MULTIUSERS, KEYSTRUCTINVALID = INVRECLTH, BADKEYSEG = INVRECLTH,
+        DB4COR = COMERROR
     }
 
     /// <summary>
-    /// Return codes used on the managed side. They run from 0 to 36 with no gaps.
+    /// Return codes used on the managed side. They run from 0 to 37 with no gaps.
     /// </summary>
     public enum DB4RC
     {
@@ -111,6 +121,43 @@ namespace LANNOLOR.DB4CLR
         RepoRecOnFileMatches = 34,
         RepoRecOnFileNoMatch = 35,
         LoadBufferTooLarge = 36,
+
+        /// <summary>
+        /// A general failure that callers set themselves (cancelled, caught exception, bad input).
+        /// The engine never returns it.
+        /// </summary>
+        Error = 37,
+
+        // Other spellings of the codes above, as the callers use them.
+        SUCCESS = OK, Success = OK, Successful = OK, SUCCESSFUL = OK, RC_Success = OK, eSuccess = OK,
+        DB4RC_SUCCESS = OK, cOK = OK, DB4_OK = OK, EOK = OK, S_OK = OK, R_Okay = OK, RC_OKAY = OK,
+        SS_NORMAL = OK, E_SUCCESS = OK, RCODE_OK = OK, Kerror_OK = OK, DB4OK = OK, Ok = OK,
+        FILENOTFOUND = UnableOpen, FileNotFound = UnableOpen, FILE_NOT_EXIST = UnableOpen, NOTLOCKED = UnableOpen,
+        RC_DBisClosed = NotOpen,
+        NOT_FOUND = NotFound, NOFIND = NotFound, KeyNotFound = NotFound, eNotFound = NotFound, RecNotFound = NotFound,
+        ErrorRecordNotFound = NotFound, KeyNotFoundErr = NotFound, REC_NOT_FOUND = NotFound, DB4RC_NOT_FOUND = NotFound,
+        RecordNotFound = NotFound, RC_NotFound = NotFound, NoKeyMatch = NotFound, E_NOT_FOUND = NotFound,
+        notFound = NotFound, R_NotFound = NotFound, Not_Found = NotFound, NOT_EXISTS = NotFound, ENOTFOUND = NotFound,
+        DB4NOTFOUND = NotFound, RE_REC_NO_KEY = NotFound, RecordOn = NotFound, ENDOFRECTYPE = NotFound,
+        NotFoundForInsert = NotFound, RecordNotInPhysicalOrder = NotFound, EndOfReqType = NotFound,
+        KeyPosPastEOF = NotFound, RECORD_KEY_GREATER = NotFound, ReturnFirst = NotFound,
+        RECORD_EXISTS = RecExists, EREC = RecExists, Added = RecExists, EXISTS = RecExists, Duplicate = RecExists,
+        RecordExists = RecExists, RC_DuplicateKey = RecExists, DuplicateRecord = RecExists, DuplicateKey = RecExists,
+        DuplicateID = RecExists, RE_DUP_KEY = RecExists, KEY_EXISTS = RecExists, DuplicateKeyErr = RecExists,
+        KEY_DUPLICATE = RecExists, KEYVIOLATION = RecExists, IndexDuplicate = RecExists, ErrorKeyExists = RecExists,
+        DuplicateRec = RecExists, DUPLICATE_KEY_VALUE = RecExists, DB4_DUPLICATE_KEY_INSERTED = RecExists,
+        AnotherRecordExists2 = RecExists, RecordExistsCanReadForUpdate = RecExists, notUnique = RecExists,
+        eExsists = RecExists, REC_EXISTS = RecExists, DuplicatePrimaryKey = RecExists, DupRecord = RecExists,
+        DUPLICATE = RecExists, DB_RC_DUP_KEY = RecExists, DB4RC_DUP = RecExists, ALREADY_EXISTS = RecExists,
+        ExistingMatch = RecExists, BadKey = RecExists, NoIndexElm = RecExists, OK_Duplicate = RecExists,
+        EOF = EndOfRecords, EndOfFile = EndOfRecords, cEOF = EndOfRecords, DB4_LASTRECORD = EndOfRecords,
+        EXCEP_END_OF_FILE = EndOfRecords, RCODE_EOF = EndOfRecords, ReachedEOF = EndOfRecords, EOJ = EndOfRecords,
+        NoRecords = EndOfRecords,
+        CORRUPTED = WrongRecType, DataUnavailable = WrongRecType,
+        Kwarning_eof = NoRecsDeleted, NoMatches = NoRecsDeleted, RECORD_DELETED = NoRecsDeleted,
+        NOCHG = RecUpdated,
+        FAILURE = Error, ABORT = Error, EXCEPTION = Error, NGErr = Error, RCODE_ERROR = Error, E_EDIT = Error,
+        E_INVALID_PARAMETER = Error, DB4_CFGERROR = Error, DB4_KEYLOCKED = Error,
     };
 
     /// <summary>
@@ -119,7 +166,8 @@ namespace LANNOLOR.DB4CLR
     public enum DB4COMPRESSTYPE
     {
         NORMAL = 0,
-        EXTENDED_RUN = 1
+        EXTENDED_RUN = 1,
+        ADVANCED = EXTENDED_RUN
     }
 
 }
