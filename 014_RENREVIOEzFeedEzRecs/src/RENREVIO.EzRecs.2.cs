@@ -1,5 +1,4 @@
 namespace RENREVIO.EzFeed.EzRecs {
-    [LANNOLOR.DB4CLR.DB4RecordAttribute(Legacy = true)]
     public partial class sSettings : LANNOLOR.DB4CLR.IDB4Record, System.ICloneable {
         
         [LANNOLOR.DB4CLR.DB4RecordPersistRecInfoAttribute(((short)(44)), ((short)(1)), ((short)(11)), ((short)(50)), "sSettings", ((short)(138)), true)]

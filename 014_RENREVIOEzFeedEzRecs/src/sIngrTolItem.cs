@@ -490,12 +490,12 @@ namespace RENREVIO.EzFeed.EzRecs
                 /// SetEmpty replaces the byte array and its streams and sets the record length
                 /// through the out parameter.
                 /// </summary>
-                [global::LANNOLOR.DB4CLR.DB4RecordToolGend()]public void SetEmpty()                                                       {_DB4Rec_baDataRecord = global::LANNOLOR.DB4CLR.DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, out _DB4Rec_nRecLth);}
+                [global::LANNOLOR.DB4CLR.DB4RecordToolGend()]public void SetEmpty()                                                       {_DB4Rec_baDataRecord = global::LANNOLOR.DB4CLR.DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, ref _DB4Rec_nRecLth);}
                 /// <summary>
                 /// Initialize also replaces the byte array and streams, but it passes this object
                 /// to the library call, unlike SetEmpty.
                 /// </summary>
-                [global::LANNOLOR.DB4CLR.DB4RecordToolGend()]public void Initialize()                                                    {_DB4Rec_baDataRecord = global::LANNOLOR.DB4CLR.DB4.Initialize( _DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, this, out _DB4Rec_nRecLth);}
+                [global::LANNOLOR.DB4CLR.DB4RecordToolGend()]public void Initialize()                                                    {_DB4Rec_baDataRecord = global::LANNOLOR.DB4CLR.DB4.Initialize( _DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, this, ref _DB4Rec_nRecLth);}
                 /// <summary>
                 /// The record has no bit fields (_DB4Rec_nBitFlds is 0), so the bit-field hooks are
                 /// empty.

@@ -262,7 +262,7 @@ namespace RENREVIO.EzFeed.EzRecs
         [DB4RecordPersistFldInfoAttribute(142, 1, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.RTint8, typeof(DB4RecordNullPlaceHolder), "spareByte5", "spareByte5", "System.Byte", "spareByte5", false, 0, false, false, 39, "", "", "", "", "", "", 1)]
         [DB4RecordPersistFldInfoAttribute(143, 1, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.RTint8, typeof(DB4RecordNullPlaceHolder), "spareByte6", "spareByte6", "System.Byte", "spareByte6", false, 0, false, false, 40, "", "", "", "", "", "", 1)]
         [DB4RecordPersistFldInfoAttribute(144, 44, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.RTasciiz, typeof(DB4RecordNullPlaceHolder), "comment", "comment", "System.String", "comment", false, 0, false, false, 41, "", "", "", "", "", "", 1)]
-        private static DB4Fld[] _DB4Rec_Flds =  {
+        private DB4Fld[] _DB4Rec_Flds =  {
   new DB4Fld(0, 4, 0, new Init(DB4.InitConstInt32BE), 0, "locID", "locID", Type.GetType( "System.Int32" ), 0, 1, 4), 
   new DB4Fld(4, 2, 0, new Init(DB4.InitConstInt16BE), (Int16)0, "extraID1", "extraID1", Type.GetType( "System.Int16" ), 0, 1, 2), 
   new DB4Fld(6, 2, 0, new Init(DB4.InitConstInt16BE), (Int16)16, "recType", "recType", Type.GetType( "System.Int16" ), 0, 1, 2), 

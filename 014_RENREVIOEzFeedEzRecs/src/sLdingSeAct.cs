@@ -1017,9 +1017,9 @@ namespace RENREVIO.EzFeed.EzRecs
         [DB4RecordToolGendAttribute]
         public byte [] RetrieveKey() { return DB4.RetrieveKey(_DB4Rec_baDataRecord, _DB4Rec_nKeyLth, this); }
         [DB4RecordToolGendAttribute]
-        public void SetEmpty() { _DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, out _DB4Rec_br, out _DB4Rec_bw, out _DB4Rec_nRecLth); }
+        public void SetEmpty() { _DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, ref _DB4Rec_nRecLth); }
         [DB4RecordToolGendAttribute]
-        public void Initialize() { _DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms, out _DB4Rec_br, out _DB4Rec_bw, this, out _DB4Rec_nRecLth); }
+        public void Initialize() { _DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, this, ref _DB4Rec_nRecLth); }
         /// <summary>
         /// This record defines no bit fields (_DB4Rec_nBitFlds is 0), so the bit-field hooks do
         /// nothing.

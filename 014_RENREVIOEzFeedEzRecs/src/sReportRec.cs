@@ -465,12 +465,12 @@ namespace RENREVIO.EzFeed.EzRecs
         [DB4RecordToolGend]
         public void SetEmpty()
         {
-            _DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, out _DB4Rec_nRecLth);
+            _DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, ref _DB4Rec_nRecLth);
         }		
         [DB4RecordToolGend]
         public void Initialize()
         {
-            _DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, this, out _DB4Rec_nRecLth);
+            _DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, this, ref _DB4Rec_nRecLth);
         }
         [DB4RecordToolGend]
         public void InitBitFldState(Int16 nIndex)

@@ -1350,7 +1350,7 @@ namespace RENREVIO.EzFeed.EzRecs
 			// This replaces the record array and all three stream objects, and resets the stored
 			// length. Readers or writers obtained earlier through BReader or BWriter keep pointing
 			// at the old buffer.
-			_DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, out _DB4Rec_ms, out _DB4Rec_br, out _DB4Rec_bw, out _DB4Rec_nRecLth);
+			_DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, ref _DB4Rec_nRecLth);
 		}
 
 		[DB4RecordToolGend]
@@ -1358,7 +1358,7 @@ namespace RENREVIO.EzFeed.EzRecs
 		{
 			// Like SetEmpty, this replaces the record array and streams, and passes this instance
 			// so that field initialisers, including the constant ones, can be applied.
-			_DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, this, out _DB4Rec_nRecLth);
+			_DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, this, ref _DB4Rec_nRecLth);
 		}
 
 		[DB4RecordToolGend]

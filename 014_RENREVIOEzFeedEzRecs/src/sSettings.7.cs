@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 using RENREVIO.EzFeed;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.uiSup;
-using RENREVIO.EzFeed.uiSup.uiSupGlbl;
 using DB4 = LANNOLOR.DB4CLR;
 namespace RENREVIO.EzFeed.EzRecs
 {

@@ -7,7 +7,6 @@ namespace RENREVIO.EzFeed.EzRecs
 
     //<gend name: head applies_to: sSettings > 
     //<gend name: body applies_to: sSettings >
-    [DB4Record(Legacy = true)]
     public partial class sSettings : IDB4Record, ICloneable
     {
     //<gend name: body applies_to: sSettings body_type: ref_get_set gend_model: touchup>

@@ -13,32 +13,32 @@ namespace RENREVIO.EzFeed.EzRecs {
 		/// matches _DB4Rec_nKeyLth. Constant key fields hold fixed values, so only typeID and
 		/// dateTime vary between keys.
 		/// </summary>
-		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 1 )] private DB4RF _locID = null;
-		[DB4RecFld(DB4RecFldType.B2, ConstValue = 0, KeyFieldNumber = 2 )] private DB4RF _extraID1 = null;
+		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 1 )] private DB4RF _locID;
+		[DB4RecFld(DB4RecFldType.B2, ConstValue = 0, KeyFieldNumber = 2 )] private DB4RF _extraID1;
 		/// <summary>
 		/// Record-type discriminator. IsCorrectType tests the byte at offset 7 against this same
 		/// 24, so changing the value here means changing that check too.
 		/// </summary>
-		[DB4RecFld(DB4RecFldType.B2, ConstValue = 24, KeyFieldNumber = 3 )] private DB4RF _recType = null;
-		[DB4RecFld(DB4RecFldType.B4, KeyFieldNumber = 4 )] private DB4RF _typeID = null;
-		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 5 )] private DB4RF _extraID2 = null;
-		[DB4RecFld(DB4RecFldType.B8, KeyFieldNumber = 6 )] private DB4RF _dateTime = null;
-		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 7 )] private DB4RF _extraID3 = null;
-		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 8 )] private DB4RF _extraID4 = null;
-		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 9 )] private DB4RF _extraID5 = null;
-		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 10 )] private DB4RF _extraID6 = null;
-		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 11 )] private DB4RF _extraID7 = null;
+		[DB4RecFld(DB4RecFldType.B2, ConstValue = 24, KeyFieldNumber = 3 )] private DB4RF _recType;
+		[DB4RecFld(DB4RecFldType.B4, KeyFieldNumber = 4 )] private DB4RF _typeID;
+		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 5 )] private DB4RF _extraID2;
+		[DB4RecFld(DB4RecFldType.B8, KeyFieldNumber = 6 )] private DB4RF _dateTime;
+		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 7 )] private DB4RF _extraID3;
+		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 8 )] private DB4RF _extraID4;
+		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 9 )] private DB4RF _extraID5;
+		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 10 )] private DB4RF _extraID6;
+		[DB4RecFld(DB4RecFldType.B4, ConstValue = 0, KeyFieldNumber = 11 )] private DB4RF _extraID7;
 		/// <summary>
 		/// Non-key fields start at offset 44, right after the 44-byte key. Through deletedFlag at
 		/// offset 600 the layout totals 601 bytes, which is _DB4Rec_nDefRecLth.
 		/// </summary>
-		[DB4RecFld(DB4RecFldType.I4)] private DB4RF _userID = null;
-		[DB4RecFld(DB4RecFldType.I4)] private DB4RF _dispOrder = null;
-		[DB4RecFld(DB4RecFldType.I2)] private DB4RF _version = null;
-		[DB4RecFld(DB4RecFldType.I2)] private DB4RF _devicID = null;
-		[DB4RecFld(DB4RecFldType.ASCIIZ, Length = 500)] private DB4RF _note = null;
-		[DB4RecFld(DB4RecFldType.BYTEARRAY, Length = 44)] private DB4RF _keyRef = null;
-		[DB4RecFld(DB4RecFldType.B1)] private DB4RF _deletedFlag = null;
+		[DB4RecFld(DB4RecFldType.I4)] private DB4RF _userID;
+		[DB4RecFld(DB4RecFldType.I4)] private DB4RF _dispOrder;
+		[DB4RecFld(DB4RecFldType.I2)] private DB4RF _version;
+		[DB4RecFld(DB4RecFldType.I2)] private DB4RF _devicID;
+		[DB4RecFld(DB4RecFldType.ASCIIZ, Length = 500)] private DB4RF _note;
+		[DB4RecFld(DB4RecFldType.BYTEARRAY, Length = 44)] private DB4RF _keyRef;
+		[DB4RecFld(DB4RecFldType.B1)] private DB4RF _deletedFlag;
 		/// <summary>
 		/// These counts must agree with _DB4Rec_Flds and the attributes: 11 key fields, 18 fields,
 		/// a 44-byte key and a 601-byte record. The same numbers are repeated in
@@ -1076,12 +1076,12 @@ namespace RENREVIO.EzFeed.EzRecs {
 		
 		[DB4RecordToolGendAttribute]
 		public void SetEmpty() {
-			_DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, out _DB4Rec_ms, out _DB4Rec_br, out _DB4Rec_bw, out _DB4Rec_nRecLth);
+			_DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, ref _DB4Rec_nRecLth);
 		}
 
 		[DB4RecordToolGendAttribute]
 		public void Initialize() {
-			_DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, out _DB4Rec_ms, out _DB4Rec_br, out _DB4Rec_bw, this, out _DB4Rec_nRecLth);
+			_DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, this, ref _DB4Rec_nRecLth);
 		}
 		
 		[DB4RecordToolGendAttribute]

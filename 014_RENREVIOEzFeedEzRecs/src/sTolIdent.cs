@@ -2263,7 +2263,7 @@ namespace RENREVIO.EzFeed.EzRecs
 		 DB4RecordPersistFldInfo(56, 25, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.ASCIIZ, typeof(DB4RecordNullPlaceHolder), "name", "name", "System.String", "name", false, 0, false, false, _DB4Rec_name_Index, "", "", "", "", "", "", 1),
 		 DB4RecordPersistFldInfo(81, 25, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.ASCIIZ, typeof(DB4RecordNullPlaceHolder), "name2", "name2", "System.String", "name2", false, 0, false, false, _DB4Rec_name2_Index, "", "", "", "", "", "", 1),
 		 DB4RecordPersistFldInfo(106, 1, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.Byte, typeof(DB4RecordNullPlaceHolder), "deletedFlag", "deletedFlag", "System.Byte", "deletedFlag", false, 0, false, false, _DB4Rec_deletedFlag_Index, "", "", "", "", "", "", 1)]
-		private static DB4Fld[] _DB4Rec_Flds = 
+		private DB4Fld[] _DB4Rec_Flds = 
 		{new DB4Fld( 0, 4, 0, DB4.InitConstInt32BE, 0, "locID", "locID", Type.GetType("System.Int32"), 0, 1, 4),
 		 new DB4Fld( 4, 2, 0, DB4.InitConstInt16BE, (Int16) 0, "extraID1", "extraID1", Type.GetType("System.Int16"), 0, 1, 2),
 		 new DB4Fld( 6, 2, 0, DB4.InitConstInt16BE, (Int16) 77, "recType", "recType", Type.GetType("System.Int16"), 0, 1, 2),

@@ -2446,11 +2446,11 @@ namespace RENREVIO.EzFeed.EzRecs
 		public void SetEmpty() {
 			// This replaces the data array and all three streams. Readers or writers obtained
 			// earlier through MemStream, BReader or BWriter then point at the old buffer.
-			_DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, out _DB4Rec_ms, out _DB4Rec_br, out _DB4Rec_bw, out _DB4Rec_nRecLth);
+			_DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, ref _DB4Rec_nRecLth);
 			}
 		[DB4RecordToolGendAttribute]
 		public void Initialize() {
-			_DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, out _DB4Rec_ms, out _DB4Rec_br, out _DB4Rec_bw, this, out _DB4Rec_nRecLth);
+			_DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, this, ref _DB4Rec_nRecLth);
 			}
 		[DB4RecordToolGendAttribute]
 		public void InitBitFldState(short nIndex) { }

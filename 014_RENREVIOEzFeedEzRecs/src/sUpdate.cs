@@ -1223,7 +1223,7 @@ namespace RENREVIO.EzFeed.EzRecs
     {
       // Replaces the buffer and all three streams together, so anything still holding the old
       // MemStream or ByteArray goes stale.
-      _DB4Rec_baDataRecord = DB4.SetEmpty( _DB4Rec_Flds,  out _DB4Rec_ms,  out _DB4Rec_br, out _DB4Rec_bw, out _DB4Rec_nRecLth);
+      _DB4Rec_baDataRecord = DB4.SetEmpty( _DB4Rec_Flds,  ref _DB4Rec_ms,  ref _DB4Rec_br, ref _DB4Rec_bw, ref _DB4Rec_nRecLth);
     }
 
     [DB4RecordToolGend]
@@ -1231,7 +1231,7 @@ namespace RENREVIO.EzFeed.EzRecs
 
     {
       
-      _DB4Rec_baDataRecord = DB4.Initialize( _DB4Rec_Flds,  out _DB4Rec_ms,  out _DB4Rec_br, out _DB4Rec_bw, this, out _DB4Rec_nRecLth);
+      _DB4Rec_baDataRecord = DB4.Initialize( _DB4Rec_Flds,  ref _DB4Rec_ms,  ref _DB4Rec_br, ref _DB4Rec_bw, this, ref _DB4Rec_nRecLth);
     }
 
     [DB4RecordToolGend]
