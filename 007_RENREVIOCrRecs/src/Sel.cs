@@ -175,15 +175,15 @@ namespace RENREVIO.CrRecs
                 // A read on a record that holds no buffer throws rather than returning a default
                 // value.
                 this._DB4Rec_ChkNullGets();
-                return DB4.GetByte(this._DB4Rec_Flds[_DB4Rec_RecNo_Index].nOffset,
+                return DB4.GetByte(_DB4Rec_Flds[_DB4Rec_RecNo_Index].nOffset,
                                     this._DB4Rec_ms, this._DB4Rec_br);
             }
             set
             {
                 // The setter refuses a field marked deleted (nDeletedVerN not 0). On a record with
                 // no buffer it first creates an empty one, so the first set allocates the record.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[_DB4Rec_RecNo_Index].nDeletedVerN);
-                DB4.PutByte(this._DB4Rec_Flds[_DB4Rec_RecNo_Index].nOffset,
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[_DB4Rec_RecNo_Index].nDeletedVerN);
+                DB4.PutByte(_DB4Rec_Flds[_DB4Rec_RecNo_Index].nOffset,
                             this._DB4Rec_ms, this._DB4Rec_bw, value);
             }
         }
@@ -214,13 +214,13 @@ namespace RENREVIO.CrRecs
                 this._DB4Rec_ChkNullGets();
                 // Reads the big-endian value written by PutIntBE; mixing in a little-endian read
                 // would scramble the key bytes.
-                return DB4.GetIntBE(this._DB4Rec_Flds[_DB4Rec_Herd_Index].nOffset,
+                return DB4.GetIntBE(_DB4Rec_Flds[_DB4Rec_Herd_Index].nOffset,
                                     this._DB4Rec_ms, this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[_DB4Rec_Herd_Index].nDeletedVerN);
-                DB4.PutIntBE(this._DB4Rec_Flds[_DB4Rec_Herd_Index].nOffset,
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[_DB4Rec_Herd_Index].nDeletedVerN);
+                DB4.PutIntBE(_DB4Rec_Flds[_DB4Rec_Herd_Index].nOffset,
                             this._DB4Rec_ms, this._DB4Rec_bw, value);
             }
         }
@@ -249,13 +249,13 @@ namespace RENREVIO.CrRecs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return DB4.GetShortBE(this._DB4Rec_Flds[_DB4Rec_RptNo_Index].nOffset,
+                return DB4.GetShortBE(_DB4Rec_Flds[_DB4Rec_RptNo_Index].nOffset,
                                     this._DB4Rec_ms, this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[_DB4Rec_RptNo_Index].nDeletedVerN);
-                DB4.PutShortBE(this._DB4Rec_Flds[_DB4Rec_RptNo_Index].nOffset,
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[_DB4Rec_RptNo_Index].nDeletedVerN);
+                DB4.PutShortBE(_DB4Rec_Flds[_DB4Rec_RptNo_Index].nOffset,
                             this._DB4Rec_ms, this._DB4Rec_bw, value);
             }
         }
@@ -285,7 +285,7 @@ namespace RENREVIO.CrRecs
             {
                 // The value comes from the field definition, not from the record bytes, so it
                 // needs no buffer and is returned even on an empty record.
-                return (byte)this._DB4Rec_Flds[_DB4Rec_FmtNo_Index].oConstData;
+                return (byte)_DB4Rec_Flds[_DB4Rec_FmtNo_Index].oConstData;
             }
         }
 
@@ -313,13 +313,13 @@ namespace RENREVIO.CrRecs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return DB4.GetByte(this._DB4Rec_Flds[_DB4Rec_SeqNo_Index].nOffset,
+                return DB4.GetByte(_DB4Rec_Flds[_DB4Rec_SeqNo_Index].nOffset,
                                     this._DB4Rec_ms, this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[_DB4Rec_SeqNo_Index].nDeletedVerN);
-                DB4.PutByte(this._DB4Rec_Flds[_DB4Rec_SeqNo_Index].nOffset,
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[_DB4Rec_SeqNo_Index].nDeletedVerN);
+                DB4.PutByte(_DB4Rec_Flds[_DB4Rec_SeqNo_Index].nOffset,
                             this._DB4Rec_ms, this._DB4Rec_bw, value);
             }
         }
@@ -348,13 +348,13 @@ namespace RENREVIO.CrRecs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return DB4.GetByte(this._DB4Rec_Flds[_DB4Rec_Vers_Index].nOffset,
+                return DB4.GetByte(_DB4Rec_Flds[_DB4Rec_Vers_Index].nOffset,
                                     this._DB4Rec_ms, this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[_DB4Rec_Vers_Index].nDeletedVerN);
-                DB4.PutByte(this._DB4Rec_Flds[_DB4Rec_Vers_Index].nOffset,
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[_DB4Rec_Vers_Index].nDeletedVerN);
+                DB4.PutByte(_DB4Rec_Flds[_DB4Rec_Vers_Index].nOffset,
                             this._DB4Rec_ms, this._DB4Rec_bw, value);
             }
         }
@@ -386,18 +386,18 @@ namespace RENREVIO.CrRecs
                 // The length comes from the field definition (nLth = 8), so reads and writes never
                 // cross into the next field at offset 18.
                 return DB4.GetASCIIString(
-                                this._DB4Rec_Flds[_DB4Rec_Mne_Index].nOffset,
-                                this._DB4Rec_Flds[_DB4Rec_Mne_Index].nLth,
+                                _DB4Rec_Flds[_DB4Rec_Mne_Index].nOffset,
+                                _DB4Rec_Flds[_DB4Rec_Mne_Index].nLth,
                                 this._DB4Rec_ms, this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[_DB4Rec_Mne_Index].nDeletedVerN);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[_DB4Rec_Mne_Index].nDeletedVerN);
                 // The value is written into exactly nLth bytes at this field's offset; how shorter
                 // or longer strings are padded or cut is decided by DB4.PutASCIIString.
                 DB4.PutASCIIString(
-                                this._DB4Rec_Flds[_DB4Rec_Mne_Index].nOffset,
-                                this._DB4Rec_Flds[_DB4Rec_Mne_Index].nLth,
+                                _DB4Rec_Flds[_DB4Rec_Mne_Index].nOffset,
+                                _DB4Rec_Flds[_DB4Rec_Mne_Index].nLth,
                                 this._DB4Rec_ms, this._DB4Rec_bw, value);
             }
         }
@@ -427,16 +427,16 @@ namespace RENREVIO.CrRecs
             {
                 this._DB4Rec_ChkNullGets();
                 return DB4.GetASCIIString(
-                                this._DB4Rec_Flds[_DB4Rec_Oper_Index].nOffset,
-                                this._DB4Rec_Flds[_DB4Rec_Oper_Index].nLth,
+                                _DB4Rec_Flds[_DB4Rec_Oper_Index].nOffset,
+                                _DB4Rec_Flds[_DB4Rec_Oper_Index].nLth,
                                 this._DB4Rec_ms, this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[_DB4Rec_Oper_Index].nDeletedVerN);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[_DB4Rec_Oper_Index].nDeletedVerN);
                 DB4.PutASCIIString(
-                                this._DB4Rec_Flds[_DB4Rec_Oper_Index].nOffset,
-                                this._DB4Rec_Flds[_DB4Rec_Oper_Index].nLth,
+                                _DB4Rec_Flds[_DB4Rec_Oper_Index].nOffset,
+                                _DB4Rec_Flds[_DB4Rec_Oper_Index].nLth,
                                 this._DB4Rec_ms, this._DB4Rec_bw, value);
             }
         }
@@ -466,16 +466,16 @@ namespace RENREVIO.CrRecs
             {
                 this._DB4Rec_ChkNullGets();
                 return DB4.GetASCIIString(
-                                this._DB4Rec_Flds[_DB4Rec_Opnd_Index].nOffset,
-                                this._DB4Rec_Flds[_DB4Rec_Opnd_Index].nLth,
+                                _DB4Rec_Flds[_DB4Rec_Opnd_Index].nOffset,
+                                _DB4Rec_Flds[_DB4Rec_Opnd_Index].nLth,
                                 this._DB4Rec_ms, this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[_DB4Rec_Opnd_Index].nDeletedVerN);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[_DB4Rec_Opnd_Index].nDeletedVerN);
                 DB4.PutASCIIString(
-                                this._DB4Rec_Flds[_DB4Rec_Opnd_Index].nOffset,
-                                this._DB4Rec_Flds[_DB4Rec_Opnd_Index].nLth,
+                                _DB4Rec_Flds[_DB4Rec_Opnd_Index].nOffset,
+                                _DB4Rec_Flds[_DB4Rec_Opnd_Index].nLth,
                                 this._DB4Rec_ms, this._DB4Rec_bw, value);
             }
         }
@@ -528,7 +528,7 @@ namespace RENREVIO.CrRecs
               {
                 // Sized as the record length worked out from the field table plus ExtraBytes, for
                 // example 34 + 50 = 84 bytes.
-                this._DB4Rec_baWorkBuffer = new byte[DB4.RecordLth(this._DB4Rec_Flds) + ExtraBytes];
+                this._DB4Rec_baWorkBuffer = new byte[DB4.RecordLth(_DB4Rec_Flds) + ExtraBytes];
                   // These streams wrap the work buffer itself, so they see every write made
                   // through it. They are separate from the record's own stream (_DB4Rec_ms).
                   _DB4Rec_ms_prealloc = 
@@ -584,6 +584,39 @@ namespace RENREVIO.CrRecs
         /// <summary>Set all key fields to their initial (default) values, if record has not been instantiated
         /// init all fields.  If record is instantiated, just key fields.  NOTE: the table parameter of this
         /// method must be "static", so we just let it, and all type info point to this class.
+        [DB4RecordToolGendAttribute]
+        public void SetByteArray(byte[] aRec, short nRecLth)
+        {
+            _DB4Rec_nRecLth = nRecLth;
+            DB4.SetByteArray(aRec, ref _DB4Rec_nRecLth, ref _DB4Rec_ms, ref _DB4Rec_br,
+                ref _DB4Rec_bw, ref _DB4Rec_nVerN, _DB4Rec_nCurrVer,
+                ref _DB4Rec_baDataRecord, this, _DB4Rec_Flds);
+        }
+
+        [DB4RecordToolGendAttribute]
+        public void SetByteArrayNxt(byte[] aRec, short nRecLth)
+        {
+            _DB4Rec_nRecLth = nRecLth;
+            DB4.SetByteArray(aRec, ref _DB4Rec_nRecLth, ref _DB4Rec_ms, ref _DB4Rec_br,
+                ref _DB4Rec_bw, ref _DB4Rec_nVerN, _DB4Rec_nCurrVer,
+                ref _DB4Rec_baDataRecord, this, _DB4Rec_Flds,
+                _DB4Rec_ms_prealloc, _DB4Rec_br_prealloc, _DB4Rec_bw_prealloc);
+        }
+
+        [DB4RecordToolGendAttribute]
+        public void SetEmpty()
+        {
+            _DB4Rec_baDataRecord = DB4.SetEmpty(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br,
+                ref _DB4Rec_bw, ref _DB4Rec_nRecLth);
+        }
+
+        [DB4RecordToolGendAttribute]
+        public void Initialize()
+        {
+            _DB4Rec_baDataRecord = DB4.Initialize(_DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br,
+                ref _DB4Rec_bw, this, ref _DB4Rec_nRecLth);
+        }
+
         [DB4RecordToolGend]
         public void InitKey()
         {
