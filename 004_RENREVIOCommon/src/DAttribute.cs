@@ -3,7 +3,6 @@ using System.Collections;
 using RENREVIO.Common.Database;
 using RENREVIO.Common.Dpw;
 using DPWLTDLib;
-using Object = LANNOLOR.Database.Object;
 using XmlDocument = System.Xml.XmlDocument;
 
 namespace RENREVIO.Common {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using RENREVIO.Common.Database;
 using RENREVIO.Common.Dpw;
 using DPWLTDLib;
-using Object = LANNOLOR.Database.Object;
 
 namespace RENREVIO.Common {
     public class DDataPres : DImageBase {

@@ -257,8 +257,8 @@ namespace RENREVIO.Common
             
 			try
 			{
-				if (Set == -1) myRC = dbProd.Next(LANNOLORRec,ref nBytesRead,bProtect);
-                else myRC = dbProd.Read(currKey, LANNOLORRec, ref nBytesRead, bProtect);
+				if (Set == -1) myRC = dbProd.Next(LANNOLORRec,out nBytesRead,bProtect);
+                else myRC = dbProd.Read(currKey, LANNOLORRec, out nBytesRead, bProtect);
 			}
 			catch (DB4Exception e)
 			{

@@ -369,21 +369,21 @@ namespace RENREVIO.Common {
             rec.mlk2 = (short)prodEvent.Milk2;
             rec.mlk3 = (short)prodEvent.Milk3;
             rec.smpl = (short)prodEvent.SampleNo;
-            rec.tcar = (short)prodEvent.TCar;
+            rec.tcar = prodEvent.TCar;
             rec.time1 = prodEvent.Time1;
             rec.time2 = prodEvent.Time2;
             rec.time3 = prodEvent.Time3;
-            rec.data1 = (byte)prodEvent.Data1;
-            rec.data2 = (byte)prodEvent.Data2;
-            rec.data3 = (byte)prodEvent.Data3;
+            rec.data1 = prodEvent.Data1;
+            rec.data2 = prodEvent.Data2;
+            rec.data3 = prodEvent.Data3;
             rec.fat = (short)prodEvent.Fat;
             rec.pro = (short)prodEvent.Pro;
-            rec.scc = (int)prodEvent.Scc;
+            rec.scc = (short)prodEvent.Scc;
             rec.snf = (short)prodEvent.Snf;
             rec.lactose = (short)prodEvent.Lactose;
             rec.urea = (short)prodEvent.MUN;
             rec.milk305 = (short)prodEvent.milk305;
-            rec.pcar = (short)prodEvent.PCar;
+            rec.pcar = prodEvent.PCar;
             // The start and end times and pastd are always written as zero, whatever the event
             // holds.
             rec.starttime = 0;
@@ -391,7 +391,7 @@ namespace RENREVIO.Common {
             rec.pastd = 0;
             rec.mlk4 = (short)prodEvent.Milk4;
             rec.time4 = prodEvent.Time4;
-            rec.data4 = (byte)prodEvent.Data4;
+            rec.data4 = prodEvent.Data4;
 
             return rec;
         }
@@ -792,7 +792,7 @@ namespace RENREVIO.Common.Herd
                     int outlth2 = 0;
                     bool skip = false;
 
-                    st2 = _db.Next(buf, ref outlth2, skip);
+                    st2 = _db.Next(buf, out outlth2, skip);
 
                     if (st2 != DB4RC.SS_NORMAL)
                     {
@@ -880,7 +880,7 @@ namespace RENREVIO.Common.Herd
             } else File = "lannolor202h.hw";
             _Herd = Herd;
 
-            var st = new LANNOLOR.Common.Settings(@"C:\Updates settings.xml"); 
+            var st = new LANNOLOR.Common.Settings(@"C:\Updates settings.xml", LANNOLOR.Common.SerializationMethod.Xml, 10); 
             // The default is "Db4". The constructor compares against "DB4", and string comparison
             // is case-sensitive, so only "Db4" from the settings opens a database here. Anything
             // else returns -1.

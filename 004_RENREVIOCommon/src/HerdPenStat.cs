@@ -142,7 +142,7 @@ namespace RENREVIO.Common
 
                 try
                 {
-                    db4rcM = db4Mw.Next(datMstrRec, ref BytesRead, true);
+                    db4rcM = db4Mw.Next(datMstrRec, out BytesRead, true);
                 }
                 catch (DB4Exception e1)
                 {
@@ -529,7 +529,7 @@ namespace RENREVIO.Common
                 byte[] recData = new byte[opt.RecordLth];
                 int BytesRead1 = 0;
 
-                db4rc = db.Read(dBkey, recData, ref BytesRead1, false);
+                db4rc = db.Read(dBkey, recData, out BytesRead1, false);
 
                 opt.SetByteArray(recData, opt.RecordLth);
             }
@@ -559,8 +559,8 @@ namespace RENREVIO.Common
 
             try
             {
-                if (Set == -1) db4rc = dbProd.Next(datProdRec, ref BytesReadP, bProtect);
-                else db4rc = dbProd.Read(keyDat, datProdRec, ref BytesReadP, bProtect);
+                if (Set == -1) db4rc = dbProd.Next(datProdRec, out BytesReadP, bProtect);
+                else db4rc = dbProd.Read(keyDat, datProdRec, out BytesReadP, bProtect);
             }
             catch (DB4Exception e2)
             {

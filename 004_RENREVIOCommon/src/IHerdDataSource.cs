@@ -12,14 +12,14 @@ namespace RENREVIO.Common
         /// </summary>
         List<BrdAnalysis2.BADatePreg2> GetBADatePreg2(int Herd);
         /// <summary>
-        /// Each Store call takes the herd, an interval and a PString along with the rows for one
+        /// Each Store call takes the herd, an interval and the rows for one
         /// breeding analysis table.
         /// </summary>
-        int StoreBADatePreg(int Herd, int Interval, int PString, List<BrdAnalysis2.BADatePreg2> listBADatePreg2);
-        int StoreBADimPreg(int Herd, int Interval, int PString, List<BrdAnalysis2.BADimPreg2> listBADimPreg2);
-        int StoreBADaysOpenPreg(int Herd, int Interval, int PString, List<BrdAnalysis2.BADaysOpenPreg> listBADaysOpenPreg);
-        int StoreBANotPreg(int Herd, int Interval, int PString, List<BrdAnalysis2.BANotPreg> listBANotPreg);
-        int StoreBAStats1(int Herd, int Interval, int PString, List<BrdAnalysis2.BAStats1> listBAStats1);
-        int StoreBAStats2(int Herd, int Interval, int PString, List<BrdAnalysis2.BAStats2> listBAStats2);
+        int StoreBADatePreg(int Herd, int Interval, List<BrdAnalysis2.BADatePreg2> listBADatePreg2);
+        int StoreBADimPreg(int Herd, int Interval, List<BrdAnalysis2.BADimPreg2> listBADimPreg2);
+        int StoreBADaysOpenPreg(int Herd, int Interval, List<BrdAnalysis2.BADaysOpenPreg> listBADaysOpenPreg);
+        int StoreBANotPreg(int Herd, int Interval, List<BrdAnalysis2.BANotPreg> listBANotPreg);
+        int StoreBAStats1(int Herd, int Interval, List<BrdAnalysis2.BAStats1> listBAStats1);
+        int StoreBAStats2(int Herd, int Interval, List<BrdAnalysis2.BAStats2> listBAStats2);
     }
 }

@@ -104,5 +104,21 @@ namespace RENREVIO.Common
             LenOfDataReturned = myData.Length;
             sData = myData.ToString();
         }
+
+        /// <summary>
+        /// SbnDeCompress for a buffer from the host: its character bytes (2..3) are EBCDIC and are
+        /// turned into ASCII first.
+        /// </summary>
+        public static void SbnDeCompressEtoA(byte[] buff,
+                                              Int64 bufferLen,
+                                              out string sData,
+                                              out Int64 LenOfDataReturned,
+                                              out Int64 lResult)
+        {
+            byte[] ascii = (byte[])buff.Clone();
+            for (int i = 2; i < 4 && i < ascii.Length; i++)
+                ascii[i] = (byte)LANNOLOR.Host.Convert.EbcdicToChar(buff[i]);
+            SbnDeCompress(ascii, bufferLen, out sData, out LenOfDataReturned, out lResult);
+        }
     }
 }

@@ -683,7 +683,7 @@ namespace RENREVIO.Common
 											// A value that does not parse is stored as 0, not
 											// skipped.
 											double.TryParse(valStr, out val);
-											cv._Measurements.Add(ee.Date_Time, type, val);
+											cv._Measurements.Add(ee.Date_Time, (Measurements.mtype)type, val, cv.AgeInMonths);
 										}
 									}
 								}
@@ -785,7 +785,7 @@ namespace RENREVIO.Common
 							// that those values are already set on cv.
 							if (((int)key == 12006) || ((int)key == 12005))
 							{
-								cv._drugStageAggregate.DetermineAggregateWithholding("", "", cv.Calvdte, cv.DateDue);
+								cv._drugStageAggregate.DetermineAggregateWithholding("", "", cv.Calvdte, cv.DateDue, cv.PrevDaysDry);
 								DateTime s1 = cv._drugStageAggregate.MilkOkToShip;
 								DateTime s2 = cv._drugStageAggregate.MeatOkToShip;
 							}

@@ -219,7 +219,7 @@ namespace RENREVIO.Common
                                     // buffer. Records are re-added while Next returns DB4_OK;
                                     // DB4_LASTRECORD also enters the loop so that a single-record
                                     // database still gets that record written.
-                                    retVal = tmpDb.Next(buffer, ref bufferleng, false);
+                                    retVal = tmpDb.Next(buffer, out bufferleng, false);
                                     if (retVal == DB4RC.DB4_OK ||
                                         retVal == DB4RC.DB4_LASTRECORD)
                                     {
@@ -292,7 +292,7 @@ namespace RENREVIO.Common
                                                 buffer[i] = 0;
 
                                             bufferleng = 0;
-                                            retVal = tmpDb.Next(buffer, ref bufferleng, false);
+                                            retVal = tmpDb.Next(buffer, out bufferleng, false);
                                         } while (retVal == DB4RC.DB4_OK);
                                     }
                                 }
@@ -361,7 +361,7 @@ namespace RENREVIO.Common
             int ret = 0;
 
             BADatePreg2 item;
-            RENREVIO.Common.Dpw.BA.DB4Recs.BADatePreg2 recBADP2;
+            RENREVIO.Common.HerdRecs.BADatePreg2 recBADP2;
 
             //Re-use the database indicators
             if (hdDBRefCounter++ < 1)
@@ -379,7 +379,7 @@ namespace RENREVIO.Common
             foreach(BADatePreg2 BADP2 in listBADP)
             {
                 item = BADP2;
-                recBADP2 = new RENREVIO.Common.Dpw.BA.DB4Recs.BADatePreg2();
+                recBADP2 = new RENREVIO.Common.HerdRecs.BADatePreg2();
                 recBADP2.RECNO = 13;
                 recBADP2.lHerd = Herd;
                 recBADP2.dDate = item.Date.Ticks;
@@ -477,7 +477,7 @@ namespace RENREVIO.Common
             int ret = 0;
 
             BADimPreg2 item;
-            RENREVIO.Common.Dpw.BA.DB4Recs.BADimPreg2 recBADP2;
+            RENREVIO.Common.HerdRecs.BADimPreg2 recBADP2;
 
             //Re-use the database indicators
             if (hdDBRefCounter++ < 1)
@@ -493,7 +493,7 @@ namespace RENREVIO.Common
             foreach(BADimPreg2 item2 in listBADP)
             {
                 item = item2;
-                recBADP2 = new RENREVIO.Common.Dpw.BA.DB4Recs.BADimPreg2();
+                recBADP2 = new RENREVIO.Common.HerdRecs.BADimPreg2();
                 recBADP2.RECNO = 13;
                 recBADP2.lHerd = Herd;
                 recBADP2.dDate = item.dDate;
@@ -573,7 +573,7 @@ namespace RENREVIO.Common
             int ret = 0;
 
             BADaysOpenPreg item;
-            RENREVIO.Common.Dpw.BA.DB4Recs.BADaysOpenPreg recBADP2;
+            RENREVIO.Common.HerdRecs.BADaysOpenPreg recBADP2;
 
             //unsigned, actually is 'byte'
             byte dpwIndicator = 0;
@@ -588,7 +588,7 @@ namespace RENREVIO.Common
             foreach(BADaysOpenPreg item2 in listBADP)
             {
                 item = item2;
-                recBADP2 = new RENREVIO.Common.Dpw.BA.DB4Recs.BADaysOpenPreg();
+                recBADP2 = new RENREVIO.Common.HerdRecs.BADaysOpenPreg();
                 recBADP2.RECNO = 13;
                 recBADP2.lHerd = Herd;
                 recBADP2.dDate = item.Date;
@@ -662,7 +662,7 @@ namespace RENREVIO.Common
             int ret = 0;
 
             BANotPreg item;
-            RENREVIO.Common.Dpw.BA.DB4Recs.BANotPreg recBANP;
+            RENREVIO.Common.HerdRecs.BANotPreg recBANP;
 
             //unsigned, actually is 'byte'
             byte dpwIndicator = 0;
@@ -677,7 +677,7 @@ namespace RENREVIO.Common
             foreach (BANotPreg item2 in listBANP)
             {
                 item = item2;
-                recBANP = new RENREVIO.Common.Dpw.BA.DB4Recs.BANotPreg();
+                recBANP = new RENREVIO.Common.HerdRecs.BANotPreg();
                 recBANP.RECNO = 13;
                 recBANP.lHerd = Herd;
                 // Open-cow records are dated with today's date, not with a date from the item.
@@ -751,7 +751,7 @@ namespace RENREVIO.Common
             int ret = 0;
 
             BAStats1 item;
-            RENREVIO.Common.Dpw.BA.DB4Recs.BAStats1 recBAS1;
+            RENREVIO.Common.HerdRecs.BAStats1 recBAS1;
 
             if (hdDBRefCounter++ < 1)
             {
@@ -765,7 +765,7 @@ namespace RENREVIO.Common
             foreach (BAStats1 item2 in listBAS1)
             {
                 item = item2;
-                recBAS1 = new RENREVIO.Common.Dpw.BA.DB4Recs.BAStats1();
+                recBAS1 = new RENREVIO.Common.HerdRecs.BAStats1();
                 recBAS1.RECNO = 13;
                 recBAS1.lHerd = Herd;
                 recBAS1.dDate = DateTime.Today.Ticks;
@@ -846,7 +846,7 @@ namespace RENREVIO.Common
             int ret = 0;
 
             BAStats2 item;
-            RENREVIO.Common.Dpw.BA.DB4Recs.BAStats2 recBAS2;
+            RENREVIO.Common.HerdRecs.BAStats2 recBAS2;
 
             //Re-use the database indicators
             if (hdDBRefCounter++ < 1)
@@ -861,7 +861,7 @@ namespace RENREVIO.Common
             foreach (BAStats2 item2 in listBAS2)
             {
                 item = item2;
-                recBAS2 = new RENREVIO.Common.Dpw.BA.DB4Recs.BAStats2();
+                recBAS2 = new RENREVIO.Common.HerdRecs.BAStats2();
                 recBAS2.RECNO = 13;
                 recBAS2.lHerd = Herd;
                 recBAS2.dDate = DateTime.Today.Ticks;

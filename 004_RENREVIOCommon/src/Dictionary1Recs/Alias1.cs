@@ -105,37 +105,37 @@ namespace RENREVIO.Common.Dictionary1Recs
 		/// carries a key field number, even though the key covers three fields. The widths here
 		/// must match the lengths in the table.
 		/// </summary>
-		[DB4RecFldAttribute(DB4.DB4RecFldType.Int, KeyFieldNumber = 1)]
+		[DB4RecFldAttribute(DB4RecFldType.Int, KeyFieldNumber = 1)]
 		DB4RF _RecType;
 		DB4RF _NameSpace;
 		DB4RF _MixedCaseMne;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.Int)]
+		[DB4RecFldAttribute(DB4RecFldType.Int)]
 		DB4RF _vers;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.CharString, Length = 15)]
+		[DB4RecFldAttribute(DB4RecFldType.CharString, Length = 15)]
 		DB4RF _Mne;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.Int)]
+		[DB4RecFldAttribute(DB4RecFldType.Int)]
 		DB4RF _File;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.CharString, Length = 25)]
+		[DB4RecFldAttribute(DB4RecFldType.CharString, Length = 25)]
 		DB4RF _Desc;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.SignedLongInt)]
+		[DB4RecFldAttribute(DB4RecFldType.SignedLongInt)]
 		DB4RF _dHelpID;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.CharString, Length = 8)]
+		[DB4RecFldAttribute(DB4RecFldType.CharString, Length = 8)]
 		DB4RF _Hdng1;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.CharString, Length = 8)]
+		[DB4RecFldAttribute(DB4RecFldType.CharString, Length = 8)]
 		DB4RF _Hdng2;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.CharString, Length = 20)]
+		[DB4RecFldAttribute(DB4RecFldType.CharString, Length = 20)]
 		DB4RF _Label;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.CharString, Length = 20)]
+		[DB4RecFldAttribute(DB4RecFldType.CharString, Length = 20)]
 		DB4RF _BriefLabel;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.SignedInt)]
+		[DB4RecFldAttribute(DB4RecFldType.SignedInt)]
 		DB4RF _wCvFormatNo;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.SignedInt)]
+		[DB4RecFldAttribute(DB4RecFldType.SignedInt)]
 		DB4RF _wCvDispl;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.SignedInt)]
+		[DB4RecFldAttribute(DB4RecFldType.SignedInt)]
 		DB4RF _wCvLength;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.SignedInt)]
+		[DB4RecFldAttribute(DB4RecFldType.SignedInt)]
 		DB4RF _EntryFct;
-		[DB4RecFldAttribute(DB4.DB4RecFldType.SignedInt)]
+		[DB4RecFldAttribute(DB4RecFldType.SignedInt)]
 		DB4RF _EntryField;
 		/// <summary>
 		/// This accepts any byte array without looking at its contents, so this type never rejects

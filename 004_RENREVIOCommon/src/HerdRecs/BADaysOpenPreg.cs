@@ -1145,22 +1145,22 @@ namespace RENREVIO.Common.HerdRecs
         /// </summary>
         private void _DB4Rec_DummyToPreventUnreferencedSymbols()
         {
-            this._RECNO.dummy = (short) 0;
-            this._lHerd.dummy = (short) 0;
-            this._dDate.dummy = (short) 0;
-            this._shFldNo.dummy = (short) 0;
-            this._bFldCode.dummy = (short) 0;
-            this._bSeq.dummy = (short) 0;
-            this._vers.dummy = (short) 0;
-            this._BegDaysOpen.dummy = (short) 0;
-            this._EndDaysEnd.dummy = (short) 0;
-            this._HeatInterval.dummy = (short) 0;
-            this._NumPreg.dummy = (short) 0;
-            this._PctPreg.dummy = (short) 0;
-            this._PctAIBred.dummy = (short) 0;
-            this._PctBullBred.dummy = (short) 0;
-            this._NumElements.dummy = (short) 0;
-            this._Elements.dummy = (short) 0;
+            this._RECNO.dummy = 0;
+            this._lHerd.dummy = 0;
+            this._dDate.dummy = 0;
+            this._shFldNo.dummy = 0;
+            this._bFldCode.dummy = 0;
+            this._bSeq.dummy = 0;
+            this._vers.dummy = 0;
+            this._BegDaysOpen.dummy = 0;
+            this._EndDaysEnd.dummy = 0;
+            this._HeatInterval.dummy = 0;
+            this._NumPreg.dummy = 0;
+            this._PctPreg.dummy = 0;
+            this._PctAIBred.dummy = 0;
+            this._PctBullBred.dummy = 0;
+            this._NumElements.dummy = 0;
+            this._Elements.dummy = 0;
         }
 
         [DB4RecordToolGendAttribute]

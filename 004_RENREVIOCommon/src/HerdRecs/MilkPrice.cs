@@ -66,7 +66,7 @@ namespace RENREVIO.Common.HerdRecs
                 // RECNO is never read from the buffer. It returns the constant held in the field
                 // table, which is 1. This is why it has no setter and ItemArray skips it on
                 // assignment.
-                return (Byte)this._DB4Rec_Flds[0].oConstData;
+                return (Byte)_DB4Rec_Flds[0].oConstData;
             }
         }
 

@@ -6,6 +6,7 @@ namespace RENREVIO.Common.Nortafen
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
     using System.Text;
+    using RENREVIO.Common.Dpw;
 
     /// <summary>
     /// This class is exposed to COM with no generated class interface, so callers bind through

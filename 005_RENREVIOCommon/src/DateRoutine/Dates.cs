@@ -2,7 +2,6 @@ namespace RENREVIO.Common.DateRoutine
 {
     using System;
     using System.IO;
-    using RENREVIO.Common.File;
 
     /// <summary>
     /// Static helpers convert record dates between day counts, text and DateTime, and instance

@@ -443,7 +443,7 @@ namespace RENREVIO.Common.Dpw
                 CowRecord[i] = 0;
             }
             Int16 keyLen = 0;
-            CowRecord = Cow.GetByteArray(ref keyLen);
+            CowRecord = Cow.GetByteArray(out keyLen);
             int recordLen = 0;
             byte[] userRecordOut = new byte[500];
             for (int i = 0; i < userRecordOut.Length; i++)
@@ -489,7 +489,7 @@ namespace RENREVIO.Common.Dpw
                 CowRecord[i] = 0;
             }
             Int16 keyLen = 0;
-            CowRecord = Cow.GetByteArray(ref keyLen);
+            CowRecord = Cow.GetByteArray(out keyLen);
             int recordLen = 0;
             byte[] userRecordOut = new byte[500];
             for (int i = 0; i < userRecordOut.Length; i++)
@@ -498,7 +498,7 @@ namespace RENREVIO.Common.Dpw
             }
             try
             {
-                RetCode = db.Next(userRecordOut, ref recordLen, Protect);
+                RetCode = db.Next(userRecordOut, out recordLen, Protect);
             }
             catch (DB4Exception dbe)
             {
@@ -536,7 +536,7 @@ namespace RENREVIO.Common.Dpw
             Int16 keyLen = 0;
             if (Set != -1)
             {
-                ProdRecord0 = db4Rec[Set].GetByteArray(ref keyLen);
+                ProdRecord0 = db4Rec[Set].GetByteArray(out keyLen);
             }
             int recordLen = 0;
             byte[] userRecordOut = new byte[500];
@@ -546,7 +546,7 @@ namespace RENREVIO.Common.Dpw
             {
                 if (Set == -1)
                 {
-                    RetCode = dbProd.Next(userRecordOut, ref recordLen, bProtect);
+                    RetCode = dbProd.Next(userRecordOut, out recordLen, bProtect);
                 }
                 else
                 {
@@ -862,7 +862,7 @@ namespace RENREVIO.Common.Dpw
             Int16 keyLen = 0;
             if (Set != -1)
             {
-                ProdRecord0 = db4Rec[Set].GetByteArray(ref keyLen);
+                ProdRecord0 = db4Rec[Set].GetByteArray(out keyLen);
             }
             int recordLen = 0;
             byte[] userRecordOut = new byte[500];
@@ -872,7 +872,7 @@ namespace RENREVIO.Common.Dpw
             {
                 if (Set == -1)
                 {
-                    RetCode = dbPLact.Next(userRecordOut, ref recordLen, bProtect);
+                    RetCode = dbPLact.Next(userRecordOut, out recordLen, bProtect);
                 }
                 else
                 {
@@ -1000,7 +1000,7 @@ namespace RENREVIO.Common.Dpw
             if (Set != -1)
             {
                 // Set -1 skips the key, because Next continues from the current file position.
-                ProdRecord0 = db4Rec[index].GetByteArray(ref keyLen);
+                ProdRecord0 = db4Rec[index].GetByteArray(out keyLen);
             }
             int recordLen = 0;
             byte[] userRecordOut = new byte[500];
@@ -1010,7 +1010,7 @@ namespace RENREVIO.Common.Dpw
             {
                 if (Set == -1)
                 {
-                    RetCode = dbRepro.Next(userRecordOut, ref recordLen, bProtect);
+                    RetCode = dbRepro.Next(userRecordOut, out recordLen, bProtect);
                 }
                 else
                 {
@@ -1019,13 +1019,13 @@ namespace RENREVIO.Common.Dpw
                     if (Set == (int)Types.First /*Breeding*/)
                     {
                         if (RetCode == DB4RC.OK)
-                            RetCode = dbRepro.Prev(userRecordOut, ref recordLen, bProtect);
+                            RetCode = dbRepro.Prev(userRecordOut, out recordLen, bProtect);
 
                     }
                     else if (Set == (int)Types.Second /*Health*/)
                     {
                         if (RetCode == DB4RC.OK)
-                            RetCode = dbRepro.Next(userRecordOut, ref recordLen, bProtect);
+                            RetCode = dbRepro.Next(userRecordOut, out recordLen, bProtect);
                     }
                 }
             }
@@ -1080,7 +1080,7 @@ namespace RENREVIO.Common.Dpw
             Int16 keyLen = 0;
             if (Set != -1)
             {
-                cowRecord = db4Rec[BVrecAry].GetByteArray(ref keyLen);
+                cowRecord = db4Rec[BVrecAry].GetByteArray(out keyLen);
             }
             int recordLen = 0;
             byte[] userRecordOut = new byte[500];
@@ -1090,7 +1090,7 @@ namespace RENREVIO.Common.Dpw
             {
                 if (Set == -1)
                 {
-                    RetCode = dbUdef.Next(userRecordOut, ref recordLen, bProtect);
+                    RetCode = dbUdef.Next(userRecordOut, out recordLen, bProtect);
                 }
                 else
                 {
@@ -1098,13 +1098,13 @@ namespace RENREVIO.Common.Dpw
                     if (Set == (int)Types.First)
                     {
                         if (RetCode == DB4RC.OK)
-                            RetCode = dbUdef.Prev(userRecordOut, ref recordLen, bProtect);
+                            RetCode = dbUdef.Prev(userRecordOut, out recordLen, bProtect);
 
                     }
                     else if (Set == (int)Types.Second)
                     {
                         if (RetCode == DB4RC.OK)
-                            RetCode = dbUdef.Next(userRecordOut, ref recordLen, bProtect);
+                            RetCode = dbUdef.Next(userRecordOut, out recordLen, bProtect);
                     }
                 }
             }

@@ -21,7 +21,7 @@ namespace Renrevio.DStreamX2wcf.Interfaces
         bool Logon(string pwd);
 
         [OperationContract]
-        int CheckInputHash(byte[] newHash, out string fileNameRcvd);
+        int CheckInputHash(out string fileNameRcvd, byte[] newHash);
 
         [OperationContract]
         bool SendFileInfo(byte[] hash, int totalLength);
@@ -48,6 +48,6 @@ namespace Renrevio.DStreamX2wcf.Interfaces
         /// Ends the session; no further calls are accepted on it afterwards.
         /// </summary>
         [OperationContract(IsTerminating = true)]
-        void Close();
+        void Close(bool success);
     }
 }

@@ -90,6 +90,7 @@ namespace Enterprise.Tests
                 Assert.True(logon.CheckSecurity("APP1", 1, false));
                 Assert.False(logon.CheckSecurity("APP1", 2, false));
                 Assert.True(logon.CheckSecurity("APP1", 2, true));
+                for (int i = 0; i < 50 && host.LogonRecords.Length == 0; i++) Thread.Sleep(100);   // the logon record is sent in the background
                 Assert.Equal("jsmith P003 1.2.3", Assert.Single(host.LogonRecords));
                 using (var s = new Session())
                 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using LANNOLOR.DB4CLR;
-using LANNOLOR.DB4CLR.DB4Field;
 
 namespace RENREVIO.Common.Dpw.Upd {
     public partial class UCalv : System.ICloneable, IDB4Record {

@@ -830,19 +830,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				// 00 00 01 02. The non-key integers lCtl and Date use GetInt/PutInt instead. Do
 				// not swap the accessors without converting stored data.
 				return DB4.GetIntBE(
-               nOffset: _DB4Rec_Flds[1].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[1].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[1].nDeletedVerN);
 
 				DB4.PutIntBE(
-               nOffset: _DB4Rec_Flds[1].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nInt: value);
+               _DB4Rec_Flds[1].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -919,19 +919,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetIntBE(
-               nOffset: _DB4Rec_Flds[2].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[2].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[2].nDeletedVerN);
 
 				DB4.PutIntBE(
-               nOffset: _DB4Rec_Flds[2].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nInt: value);
+               _DB4Rec_Flds[2].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1008,19 +1008,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetIntBE(
-               nOffset: _DB4Rec_Flds[3].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[3].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[3].nDeletedVerN);
 
 				DB4.PutIntBE(
-               nOffset: _DB4Rec_Flds[3].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nInt: value);
+               _DB4Rec_Flds[3].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1097,19 +1097,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetByte(
-               nOffset: _DB4Rec_Flds[4].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[4].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[4].nDeletedVerN);
 
 				DB4.PutByte(
-               nOffset: _DB4Rec_Flds[4].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nbyte: value);
+               _DB4Rec_Flds[4].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1189,21 +1189,21 @@ namespace RENREVIO.Common.Dpw.Upd
 				// How shorter or longer strings are padded or cut is decided inside
 				// PutASCIIString.
 				return DB4.GetASCIIString(
-               nOffset: _DB4Rec_Flds[5].nOffset,
-               nCharLth: _DB4Rec_Flds[5].nLth,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[5].nOffset,
+               _DB4Rec_Flds[5].nLth,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[5].nDeletedVerN);
 
 				DB4.PutASCIIString(
-               nOffset: _DB4Rec_Flds[5].nOffset,
-               nCharLth: _DB4Rec_Flds[5].nLth,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               str: value);
+               _DB4Rec_Flds[5].nOffset,
+               _DB4Rec_Flds[5].nLth,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1283,19 +1283,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				// rather than the big-endian one used by the key fields. Its byte order differs
 				// from lHerd/lDate/lTime.
 				return DB4.GetInt(
-               nOffset: _DB4Rec_Flds[6].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[6].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[6].nDeletedVerN);
 
 				DB4.PutInt(
-               nOffset: _DB4Rec_Flds[6].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nInt: value);
+               _DB4Rec_Flds[6].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1372,19 +1372,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetByte(
-               nOffset: _DB4Rec_Flds[7].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[7].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[7].nDeletedVerN);
 
 				DB4.PutByte(
-               nOffset: _DB4Rec_Flds[7].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nbyte: value);
+               _DB4Rec_Flds[7].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1461,19 +1461,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetByte(
-               nOffset: _DB4Rec_Flds[8].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[8].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[8].nDeletedVerN);
 
 				DB4.PutByte(
-               nOffset: _DB4Rec_Flds[8].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nbyte: value);
+               _DB4Rec_Flds[8].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1550,19 +1550,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetShort(
-               nOffset: _DB4Rec_Flds[9].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[9].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[9].nDeletedVerN);
 
 				DB4.PutShort(
-               nOffset: _DB4Rec_Flds[9].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nshort: value);
+               _DB4Rec_Flds[9].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1639,19 +1639,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetByte(
-               nOffset: _DB4Rec_Flds[10].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[10].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[10].nDeletedVerN);
 
 				DB4.PutByte(
-               nOffset: _DB4Rec_Flds[10].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nbyte: value);
+               _DB4Rec_Flds[10].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1728,19 +1728,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetByte(
-               nOffset: _DB4Rec_Flds[11].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[11].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[11].nDeletedVerN);
 
 				DB4.PutByte(
-               nOffset: _DB4Rec_Flds[11].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nbyte: value);
+               _DB4Rec_Flds[11].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1819,19 +1819,19 @@ namespace RENREVIO.Common.Dpw.Upd
 				// Same plain-order accessor as lCtl. Date is not a key field, so it is not stored
 				// big-endian like lDate.
 				return DB4.GetInt(
-               nOffset: _DB4Rec_Flds[12].nOffset,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[12].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[12].nDeletedVerN);
 
 				DB4.PutInt(
-               nOffset: _DB4Rec_Flds[12].nOffset,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               nInt: value);
+               _DB4Rec_Flds[12].nOffset,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1908,21 +1908,21 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetASCIIString(
-               nOffset: _DB4Rec_Flds[13].nOffset,
-               nCharLth: _DB4Rec_Flds[13].nLth,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[13].nOffset,
+               _DB4Rec_Flds[13].nLth,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[13].nDeletedVerN);
 
 				DB4.PutASCIIString(
-               nOffset: _DB4Rec_Flds[13].nOffset,
-               nCharLth: _DB4Rec_Flds[13].nLth,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               str: value);
+               _DB4Rec_Flds[13].nOffset,
+               _DB4Rec_Flds[13].nLth,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 
@@ -1999,21 +1999,21 @@ namespace RENREVIO.Common.Dpw.Upd
 				_DB4Rec_ChkNullGets();
 
 				return DB4.GetASCIIString(
-               nOffset: _DB4Rec_Flds[14].nOffset,
-               nCharLth: _DB4Rec_Flds[14].nLth,
-               ms: _DB4Rec_ms,
-               br: _DB4Rec_br);
+               _DB4Rec_Flds[14].nOffset,
+               _DB4Rec_Flds[14].nLth,
+               _DB4Rec_ms,
+               _DB4Rec_br);
 			} 
 
 			set {
 				_DB4Rec_ChkEmpty(_DB4Rec_Flds[14].nDeletedVerN);
 
 				DB4.PutASCIIString(
-               nOffset: _DB4Rec_Flds[14].nOffset,
-               nCharLth: _DB4Rec_Flds[14].nLth,
-               ms: _DB4Rec_ms,
-               bw: _DB4Rec_bw,
-               str: value);
+               _DB4Rec_Flds[14].nOffset,
+               _DB4Rec_Flds[14].nLth,
+               _DB4Rec_ms,
+               _DB4Rec_bw,
+               value);
 			}
 		}
 

@@ -28,7 +28,7 @@ public partial class  UStr  : IDB4Record, ICloneable
 		[DB4RecordToolGendPropAttribute]
 		public Byte RecId
 		{
-			get { return (Byte)this._DB4Rec_Flds[(Int16)_DB4Rec_RecId_Index].oConstData; }
+			get { return (Byte)_DB4Rec_Flds[(Int16)_DB4Rec_RecId_Index].oConstData; }
 		}
 
 		[DB4RecordFieldAttribute]

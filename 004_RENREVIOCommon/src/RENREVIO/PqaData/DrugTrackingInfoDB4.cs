@@ -91,13 +91,13 @@ namespace RENREVIO.PqaData
                     // Only the Read call positions the cursor. Records are taken from the Next
                     // calls that follow, so the loop body handles every record after the one that
                     // Read lands on.
-                    rtnCode = db.Read(searchKey, buffer, ref recordLength);
+                    rtnCode = db.Read(searchKey, buffer, out recordLength);
                     do
                     {
                         try
                         {
                             buffer = new Byte[500];
-                            rtnCode = db.Next(buffer, ref recordLength);
+                            rtnCode = db.Next(buffer, out recordLength);
                             if (rtnCode == DB4RC.SUCCESS)
                             {
                                 rec = new DrugTrackingBase.Condition();
@@ -194,14 +194,14 @@ namespace RENREVIO.PqaData
                     searchKey[5] = 4;
                     searchKey[6] = 1;
                     searchKey[0] = 7;
-                    rtnCode = db.Read(searchKey, buffer, ref recordLength);
+                    rtnCode = db.Read(searchKey, buffer, out recordLength);
                     Protocol currProtocol = null;
                     do
                     {
                         try
                         {
                             buffer = new Byte[500];
-                            rtnCode = db.Next(buffer, ref recordLength);
+                            rtnCode = db.Next(buffer, out recordLength);
                             if (rtnCode == DB4RC.SUCCESS)
                             {
                                 rec = new DrugTrackingBase.Protocol();
@@ -329,14 +329,14 @@ namespace RENREVIO.PqaData
 
                     searchKey[5] = 5;
                     searchKey[6] = 1;
-                    rtnCode = db.Read(searchKey, buffer, ref recordLength);
+                    rtnCode = db.Read(searchKey, buffer, out recordLength);
 
                     do
                     {
                         try
                         {
                             buffer = new Byte[500];
-                            rtnCode = db.Next(buffer, ref recordLength);
+                            rtnCode = db.Next(buffer, out recordLength);
 
                             if (rtnCode == DB4RC.SUCCESS)
                             {
@@ -592,13 +592,13 @@ namespace RENREVIO.PqaData
 
             searchKey[5] = 3;
             searchKey[6] = 1;
-            rtnCode = db.Read(searchKey, buffer, ref recordLength);
+            rtnCode = db.Read(searchKey, buffer, out recordLength);
             do
             {
                 try
                 {
                     buffer = new Byte[500];
-                    rtnCode = db.Next(buffer, ref recordLength);
+                    rtnCode = db.Next(buffer, out recordLength);
                     if (rtnCode == DB4RC.SUCCESS)
                     {
                         rec = new DrugTrackingBase.Condition();
@@ -667,13 +667,13 @@ namespace RENREVIO.PqaData
             searchKey[5] = 4;
             searchKey[6] = 1;
             searchKey[0] = 7;
-            rtnCode = db.Read(searchKey, buffer, ref recordLength);
+            rtnCode = db.Read(searchKey, buffer, out recordLength);
             do
             {
                 try
                 {
                     buffer = new Byte[500];
-                    rtnCode = db.Next(buffer, ref recordLength);
+                    rtnCode = db.Next(buffer, out recordLength);
 
                     if (rtnCode == DB4RC.SUCCESS)
                     {
@@ -738,14 +738,14 @@ namespace RENREVIO.PqaData
 
             searchKey[5] = 5;
             searchKey[6] = 1;
-            rtnCode = db.Read(searchKey, buffer, ref recordLength);
+            rtnCode = db.Read(searchKey, buffer, out recordLength);
 
             do
             {
                 try
                 {
                     buffer = new Byte[500];
-                    rtnCode = db.Next(buffer, ref recordLength);
+                    rtnCode = db.Next(buffer, out recordLength);
 
                     if (rtnCode == DB4RC.SUCCESS)
                     {
@@ -803,13 +803,13 @@ namespace RENREVIO.PqaData
 
             searchKey[5] = 8;
             searchKey[6] = 1;
-            rtnCode = db.Read(searchKey, buffer, ref recordLength);
+            rtnCode = db.Read(searchKey, buffer, out recordLength);
             do
             {
                 try
                 {
                     buffer = new Byte[500];
-                    rtnCode = db.Next(buffer, ref recordLength);
+                    rtnCode = db.Next(buffer, out recordLength);
 
                     if (rtnCode == DB4RC.SUCCESS)
                     {
@@ -888,13 +888,13 @@ namespace RENREVIO.PqaData
 
                     searchKey[5] = 3;
                     searchKey[6] = 1;
-                    rtnCode = db.Read(searchKey, buffer, ref recordLength);
+                    rtnCode = db.Read(searchKey, buffer, out recordLength);
                     do
                     {
                         try
                         {
                             buffer = new Byte[500];
-                            rtnCode = db.Next(buffer, ref recordLength);
+                            rtnCode = db.Next(buffer, out recordLength);
                             if (rtnCode == DB4RC.SUCCESS)
                             {
                                 rec = new DrugTrackingBase.Condition();
@@ -1005,13 +1005,13 @@ namespace RENREVIO.PqaData
 
                     searchKey[5] = 8;
                     searchKey[6] = 1;
-                    rtnCode = db.Read(searchKey, buffer, ref recordLength);
+                    rtnCode = db.Read(searchKey, buffer, out recordLength);
                     do
                     {
                         try
                         {
                             buffer = new Byte[500];
-                            rtnCode = db.Next(buffer, ref recordLength);
+                            rtnCode = db.Next(buffer, out recordLength);
 
                             if (rtnCode == DB4RC.SUCCESS)
                             {
@@ -1081,7 +1081,7 @@ namespace RENREVIO.PqaData
                     searchKey[5] = 4;
                     searchKey[6] = 1;
                     searchKey[0] = 7;
-                    rtnCode = db.Read(searchKey, buffer, ref recordLength);
+                    rtnCode = db.Read(searchKey, buffer, out recordLength);
                     bool match = false;
                     Protocol protocol = null;
                     do
@@ -1089,7 +1089,7 @@ namespace RENREVIO.PqaData
                         try
                         {
                             buffer = new Byte[500];
-                            rtnCode = db.Next(buffer, ref recordLength);
+                            rtnCode = db.Next(buffer, out recordLength);
                             if (rtnCode == DB4RC.SUCCESS)
                             {
                                 rec = new DrugTrackingBase.Protocol();
@@ -1179,14 +1179,14 @@ namespace RENREVIO.PqaData
 
                     searchKey[5] = 5;
                     searchKey[6] = 1;
-                    rtnCode = db.Read(searchKey, buffer, ref recordLength);
+                    rtnCode = db.Read(searchKey, buffer, out recordLength);
 
                     do
                     {
                         try
                         {
                             buffer = new Byte[500];
-                            rtnCode = db.Next(buffer, ref recordLength);
+                            rtnCode = db.Next(buffer, out recordLength);
 
                             if (rtnCode == DB4RC.SUCCESS)
                             {

@@ -220,7 +220,7 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			{
 				// bRecno reads the constant held in the field table, not the record bytes. It
 				// always returns 1, even before any buffer exists.
-				return (byte) this._DB4Rec_Flds[0].oConstData;
+				return (byte) _DB4Rec_Flds[0].oConstData;
 			}
 		}
 
@@ -279,13 +279,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 				// lHerd is read and written big-endian. lTransDate below uses the plain
 				// GetInt/PutInt pair. The byte order of each field must stay as it is, or existing
 				// files will read back different numbers.
-				return DB4.GetIntBE(this._DB4Rec_Flds[1].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetIntBE(_DB4Rec_Flds[1].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[1].nDeletedVerN);
-				DB4.PutIntBE(this._DB4Rec_Flds[1].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[1].nDeletedVerN);
+				DB4.PutIntBE(_DB4Rec_Flds[1].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -341,13 +341,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetByte(this._DB4Rec_Flds[2].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetByte(_DB4Rec_Flds[2].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[2].nDeletedVerN);
-				DB4.PutByte(this._DB4Rec_Flds[2].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[2].nDeletedVerN);
+				DB4.PutByte(_DB4Rec_Flds[2].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -403,13 +403,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetByte(this._DB4Rec_Flds[3].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetByte(_DB4Rec_Flds[3].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[3].nDeletedVerN);
-				DB4.PutByte(this._DB4Rec_Flds[3].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[3].nDeletedVerN);
+				DB4.PutByte(_DB4Rec_Flds[3].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -467,13 +467,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 				this._DB4Rec_ChkNullGets();
 				// The read and write both use the table length of 32 characters at offset 7, so an
 				// array of a different length is handled by the library's put routine, not here.
-				return DB4.GetCharArray(this._DB4Rec_Flds[4].nOffset, this._DB4Rec_Flds[4].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetCharArray(_DB4Rec_Flds[4].nOffset, _DB4Rec_Flds[4].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[4].nDeletedVerN);
-				DB4.PutCharArray(this._DB4Rec_Flds[4].nOffset, this._DB4Rec_Flds[4].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[4].nDeletedVerN);
+				DB4.PutCharArray(_DB4Rec_Flds[4].nOffset, _DB4Rec_Flds[4].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -529,13 +529,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetByte(this._DB4Rec_Flds[5].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetByte(_DB4Rec_Flds[5].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[5].nDeletedVerN);
-				DB4.PutByte(this._DB4Rec_Flds[5].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[5].nDeletedVerN);
+				DB4.PutByte(_DB4Rec_Flds[5].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -591,13 +591,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetByte(this._DB4Rec_Flds[6].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetByte(_DB4Rec_Flds[6].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[6].nDeletedVerN);
-				DB4.PutByte(this._DB4Rec_Flds[6].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[6].nDeletedVerN);
+				DB4.PutByte(_DB4Rec_Flds[6].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -655,13 +655,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 				this._DB4Rec_ChkNullGets();
 				// This field uses GetInt, not the big-endian GetIntBE that lHerd uses. Keep the
 				// two conventions distinct when editing either field.
-				return DB4.GetInt(this._DB4Rec_Flds[7].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetInt(_DB4Rec_Flds[7].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[7].nDeletedVerN);
-				DB4.PutInt(this._DB4Rec_Flds[7].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[7].nDeletedVerN);
+				DB4.PutInt(_DB4Rec_Flds[7].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -717,13 +717,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetByte(this._DB4Rec_Flds[8].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetByte(_DB4Rec_Flds[8].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[8].nDeletedVerN);
-				DB4.PutByte(this._DB4Rec_Flds[8].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[8].nDeletedVerN);
+				DB4.PutByte(_DB4Rec_Flds[8].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -779,13 +779,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetByte(this._DB4Rec_Flds[9].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetByte(_DB4Rec_Flds[9].nOffset, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[9].nDeletedVerN);
-				DB4.PutByte(this._DB4Rec_Flds[9].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[9].nDeletedVerN);
+				DB4.PutByte(_DB4Rec_Flds[9].nOffset, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -841,15 +841,15 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetCharArray(this._DB4Rec_Flds[10].nOffset, this._DB4Rec_Flds[10].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetCharArray(_DB4Rec_Flds[10].nOffset, _DB4Rec_Flds[10].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[10].nDeletedVerN);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[10].nDeletedVerN);
 				// cEACode, like cName, is a 32-byte character array, not a string. Its value is
 				// reported as System.Array in the metadata.
-				DB4.PutCharArray(this._DB4Rec_Flds[10].nOffset, this._DB4Rec_Flds[10].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				DB4.PutCharArray(_DB4Rec_Flds[10].nOffset, _DB4Rec_Flds[10].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -905,15 +905,15 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetASCIIString(this._DB4Rec_Flds[11].nOffset, this._DB4Rec_Flds[11].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetASCIIString(_DB4Rec_Flds[11].nOffset, _DB4Rec_Flds[11].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[11].nDeletedVerN);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[11].nDeletedVerN);
 				// The value is written as ASCII within a fixed 10-byte slot at offset 79. Text
 				// beyond the slot length is handled by PutASCIIString.
-				DB4.PutASCIIString(this._DB4Rec_Flds[11].nOffset, this._DB4Rec_Flds[11].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				DB4.PutASCIIString(_DB4Rec_Flds[11].nOffset, _DB4Rec_Flds[11].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -969,15 +969,15 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetASCIIString(this._DB4Rec_Flds[12].nOffset, this._DB4Rec_Flds[12].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetASCIIString(_DB4Rec_Flds[12].nOffset, _DB4Rec_Flds[12].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[12].nDeletedVerN);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[12].nDeletedVerN);
 				// The fixed 30-byte slot here matches the Length of 30 on the field attribute.
 				// Keep the two equal.
-				DB4.PutASCIIString(this._DB4Rec_Flds[12].nOffset, this._DB4Rec_Flds[12].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				DB4.PutASCIIString(_DB4Rec_Flds[12].nOffset, _DB4Rec_Flds[12].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -1033,15 +1033,15 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetASCIIString(this._DB4Rec_Flds[13].nOffset, this._DB4Rec_Flds[13].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetASCIIString(_DB4Rec_Flds[13].nOffset, _DB4Rec_Flds[13].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[13].nDeletedVerN);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[13].nDeletedVerN);
 				// Each trait value occupies a fixed 5-character ASCII slot. The six trait fields
 				// sit back to back from offset 119 to 148.
-				DB4.PutASCIIString(this._DB4Rec_Flds[13].nOffset, this._DB4Rec_Flds[13].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				DB4.PutASCIIString(_DB4Rec_Flds[13].nOffset, _DB4Rec_Flds[13].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -1097,13 +1097,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetASCIIString(this._DB4Rec_Flds[14].nOffset, this._DB4Rec_Flds[14].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetASCIIString(_DB4Rec_Flds[14].nOffset, _DB4Rec_Flds[14].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[14].nDeletedVerN);
-				DB4.PutASCIIString(this._DB4Rec_Flds[14].nOffset, this._DB4Rec_Flds[14].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[14].nDeletedVerN);
+				DB4.PutASCIIString(_DB4Rec_Flds[14].nOffset, _DB4Rec_Flds[14].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -1159,13 +1159,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetASCIIString(this._DB4Rec_Flds[15].nOffset, this._DB4Rec_Flds[15].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetASCIIString(_DB4Rec_Flds[15].nOffset, _DB4Rec_Flds[15].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[15].nDeletedVerN);
-				DB4.PutASCIIString(this._DB4Rec_Flds[15].nOffset, this._DB4Rec_Flds[15].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[15].nDeletedVerN);
+				DB4.PutASCIIString(_DB4Rec_Flds[15].nOffset, _DB4Rec_Flds[15].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -1221,13 +1221,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetASCIIString(this._DB4Rec_Flds[16].nOffset, this._DB4Rec_Flds[16].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetASCIIString(_DB4Rec_Flds[16].nOffset, _DB4Rec_Flds[16].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[16].nDeletedVerN);
-				DB4.PutASCIIString(this._DB4Rec_Flds[16].nOffset, this._DB4Rec_Flds[16].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[16].nDeletedVerN);
+				DB4.PutASCIIString(_DB4Rec_Flds[16].nOffset, _DB4Rec_Flds[16].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -1283,13 +1283,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetASCIIString(this._DB4Rec_Flds[17].nOffset, this._DB4Rec_Flds[17].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetASCIIString(_DB4Rec_Flds[17].nOffset, _DB4Rec_Flds[17].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[17].nDeletedVerN);
-				DB4.PutASCIIString(this._DB4Rec_Flds[17].nOffset, this._DB4Rec_Flds[17].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[17].nDeletedVerN);
+				DB4.PutASCIIString(_DB4Rec_Flds[17].nOffset, _DB4Rec_Flds[17].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -1345,13 +1345,13 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			get
 			{
 				this._DB4Rec_ChkNullGets();
-				return DB4.GetASCIIString(this._DB4Rec_Flds[18].nOffset, this._DB4Rec_Flds[18].nLth, this._DB4Rec_ms, this._DB4Rec_br);
+				return DB4.GetASCIIString(_DB4Rec_Flds[18].nOffset, _DB4Rec_Flds[18].nLth, this._DB4Rec_ms, this._DB4Rec_br);
 			}
 
 			set
 			{
-				this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[18].nDeletedVerN);
-				DB4.PutASCIIString(this._DB4Rec_Flds[18].nOffset, this._DB4Rec_Flds[18].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
+				this._DB4Rec_ChkEmpty(_DB4Rec_Flds[18].nDeletedVerN);
+				DB4.PutASCIIString(_DB4Rec_Flds[18].nOffset, _DB4Rec_Flds[18].nLth, this._DB4Rec_ms, this._DB4Rec_bw, value);
 			}
 		}
 
@@ -1430,7 +1430,7 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 					// The buffer is allocated on first access and reused afterwards. Its size is
 					// the computed record length plus the 50 extra bytes. The preallocated streams
 					// wrap this same array, so writes through them land in the returned buffer.
-					this._DB4Rec_baWorkBuffer = new byte[DB4.RecordLth(this._DB4Rec_Flds) + (short) 50];
+					this._DB4Rec_baWorkBuffer = new byte[DB4.RecordLth(_DB4Rec_Flds) + (short) 50];
 					this._DB4Rec_ms_prealloc = new MemoryStream(this._DB4Rec_baWorkBuffer);
 					this._DB4Rec_br_prealloc = new BinaryReader(this._DB4Rec_ms_prealloc);
 					this._DB4Rec_bw_prealloc = new BinaryWriter(this._DB4Rec_ms_prealloc);
@@ -1484,7 +1484,7 @@ namespace RENREVIO.Common.Nortafen.DrugTrack
 			if (this._DB4Rec_ms == null)
 				this.SetEmpty();
 			// Only the first nine fields in table order are initialised as key fields.
-			DB4.InitKey(this._DB4Rec_Flds, (short) 9, this._DB4Rec_ms, this._DB4Rec_br, this._DB4Rec_bw, this);
+			DB4.InitKey(_DB4Rec_Flds, (short) 9, this._DB4Rec_ms, this._DB4Rec_br, this._DB4Rec_bw, this);
 		}
 
 		[DB4RecordToolGendAttribute]

@@ -2,7 +2,6 @@ using System;
 using LANNOLOR.DB4CLR;
 using RENREVIO.Common;
 using RENREVIO.Common.Classes;
-using LANNOLOR.DB4CLR.Conv;
 
 
 namespace RENREVIO.Common.Dpw.Cow.DB4Recs

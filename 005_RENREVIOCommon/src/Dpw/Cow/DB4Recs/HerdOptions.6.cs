@@ -6,7 +6,6 @@ namespace RENREVIO.Common.Dpw.Cow.DB4Recs {
 	/// <summary>
 	/// Options for dairy evaluation and herd management
 	/// </summary>
-	[DB4Record(Legacy = true)]
 	public partial class HerdOptions : IDB4Record, ICloneable {
 
 		private short _DB4Rec_nVerN = 0;

@@ -11,6 +11,7 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
         public enum ProtocolStatus
         {
             NotStopped,
+            OnProt = NotStopped,
             StoppedBefore,
             StoppedAfter,
             StoppedButTreatmentUnspecified

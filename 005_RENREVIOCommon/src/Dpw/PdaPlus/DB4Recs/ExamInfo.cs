@@ -3,6 +3,7 @@ using System.IO;
 using LANNOLOR.DB4CLR;
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+	using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
 	/// <summary>
 	/// DB4Rec implementing database access for record ExamInfo with layout version 1.
 	/// </summary>

@@ -1,9 +1,9 @@
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+    using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
     using System;
     using System.IO;
     using System.Windows.Forms;
-    using LANNOLOR.DB4CLR.Utility;
     using LANNOLOR.DB4CLR;
 
     public partial class PDAData : LANNOLOR.DB4CLR.IDB4Record, System.ICloneable
@@ -25,16 +25,16 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
                 // The read uses nOffset from the field table entry, not the constant RecordOffset.
                 // The two must agree, or the metadata will describe a different byte than the one
                 // actually accessed.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[19].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[19].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The empty or deleted check runs with this field's nDeletedVerN before the write.
                 // The write happens only if that check returns without throwing.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[19].nDeletedVerN);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[19].nDeletedVerN);
                 // The value is written in place at the field's offset in the shared memory stream.
                 // A byte property accepts only 0 to 255, so no range check is needed here.
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[19].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[19].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -108,13 +108,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte at the table offset for index 20.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[20].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[20].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 20 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[20].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[20].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[20].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[20].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -177,13 +177,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 21.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[21].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[21].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 21 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[21].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[21].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[21].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[21].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -246,13 +246,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 22.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[22].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[22].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 22 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[22].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[22].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[22].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[22].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -315,13 +315,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 23.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[23].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[23].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 23 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[23].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[23].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[23].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[23].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -384,13 +384,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 24.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[24].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[24].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 24 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[24].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[24].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[24].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[24].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -453,13 +453,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 25.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[25].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[25].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 25 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[25].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[25].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[25].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[25].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -522,13 +522,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 26.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[26].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[26].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 26 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[26].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[26].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[26].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[26].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -591,13 +591,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 27.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[27].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[27].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 27 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[27].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[27].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[27].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[27].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -660,13 +660,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 28.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[28].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[28].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 28 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[28].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[28].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[28].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[28].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -729,13 +729,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 29.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[29].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[29].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 29 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[29].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[29].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[29].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[29].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -798,13 +798,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 30.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[30].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[30].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 30 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[30].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[30].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[30].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[30].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -867,13 +867,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 31.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[31].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[31].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 31 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[31].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[31].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[31].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[31].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -936,13 +936,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 32.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[32].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[32].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 32 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[32].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[32].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[32].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[32].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -1005,13 +1005,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 33.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[33].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[33].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 33 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[33].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[33].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[33].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[33].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -1075,13 +1075,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 34.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[34].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[34].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 34 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[34].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[34].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[34].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[34].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -1155,13 +1155,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
                 this._DB4Rec_ChkNullGets();
                 // GetInt reads from the table offset for index 35. Its byte order is whatever
                 // DB4.GetInt uses, and writers must use the matching PutInt.
-                return LANNOLOR.DB4CLR.DB4.GetInt(this._DB4Rec_Flds[35].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetInt(_DB4Rec_Flds[35].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 35 runs before the 4-byte write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[35].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutInt(this._DB4Rec_Flds[35].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[35].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutInt(_DB4Rec_Flds[35].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -1224,13 +1224,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 36.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[36].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[36].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 36 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[36].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[36].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[36].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[36].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 
@@ -1293,13 +1293,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // This reads one byte for index 37.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[37].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[37].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryReader)(this._DB4Rec_br)));
             }
             set
             {
                 // The deleted-version check for index 37 runs before the write.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[37].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[37].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[37].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[37].nOffset, ((System.IO.MemoryStream)(this._DB4Rec_ms)), ((System.IO.BinaryWriter)(this._DB4Rec_bw)), value);
             }
         }
 

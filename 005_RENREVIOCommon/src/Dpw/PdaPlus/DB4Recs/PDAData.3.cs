@@ -3,6 +3,7 @@ using LANNOLOR.DB4CLR;
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+    using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
     /// <summary>
     /// Class representing a record of type PDAData.
     /// All database fields from the PDAData record are included as properties that can be gotten and/or set.

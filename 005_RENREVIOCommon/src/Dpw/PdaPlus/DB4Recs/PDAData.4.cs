@@ -2,6 +2,7 @@
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+	using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
 	using System;
 	using LANNOLOR.DB4CLR;
 

@@ -3,6 +3,7 @@ using System;
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+    using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
     public partial class PDAData: LANNOLOR.DB4CLR.IDB4Record, System.ICloneable
     {
         /// <summary>
@@ -20,14 +21,14 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
                 // The position comes from entry 76 of the field table. The index must stay matched
                 // to this property because the table, not the property name, decides which byte is
                 // read.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[76].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[76].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
                 // Field entry 76's deleted-version number goes to the empty check before anything
                 // is written. If the check throws, the buffer is left unchanged.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[76].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[76].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[76].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[76].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -89,13 +90,13 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
                 this._DB4Rec_ChkNullGets();
                 // Field entry 77 backs this property. Indexes rise by one per data property, from
                 // 76 up to 94 in this file.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[77].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[77].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
                 // The empty check comes before the write, using entry 77's deleted-version number.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[77].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[77].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[77].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[77].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -145,12 +146,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[78].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[78].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[78].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[78].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[78].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[78].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -209,14 +210,14 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
                 // RecordOffset constant, so this int spans record bytes 241 through 244 (241 + 4 =
                 // 245). Changing one of the two values without the other makes the reflected
                 // layout and the real read disagree.
-                return LANNOLOR.DB4CLR.DB4.GetInt(this._DB4Rec_Flds[79].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetInt(_DB4Rec_Flds[79].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
                 // Writes all four bytes of the int at entry 79's offset. Each field starts where
                 // the previous one ends, so a wider type here would overwrite Hfr_bHealth at 245.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[79].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutInt(this._DB4Rec_Flds[79].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[79].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutInt(_DB4Rec_Flds[79].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -268,12 +269,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
                 this._DB4Rec_ChkNullGets();
                 // Entry 80 starts the health group: a byte setting, a byte amount, then an int day
                 // count.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[80].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[80].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[80].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[80].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[80].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[80].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -323,12 +324,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[81].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[81].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[81].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[81].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[81].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[81].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -381,14 +382,14 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
                 this._DB4Rec_ChkNullGets();
                 // Reads the 4-byte value through entry 82. The getter returns it as stored and
                 // does not clamp the range.
-                return LANNOLOR.DB4CLR.DB4.GetInt(this._DB4Rec_Flds[82].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetInt(_DB4Rec_Flds[82].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
                 // The empty check with entry 82's deleted-version number comes before the int is
                 // written.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[82].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutInt(this._DB4Rec_Flds[82].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[82].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutInt(_DB4Rec_Flds[82].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -438,12 +439,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[83].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[83].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[83].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[83].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[83].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[83].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -493,12 +494,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[84].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[84].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[84].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[84].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[84].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[84].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -549,12 +550,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // Entry 85 holds the offset for the monthly production day count.
-                return LANNOLOR.DB4CLR.DB4.GetInt(this._DB4Rec_Flds[85].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetInt(_DB4Rec_Flds[85].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[85].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutInt(this._DB4Rec_Flds[85].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[85].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutInt(_DB4Rec_Flds[85].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -604,12 +605,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[86].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[86].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[86].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[86].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[86].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[86].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -659,12 +660,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[87].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[87].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[87].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[87].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[87].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[87].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -716,12 +717,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
                 this._DB4Rec_ChkNullGets();
                 // Entry 88 holds the daily production day count. Its position is read from the
                 // table at each call.
-                return LANNOLOR.DB4CLR.DB4.GetInt(this._DB4Rec_Flds[88].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetInt(_DB4Rec_Flds[88].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[88].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutInt(this._DB4Rec_Flds[88].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[88].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutInt(_DB4Rec_Flds[88].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -774,12 +775,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
                 this._DB4Rec_ChkNullGets();
                 // Entry 89 holds a single byte with no paired amount or day count, unlike the
                 // groups above.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[89].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[89].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[89].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[89].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[89].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[89].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -830,12 +831,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // Entry 90 gets the same null check and table lookup as every other byte field.
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[90].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[90].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[90].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[90].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[90].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[90].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -885,12 +886,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[91].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[91].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[91].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[91].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[91].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[91].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -941,12 +942,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[92].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[92].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[92].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[92].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[92].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[92].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -996,12 +997,12 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             get
             {
                 this._DB4Rec_ChkNullGets();
-                return LANNOLOR.DB4CLR.DB4.GetByte(this._DB4Rec_Flds[93].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetByte(_DB4Rec_Flds[93].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[93].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutByte(this._DB4Rec_Flds[93].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[93].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutByte(_DB4Rec_Flds[93].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]
@@ -1053,14 +1054,14 @@ namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
             {
                 this._DB4Rec_ChkNullGets();
                 // Entry 94 is the last table index used in this file.
-                return LANNOLOR.DB4CLR.DB4.GetInt(this._DB4Rec_Flds[94].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
+                return LANNOLOR.DB4CLR.DB4.GetInt(_DB4Rec_Flds[94].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryReader)this._DB4Rec_br);
             }
             set
             {
                 // As in every setter here, the empty check with the entry's deleted-version number
                 // comes before PutInt.
-                this._DB4Rec_ChkEmpty(this._DB4Rec_Flds[94].nDeletedVerN);
-                LANNOLOR.DB4CLR.DB4.PutInt(this._DB4Rec_Flds[94].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
+                this._DB4Rec_ChkEmpty(_DB4Rec_Flds[94].nDeletedVerN);
+                LANNOLOR.DB4CLR.DB4.PutInt(_DB4Rec_Flds[94].nOffset, (System.IO.MemoryStream)this._DB4Rec_ms, (System.IO.BinaryWriter)this._DB4Rec_bw, value);
             }
         }
         [LANNOLOR.DB4CLR.DB4RecordToolGendProp]

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+	using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
 	public partial class PDAData : LANNOLOR.DB4CLR.IDB4Record, System.ICloneable
 	{
 		/// <summary>

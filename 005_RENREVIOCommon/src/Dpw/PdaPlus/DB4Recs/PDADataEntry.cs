@@ -1,5 +1,6 @@
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+	using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
 	using System;
 	using System.IO;
 	using LANNOLOR.DB4CLR;

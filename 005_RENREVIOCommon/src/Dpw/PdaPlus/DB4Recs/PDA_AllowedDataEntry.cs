@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using LANNOLOR.DB4CLR;
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs {
+    using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
     [DB4RecordAttribute(Legacy=true)]
     public partial class PDA_AllowedDataEntry : IDB4Record, ICloneable {
         public bool IsCorrectType(byte[] aRec) {

@@ -4,6 +4,7 @@ using LANNOLOR.DB4CLR;
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+    using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
   //-----------------------------------------------------------------------------
   /// <summary>
   /// Generated managed class to support DB4 records.

@@ -4,6 +4,7 @@ using LANNOLOR.DB4CLR;
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+	using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
 	[DB4RecordAttribute(Legacy=true)]
 	public partial class PDA_InputDevice:IDB4Record,ICloneable
 	{

@@ -4,6 +4,7 @@ using System.IO;
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+    using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
   [DB4Record(Legacy = true)]
   public partial class PDA_Lic : IDB4Record, ICloneable
   {

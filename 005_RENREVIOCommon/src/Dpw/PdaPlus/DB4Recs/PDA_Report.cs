@@ -5,6 +5,7 @@ using System.Data;
 using LANNOLOR.DB4CLR;
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs {
+	using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
 	[DB4Record(Legacy=true)]
 	public partial class PDA_Report : IDB4Record, ICloneable {
 

@@ -4,6 +4,7 @@ using System.IO;
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+    using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
     /// Version    : 1
     /// Persistent : Since version 1
     /// <summary>

@@ -4,6 +4,7 @@ using LANNOLOR.DB4CLR;				// For helper classes.
 
 namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs
 {
+    using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
     // DB4REC attr:  Type=TaskExam    Ver#=1
     [DB4RecordAttribute(Legacy = true)]
     public partial class TaskExam : IDB4Record, System.ICloneable

@@ -44,34 +44,6 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
 		}
 
 
-		/// <summary>
-		/// Gets or sets the value of the field/property RelValPF.
-		///  Byte field
-		/// </summary>
-		[DB4RecordField()]
-		[DB4RecordToolGendProp()]
-		public byte RelValPF
-		{
-			get
-			{
-				// The null check is always made before the stream is read, so a read never reaches
-				// DB4 without it.
-				_DB4Rec_ChkNullGets();
-				// Reads the byte at the offset held in field descriptor 81. Descriptor indexes run
-				// 81 to 100 in the order the fields are declared, so adding, removing or
-				// reordering a field shifts every later index.
-				return DB4.GetByte(_DB4Rec_Flds[81].nOffset,_DB4Rec_ms,_DB4Rec_br);
-			}
-			set
-			{
-				
-				// The write is preceded by a check that receives this field's deleted-version
-				// number from its descriptor. The byte is written only after that check returns.
-				_DB4Rec_ChkEmpty(_DB4Rec_Flds[81].nDeletedVerN);
-				DB4.PutByte(_DB4Rec_Flds[81].nOffset,_DB4Rec_ms,_DB4Rec_bw,value);
-			}
-		}
-
 		#endregion
 
 		#region RelValPC

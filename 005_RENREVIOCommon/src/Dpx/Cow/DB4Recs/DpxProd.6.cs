@@ -1,6 +1,5 @@
 using System;
 using LANNOLOR.DB4CLR;
-using LANNOLOR.DB4CLR.DB4Types;
 
 namespace RENREVIO.Common.Dpx.Cow.DB4Recs {
   public partial class DpxProd: IDB4Record, ICloneable

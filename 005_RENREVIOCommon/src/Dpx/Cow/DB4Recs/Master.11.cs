@@ -579,7 +579,7 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs {
 				// to and from third-party data move routines
 				if (this._DB4Rec_baWorkBuffer == null) {
 					// Calculate length of fields
-					this._DB4Rec_baWorkBuffer = new byte[LANNOLOR.DB4CLR.DB4.RecordLth(this._DB4Rec_Flds) + ExtraBytes];
+					this._DB4Rec_baWorkBuffer = new byte[LANNOLOR.DB4CLR.DB4.RecordLth(_DB4Rec_Flds) + ExtraBytes];
 					this._DB4Rec_ms_prealloc = new System.IO.MemoryStream(this._DB4Rec_baWorkBuffer);
 					this._DB4Rec_br_prealloc = new System.IO.BinaryReader(this._DB4Rec_ms_prealloc);
 					this._DB4Rec_bw_prealloc = new System.IO.BinaryWriter(this._DB4Rec_ms_prealloc);
@@ -619,7 +619,7 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs {
 				this.SetEmpty();
 			}
 			//INITIALIZE PRIMARY KEY FIELDS
-			LANNOLOR.DB4CLR.DB4.InitKey(this._DB4Rec_Flds, 6, this._DB4Rec_ms, this._DB4Rec_br, this._DB4Rec_bw, this);
+			LANNOLOR.DB4CLR.DB4.InitKey(_DB4Rec_Flds, 6, this._DB4Rec_ms, this._DB4Rec_br, this._DB4Rec_bw, this);
 		}
 		[LANNOLOR.DB4CLR.DB4RecordToolGend()]
 		public void InitUnusedBitFlds() {
@@ -627,7 +627,7 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs {
 		[LANNOLOR.DB4CLR.DB4RecordToolGend()]
 		// Field information
 		public LANNOLOR.DB4CLR.DB4Fld[] RecordFieldArray {
-			get { return this._DB4Rec_Flds; }
+			get { return _DB4Rec_Flds; }
 		}
 		[LANNOLOR.DB4CLR.DB4RecordToolGend()]
 		public short ExtraBytes {
@@ -640,7 +640,7 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs {
 		[LANNOLOR.DB4CLR.DB4RecordToolGend()]
 		public string RecordType {
 			// Textual name of record type
-			get { return this._DB4Rec_strRecType; }
+			get { return _DB4Rec_strRecType; }
 		}
 		[LANNOLOR.DB4CLR.DB4RecordToolGend()]
 		public System.IO.MemoryStream MemStream {

@@ -470,7 +470,7 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
 			if (_DB4Rec_ms == null) throw new DB4Exception(DB4.LookUpExpString("GetNullRec"));
 		}
 		
-		internal void _DB4Rec_ChkEmpty(short nDeleted)
+		internal void _DB4Rec_ChkEmpty(int nDeleted)
 		{
 			// A nonzero deletion flag is rejected before any empty record is made, so a failed set
 			// leaves the record as it was.

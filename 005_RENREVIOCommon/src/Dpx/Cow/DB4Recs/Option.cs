@@ -630,7 +630,7 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
 				// here and not inside the stream read.
 				_DB4Rec_ChkNullGets();
 				// Herd is stored as a 4-byte big-endian integer at offset 4.
-				return DB4.GetIntBE((int)_DB4Rec_Flds[_DB4Rec_Herd_Index].nOffset,_DB4Rec_ms,_DB4Rec_br);
+				return DB4.GetIntBE(_DB4Rec_Flds[_DB4Rec_Herd_Index].nOffset,_DB4Rec_ms,_DB4Rec_br);
 			}
 			set
 			{
@@ -639,7 +639,7 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
 				_DB4Rec_ChkEmpty( (int)_DB4Rec_Flds[_DB4Rec_Herd_Index].nDeletedVerN );
 				// The value is written big-endian, the same byte order the getter uses. Changing
 				// one without the other corrupts the value on a round trip.
-				DB4.PutIntBE((int)_DB4Rec_Flds[_DB4Rec_Herd_Index].nOffset,_DB4Rec_ms,_DB4Rec_bw,(int)value);
+				DB4.PutIntBE(_DB4Rec_Flds[_DB4Rec_Herd_Index].nOffset,_DB4Rec_ms,_DB4Rec_bw,(int)value);
 			}
 		}
 
@@ -714,14 +714,14 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
 				// Hfr uses GetInt/PutInt and not the BE variants used by Herd, Ctl and
 				// Ctl_Instance. Its bytes are in a different order from the other key integers, so
 				// switching it to the BE call changes how the stored bytes are read.
-				return DB4.GetInt((int)_DB4Rec_Flds[_DB4Rec_Hfr_Index].nOffset,_DB4Rec_ms,_DB4Rec_br);
+				return DB4.GetInt(_DB4Rec_Flds[_DB4Rec_Hfr_Index].nOffset,_DB4Rec_ms,_DB4Rec_br);
 			}
 			set
 			{
 				_DB4Rec_ChkEmpty( (int)_DB4Rec_Flds[_DB4Rec_Hfr_Index].nDeletedVerN );
 				// The byte order here must match the getter above. A record written this way is
 				// read back correctly only through GetInt.
-				DB4.PutInt((int)_DB4Rec_Flds[_DB4Rec_Hfr_Index].nOffset,_DB4Rec_ms,_DB4Rec_bw,(int)value);
+				DB4.PutInt(_DB4Rec_Flds[_DB4Rec_Hfr_Index].nOffset,_DB4Rec_ms,_DB4Rec_bw,(int)value);
 			}
 		}
 
@@ -794,12 +794,12 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
 			{
 				_DB4Rec_ChkNullGets();
 				// Ctl is a 4-byte big-endian integer at offset 12.
-				return DB4.GetIntBE((int)_DB4Rec_Flds[_DB4Rec_Ctl_Index].nOffset,_DB4Rec_ms,_DB4Rec_br);
+				return DB4.GetIntBE(_DB4Rec_Flds[_DB4Rec_Ctl_Index].nOffset,_DB4Rec_ms,_DB4Rec_br);
 			}
 			set
 			{
 				_DB4Rec_ChkEmpty( (int)_DB4Rec_Flds[_DB4Rec_Ctl_Index].nDeletedVerN );
-				DB4.PutIntBE((int)_DB4Rec_Flds[_DB4Rec_Ctl_Index].nOffset,_DB4Rec_ms,_DB4Rec_bw,(int)value);
+				DB4.PutIntBE(_DB4Rec_Flds[_DB4Rec_Ctl_Index].nOffset,_DB4Rec_ms,_DB4Rec_bw,(int)value);
 			}
 		}
 
@@ -873,12 +873,12 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
 				_DB4Rec_ChkNullGets();
 				// Ctl_Instance is a 4-byte big-endian integer at offset 16, directly after Ctl.
 				// Together they fill bytes 12 to 19 of the key.
-				return DB4.GetIntBE((int)_DB4Rec_Flds[_DB4Rec_Ctl_Instance_Index].nOffset,_DB4Rec_ms,_DB4Rec_br);
+				return DB4.GetIntBE(_DB4Rec_Flds[_DB4Rec_Ctl_Instance_Index].nOffset,_DB4Rec_ms,_DB4Rec_br);
 			}
 			set
 			{
 				_DB4Rec_ChkEmpty( (int)_DB4Rec_Flds[_DB4Rec_Ctl_Instance_Index].nDeletedVerN );
-				DB4.PutIntBE((int)_DB4Rec_Flds[_DB4Rec_Ctl_Instance_Index].nOffset,_DB4Rec_ms,_DB4Rec_bw,(int)value);
+				DB4.PutIntBE(_DB4Rec_Flds[_DB4Rec_Ctl_Instance_Index].nOffset,_DB4Rec_ms,_DB4Rec_bw,(int)value);
 			}
 		}
 
@@ -955,14 +955,14 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
 				_DB4Rec_ChkNullGets();
 				// The length comes from the field definition, which is 6, not from a caller. This
 				// getter always returns a 6-byte array taken from offsets 20 to 25.
-				return (byte[])(DB4.GetByteArray((int)_DB4Rec_Flds[_DB4Rec_kspare_Index].nOffset,(int)_DB4Rec_Flds[_DB4Rec_kspare_Index].nLth,_DB4Rec_ms,_DB4Rec_br));
+				return (byte[])(DB4.GetByteArray(_DB4Rec_Flds[_DB4Rec_kspare_Index].nOffset,_DB4Rec_Flds[_DB4Rec_kspare_Index].nLth,_DB4Rec_ms,_DB4Rec_br));
 			}
 			set
 			{
 				_DB4Rec_ChkEmpty( (int)_DB4Rec_Flds[_DB4Rec_kspare_Index].nDeletedVerN );
 				// The number of bytes written is the field length of 6. The value passed in is
 				// expected to hold at least that many bytes.
-				DB4.PutByteArray((int)_DB4Rec_Flds[_DB4Rec_kspare_Index].nOffset,(int)_DB4Rec_Flds[_DB4Rec_kspare_Index].nLth,_DB4Rec_ms,_DB4Rec_bw,(byte[])value);
+				DB4.PutByteArray(_DB4Rec_Flds[_DB4Rec_kspare_Index].nOffset,_DB4Rec_Flds[_DB4Rec_kspare_Index].nLth,_DB4Rec_ms,_DB4Rec_bw,(byte[])value);
 			}
 		}
 

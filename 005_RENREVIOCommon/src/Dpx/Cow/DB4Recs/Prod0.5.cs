@@ -3,7 +3,6 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
     using System;
     using LANNOLOR.DB4CLR;
     
-    [DB4RecordAttribute()]
     public partial class Prod0 : IDB4Record, ICloneable
     {
         

@@ -137,7 +137,7 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs
             {
                 // Reads the constant stored in the table, so this works before any stream exists
                 // and never calls _DB4Rec_ChkNullGets.
-                return ((int)this._DB4Rec_Flds[Prod1._DB4Rec_Recno_Index].oConstData);
+                return ((int)_DB4Rec_Flds[Prod1._DB4Rec_Recno_Index].oConstData);
             }
         }
 

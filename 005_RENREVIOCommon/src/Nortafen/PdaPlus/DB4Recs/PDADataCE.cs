@@ -3,7 +3,8 @@ using System.IO;
 
 using LANNOLOR.DB4CLR;
 
-namespace RENREVIO.Common.Nortafen.PdaPlus.DB4Recs {
+namespace RENREVIO.Common.Dpw.PdaPlus.DB4Recs {
+	using Type = System.Type; // the enum RENREVIO.Common.Dpw.PdaPlus.Type would hide it here
 
 #region class PDAData
 		
