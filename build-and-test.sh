@@ -4,11 +4,13 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build Enterprise.sln -c Release -nologo -v q
+# Mono prints and previews only through a CUPS queue: stubs/PreviewPrinter adds one that prints to /dev/null.
+sh stubs/PreviewPrinter/setup.sh
 PKGS="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
 export MONO_IOMAP=all
 set +e
 xvfb-run -a mono "$PKGS/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
-  tests/Enterprise.Tests/bin/Release/net48/Enterprise.Tests.dll -noshadow -xml test-results.xml
+  tests/Enterprise.Tests/bin/Release/net48/Enterprise.Tests.dll -noshadow -parallel none -xml test-results.xml
 status=$?
 set -e
 python3 - <<'PY'

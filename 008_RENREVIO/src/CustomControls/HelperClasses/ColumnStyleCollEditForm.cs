@@ -6,6 +6,7 @@ using System.Drawing;
 using CustomControls.Editors;
 using CustomControls.ApplicationBlocks;
 using CustomControls.Enumerations;
+using ColumnStyle = CustomControls.ApplicationBlocks.ColumnStyle;
 
 namespace CustomControls.HelperClasses
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.ComponentModel;
 
-using RENREVIO.Common;
 
 namespace RENREVIO.Ctrls
 {

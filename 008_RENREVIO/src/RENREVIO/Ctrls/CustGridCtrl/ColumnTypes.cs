@@ -22,6 +22,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		Percentage,
 		Date,
 		Time,
-		TimeSpan
+		TimeSpan,
+		None
 	}
 }

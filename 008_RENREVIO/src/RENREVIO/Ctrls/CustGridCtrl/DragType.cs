@@ -12,6 +12,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// <summary>
 		/// display icon
 		/// </summary>
-		Icon
+		Icon,
+		Normal,
+		All
 	}
 }

@@ -7,6 +7,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 	{
 		All,
 		Items,
-		EmbeddedItems
+		EmbeddedItems,
+		Group
 	}
 }

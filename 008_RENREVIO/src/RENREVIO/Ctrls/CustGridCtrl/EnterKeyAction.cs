@@ -14,6 +14,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// Move_Down is 0, so an unset EnterKeyAction moves down in the same column.
 		/// </summary>
 		Move_Down,
-		Move_Right
+		Move_Right,
+		Down_and_Home
 	}
 }

@@ -781,9 +781,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		protected virtual void OnColumnHeaderClick(ColumnClickEventArgs ce)
 		{
 			CameFromGrid = false;
-			if(this.ColumnClicked != null)
+			if(this.ColumnHeaderClick != null)
 			{
-				ColumnClicked(this,ce);
+				ColumnHeaderClick(this,ce);
 			}
 			CameFromGrid = true;
 		}

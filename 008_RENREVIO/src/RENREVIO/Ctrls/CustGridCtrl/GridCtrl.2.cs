@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using LANNOLOR.Services;
-using RENREVIO.Resources;
 
 namespace RENREVIO.Ctrls.CustGridCtrl
 {
@@ -1152,7 +1150,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 return;
             int nTable = nRow - 1;
             int nBottomRow = nRow + 1;
-            GridViewSubItem gsiCurrSubItem = this.Items[nRow].SubItems.GetItem(nSubItem);
+            GridSubItem gsiCurrSubItem = this.Items[nRow].SubItems.GetItem(nSubItem);
             // A top border on this cell is copied to the bottom border of the cell above, so the
             // shared edge is drawn the same from both sides. The bottom border below does the same
             // downwards.

@@ -241,9 +241,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         protected virtual void OnVScrollValue(ScrollEventArgs e)
         {
             CameFromGrid = false;
-            if (VScrollValue != null)
+            if (VScrollValueChanged != null)
             {
-                this.VScrollValue(this, e);
+                this.VScrollValueChanged(this, e);
             }
             CameFromGrid = true;
         }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using System.Resources;
-using LANNOLOR.Generic;
 
 namespace RENREVIO.Ctrls.CustGridCtrl
 {

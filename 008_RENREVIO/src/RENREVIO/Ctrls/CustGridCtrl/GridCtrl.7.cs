@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using LANNOLOR.Ctrls.CmnFile;
 
 
 namespace RENREVIO.Ctrls.CustGridCtrl

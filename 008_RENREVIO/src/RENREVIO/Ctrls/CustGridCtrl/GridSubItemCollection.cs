@@ -1165,6 +1165,17 @@ namespace RENREVIO.Ctrls.CustGridCtrl
    /// </summary>
    public class BorderInfo
    {
+       /// <summary>
+       /// The sides of a cell, valued as the keys of BorderSettings._htBorderInfo.
+       /// </summary>
+       public enum BorderSide
+       {
+           Left = BorderSettings.LEFT,
+           Top = BorderSettings.TOP,
+           Right = BorderSettings.RIGHT,
+           Bottom = BorderSettings.BOTTOM
+       }
+
        public BorderInfo(BorderSettings owner)
        {
            this._owner = owner;

@@ -150,7 +150,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
       //If this was a SumaryItem, remove it from the SumaryItemsCTs
       if(itemRemove.IsSummaryItem && !itemRemove.IsEmbedded && itemRemove.LevelEmbedded==0)
       {
-        if(itemRemove.SummaryLocation == SummaryItemLocation.Top)
+        if(itemRemove.SummaryLocation == SummaryLocation.Top)
         {
           owner.TopSummaryItems.Remove(itemRemove);
         }

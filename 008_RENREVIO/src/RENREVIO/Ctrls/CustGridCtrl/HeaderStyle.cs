@@ -9,6 +9,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// ClickAble is 0, so an unset header style is clickable.
 		/// </summary>
 		ClickAble,
-		NonClickable
+		NonClickable,
+		Thin
 	}
 }

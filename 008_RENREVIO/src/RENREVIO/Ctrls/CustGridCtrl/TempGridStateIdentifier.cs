@@ -20,6 +20,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// <summary>
 		/// tempgridstate identifier should be indentified by SpecialIdentifier
 		/// </summary>
-		SpecialIdentifier
+		SpecialIdentifier,
+
+		GridViewItem
 	}
 }

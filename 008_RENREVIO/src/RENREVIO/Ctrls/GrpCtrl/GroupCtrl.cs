@@ -94,7 +94,7 @@ namespace RENREVIO.Ctrls.GrpCtrl
 			this._grpGrid.AllowColumnDrop = false;
 			this._grpGrid.AllowColumnReorder = false;
 			this._grpGrid.AllowTitle = false;
-			this._grpGrid.AlternatingHorzLines = (CustGridCtrl.AlternatingLines)1;
+			this._grpGrid.AlternatingHorzLines = 1;
 			this._grpGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right)));

@@ -16,7 +16,9 @@ namespace RENREVIO.Ctrls.PrintClasses
         /// <summary>
         /// Grid is 1; Flow (0) is the default for an unset Mode.
         /// </summary>
-        Grid = 1
+        Grid = 1,
+
+        PageBreaks = 2
 	}
 
 

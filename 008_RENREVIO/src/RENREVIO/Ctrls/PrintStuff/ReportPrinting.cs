@@ -13,6 +13,8 @@ using CustomControls.BaseClasses;
 using CustomControls.ApplicationBlocks;
 using CustomControls.Editors;
 using CustomControls.HelperClasses;
+using ColumnStyle = CustomControls.ApplicationBlocks.ColumnStyle;
+using LANNOLOR.Base.Elements;
 
 
 

@@ -1,0 +1,159 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using RENREVIO.Ctrls.CustGridCtrl;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("P008 WinForms")]
+    public class P008GridTests
+    {
+        // Under Mono a grid of size 0 repaints itself without end once a message loop runs.
+        internal static GridCtrl NewGrid()
+        {
+            GridCtrl grid = new GridCtrl();
+            grid.Size = new Size(400, 200);
+            return grid;
+        }
+
+        internal static GridCtrl MakeGrid()
+        {
+            GridCtrl grid = NewGrid();
+            grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            grid.Columns.Add("Milk", 80, HorizontalAlignment.Right, ColumnTypes.Double);
+            string[,] rows = { { "12", "30.5" }, { "7", "41" }, { "3", "28" }, { "5", "30" }, { "9", "29" } };
+            for (int i = 0; i < rows.GetLength(0); i++)
+            {
+                GridViewItem gvi = grid.Items.Add(rows[i, 0]);
+                gvi.SubItems.Add(rows[i, 1]);
+            }
+            return grid;
+        }
+
+        static string Col(GridCtrl grid, int col)
+        {
+            string s = "";
+            foreach (GridViewItem gvi in grid.Items)
+                s += gvi.SubItems[col].Text + ";";
+            return s;
+        }
+
+        [Fact]
+        public void FillAndExportToCsv()
+        {
+            GridCtrl grid = MakeGrid();
+            string file = Path.Combine(Path.GetTempPath(), "p008_grid.csv");
+            Assert.True(grid.ExportToCSV(file, false, true));
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal("Cow,Milk", lines[0]);
+            Assert.Equal("7,41", lines[2]);
+            Assert.Equal(6, lines.Length);
+        }
+
+        [Fact]
+        public void SortByNumericColumn()
+        {
+            GridCtrl grid = MakeGrid();
+            grid.Sort_Column_Items(1, SortOrder.Descending);
+            Assert.Equal("41;30.5;30;29;28;", Col(grid, 1));
+            grid.Sort_Column_Items(1, SortOrder.Ascending);
+            Assert.Equal("3;9;5;12;7;", Col(grid, 0));
+        }
+
+        [Fact]
+        public void SerializeRoundTripPlainAndEncrypted()
+        {
+            GridCtrl grid = MakeGrid();
+            // the settings the report files use (015 writes them, 022 reads them)
+            XmlWriterSettings ws = new XmlWriterSettings();
+            ws.ConformanceLevel = ConformanceLevel.Auto;
+            XmlReaderSettings rs = new XmlReaderSettings();
+            rs.ConformanceLevel = ConformanceLevel.Auto;
+            string plain = grid.SerializeToXml(ws);
+            GridCtrl copy = NewGrid();
+            Assert.True(copy.DeserializeFromXml(plain, rs));
+            Assert.Equal(Col(grid, 1), Col(copy, 1));
+            Assert.Equal("Milk", copy.Columns[1].Text);
+
+            byte[] key, iv;
+            string cipher = grid.SerializeToXml(ws, true, out key, out iv);
+            Assert.DoesNotContain("Milk", cipher);
+            GridCtrl copy2 = NewGrid();
+            Assert.True(copy2.DeserializeFromXml(cipher, rs, true, key, iv));
+            Assert.Equal(Col(grid, 0), Col(copy2, 0));
+            // a wrong key or no key and IV: the encrypted grid is not loaded
+            byte[] otherKey = (byte[])key.Clone();
+            otherKey[0] ^= 0xFF;
+            Assert.False(NewGrid().DeserializeFromXml(cipher, rs, true, otherKey, iv));
+            Assert.False(NewGrid().DeserializeFromXml(cipher, rs, true, null, null));
+        }
+
+        [Fact]
+        public void TotalsAndStdDevHighlighting()
+        {
+            GridCtrl grid = MakeGrid();
+            foreach (GridViewItem gvi in grid.Items)
+                gvi.SubItems[1].Value = Convert.ToDouble(gvi.SubItems[1].Text);
+            grid.CalculateTotals = true;
+            foreach (GridViewItem gvi in grid.Items)
+                gvi.SubItems[1].CalculateTotals = true;
+            grid.RecalcTotals();
+            GridCalcGroup totals = null;
+            foreach (GridCalcGroup g in grid.Calculations.Values) totals = g;
+            Assert.Equal(31.7, totals.Average(1), 6);
+            Assert.Equal(5.286776, totals.CalcStdDev(1), 5);
+
+            grid.HighlightValuesByStdDev(true);
+            GridSubItem high = grid.Items[1].SubItems[1];   // 41: more than one deviation above
+            Assert.NotEqual(Color.White, high.BackColor);
+            Assert.Contains("one standard deviation or more above", high.ItemToolTip);
+            Assert.Equal("", grid.Items[0].SubItems[1].ItemToolTip ?? "");
+            grid.HighlightValuesByStdDev(false);
+            Assert.Equal(Color.White, high.BackColor);
+        }
+
+        [Fact]
+        public void InCellEditRaisesAfterItemEdit()
+        {
+            GridCtrl grid = MakeGrid();
+            grid.LabelEdit = true;
+            using (Form f = new Form())
+            {
+                f.Controls.Add(grid);
+                f.Show();
+                string edited = null;
+                grid.AfterItemEdit += delegate(object s, GridLabelEditEventArgs e) { edited = e.Label; };
+                grid.BeginEdit(2, 0);
+                Assert.True(grid.EditBox.Visible);
+                grid.EditBox.Text = "33";
+                grid.Focus();          // the edit box loses focus: the edit is committed
+                Application.DoEvents();
+                Assert.Equal("33", grid.Items[2].SubItems[0].Text);
+                Assert.Equal("33", edited);
+            }
+        }
+
+        [Fact]
+        public void ProfileAndTempState()
+        {
+            GridCtrl grid = MakeGrid();
+            grid.Columns[0].Width = 55;
+            string profile;
+            Assert.True(grid.SaveProfileState(out profile));
+            GridCtrl other = MakeGrid();
+            other.AllowColumnDrop = true;
+            Assert.True(other.GetProfileState(profile));
+            Assert.Equal(55, other.Columns[0].Width);
+
+            grid.Items[3].Selected = true;
+            grid.Items[3].SubItems[1].HighlightSubItem = true;
+            Assert.True(grid.SaveTempGridState());
+            grid.Items[3].Selected = false;
+            Assert.True(grid.RestoreTempGridState(true));
+            Assert.True(grid.Items[3].Selected);
+        }
+    }
+}

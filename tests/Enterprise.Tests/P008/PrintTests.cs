@@ -1,0 +1,103 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using CustomControls.ApplicationBlocks;
+using RENREVIO.Ctrls.CustGridCtrl;
+using RENREVIO.Ctrls.PrintClasses;
+using RENREVIO.Ctrls.PrintStuff;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Printing needs a printer queue (stubs/PreviewPrinter/setup.sh) under Mono.
+    [Collection("P008 WinForms")]
+    public class P008PrintTests
+    {
+        static GridCtrl BigGrid()
+        {
+            GridCtrl grid = P008GridTests.MakeGrid();
+            for (int i = 0; i < 115; i++)
+                grid.Items.Add((100 + i).ToString()).SubItems.Add((i * 0.5).ToString());
+            return grid;
+        }
+
+        // Runs a modal dialog; after it has drawn, hands the open forms to check and closes them.
+        internal static void RunModal(Action show, Action<Form> check)
+        {
+            Timer t = new Timer();
+            t.Interval = 1500;
+            t.Tick += delegate
+            {
+                t.Stop();
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    check(f);
+                    f.Close();
+                }
+            };
+            t.Start();
+            show();
+        }
+
+        [Fact]
+        public void GenericPrintPreviewRendersTablePages()
+        {
+            PrintJob job = new PrintJob();
+            Page page = new Page();
+            page.Mode = Mode.Grid;
+            GenericPrint.AddGrid(page, BigGrid(), "Herd");
+            job.AddPage(page);
+            // Mono's PageSettings leaves PrintableArea empty; the page's own area stands in for it.
+            job.PrintDocument.QueryPageSettings += delegate(object s, QueryPageSettingsEventArgs e)
+            {
+                typeof(PageSettings).GetField("printableArea", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(e.PageSettings, new RectangleF(0, 0, e.PageSettings.PaperSize.Width, e.PageSettings.PaperSize.Height));
+            };
+            PreviewPrintController preview = new PreviewPrintController();
+            job.PrintDocument.PrintController = preview;
+            job.Print();
+            Assert.True(preview.GetPreviewPageInfo().Length > 1);
+        }
+
+        [Fact]
+        public void ReportBuilderPreviewPaginatesGrid()
+        {
+            ReportBuilder rb = new ReportBuilder();
+            rb.BuildCustomReport(BigGrid(), "Milk", true, "Dairy");
+            int pages = 0;
+            RunModal(delegate { rb.ShowPrintPreviewDialog(false); }, delegate(Form f)
+            {
+                CustomPrintPreview cpp = f as CustomPrintPreview;
+                if (cpp != null)
+                    pages = ((PrintEngine)cpp.Document).PagEngine.Pages.Count;
+            });
+            // 120 rows of 20 on a Letter page less headers and footers
+            Assert.Equal(3, pages);
+        }
+
+        [Fact]
+        public void PageSetupCustomSavesAndReadsSettings()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "p008_pagesetup.xml");
+            File.Delete(file);
+            PageSetupCustom psc = new PageSetupCustom(file);
+            psc.PageSettings.Landscape = true;
+            psc.PageSettings.Margins = new Margins(10, 20, 30, 40);
+            psc.PageSettings.PagesWide = 2;
+            psc.SaveSettings();
+
+            CustomPageSettings saved = PageSetupCustom.GetSavedSettings(file);
+            Assert.True(saved.Landscape);
+            Assert.Equal(30, saved.Margins.Top);
+            Assert.Equal(2, saved.PagesWide);
+            PageSetupCustom back = new PageSetupCustom(file);
+            back.RestoreSettings();
+            Assert.Equal(40, back.PageSettings.Margins.Bottom);
+            Assert.Null(PageSetupCustom.GetSavedSettings(file + ".none"));
+        }
+    }
+}
