@@ -211,11 +211,11 @@ namespace RENREVIO.CustomCtrlLibCE
 			double iRowDec = 0;
 			if ((_iColumns > 0) && (_items.Count > 0))
 			{
-				// Integer division before the cast, so 7 items in 3 columns give 2 rows; the +0.5
-				// below then rounds 2.0 to 2, dropping the partial row.
-				iRowDec = (_items.Count / _iColumns);
+				// 7 items in 3 columns give 2.33 rows, rounded up to 3 below, so a partly filled
+				// last row still counts.
+				iRowDec = ((double)_items.Count / _iColumns);
 			}
-			int iRows = System.Convert.ToInt32(iRowDec + 0.5);
+			int iRows = System.Convert.ToInt32(Math.Ceiling(iRowDec));
 
 			if (iRows > 0)
 			{
@@ -357,6 +357,10 @@ namespace RENREVIO.CustomCtrlLibCE
 		#region "Other Methods"
 		private void AddButtons(int iNumButtons)
 		{
+			// OnPaint calls this on every paint: a pool already of the right size is left alone,
+			// since the repaint below would otherwise paint again without end.
+			if (_btnsVisible.Count == iNumButtons)
+				return;
 			// Suppresses repaints while buttons are added or removed, and repaints once when done.
 			this.Updating = true;
 

@@ -2015,7 +2015,7 @@ namespace RENREVIO.CustomCtrlLibCE
 				if(nSelectedIndex < FirstVisibleItemIndex || nSelectedIndex >= NumberItemsVisible)
 				{
 					_nVPosition = nSelectedIndex;
-					_VScrollBar.Value = _nVPosition;
+					_VScrollBar.Value = _nVPosition < 0 ? 0 : _nVPosition;
 				}
 			}
 			// -1 means nothing is selected; the scroll position is clamped to 0 so paint loops

@@ -135,6 +135,17 @@ namespace RENREVIO.CustomCtrlLibCE
 		public IntPtr pvImData;
 	}
 
+	/// <summary>
+	/// fdwFlags values of SIPINFO.
+	/// </summary>
+	public enum SIPINFOFLAGS
+	{
+		SIPF_OFF = 0,
+		SIPF_ON = 1,
+		SIPF_DOCKED = 2,
+		SIPF_LOCKED = 4
+	}
+
 	public enum SortOrder
 	{
 		Ascending = 0,

@@ -856,7 +856,7 @@ namespace RENREVIO.CustomCtrlLibCE
 			// The extension's class key holds a program id in its "Default" value, whose own
 			// "Default" value is the type description; if any step is missing, "ext file" is
 			// returned, e.g. "txt file".
-			RegistryKey rk = Registry.ClassesRoot.OpenSubKey(fi.Extension);
+			RegistryKey rk = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(fi.Extension);
 			if(rk == null)
 			{
 				return string.Format(@"{0} file", fi.Extension.Replace(".",""));
@@ -866,7 +866,7 @@ namespace RENREVIO.CustomCtrlLibCE
 			if(sDesc == "")
 				return string.Format(@"{0} file", fi.Extension.Replace(".",""));
 
-			RegistryKey rk1 = Registry.ClassesRoot.OpenSubKey(sDesc);
+			RegistryKey rk1 = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(sDesc);
 			if(rk1 == null)
 			{
 				return string.Format(@"{0} file", fi.Extension.Replace(".",""));

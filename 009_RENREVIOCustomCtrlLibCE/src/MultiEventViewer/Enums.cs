@@ -12,6 +12,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 	public enum ItemType
 	{
 		TextBox = 0,
+		EditBox = TextBox,
 		CheckBox = 1,
 		ComboBox = 2
 	}		

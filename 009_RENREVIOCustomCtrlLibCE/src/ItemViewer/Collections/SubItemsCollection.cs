@@ -8,17 +8,17 @@ namespace RENREVIO.CustomCtrlLibCE.ItemViewer.Collections
     public class SubItemsCollection : RENREVIO.CustomCtrlLibCE.Collections.CollectionWithEvents
     {
         // Reference to the Item that owns the sub items
-        private ItemViewer.Item _owner;
+        private Item _owner;
 
         /// <summary>
         /// Owner may be null. Every change then skips the height reset.
         /// </summary>
-        public SubItemsCollection(ItemViewer.Item owner)
+        public SubItemsCollection(Item owner)
         {
             _owner = owner;
         }
 
-        public int Add(ItemViewer.SubItem value)
+        public int Add(SubItem value)
         {
             return List.Add(value);
         }
@@ -32,7 +32,7 @@ namespace RENREVIO.CustomCtrlLibCE.ItemViewer.Collections
             if (_owner != null && _owner.Owner != null)
                 _owner.Owner.FoundTall = false;
 
-            ItemViewer.SubItem si = new ItemViewer.SubItem(_owner, Text);
+            SubItem si = new SubItem(_owner, Text);
             si.Owner = _owner;
             si.Font = font;
 
@@ -45,7 +45,7 @@ namespace RENREVIO.CustomCtrlLibCE.ItemViewer.Collections
             if (_owner != null && _owner.Owner != null)
                 _owner.Owner.FoundTall = false;
 
-            ItemViewer.SubItem si = new ItemViewer.SubItem(_owner, Text);
+            SubItem si = new SubItem(_owner, Text);
             si.Owner = _owner;
             return List.Add(si);
         }
@@ -56,7 +56,7 @@ namespace RENREVIO.CustomCtrlLibCE.ItemViewer.Collections
             if (_owner != null && _owner.Owner != null)
                 _owner.Owner.FoundTall = false;
 
-            ItemViewer.SubItem si = new ItemViewer.SubItem(_owner, Text, tag);
+            SubItem si = new SubItem(_owner, Text, tag);
             si.Owner = _owner;
             return List.Add(si);
         }

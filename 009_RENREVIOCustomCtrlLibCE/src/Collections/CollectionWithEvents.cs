@@ -1,0 +1,58 @@
+using System;
+using System.Collections;
+
+namespace RENREVIO.CustomCtrlLibCE.Collections
+{
+	/// <summary>
+	/// Base of the library's typed collections: a CollectionBase that raises an event before and
+	/// after each insert, remove and clear made through List.
+	/// </summary>
+	public class CollectionWithEvents : CollectionBase
+	{
+		public delegate void CollectionChange(int index, object value);
+		public delegate void CollectionClear();
+
+		public event CollectionClear Clearing;
+		public event CollectionClear Cleared;
+		public event CollectionChange Inserting;
+		public event CollectionChange Inserted;
+		public event CollectionChange Removing;
+		public event CollectionChange Removed;
+
+		protected override void OnClear()
+		{
+			if (Clearing != null)
+				Clearing();
+		}
+
+		protected override void OnClearComplete()
+		{
+			if (Cleared != null)
+				Cleared();
+		}
+
+		protected override void OnInsert(int index, object value)
+		{
+			if (Inserting != null)
+				Inserting(index, value);
+		}
+
+		protected override void OnInsertComplete(int index, object value)
+		{
+			if (Inserted != null)
+				Inserted(index, value);
+		}
+
+		protected override void OnRemove(int index, object value)
+		{
+			if (Removing != null)
+				Removing(index, value);
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			if (Removed != null)
+				Removed(index, value);
+		}
+	}
+}
