@@ -9,6 +9,9 @@ using RENREVIO.CrDb;
 
 namespace RENREVIO.Common.CrList
 {
+	// Inside RENREVIO, the simple name CrDb finds the namespace RENREVIO.CrDb before the using above.
+	using CrDb = RENREVIO.CrDb.CrDb;
+
 	/// <summary>
 	/// Summary description for UserControl1.
 	/// </summary>

@@ -714,11 +714,11 @@ namespace RENREVIO.Common.Dpw.Upd
             nRecLth = 0;
             if (Mode == 0)
             {
-                f = this._db.Read(idbr.ByteArray, record, ref nRecLth);
+                f = this._db.Read(idbr.ByteArray, record, out nRecLth);
             }
             else if (Mode == 1)
             {
-                f = this._db.Next(record, ref nRecLth, false);
+                f = this._db.Next(record, out nRecLth, false);
             }
             return f;
         }
@@ -746,7 +746,7 @@ namespace RENREVIO.Common.Dpw.Upd
             }
             else if (Mode == 1)
             {
-                f = this._db.Next(idbr, ref sType);
+                f = this._db.Next(idbr, out sType);
             }
             return f;
         }
@@ -764,7 +764,7 @@ namespace RENREVIO.Common.Dpw.Upd
             if (Set > -1)
             {
                 recbuf = new byte[db4Rec[Set].RecordLth];
-                recbuf = db4Rec[Set].GetByteArray(ref nErrCode);
+                recbuf = db4Rec[Set].GetByteArray(out nErrCode);
             }
             // The buffer is 5000 bytes, which is more than the 500-byte MaxRecLth that Create
             // sets, so any stored record fits.
@@ -779,15 +779,15 @@ namespace RENREVIO.Common.Dpw.Upd
             {
                 if (Set == -1)
                 {
-                    num = db.Next(buffer2, ref recordLth, protect);
+                    num = db.Next(buffer2, out recordLth, protect);
                 }
                 else if (Set == -2)
                 {
-                    num = db.Prev(buffer2, ref recordLth, protect);
+                    num = db.Prev(buffer2, out recordLth, protect);
                 }
                 else if (Set >= 0)
                 {
-                    num = db.Read(recbuf, buffer2, ref recordLth, protect);
+                    num = db.Read(recbuf, buffer2, out recordLth, protect);
                 }
             }
             catch (DB4Exception exception)

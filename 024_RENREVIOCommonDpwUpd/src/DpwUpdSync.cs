@@ -42,7 +42,7 @@ namespace RENREVIO.Common.Dpw.Upd
     private LogLevel _logLevel = LogLevel.High;
     private const string APP_TITLE = "LANNOLOR-Plus Updates Control Number Sync (DPWUpdSync)";
 
-    private Dictionary<Int64, ControlChangeRecord> _vCtlChg;
+    private Dictionary<Int64, CtlChg> _vCtlChg;
 
     private String ImportDefinition;
     private String FileToImport;
@@ -123,7 +123,7 @@ namespace RENREVIO.Common.Dpw.Upd
       dtSyncDateTime = _SyncDateTime;
       Parameters = _Parameters;
 
-      CtlOption iCtlOption = CtlOption.BufFmtStd;
+      CtlOption iCtlOption = CtlOption.FourDigit;
       int iCtlOptionPos = Parameters.IndexOf("ctlopt=");
       if (iCtlOptionPos > -1)
       {
@@ -232,7 +232,7 @@ namespace RENREVIO.Common.Dpw.Upd
         return (int)_lResult;
       }
 
-      _vCtlChg = new Dictionary<Int64, ControlChangeRecord>();
+      _vCtlChg = new Dictionary<Int64, CtlChg>();
 
       // A single space means "no HFR" throughout; the HFR flag tests compare against " ", not an
       // empty string.
@@ -243,7 +243,7 @@ namespace RENREVIO.Common.Dpw.Upd
 
       db.GetCtlChgInRange(dtSyncDateTime, endDateTime,  sOrigHfr, sNewHfr, ref ctlChgs);
 
-      foreach (ControlChangeRecord ctlChg in ctlChgs)
+      foreach (CtlChg ctlChg in ctlChgs)
       {
         int iHFR = 0;
         if (ctlChg._sOrigHfr != " ") iHFR = 1;
@@ -267,9 +267,9 @@ namespace RENREVIO.Common.Dpw.Upd
         do
         {
           bAgain = false;
-          foreach (KeyValuePair<Int64, ControlChangeRecord> k in _vCtlChg)
+          foreach (KeyValuePair<Int64, CtlChg> k in _vCtlChg)
           {
-            ControlChangeRecord ctlChg = k.Value;
+            CtlChg ctlChg = k.Value;
             Int64 newKHerd = ctlChg._lNewHerd;
             Int64 newKCtl = ctlChg._lNewCtl;
             string newHfr = ctlChg._sNewHfr;

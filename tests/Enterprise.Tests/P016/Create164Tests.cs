@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Linq;
+using LANNOLOR.DB4CLR;
+using Microsoft.Win32;
+using RENREVIO.Common.DateRoutine;
+using RENREVIO.Common.Dpx.Cow.DB4Recs;
+using RENREVIO.Create164;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class Create164Tests
+    {
+        const string Key = @"Software\LANNOLOR\MW.Create164";
+
+        // A folder whose name has a space: the argument carries it as an underscore.
+        static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "p016 " + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        // Create164CE's own Main, as the device starts it.
+        static void Run(string arg)
+        {
+            System.Reflection.Assembly.Load("RENREVIO.MW.Create164CE").EntryPoint.Invoke(null, new object[] { new[] { arg } });
+        }
+
+        static object Reg(string name)
+        {
+            using (RegistryKey k = Registry.LocalMachine.OpenSubKey(Key))
+                return k == null ? null : k.GetValue(name);
+        }
+
+        static void AddProd(DB4 db, int herd, int ctl, DateTime day, short m1, short m2, short smpl, string tcar, short tstr)
+        {
+            var p = new Prod1();
+            p.Initialize();
+            p.Herd = herd; p.Hfr = new char[4]; p.Ctl = ctl; p.date = Dates.DateTimeToInt(day); p.mno = 1;
+            p.mlk1 = m1; p.mlk2 = m2; p.mlk3 = 0; p.smpl = smpl; p.tcar = tcar; p.tstr = tstr;
+            Assert.Equal(DB4RC.OK, db.Add(p));
+        }
+
+        [Fact]
+        public void ProgramBuildsCr164FromProductionFileAndReportsInRegistry()
+        {
+            string dir = NewFolder();
+            var day = new DateTime(2024, 3, 5);
+            var db = new DB4 { DatabaseName = Path.Combine(dir, "lannolor300p.px"), KeyLth = 30, MaxRecLth = 400 };
+            Assert.Equal(DB4RC.OK, db.Create());
+            Assert.Equal(DB4RC.OK, db.Open());
+            AddProd(db, 1234567, 12, day, 345, 301, 7, "A", 3);
+            AddProd(db, 1234567, 12, day.AddDays(-30), 111, 0, 1, "A", 3);   // other test date: not listed
+            AddProd(db, 1234567, 40, day, 250, 0, 8, "B", 12);
+            AddProd(db, 7654321, 5, day, 999, 0, 9, "C", 1);                  // other herd: not listed
+            db.Close();
+
+            Run("1234567~2024-03-05~" + dir.Replace(' ', '_') + "~x");
+
+            Assert.Equal("1", Reg("Status"));
+            Assert.Equal("0", Reg("RC"));
+            Assert.Equal("", Reg("Exception"));
+            string[] lines = File.ReadAllLines(Path.Combine(dir, "cr164.dat"));
+            Assert.StartsWith("\u001B HERD  01-23-4567", lines[0]);
+            Assert.Contains(lines, l => l.Contains("TEST DATE  03-05-24"));
+            string[] cows = lines.SkipWhile(l => !l.StartsWith("  MILK")).Skip(1).Where(l => l != "").ToArray();
+            Assert.Equal(new[] { "  34.5   30.1    0.0      7 A     12  3", "  25.0    0.0    0.0      8 B     40 12" }, cows);
+        }
+
+        [Fact]
+        public void MissingProductionFileGivesMinusOneAndBadArgumentWritesNothing()
+        {
+            string dir = NewFolder();
+            Run("1234567~2024-03-05~" + dir.Replace(' ', '_') + "~x");
+            Assert.Equal("-1", Reg("RC"));
+            Assert.Equal("1", Reg("Status"));
+            Assert.Contains(Path.Combine(dir, "lannolor300p.px"), (string)Reg("Message"));
+            Assert.False(File.Exists(Path.Combine(dir, "cr164.dat")));
+
+            Registry.LocalMachine.DeleteSubKeyTree(Key, false);
+            Run("1234567~2024-03-05~" + dir.Replace(' ', '_'));
+            Assert.Null(Registry.LocalMachine.OpenSubKey(Key));
+        }
+
+        [Fact]
+        public void BuildxRefusesHerdThatIsNotANumberAndFormatsHerdNumbers()
+        {
+            string msg;
+            Assert.Equal(-2, new Reportx().Buildx("12a4", 1, NewFolder(), "", "", out msg));
+            Assert.Equal("Herd Number is not correct format. Herd Number = 12a4", msg);
+            Assert.Equal("00-12-3456", Reportx.FormatHerdNum(123456));
+            Assert.Equal("", Reportx.FormatHerdNum(12345));
+        }
+    }
+}
