@@ -181,7 +181,7 @@ namespace RENREVIO.Common.Stats
             // unaffected.
             ra.Values.Sort();
             // For example, n=8 gives median 4, lii 2, uii 6, uia 7 and lia 0.
-            int median = (int)(ra.n % 2 == 1 ? ra.n / 2 + 1 : ra.n / 2);
+            int median = (int)(ra.n / 2);
             int lii = (int)(ra.n / 4);
             int uii = median + lii;
             int uia = (int)(ra.n * .95);

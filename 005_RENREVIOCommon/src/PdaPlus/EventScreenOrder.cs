@@ -3,7 +3,7 @@ namespace RENREVIO.Common.PdaPlus
     /// <summary>
     /// Members number from 0 in the order listed, so reordering changes the numbers.
     /// </summary>
-    public enum EntryScreen { TaskList, VetCheck, Breeding, LeftHerd, Bolus, HospitalExam, Treatment, Protocol, HeightWeight, TissueSample, QuickID  };
+    public enum EntryScreen { TaskList, VetCheck, Breeding, LeftHerd, Bolus, HospitalExam, Treatment, Protocol, HeightWeight, TissueSample, QuickID, Vet = VetCheck  };
     /// <summary>
     /// Numbered from 0 with None first, so the default value means no entry type.
     /// </summary>
@@ -24,6 +24,7 @@ namespace RENREVIO.Common.PdaPlus
         Calving,
         HeightWeight,
         TissueSample,
-        QuickID
+        QuickID,
+        GenericCtrl
     }; 
 }

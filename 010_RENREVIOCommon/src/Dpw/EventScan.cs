@@ -15,7 +15,7 @@ namespace RENREVIO.Common.Dpw
     [Guid("91F03ED8-4F83-46A2-ABEE-2C9C33823D8E")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
-    internal class EventScan : IEventScan, IDisposable 
+    public class EventScan : IEventScan, IDisposable 
     {
          bool   disposed = false;
 

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using LANNOLOR.DB4CLR;
+using RENREVIO.Common;
+using RENREVIO.Common.Dpw;
+using RENREVIO.Common.Dpw.Cow.DB4Recs;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Issue 8 (010): health events picked by the committed selections of an event scan.
+    public class EventScanTests
+    {
+        static Health H(int date, string ev)
+        {
+            var h = new Health();
+            h.Initialize();
+            h.date = date; h.sEvent = ev;
+            return h;
+        }
+
+        [Fact]
+        public void SelectedHealthEventsAreDatedAndTyped()
+        {
+            IDB4Record[] recs = { H(100, "MAST LF"), H(150, "KETO"), H(160, "KETOSIS"), H(300, "MAST RR") };
+            IDB4Record[] selected = null;
+            var events = new List<DatedEvent>();
+            string sel = "Mastitis\tMAST\tMAST\tContains\t\nKetosis\tKETO\tKETO\tEqual to\t";
+            Assert.Equal(2, new EventScan().SelHealthArray(ref recs, ref selected, 100, 200, sel, ref events, true));
+            Assert.Equal(new[] { DatedEvent.EventType.Mastitis, DatedEvent.EventType.Ketosis }, new[] { events[0].Type, events[1].Type });
+            Assert.Equal(RENREVIO.Common.DateRoutine.Dates.ConvertToDateTime(150L), events[1].DateTimeX);
+
+            events.Clear();
+            new EventScan().SelHealthArray(ref recs, ref selected, 0, 999, sel, ref events, false);
+            Assert.Equal(DatedEvent.EventType.Mastitis2, events[0].Type);
+            Assert.Equal(3, events.Count);
+        }
+    }
+}

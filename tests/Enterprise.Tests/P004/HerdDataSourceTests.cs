@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using BrdAnalysis2;
+using LANNOLOR.DB4CLR;
+using RENREVIO.Common;
+using RENREVIO.Common.Dpw;
+using Xunit;
+using DpwMaster = RENREVIO.Common.Dpw.Cow.DB4Recs.Master;
+
+namespace Enterprise.Tests
+{
+    // Issue 8 (010 part): herd files opened and read through Dpw.Db, breeding-analysis results
+    // stored through HerdDataSourceDb4.
+    public class HerdDataSourceTests : IDisposable
+    {
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "p004h_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+
+        public HerdDataSourceTests() { Directory.CreateDirectory(_dir); }
+        public void Dispose() { Directory.Delete(_dir, true); }
+
+        void MasterFile(string name, params int[] ctls) { MasterFile(_dir, name, 7001, ctls); }
+
+        static void MasterFile(string dir, string name, int herd, params int[] ctls)
+        {
+            var proto = new DpwMaster();
+            var db = new DB4 { DatabaseName = dir + name, KeyLth = proto.KeyLth, MaxRecLth = proto.RecordLth + proto.ExtraBytes };
+            Assert.Equal(DB4RC.OK, db.Create());
+            Assert.Equal(DB4RC.OK, db.Open());
+            foreach (int ctl in ctls)
+            {
+                var m = new DpwMaster();
+                m.Initialize();
+                m.herd = herd > 0 ? herd : ctl / 10 * 100; m.hfr = (byte)(herd > 0 || ctl % 2 == 1 ? ' ' : 'H'); m.ctl = ctl; m.lactno = (byte)(ctl % 10);
+                Assert.Equal(DB4RC.OK, db.Add(m));
+            }
+            db.Close();
+        }
+
+        [Fact]
+        public void LiveHerdCowsAreReadByKeyAndInOrder()
+        {
+            MasterFile("lannolor200m.mw", 30, 10, 20);
+            var d = new Db();
+            d.Open(_dir, "", "7001");
+            var cow = new DpwMaster();
+            cow.Initialize();
+            cow.herd = 7001; cow.hfr = 32; cow.ctl = 20;
+            Assert.Equal(DB4RC.OK, d.GetCow(ref d._dbMaster, ref cow, false));
+            Assert.Equal(0, cow.lactno);
+            Assert.Equal(DB4RC.OK, d.GetNextCow(ref d._dbMaster, ref cow, false));
+            Assert.Equal(30, cow.ctl);
+            Assert.NotEqual(DB4RC.OK, d.GetNextCow(ref d._dbMaster, ref cow, false));
+            d.Close();
+        }
+
+        [Fact]
+        public void CowDataSourceGetsTheNextSetOfCows()
+        {
+            MasterFile("lannolor200m.mw", 31, 12, 23);
+            foreach (string name in new[] { "lannolor200r.rw", "lannolor200p.pw", "lannolor200f.fw" })
+                Assert.Equal(DB4RC.OK, new DB4 { DatabaseName = _dir + name, KeyLth = 16, MaxRecLth = 400 }.Create());
+            var cds = new CowDataSourceDb4();
+            Assert.Equal(0, cds.Connect("DATABASENAME=" + _dir + ";DATABASEMACHINE="));
+            List<CowVw> cows;
+            string state = "Next";
+            int currDate = 0;
+            var request = new Dictionary<Mne2, object> { { Mne2.Ctl, null }, { Mne2.lactno, null } };
+            Assert.Equal(2, cds.GetNextCowSet(out cows, 0, 7001, " ", 2, request, ref state, ref currDate));
+            Assert.Equal(new[] { 12, 23 }, new[] { cows[0].Ctl, cows[1].Ctl });
+            Assert.Equal(new short[] { 2, 3 }, new[] { cows[0].Lactno, cows[1].Lactno });
+            Assert.Equal(1, cds.GetNextCowSet(out cows, 0, 7001, " ", 2, request, ref state, ref currDate));
+            Assert.Equal(31, cows[0].Ctl);
+            cds.Disconnect();
+        }
+
+        [Fact]
+        public void ArchiveHerdIsOpenedWhenThereIsNoLiveOne()
+        {
+            Assert.Equal(-1, new Db().Open(_dir, "", "7001"));
+            MasterFile("arc200m.mw", 5);
+            var d = new Db();
+            d.Open(_dir, "", "7001");
+            var cow = new DpwMaster();
+            cow.Initialize();
+            cow.herd = 7001; cow.hfr = 32; cow.ctl = 5;
+            Assert.Equal(DB4RC.OK, d.GetCow(ref d._dbMaster, ref cow, false));
+            Assert.Equal(5, cow.lactno);
+            d.Close();
+        }
+
+        [Fact]
+        public void HerdFileIsCopiedKeepingTheCowsOfOneHerd()
+        {
+            // herd = ctl / 10 * 100; even control numbers are heifers
+            MasterFile(_dir, "lannolor200m.mw", 0, 11, 12, 21, 22, 31);
+            string dest = Path.Combine(_dir, "out") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dest);
+            MasterFile(dest, "lannolor200m.mw", 0, 41);   // an old copy, destroyed first
+            Assert.True(DpwDataFilter.FilterFiles(_dir, "", dest, "", new List<FilterCriteria> { new FilterCriteria("lannolor200m.mw", "herd=200^C") }));
+            var d = new Db();
+            d.Open(dest, "", "200");
+            var cow = new DpwMaster();
+            cow.Initialize();
+            var left = new List<int>();
+            while (d.GetNextCow(ref d._dbMaster, ref cow, false) == DB4RC.OK)
+                left.Add(cow.ctl);
+            d.Close();
+            Assert.Equal(new[] { 21 }, left.ToArray());
+            Assert.Equal(new[] { 11, 12, 21, 22, 31 }, Ctls(_dir + "lannolor200m.mw"));
+        }
+
+        static int[] Ctls(string file)
+        {
+            var db = new DB4 { DatabaseName = file };
+            db.Open();
+            var l = new List<int>();
+            var m = new DpwMaster();
+            while (db.Next(m) == DB4RC.OK) l.Add(m.ctl);
+            db.Close();
+            return l.ToArray();
+        }
+
+        [Fact]
+        public void HerdTFileIsRebuiltWithConvertedRecords()
+        {
+            var old = new DB4 { DatabaseName = _dir + "lannolor203h.hw", KeyLth = 17, MaxRecLth = 200 };
+            Assert.Equal(DB4RC.OK, old.Create());
+            Assert.Equal(DB4RC.OK, old.Open());
+            byte[] stats = new byte[40], preg = new byte[40];
+            stats[0] = preg[0] = 13;
+            stats[13] = 0x75; stats[14] = 0xA9; stats[16] = 2;          // field 30121, sequence 2
+            preg[13] = 0x75; preg[14] = 0x31;                           // field 30001
+            BitConverter.GetBytes(new DateTime(2020, 3, 1).ToOADate()).CopyTo(preg, 18);
+            BitConverter.GetBytes(new DateTime(2020, 4, 1).ToOADate()).CopyTo(preg, 26);
+            Assert.Equal(DB4RC.OK, old.Add(stats, 40));
+            Assert.Equal(DB4RC.OK, old.Add(preg, 40));
+            old.Close();
+
+            Assert.Equal(0, new HerdDataSourceDb4().VerifyDbT("DATABASENAME=" + _dir + ";DATABASEMACHINE="));
+            var db = new DB4 { DatabaseName = _dir + "lannolor203h.hw" };
+            Assert.Equal(DB4RC.OK, db.Open());
+            byte[] ab;
+            int n;
+            Assert.Equal(DB4RC.OK, db.Next(32000, out ab, out n));
+            Assert.Equal(new DateTime(2020, 3, 1).Ticks, BitConverter.ToInt64(ab, 18));
+            Assert.Equal(new DateTime(2020, 4, 1).Ticks, BitConverter.ToInt64(ab, 26));
+            Assert.Equal(DB4RC.OK, db.Next(32000, out ab, out n));
+            Assert.Equal(40, ab[16]);
+            db.Close();
+            Assert.False(File.Exists(_dir + "lannolor203h.hw.temp"));
+        }
+
+        [Fact]
+        public void BreedingAnalysisResultsAreStoredAndReplaced()
+        {
+            var hds = new HerdDataSourceDb4();
+            Assert.Equal(0, hds.Connect("DATABASENAME=" + _dir + ";DATABASEMACHINE="));
+            var item = new BAStats1 { NumCows = 80, PctPreg = 42.5, Dim90DNB = new List<AnimalIncluded> { new AnimalIncluded("H", 1043, "D") } };
+            Assert.Equal(0, hds.StoreBAStats1(7001, 1, new List<BAStats1> { item }));
+            item.NumCows = 81;
+            Assert.Equal(0, hds.StoreBAStats1(7001, 1, new List<BAStats1> { item }));
+            hds.Disconnect();
+
+            var db = new DB4 { DatabaseName = _dir + "lannolor203h.hw" };
+            Assert.Equal(DB4RC.OK, db.Open());
+            // Read as bytes: BAStats1.IsCorrectType never accepts a record (see the report).
+            var rec = new RENREVIO.Common.HerdRecs.BAStats1();
+            byte[] ab;
+            int n;
+            Assert.Equal(DB4RC.OK, db.Next(32000, out ab, out n));
+            Assert.Equal(81, BitConverter.ToInt32(ab, rec.NumCows__RecordOffset));
+            Assert.Equal(42.5, BitConverter.ToDouble(ab, rec.PctPreg__RecordOffset));
+            Assert.Equal(new byte[] { (byte)'H', 0x13, 0x04, 0, 0, (byte)'D' }, new ArraySegment<byte>(ab, rec.Elements__RecordOffset, 6));
+            Assert.Equal(DB4RC.EndOfRecords, db.Next(32000, out ab, out n));
+            db.Close();
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Text;
+using LANNOLOR.DB4CLR;
+using RENREVIO.Common.Dpw.Cow.DB4Recs;
+using RENREVIO.Common.Inventory;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Issue 7: semen in stock from the inventory file lannolor230s.sw.
+    public class SemenInventoryTests : IDisposable
+    {
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "p004i_" + Guid.NewGuid().ToString("N"));
+
+        public SemenInventoryTests() { Directory.CreateDirectory(_dir); }
+        public void Dispose() { Directory.Delete(_dir, true); }
+
+        [Fact]
+        public void SiresWithStockOnHandAreListed()
+        {
+            var proto = new InvMast();
+            var db = new DB4 { DatabaseName = Path.Combine(_dir, "lannolor230s.sw"), KeyLth = proto.KeyLth, MaxRecLth = proto.RecordLth + proto.ExtraBytes };
+            Assert.Equal(DB4RC.OK, db.Create());
+            Assert.Equal(DB4RC.OK, db.Open());
+            foreach (var s in new[] { Tuple.Create(10, "7HO100", 5, (byte)1), Tuple.Create(10, "7HO200", 0, (byte)1), Tuple.Create(20, "7JE300", 2, (byte)1), Tuple.Create(10, "DRUG", 9, (byte)2) })
+            {
+                var r = new InvMast();
+                r.Initialize();
+                r.Herd = s.Item1; r.Group = 1; r.RecType = s.Item4; r.OnHand = s.Item3;
+                r.Name = Encoding.ASCII.GetBytes(s.Item2.PadRight(r.Name__Length));
+                Assert.Equal(DB4RC.OK, db.Add(r));
+            }
+            db.Close();
+
+            ArrayList list;
+            Assert.Equal(0, new Semen().GetSireList(_dir, "", 10, "", out list));
+            Assert.Single(list);
+            Assert.Equal("7HO100", Encoding.ASCII.GetString(((InvMast)list[0]).Name).Trim());
+            Assert.Equal(0, new Semen().GetSireList(_dir, "", 0, "", out list));
+            Assert.Equal(2, list.Count);
+            Assert.Equal(-1, new Semen().GetSireList(Path.Combine(_dir, "none"), "", 0, "", out list));
+        }
+    }
+}
