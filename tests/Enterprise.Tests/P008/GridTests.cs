@@ -136,6 +136,37 @@ namespace Enterprise.Tests
             }
         }
 
+        class KeyGrid : GridCtrl
+        {
+            public void Key(Keys k) { OnKeyDown(new KeyEventArgs(k)); }
+            public void Press(int x, int y) { MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0); OnMouseDown(m); OnMouseUp(m); }
+        }
+
+        [Fact]
+        public void EnterMovesDownUnderEitherSpelling()
+        {
+            KeyGrid grid = new KeyGrid();
+            grid.Size = new Size(400, 200);
+            grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            for (int i = 0; i < 3; i++)
+                grid.Items.Add(new string[] { "c" + i });
+            grid.FullRowSelect = true;
+            grid.EnterResult = EnterKeyAction.MoveDown;   // 015's spelling of Move_Down, the enum's 0
+            using (Form f = new Form())
+            {
+                f.Controls.Add(grid);
+                f.Show();
+                Application.DoEvents();
+                int y = 1;
+                while (y < 100 && grid.GetItemAt(20, y) != grid.Items[0]) y++;
+                grid.Press(20, y + 2);
+                Assert.True(grid.Items[0].Selected);
+                grid.Key(Keys.Return);
+                Assert.True(grid.Items[1].Selected);
+                Assert.False(grid.Items[0].Selected);
+            }
+        }
+
         [Fact]
         public void ProfileAndTempState()
         {

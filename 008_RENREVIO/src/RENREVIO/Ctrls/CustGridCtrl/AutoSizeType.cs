@@ -22,6 +22,19 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// <summary>
 		/// Autosize to largest value in entire grid
 		/// </summary>
-		AutoSizeByLargest
+		AutoSizeByLargest,
+		// other spellings: header text only, longest item, largest of header and items
+		Header = AutoSizeByCol,
+		ToHeader = AutoSizeByCol,
+		ToLongestItem = AutoSizeByItem,
+		AllItemsResizeColumn = AutoSizeByItem,
+		HeaderAndContent = AutoSizeByLargest,
+		ContentAndHeader = AutoSizeByLargest,
+		HeaderandColumn = AutoSizeByLargest,
+		HeaderAndValues = AutoSizeByLargest,
+		MaxHeaderOrItems = AutoSizeByLargest,
+		UseLargestOfHeaderAndItems = AutoSizeByLargest,
+		Both = AutoSizeByLargest,
+		ColumnSize = AutoSizeByLargest
 	}
 }

@@ -23,6 +23,39 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		Date,
 		Time,
 		TimeSpan,
-		None
+		None,
+		/// <summary>
+		/// hours shown as a time span
+		/// </summary>
+		FromHours,
+		/// <summary>
+		/// an average shown as a whole number
+		/// </summary>
+		Avg_Integer,
+		/// <summary>
+		/// small quantities, more decimals
+		/// </summary>
+		VERY_SMALL,
+		/// <summary>
+		/// small amounts of money, more decimals
+		/// </summary>
+		SMALLER_CURRENCY,
+		// other spellings of the members above
+		Default = String,
+		Text = String,
+		Regular = String,
+		staTxt = String,
+		Content = String,
+		Number = Double,
+		ctNumber = Double,
+		ctDecimal = Double,
+		ctCost = Currency,
+		CurrencyType = Currency,
+		NumericMoney = Currency,
+		Percent = Percentage,
+		PercentType = Percentage,
+		ctPercent = Percentage,
+		TimeType = Time,
+		TimeSpanType = TimeSpan
 	}
 }

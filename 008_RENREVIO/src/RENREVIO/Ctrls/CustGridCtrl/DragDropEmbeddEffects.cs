@@ -11,6 +11,13 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// </summary>
 		AnyLevel=0,
 		SameLevel=1,
-		WithinEmbeddedGrp=2
+		WithinEmbeddedGrp=2,
+		/// <summary>
+		/// no drop into embedded rows
+		/// </summary>
+		EmbeddedNo=3,
+		Move=4,
+		Sibling=SameLevel,
+		MultiSelect=5
 	}
 }

@@ -14,6 +14,18 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// </summary>
 		Icon,
 		Normal,
-		All
+		All,
+		/// <summary>
+		/// no dragging
+		/// </summary>
+		NoDrag,
+		/// <summary>
+		/// drag rows
+		/// </summary>
+		Item,
+		Copy,
+		Move,
+		Rows = Item,
+		ROW = Item
 	}
 }

@@ -8,6 +8,12 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		All,
 		Items,
 		EmbeddedItems,
-		Group
+		Group,
+		None,
+		Ascending,
+		Sort,
+		Told,
+		onPressingEsc,
+		NONE = None
 	}
 }

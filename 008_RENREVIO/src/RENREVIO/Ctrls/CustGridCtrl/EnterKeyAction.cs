@@ -15,6 +15,14 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// </summary>
 		Move_Down,
 		Move_Right,
-		Down_and_Home
+		Down_and_Home = Move_Down,
+		/// <summary>
+		/// Enter does not move
+		/// </summary>
+		None = 3,
+		Return,
+		EnterBeginsEdit,
+		MoveDown = Move_Down,
+		MOVE_TO_NEXT_ROW = Move_Down
 	}
 }

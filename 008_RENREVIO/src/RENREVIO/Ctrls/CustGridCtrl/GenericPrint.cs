@@ -153,7 +153,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl {
 			Table t = new Table(title);
 			t.SizeF			= new SizeF(page.Width,page.Height);
 			t.Gridlines		= grid.GridLines;
-			t.AlternatingHorzLines	= grid.AlternatingHorzLines;
+			t.AlternatingHorzLines	= (int)grid.AlternatingHorzLines;
 
 			#region column headers
 			//count the number of columns to print

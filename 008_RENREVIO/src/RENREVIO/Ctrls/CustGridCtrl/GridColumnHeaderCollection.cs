@@ -289,6 +289,22 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
 
 
+        /// <summary>
+        /// Adds an upper-level header over one column (dual-header control only).
+        /// </summary>
+        public virtual GridColumnHeader Add(string str, GridColumnType type, HorizontalAlignment textAlign, bool bTopLevelHeader)
+        {
+            return Add(str, 1, textAlign, bTopLevelHeader);
+        }
+
+        /// <summary>
+        /// Adds a left-aligned column sized to the larger of its header and items.
+        /// </summary>
+        public virtual GridColumnHeader Add(string str)
+        {
+            return Add(str, -3, HorizontalAlignment.Left);
+        }
+
         public virtual GridColumnHeader Add(string str, int width, HorizontalAlignment textAlign)
         {
             if (owner.DualHeaderControl)

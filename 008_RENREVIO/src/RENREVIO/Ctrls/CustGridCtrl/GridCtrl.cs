@@ -23,7 +23,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 	public partial class GridCtrl : System.Windows.Forms.Control
 	{
 		#region Private Vars
-		private int _nAlternatingHorzLines = 1;
+		private uint _nAlternatingHorzLines = 1;
 		private int _nAllItemHeight = 14;
 		private int _nEmbeddedDropIndex = -1;
 		private bool _bDropBefore = true;
@@ -601,7 +601,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// <summary>
 		///		Determines the number of Horizontal lines drawn per Item
 		/// </summary>
-		public int AlternatingHorzLines
+		public uint AlternatingHorzLines
 		{
 			get {return _nAlternatingHorzLines;}
 			set{_nAlternatingHorzLines = value;}

@@ -319,6 +319,11 @@ namespace RENREVIO.Ctrls.CustGridCtrl
       return Add(text, -1);
     }
 
+    public GridViewItem Add(string[] sItems)
+    {
+      return Add(new GridViewItem(sItems));
+    }
+
     private GridViewItem Add(string text, int imageIndex)
     {
       GridViewItem item = new GridViewItem(text);

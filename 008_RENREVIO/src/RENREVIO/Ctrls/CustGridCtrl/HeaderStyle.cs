@@ -10,6 +10,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// </summary>
 		ClickAble,
 		NonClickable,
-		Thin
+		Thin,
+		Normal = ClickAble
 	}
 }

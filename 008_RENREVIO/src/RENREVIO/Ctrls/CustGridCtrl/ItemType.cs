@@ -15,6 +15,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// Invalid is last, so adding a member before it shifts its numeric value.
 		/// </summary>
 		Item, 
-		Invalid
+		Invalid,
+		/// <summary>
+		/// blank space below the rows, which GetItemType reports as Item
+		/// </summary>
+		Blank = Item
 	}
 }

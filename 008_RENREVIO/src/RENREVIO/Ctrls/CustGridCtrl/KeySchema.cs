@@ -11,6 +11,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// </summary>
 		BRALEVIO,
 		FPS,
-		TELLETOR
+		TELLETOR,
+		SQL,
+		Excel,
+		DATETIME,
+		WINDOWS = Default
 	}
 }

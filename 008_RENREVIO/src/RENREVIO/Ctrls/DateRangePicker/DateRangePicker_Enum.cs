@@ -36,7 +36,35 @@ namespace RENREVIO.Ctrls.DateRangePicker
 		/// <summary>
 		/// Year
 		/// </summary>
-		Year = 6
+		Year = 6,
+		/// <summary>
+		/// Half year (January to June, July to December)
+		/// </summary>
+		HalfYear = 7,
+		/// <summary>
+		/// One range over the whole span
+		/// </summary>
+		Extends = 8,
+		/// <summary>
+		/// Yesterday
+		/// </summary>
+		Yesterday = 9,
+		/// <summary>
+		/// All dates: the earliest date
+		/// </summary>
+		All = 10,
+		// other spellings of the members above
+		Fixed = Date,
+		Absolute = Date,
+		TimeOfDay = Today,
+		Days = Day,
+		Daily = Day,
+		Weeks = Week,
+		Weekly = Week,
+		Months = Month,
+		Quatrs = Quarter,
+		Years = Year,
+		LastYears = Year
 	}
 	/// <summary>
 	/// DateAdjType enumeration type.
@@ -55,6 +83,17 @@ namespace RENREVIO.Ctrls.DateRangePicker
 		/// CalendarEnd
 		/// </summary>
 		CalendarEnd = 2,
-
+		/// <summary>
+		/// Range (a summary period: no adjustment)
+		/// </summary>
+		Range = 3,
+		// other spellings of the members above
+		Current = None,
+		Begin = CalendarBegin,
+		StartOfPeriod = CalendarBegin,
+		LastMonth = CalendarBegin,
+		End = CalendarEnd,
+		EndOfPeriod = CalendarEnd,
+		Both = CalendarEnd
 	}
 }

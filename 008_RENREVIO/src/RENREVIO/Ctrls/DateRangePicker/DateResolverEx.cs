@@ -12,7 +12,15 @@ namespace RENREVIO.Ctrls.DateRangePicker
 	{
 		public static DateTime ResolveDate(DateType dateType, long lValue, DateAdjType adjType, bool bEndOfDay)
 		{
-			DateTime dtToday = DateTime.Today;
+			return ResolveDate(dateType, lValue, adjType, bEndOfDay, DateTime.Today);
+		}
+
+		/// <summary>
+		/// As above, counting back from dtFrom instead of from today.
+		/// </summary>
+		public static DateTime ResolveDate(DateType dateType, long lValue, DateAdjType adjType, bool bEndOfDay, DateTime dtFrom)
+		{
+			DateTime dtToday = dtFrom.Date;
 			DateTime dt = dtToday;
 			DateTime dtBegin, dtEnd;
 			int nValue = (int)lValue;
@@ -47,6 +55,19 @@ namespace RENREVIO.Ctrls.DateRangePicker
 					dtBegin = new DateTime(dt.Year, 1, 1);
 					dtEnd = new DateTime(dt.Year, 12, 31);
 					break;
+				case DateType.HalfYear:
+					dt = dtToday.AddMonths(-6 * nValue);
+					dtBegin = new DateTime(dt.Year, dt.Month <= 6 ? 1 : 7, 1);
+					dtEnd = dtBegin.AddMonths(6).AddDays(-1);
+					break;
+				case DateType.Yesterday:
+					dt = dtToday.AddDays(-1);
+					dtBegin = dtEnd = dt;
+					break;
+				case DateType.All:
+					dt = DateTime.MinValue;
+					dtBegin = dtEnd = dt;
+					break;
 				default:
 					dtBegin = dtEnd = dt;
 					break;
@@ -60,6 +81,54 @@ namespace RENREVIO.Ctrls.DateRangePicker
 			if (bEndOfDay)
 				dt = dt.AddDays(1).AddSeconds(-1);
 			return dt;
+		}
+
+		/// <summary>
+		/// Splits dtBegin..dtEnd (whole days) into ranges of nValue calendar periods of dateType
+		/// (Sunday-to-Saturday weeks, months, quarters, half years, years), oldest first; the first
+		/// and last ranges are cut at dtBegin and dtEnd. Each range ends on the last second of its
+		/// last day. Types without a period (Extends, All, ...) give one range over the whole span.
+		/// </summary>
+		public static DateRangeCollection ResolveDateRanges(DateTime dtBegin, DateTime dtEnd, DateType dateType, int nValue)
+		{
+			DateRangeCollection drc = new DateRangeCollection();
+			DateTime dtLast = dtEnd.Date;
+			if (nValue < 1)
+				nValue = 1;
+
+			for (DateTime dtStart = dtBegin.Date; dtStart <= dtLast; )
+			{
+				DateTime dtNext;
+				switch (dateType)
+				{
+					case DateType.Day:
+						dtNext = dtStart.AddDays(nValue);
+						break;
+					case DateType.Week:
+						dtNext = dtStart.AddDays(7 * nValue - (int)dtStart.DayOfWeek);
+						break;
+					case DateType.Month:
+						dtNext = new DateTime(dtStart.Year, dtStart.Month, 1).AddMonths(nValue);
+						break;
+					case DateType.Quarter:
+						dtNext = new DateTime(dtStart.Year, ((dtStart.Month - 1) / 3) * 3 + 1, 1).AddMonths(3 * nValue);
+						break;
+					case DateType.HalfYear:
+						dtNext = new DateTime(dtStart.Year, dtStart.Month <= 6 ? 1 : 7, 1).AddMonths(6 * nValue);
+						break;
+					case DateType.Year:
+						dtNext = new DateTime(dtStart.Year, 1, 1).AddYears(nValue);
+						break;
+					default:
+						dtNext = dtLast.AddDays(1);
+						break;
+				}
+				if (dtNext > dtLast)
+					dtNext = dtLast.AddDays(1);
+				drc.Add(new DateRange(dtStart, dtNext.AddSeconds(-1)));
+				dtStart = dtNext;
+			}
+			return drc;
 		}
 	}
 }
