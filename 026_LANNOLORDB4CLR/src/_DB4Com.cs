@@ -66,7 +66,7 @@ namespace LANNOLOR.DB4CLR
 		REPLREPOEXISTSDIFF	 =	 154,
 
         // Other spellings of the codes above, as the callers use them.
-        KeyNotFound = NOTFOUND, LocalRecordNotFound = NOTFOUND, E_NOT_FOUND = NOTFOUND, Eof = EOF,
+        KeyNotFound = NOTFOUND, LocalRecordNotFound = NOTFOUND, E_NOT_FOUND = FILENOTFOUNDORCANTOPEN, Eof = EOF,
         DatafileTableAlreadyLocked = MULTIUSERS, KEYSTRUCTINVALID = INVRECLTH, BADKEYSEG = INVRECLTH,
         DB4COR = COMERROR
     }
@@ -140,7 +140,7 @@ namespace LANNOLOR.DB4CLR
         notFound = NotFound, R_NotFound = NotFound, Not_Found = NotFound, NOT_EXISTS = NotFound, ENOTFOUND = NotFound,
         DB4NOTFOUND = NotFound, RE_REC_NO_KEY = NotFound, RecordOn = NotFound, ENDOFRECTYPE = NotFound,
         NotFoundForInsert = NotFound, RecordNotInPhysicalOrder = NotFound, EndOfReqType = NotFound,
-        KeyPosPastEOF = NotFound, RECORD_KEY_GREATER = NotFound, ReturnFirst = NotFound,
+        RECORD_KEY_GREATER = NotFound, ReturnFirst = NotFound,
         RECORD_EXISTS = RecExists, EREC = RecExists, Added = RecExists, EXISTS = RecExists, Duplicate = RecExists,
         RecordExists = RecExists, RC_DuplicateKey = RecExists, DuplicateRecord = RecExists, DuplicateKey = RecExists,
         DuplicateID = RecExists, RE_DUP_KEY = RecExists, KEY_EXISTS = RecExists, DuplicateKeyErr = RecExists,
@@ -152,8 +152,8 @@ namespace LANNOLOR.DB4CLR
         ExistingMatch = RecExists, BadKey = RecExists, NoIndexElm = RecExists, OK_Duplicate = RecExists,
         EOF = EndOfRecords, EndOfFile = EndOfRecords, cEOF = EndOfRecords, DB4_LASTRECORD = EndOfRecords,
         EXCEP_END_OF_FILE = EndOfRecords, RCODE_EOF = EndOfRecords, ReachedEOF = EndOfRecords, EOJ = EndOfRecords,
-        NoRecords = EndOfRecords,
-        CORRUPTED = WrongRecType, DataUnavailable = WrongRecType,
+        NoRecords = EndOfRecords, KeyPosPastEOF = EndOfRecords, DataUnavailable = EndOfRecords,
+        CORRUPTED = WrongRecType,
         Kwarning_eof = NoRecsDeleted, NoMatches = NoRecsDeleted, RECORD_DELETED = NoRecsDeleted,
         NOCHG = RecUpdated,
         FAILURE = Error, ABORT = Error, EXCEPTION = Error, NGErr = Error, RCODE_ERROR = Error, E_EDIT = Error,

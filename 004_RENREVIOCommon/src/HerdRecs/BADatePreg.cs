@@ -382,7 +382,7 @@ public partial class BADatePreg : IDB4Record, ICloneable {
   public bool IsCorrectType(byte[] aRec)
   {
     int nRecVers;
-    nRecVers = (System.Convert.ToInt32 (aRec[13] * 16) + System.Convert.ToInt32 (aRec[14]));
+    nRecVers = (System.Convert.ToInt32 (aRec[13] * 256) + System.Convert.ToInt32 (aRec[14]));
     if (nRecVers == 30000)
        return true;
     else

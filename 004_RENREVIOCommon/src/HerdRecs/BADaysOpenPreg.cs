@@ -154,11 +154,11 @@ namespace RENREVIO.Common.HerdRecs
         /// </summary>
         public bool IsCorrectType(byte[] aRec)
         {
-            // Compares aRec[13] * 16 + aRec[14] with a fixed constant, so only bytes 13 and 14,
-            // the shFldNo slot, decide the type. For example, bytes 2 and 5 give 2 * 16 + 5 = 37.
+            // Compares aRec[13] * 256 + aRec[14] (the big-endian shFldNo) with a fixed constant, so
+            // only bytes 13 and 14, the shFldNo slot, decide the type.
             // A null array throws, and so does an array shorter than 15 bytes, because the indexer
             // runs before the comparison.
-            return ((((Convert.ToInt32(aRec[13]) * 0x10) + Convert.ToInt32(aRec[14])) == 0x756c) ? true : false);
+            return ((((Convert.ToInt32(aRec[13]) * 0x100) + Convert.ToInt32(aRec[14])) == 0x756c) ? true : false);
         }
 
         public void PostRead()

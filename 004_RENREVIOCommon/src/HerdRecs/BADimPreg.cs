@@ -156,9 +156,9 @@ namespace RENREVIO.Common.HerdRecs
     /// </summary>
     public bool IsCorrectType ( byte[] aRec )
     {
-      // The record length is taken from bytes 13 and 14 as aRec[13] * 16 + aRec[14]; for example,
-      // bytes 2 and 5 give 37. Those bytes also hold shFldNo in this record's own layout.
-      int nRecLth = ( Convert.ToInt32 ( aRec[13] ) * 16 ) + Convert.ToInt32 ( aRec[14] );
+      // The value is taken from bytes 13 and 14 as aRec[13] * 256 + aRec[14], the big-endian
+      // shFldNo of this record's own layout.
+      int nRecLth = ( Convert.ToInt32 ( aRec[13] ) * 256 ) + Convert.ToInt32 ( aRec[14] );
       // Only a length strictly between 30030 and 30130 is accepted, so 30031 to 30129 inclusive.
       // The defined length of 30068 lies inside that window.
       if ( nRecLth > 30030 && nRecLth < 30130 ) return true;

@@ -178,10 +178,8 @@ namespace RENREVIO.Common.HerdRecs
         /// </summary>
         public bool IsCorrectType(byte[] aRec)
         {
-            // Bytes 13 and 14 are the offsets where shFldNo sits in the layout above. The high
-            // byte is weighted by 16, not 256, so the result follows this exact formula and is not
-            // the big-endian shFldNo value.
-            int nType = System.Convert.ToInt32(aRec[13]) * 16 + System.Convert.ToInt32(aRec[14]);
+            // Bytes 13 and 14 are the offsets where shFldNo sits in the layout above, big-endian.
+            int nType = System.Convert.ToInt32(aRec[13]) * 256 + System.Convert.ToInt32(aRec[14]);
 
             // The type check is a single exact match against the constant. Any other combination
             // of the two bytes is reported as a different record type.

@@ -35,12 +35,12 @@ namespace RENREVIO.Common.HerdRecs {
         const bool _DB4Rec_bLegacy = true;
 
         /// <summary>
-        /// Builds a value from bytes 13 and 14 of the raw record, as aRec[13] * 16 + aRec[14], and
+        /// Builds a value from bytes 13 and 14 of the raw record, as aRec[13] * 256 + aRec[14] (the big-endian shFldNo), and
         /// compares it to a fixed type value. The array must have at least 15 bytes, or indexing
         /// throws.
         /// </summary>
         public bool IsCorrectType(byte[] aRec) {
-            int type = Convert.ToInt32(aRec[13]) * 16 + Convert.ToInt32(aRec[14]);
+            int type = Convert.ToInt32(aRec[13]) * 256 + Convert.ToInt32(aRec[14]);
             if (type == 30120)
                 return true;
             else

@@ -31,6 +31,22 @@ namespace Enterprise.Tests
             finally { db.Close(); db.Destroy(); }
         }
 
+        class OneTypeFile : IDB4File { public string RecordType { get; set; } }
+
+        [Fact]
+        public void DpxRfidRecordIsReadFromRawBytesOfItsFile()
+        {
+            var w = new RENREVIO.Common.Dpx.Cow.DB4Recs.UDefRFID();
+            w.Initialize();
+            w.herd = 7001; w.ctl = 12; w.Data = "982000123456789";
+            short n;
+            byte[] raw = w.GetByteArray(out n);
+            var r = RENREVIO.Common.Dpx.Cow.DB4Recs.UDefRFID.GetReadOnlyRec(new OneTypeFile { RecordType = "UDefRFID" }, raw);
+            Assert.Equal(12, r.ctl);
+            Assert.Equal("982000123456789", r.Data.Trim('\0', ' '));
+            Assert.Throws<DB4Exception>(() => RENREVIO.Common.Dpx.Cow.DB4Recs.UDefRFID.GetReadOnlyRec(new OneTypeFile { RecordType = "UDef11" }, raw));
+        }
+
         [Fact]
         public void DpwCowMaster()
         {

@@ -37,6 +37,8 @@ namespace Enterprise.Tests
             var al = new ArrayList();
             Assert.Equal(2, d.GetArray(2, ref al, "CA", "ca", "", 2));
             Assert.Equal("CALFSEX", new string(((DictRec)al[0]).Mne).Trim());
+            Assert.NotEqual(0, d.Get(2, "", "CALV", ref found, false));      // absent: not reported found
+            Assert.Equal(3, d.GetArray(2, ref al, "A", "", "", 10));            // browse ends at the end of the file
             d.Close();
         }
     }

@@ -96,8 +96,8 @@ namespace Enterprise.Tests
             MasterFile(_dir, "lannolor200m.mw", 0, 11, 12, 21, 22, 31);
             string dest = Path.Combine(_dir, "out") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(dest);
-            MasterFile(dest, "lannolor200m.mw", 0, 41);   // an old copy, destroyed first
-            Assert.True(DpwDataFilter.FilterFiles(_dir, "", dest, "", new List<FilterCriteria> { new FilterCriteria("lannolor200m.mw", "herd=200^C") }));
+            for (int i = 0; i < 2; i++)   // first with no old copy, then destroying the old copy
+                Assert.True(DpwDataFilter.FilterFiles(_dir, "", dest, "", new List<FilterCriteria> { new FilterCriteria("lannolor200m.mw", "herd=200^C") }));
             var d = new Db();
             d.Open(dest, "", "200");
             var cow = new DpwMaster();
@@ -157,22 +157,19 @@ namespace Enterprise.Tests
             var hds = new HerdDataSourceDb4();
             Assert.Equal(0, hds.Connect("DATABASENAME=" + _dir + ";DATABASEMACHINE="));
             var item = new BAStats1 { NumCows = 80, PctPreg = 42.5, Dim90DNB = new List<AnimalIncluded> { new AnimalIncluded("H", 1043, "D") } };
-            Assert.Equal(0, hds.StoreBAStats1(7001, 1, new List<BAStats1> { item }));
+            Assert.Equal(0, hds.StoreBAStats1(7001, 0, new List<BAStats1> { item }));
             item.NumCows = 81;
-            Assert.Equal(0, hds.StoreBAStats1(7001, 1, new List<BAStats1> { item }));
+            Assert.Equal(0, hds.StoreBAStats1(7001, 0, new List<BAStats1> { item }));
             hds.Disconnect();
 
             var db = new DB4 { DatabaseName = _dir + "lannolor203h.hw" };
             Assert.Equal(DB4RC.OK, db.Open());
-            // Read as bytes: BAStats1.IsCorrectType never accepts a record (see the report).
             var rec = new RENREVIO.Common.HerdRecs.BAStats1();
-            byte[] ab;
-            int n;
-            Assert.Equal(DB4RC.OK, db.Next(32000, out ab, out n));
-            Assert.Equal(81, BitConverter.ToInt32(ab, rec.NumCows__RecordOffset));
-            Assert.Equal(42.5, BitConverter.ToDouble(ab, rec.PctPreg__RecordOffset));
-            Assert.Equal(new byte[] { (byte)'H', 0x13, 0x04, 0, 0, (byte)'D' }, new ArraySegment<byte>(ab, rec.Elements__RecordOffset, 6));
-            Assert.Equal(DB4RC.EndOfRecords, db.Next(32000, out ab, out n));
+            Assert.Equal(DB4RC.OK, db.Next(rec));
+            Assert.Equal(81, rec.NumCows);
+            Assert.Equal(42.5, rec.PctPreg);
+            Assert.Equal(new byte[] { (byte)'H', 0x13, 0x04, 0, 0, (byte)'D' }, new ArraySegment<byte>(rec.Elements, 0, 6));
+            Assert.Equal(DB4RC.EndOfRecords, db.Next(rec));
             db.Close();
         }
     }

@@ -19,6 +19,12 @@ namespace RENREVIO.Common.Dpx.Cow.DB4Recs {
 		}
 
 
+		// GetReadOnlyRec's form: the whole array is the record.
+		public void SetFromRawRecord( byte[] rawRec ) {
+			SetByteArray( rawRec, (short) rawRec.Length );
+		}
+
+
 		[DB4RecordToolGendAttribute()]
 		public void SetEmpty() {
 			_DB4Rec_baDataRecord = DB4.SetEmpty( _DB4Rec_Flds, ref _DB4Rec_ms, ref _DB4Rec_br, ref _DB4Rec_bw, ref _DB4Rec_nRecLth );
