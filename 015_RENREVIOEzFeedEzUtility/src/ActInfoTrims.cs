@@ -15,7 +15,8 @@ namespace  RENREVIO.EzFeed.EzUtility
         PercFed,
 
         [DisplayName("Constraints - Unload-X's")]
-        UnldFrequency
+        UnldFrequency,
+        NoTrim = None
     }
 
     public enum ActInfoTrim_FedBeforeValues

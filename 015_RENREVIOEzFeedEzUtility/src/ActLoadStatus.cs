@@ -41,5 +41,10 @@ namespace  RENREVIO.EzFeed.EzUtility
         TransferLoadingIsComplete,      // LdingComp(10)  => This is for Transfer Loads - to indicate that the source operation is done with the loading
         [ActLoadStatus("Transfer: Unloading In Progress")]
         TransferUnloadingInProgress,    //UnldingProg(11) This is for Transfer Loads - to indicate that the target operation is doing unloading
+        IsAborted = Aborted,
+        Autocompleted = AutoCompleted,
+        Started = Initialized,
+        Other_1 = Other,
+        Other_2 = 12,
     }
 }

@@ -54,7 +54,9 @@ namespace  RENREVIO.EzFeed.EzUtility
         AllRtnFdngsInFdng = 8,
         Rtn = 9,
         RtnFdng = 10,
-        TransferLoads = 11
+        TransferLoads = 11,
+        Load = MixLoad,
+        LoadTgt = MixLoad,
     }
 
     public enum AttribToShrink

@@ -2,7 +2,7 @@ using RENREVIO.EzFeed;
 
 namespace RENREVIO.EzFeed.EzUtility
 {
-    public abstract class BaseUtility
+    public abstract partial class BaseUtility
     {
         #region Implementation
         /// <summary>

@@ -7,7 +7,7 @@ namespace RENREVIO.EzFeed.EzUtility
 	/// <summary>
 	/// Common base for the per-record utility classes.
 	/// </summary>
-	public class BaseUtility
+	public abstract partial class BaseUtility
 	{
 		public BaseUtility()
 		{

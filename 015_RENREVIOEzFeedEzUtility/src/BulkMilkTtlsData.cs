@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using RENREVIO.EzFeed.EzRecs;
-using LANNOLOR.EzAg.EvdDB.Serialize;
 
 #endregion
 

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RENREVIO.EZRecs;
-using RENREVIO.EZfeed;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -690,7 +690,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
 				ArrayList ingrIDs = new ArrayList();
 				ingrIDs.Add(IngrID);
-				rc = InvData.Get(_oldestContractDate, DateTime.Today, _ezDB, fromDate, toDate, ingrIDs, ContractID, InvActionSmryType.Deliveries, out _deliveries);
+				rc = InvActData.Get(_oldestContractDate, DateTime.Today, _ezDB, fromDate, toDate, ingrIDs, ContractID, InvActionSmryType.Deliveries, out _deliveries);
 				if (rc != EZRC.Successful)
 				{
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
@@ -785,7 +785,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				_ttlBrokerDeliveryWeight = QuantityRcvdUntracked_Units;
 				_ttlOnsiteDeliveryWeight = QuantityRcvdUntracked_Units;
 
-				foreach (InvData delivery in _deliveries)
+				foreach (InvActData delivery in _deliveries)
 				{
 					// The dry-matter flag decides which delivery weights and costs are summed; it
 					// must match the basis of the contract quantity.

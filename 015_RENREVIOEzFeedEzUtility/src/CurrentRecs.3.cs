@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using EZUtility.Helper;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -5,7 +5,6 @@ using System.Reflection;
 
 using System.Collections;
 
-using DataExchange;
 using RENREVIO.EzFeed.EzRecs;
 using FarmComp = RENREVIO.EzFeed.EzRecs.FarmConfiguration;
 

@@ -4,14 +4,7 @@ using System.Reflection;
 using System.ServiceProcess;
 using Microsoft.Win32;
 using EZfeedConversion;
-using LANNOLOR.CLRDB4.WrapperDB4;
-using RENREVIO.EzFeed.Xml;
-using RENREVIO.EzFeed.EzLocalConfig;
-using RENREVIO.EzFeed.BasClass;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzScanSummary;
-using RENREVIO.EzFeed.EzFileService;
-using RENREVIO.EzFeed.InformationQuery;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using LANNOLOR.DB4CLR;
-using RENREVIO.Common.DA;
-using NSDXCommonLite;
-using RENREVIO.DataAccess;
 using RENREVIO.Ctrls.CustGridCtrl;
 
 namespace RENREVIO.EzFeed.EzUtility

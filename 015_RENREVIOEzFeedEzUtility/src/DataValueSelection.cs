@@ -3,8 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using RENREVIO.Ctrls.CustGridCtrl;
-using RENREVIO.DB4CLR.Database;
-using RENREVIO.EzFeed.Common;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -9,7 +9,8 @@ namespace  RENREVIO.EzFeed.EzUtility
     {
         Fujitsu_PenCentra200, // App_ver like "v2.5-F200"
         Pocket_PC, // App_ver like "v3.0"
-        Windows_Tablet
+        Windows_Tablet,
+        Imported,
     }
 
     public enum ERC : byte
@@ -23,7 +24,10 @@ namespace  RENREVIO.EzFeed.EzUtility
     {
         Successful = 0,
         Failed = 1,
-        RequestNotSuccessful = 2
+        RequestNotSuccessful = 2,
+        Ok = Successful,
+        SUCCESS = Successful,
+        NoError = Successful,
     }
 
     public enum EZErrorLevel
@@ -32,7 +36,8 @@ namespace  RENREVIO.EzFeed.EzUtility
         bException = 1,
         cCritical = 2,
         dUnknown = 3,
-        eInsignificant = 4
+        eInsignificant = 4,
+        None = -1,
     }
 
 }

@@ -1,5 +1,4 @@
 using System;
-using RENREVIO.CustomCtrlLib;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LANNOLOR.DB4CLR;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzClasses;
 
 namespace RENREVIO.EzFeed.EzUtility {
     /// <summary>

@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Collections;
 
-using LANNOLOR.DB;
 using RENREVIO.EzFeed.EzRecs;
 
-using EZfeed.Conversion;
 using EZfeed.Common;
 using EZfeed.Common.Interfaces;
 using RENREVIO.ClientProdValidate;

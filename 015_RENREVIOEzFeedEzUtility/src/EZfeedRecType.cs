@@ -207,7 +207,8 @@ namespace  RENREVIO.EzFeed.EzUtility
         SchemeSetupMiscRecs = 209,
 
         [Display("Unused Records")]
-        SchemeUnusedRecs = 210
+        SchemeUnusedRecs = 210,
+        DiaryParameter = 78,
     }
 
 }

@@ -16,7 +16,7 @@ namespace RENREVIO.EzFeed.EzUtility
             switch (logLevel)
             {
                 // Levels rise with severity, from Info at 0 to Critical at 3.
-                case LogSeverity.Critical:
+                case (LogSeverity)400: // Critical: above Error; EZfeed.Common's LogSeverity names none
                     db4Severity = 3;
                     break;
                 case LogSeverity.Error:
@@ -25,7 +25,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 case LogSeverity.Warning:
                     db4Severity = 1;
                     break;
-                case LogSeverity.Info:
+                case LogSeverity.Information:
                     db4Severity = 0;
                     break;
             }

@@ -11,7 +11,6 @@ using System.Security.AccessControl;
 
 using LANNOLOR.DB4CLR;
 using RENREVIO.Common;
-using RENREVIO.EzFeed.EzClParms;
 using RENREVIO.EzFeed.EzRecs;
 using EZfeed.Common;
 using EZfeed.Common.Interfaces;

@@ -5,10 +5,7 @@ using System.Reflection;
 using System.Linq;
 using LANNOLOR.DB4CLR;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzEnums;
-using RENREVIO.EzFeed.CommonClasses;
 using EZfeed.Common;
-using EZfeed.Common.Dates_Times;
 using EZfeed.Common.Interfaces;
 
 namespace RENREVIO.EzFeed.EzUtility {

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using LANNOLOR.DB4CLR;
 using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.Common;
-using EZfeed.Common.Extensions;
 using EZfeed.Common.Interfaces;
 using System.Reflection;
 using System.ServiceProcess;
@@ -193,7 +192,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 bAdvance = true;
                             }
                             else
-                                if (ret == DB4RC.EOF)
+                                if (ret == DB4RC.NotFound)
                                 {
                                     // EOF means no version sits at the probe key. The following
                                     // record is taken instead and kept only if it belongs to this
@@ -443,7 +442,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         // On EOF the following record is tried. It is kept only when it matches
                         // both ingrID and compID and passes the deleted filter.
-                        if (ret == DB4RC.EOF)
+                        if (ret == DB4RC.NotFound)
                         {
                             bool bFound = false;
                             ret = _database.Next(ingrCmpItem);
@@ -463,7 +462,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // this record type.
                                 if (ret == DB4RC.SUCCESS)
                                 {
-                                    ret = DB4RC.EOF;
+                                    ret = DB4RC.NotFound;
                                 }
                                 else
                                 {
@@ -793,7 +792,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         // On EOF the following record is tried. It is kept only when it matches
                         // both ingrID and grpID and passes the deleted filter.
-                        if (ret == DB4RC.EOF)
+                        if (ret == DB4RC.NotFound)
                         {
                             bool bFound = false;
                             ret = _database.Next(ingrGrpItem);
@@ -815,7 +814,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // Only a failed Next marks the end of this record type.
                                 if (ret == DB4RC.SUCCESS)
                                 {
-                                    ret = DB4RC.EOF;
+                                    ret = DB4RC.NotFound;
                                 }
                                 else
                                 {
@@ -1042,7 +1041,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 bAdvance = true;
                             }
                             else
-                                if (ret == DB4RC.EOF)
+                                if (ret == DB4RC.NotFound)
                                 {
                                     ret = _database.Next(grpItm);
                                     // Only versions of this group dated on or before dt are taken.
@@ -1140,7 +1139,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 bAdvance = true;
                             }
                             else
-                                if (ret == DB4RC.EOF)
+                                if (ret == DB4RC.NotFound)
                                 {
                                     ret = _database.Next(grpItm);
                                     // There is no group filter here. Every group is walked and

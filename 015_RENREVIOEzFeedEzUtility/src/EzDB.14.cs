@@ -9,7 +9,6 @@ using RENREVIO.EzFeed.EzRecs;
 using LANNOLOR.DB4CLR;
 
 using EZfeed.Common.Interfaces;
-using RENREVIO.EzFeed.Common;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -80,7 +80,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                                 bFoundRec = true;
                             }
-                            else if (lastRC == DB4RC.cEOF)
+                            else if (lastRC == DB4RC.NotFound)
                             {
                                 // No version has exactly this time. Next yields the following
                                 // record, which may already belong to a later ingredient line or
@@ -351,7 +351,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 rtningrRecs.Add(rtnIngr.Clone());
                             }
 
-                            while (lastRC == DB4RC.cOK || lastRC == DB4RC.cEOF)
+                            while (lastRC == DB4RC.cOK || lastRC == DB4RC.NotFound)
                             {
                                 lastRC = _database.Next(rtnIngr);
 
@@ -598,7 +598,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         rtnIngrSE.dateTime = dt.Ticks * -1;
 
                         DB4RC lastRC = _database.Read(rtnIngrSE);
-                        if (lastRC == DB4RC.cEOF)
+                        if (lastRC == DB4RC.NotFound)
                         {
                             lastRC = _database.Next(rtnIngrSE);
                             // All five key fields must match, because the record Next reaches may
@@ -615,7 +615,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     // A deleted version counts as not found, and the record is
                                     // cleared.
                                     rtnIngrSE.Initialize();
-                                    lastRC = DB4RC.cEOF;
+                                    lastRC = DB4RC.NotFound;
                                 }
                             }
                             else
@@ -623,7 +623,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 rtnIngrSE.Initialize();
 
                                 if (lastRC == DB4RC.cOK)
-                                    lastRC = DB4RC.cEOF;
+                                    lastRC = DB4RC.NotFound;
                                 else
                                     bEndOfRecType = true;
                             }
@@ -722,7 +722,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             rtnIngrSeTgt.dateTime = dt.Ticks * -1;
 
                             lastRC = _database.Read(rtnIngrSeTgt);
-                            if (lastRC == DB4RC.cEOF)
+                            if (lastRC == DB4RC.NotFound)
                             {
                                 lastRC = _database.Next(rtnIngrSeTgt);
                                 // Leaving this ingredient line, or a failed Next, ends the scan.
@@ -912,7 +912,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
 
                         // Checked after the exact-hit branch, so only a miss moves on with Next.
-                        if (lastRC == DB4RC.cEOF)
+                        if (lastRC == DB4RC.NotFound)
                         {
                             lastRC = _database.Next(rtnIngrTolItem);
                             // All four key fields must match, because the record Next reaches may
@@ -929,7 +929,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     // A deleted version counts as not found, and the record is
                                     // cleared.
                                     rtnIngrTolItem.Initialize();
-                                    lastRC = DB4RC.cEOF;
+                                    lastRC = DB4RC.NotFound;
                                 }
                             }
                             else
@@ -937,7 +937,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 rtnIngrTolItem.Initialize();
 
                                 if (lastRC == DB4RC.cOK)
-                                    lastRC = DB4RC.cEOF;
+                                    lastRC = DB4RC.NotFound;
                                 else
                                     bEndOfRecType = true;
                             }

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using LANNOLOR.DB4CLR;
-using EZfeed.EzConvert;
 using RENREVIO.EzFeed.EzRecs;
-using EZfeed.EzUtil;
 
 
 namespace RENREVIO.EzFeed.EzUtility
@@ -23,7 +21,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// Returns only non-deleted versions as of dt. A failure from the inner call is logged
         /// again at critical level here.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving ration/premix ingredient tolerance item records for a specific ration/premix ingredient")]
+        [EZMethodInfo("Retrieving ration/premix ingredient tolerance item records for a specific ration/premix ingredient")]
         public EZRC GetRtnIngrTolItems(DateTime dt, int rtnID, int ingrID, int subRtnIngrID, ref ArrayList results)
         {
             EZRC rc = EZRC.Successful;
@@ -48,7 +46,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// Appends the versions in effect at dt to results; it does not clear the list first.
         /// Returns Successful when nothing matches.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving ration/premix ingredient tolerance item records for a specific ration/premix ingredient")]
+        [EZMethodInfo("Retrieving ration/premix ingredient tolerance item records for a specific ration/premix ingredient")]
         public EZRC GetRtnIngrTolItems(DateTime dt, int rtnID, int ingrID, int subRtnIngrID, ref ArrayList results, bool returnDeletedRecords)
         {
             EZRC rc = EZRC.Successful;
@@ -145,7 +143,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// Stamps the current user and device on the record and adds it as a new version keyed by
         /// its date. The date is negated for storage and restored on return.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Adding/updating ration/premix ingredient tolerance item record")]
+        [EZMethodInfo("Adding/updating ration/premix ingredient tolerance item record")]
         public EZRC PutRtnIngrTolItem(ref sRtnIngrTolItem rtnIngrTolItem)
         {
             EZRC rc = EZRC.Successful;
@@ -233,7 +231,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// Returns one more than the highest pen ID on file, or 0 when no pen exists.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving next available database ID for pen record")]
+        [EZMethodInfo("Retrieving next available database ID for pen record")]
         public EZRC GetNextAvailablePenID(out int penID)
         {
             EZRC rc = EZRC.Successful;
@@ -283,7 +281,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// Returns the version of the pen in effect at dt, excluding deleted versions.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving pen record")]
+        [EZMethodInfo("Retrieving pen record")]
         public EZRC GetPen(DateTime dt, ref sPen pen)
         {
             EZRC rc = EZRC.Successful;
@@ -307,7 +305,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// Discards the end-of-records flag that only GetPens needs.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving pen record")]
+        [EZMethodInfo("Retrieving pen record")]
         public EZRC GetPen(DateTime dt, ref sPen pen, bool returnDeletedRecords)
         {
             EZRC rc = EZRC.Successful;
@@ -334,7 +332,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// pen.penID must be set by the caller. On success, pen holds the version in effect at dt
         /// with positive ticks. bEndOfRecType reports that no record follows.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving pen record")]
+        [EZMethodInfo("Retrieving pen record")]
         private EZRC GetPen(DateTime dt, ref sPen pen, bool returnDeletedRecords, out bool bEndOfRecType)
         {
             EZRC rc = EZRC.Successful;
@@ -433,7 +431,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// Lists the pens as of dt, excluding deleted versions.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving pen records")]
+        [EZMethodInfo("Retrieving pen records")]
         public EZRC GetPens(DateTime dt, ref ArrayList results)
         {
             EZRC rc = EZRC.Successful;
@@ -459,7 +457,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// results is appended to, never cleared. Each entry is a fresh sPen, so no Clone is
         /// needed.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving pen records")]
+        [EZMethodInfo("Retrieving pen records")]
         public EZRC GetPens(DateTime dt, ref ArrayList results, bool returnDeletedRecords)
         {
             EZRC rc = EZRC.Successful;
@@ -517,7 +515,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// Adds a pen version for its date, or replaces an existing version with the same date.
         /// Sync updates are then created for it.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Adding/updating pen record")]
+        [EZMethodInfo("Adding/updating pen record")]
         public EZRC PutPen(ref sPen pen)
         {
             EZRC rc = EZRC.Successful;
@@ -607,7 +605,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// pens is always a new list, even when the call fails.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving all current pen records")]
+        [EZMethodInfo("Retrieving all current pen records")]
         public EZRC GetPenRecs_AllCurrent(out ArrayList pens)
         {
             pens = new ArrayList();
@@ -676,7 +674,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// pens is keyed by penID and holds the pen's version as of end.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving last active pen records over a date range")]
+        [EZMethodInfo("Retrieving last active pen records over a date range")]
         public EZRC GetPenRecs_LastActive(DateTime start, DateTime end, out Hashtable pens, bool returnDeletedRecords)
         {
             EZRC rc = EZRC.Successful;
@@ -750,7 +748,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// Fills each existing key of pens with that pen's versions between start and end; keys are
         /// never added or removed.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving all pen records over a date range")]
+        [EZMethodInfo("Retrieving all pen records over a date range")]
         public EZRC GetPenRecs_All2(DateTime start, DateTime end, ref Hashtable pens)
         {
             EZRC rc = EZRC.Successful;
@@ -815,7 +813,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// Appends versions from the one in effect at end back to the one in effect at start,
         /// newest first, including deleted versions.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Retrieving all pen records over a date range for a specific pen")]
+        [EZMethodInfo("Retrieving all pen records over a date range for a specific pen")]
         public EZRC GetPenRecs_All2(DateTime start, DateTime end, int penID, ref ArrayList penRecs)
         {
             EZRC rc = EZRC.Successful;
@@ -879,7 +877,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// Sets the classification on every version of the pen dated on or after dtStart. Import
         /// fields that do not apply to the new classification are cleared.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Updating pen classification in pen records to current date")]
+        [EZMethodInfo("Updating pen classification in pen records to current date")]
         public EZRC UpdatePenClassification(DateTime dtStart, int iPenID, byte bPenClassification)
         {
             EZRC rc = EZRC.Successful;
@@ -988,7 +986,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// Sets valuePerHd on every version of the pen dated on or after dtStart.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Updating pen animal value (per head) in pen records to current date")]
+        [EZMethodInfo("Updating pen animal value (per head) in pen records to current date")]
         public EZRC UpdatePenAnimalValue(DateTime dtStart, int iPenID, double dValuePerHd)
         {
             EZRC rc = EZRC.Successful;
@@ -1046,7 +1044,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// Sets capacity on every version of the pen dated on or after dtStart.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Updating pen capacity in pen records to current date")]
+        [EZMethodInfo("Updating pen capacity in pen records to current date")]
         public EZRC UpdatePenCapacity(DateTime dtStart, int iPenID, int capacity)
         {
             EZRC rc = EZRC.Successful;
@@ -1104,7 +1102,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// Sets milkingsPerDay on every version of the pen dated on or after dtStart.
         /// </summary>
-        [EZfeed.Common.EZMethodInfo("Updating pen milkingsPerDay in pen records to current date")]
+        [EZMethodInfo("Updating pen milkingsPerDay in pen records to current date")]
         public EZRC UpdatePenMilkingsPerDay(DateTime dtStart, int iPenID, byte milkingsPerDay)
         {
             EZRC rc = EZRC.Successful;

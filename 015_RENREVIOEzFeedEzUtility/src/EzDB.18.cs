@@ -1,13 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DataAccess;
 using LANNOLOR.DB4CLR;
 using RENREVIO.EzFeed.EzRecs;
 using EZfeed.Common.Interfaces;
 using System.Reflection;
-using RENREVIO.Util;
-using EZfeed.Common.Connectivity;
 using System.Security.Policy;
 using System.ComponentModel.Design;
 

@@ -8,7 +8,6 @@ using System.Reflection;
 
 using LANNOLOR.DB4CLR;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.Common;
 using EZfeed.Common;
 using EZfeed.Common.Interfaces;
 

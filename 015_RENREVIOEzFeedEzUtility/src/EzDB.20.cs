@@ -5,17 +5,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using EZfeed.Common.Interfaces;
 using LANNOLOR.DB4CLR;
-using LANNOLOR.IIPL_API;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.API;
-using RENREVIO.EzFeed.EzRecsUpdt;
 using EZfeed.Common;
-using EZfeed.Common.Base;
 using RENREVIO.ClientProdValidate;
-using Jaltavan.DairyHerd.ValidationProcess2.Domain;
-using RENREVIO.EzFeed.SyncApiData;
-using RENREVIO.Common.SyncData;
-using RENREVIO.EzFeed.Common;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -3,13 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using LANNOLOR.DB4CLR;
-using RENREVIO.EzSync;
 using RENREVIO.EzFeed.EzRecs;
 using EZfeed.Common.Interfaces;
 using System.Windows.Forms;
-using RENREVIO.EzFeed.Common.Interfaces;
-using RENREVIO.Sync.ClientDAL.Bulk;
-using RENREVIO.Sync.SyncCore;
 namespace RENREVIO.EzFeed.EzUtility
 {
     public partial class EzDB : IEZfeedSync

@@ -3,10 +3,8 @@ using System.Collections;
 using System.Reflection;
 using LANNOLOR.DB4CLR;
 using RENREVIO.Common;
-using RENREVIO.Common.Interfaces;
 using RENREVIO.EzFeed.EzRecs;
 using EZfeed.Common.Interfaces;
-using static RENREVIO.EzFeed.EzDefs.Defs;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

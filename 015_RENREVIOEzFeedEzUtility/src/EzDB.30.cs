@@ -5,7 +5,6 @@ using LANNOLOR.DB4CLR;
 using EZfeed.Common.Interfaces;
 using System.Reflection;
 using RENREVIO.EzFeed.EzRecs;
-using EZfeedSync.Common;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

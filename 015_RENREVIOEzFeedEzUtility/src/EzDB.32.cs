@@ -5,7 +5,6 @@ using System.Reflection;
 using LANNOLOR.DB4CLR;
 using RENREVIO.Common;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.CustomCtrlLib;
 using EZfeed.Common.Interfaces;
 
 namespace RENREVIO.EzFeed.EzUtility

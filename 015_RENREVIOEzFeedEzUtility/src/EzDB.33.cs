@@ -5,7 +5,6 @@ using System.Reflection;
 using LANNOLOR.DB4CLR;
 using RENREVIO.EzFeed.EzRecs;
 using EZfeed.Common.Interfaces;
-using RENREVIO.ClientProdValidate.Data_Access;
 namespace RENREVIO.EzFeed.EzUtility
 {
 	public partial class EzDB: IEZfeedSync
@@ -602,7 +601,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         //Data access treats the key that was passed in as the starting point when read is called
                         //in non-rollback mode.
-                        if (drc == DB4RC.EOF)
+                        if (drc == DB4RC.NotFound)
                         {
                             // Next gives the first row after the probe. It is this user's latest
                             // version at or before dt only while the key still matches; otherwise
@@ -622,7 +621,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (drc == DB4RC.OK)
                             {
                                 //This means that this was the last record
-                                drc = DB4RC.EOF;
+                                drc = DB4RC.NotFound;
                             }
                             else
                             {
@@ -765,7 +764,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // over rather than an older version being picked up.
                                 bAdded = true;
                             }
-                            else if (drc == DB4RC.EOF)
+                            else if (drc == DB4RC.NotFound)
                             {
                                 // Next lands on the next user's newest row. If that row is dated
                                 // after dt, it is not taken and bAdded stays false, so the next
@@ -999,7 +998,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                                 results.Add(isr.Clone());
                             }
-                            else if (drc == DB4RC.EOF)
+                            else if (drc == DB4RC.NotFound)
                             {
                                 drc = _database.Next(isr);
 

@@ -5,7 +5,6 @@ using System.Reflection;
 using LANNOLOR.DB4CLR;
 using RENREVIO.EzFeed.EzRecs;
 using EZfeed.Common;
-using EZfeed.Common.Utilities;
 
 
 namespace RENREVIO.EzFeed.EzUtility

@@ -514,7 +514,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 				    var lth = 0;
 				    // Reading by key first means a record that is not present is reported as
 				    // RC_NotFound, and Delete is never attempted on it.
-				    var returnCode = _database.Read(bKey, b.Length, ref b, ref lth);
+				    var returnCode = _database.Read(bKey, b.Length, out b, out lth);
 				    if (returnCode == DB4RC.RC_Success) {
 				        returnCode = _database.Delete(record);
 				    }

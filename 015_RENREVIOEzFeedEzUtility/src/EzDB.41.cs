@@ -1,6 +1,5 @@
 using LANNOLOR.DB4CLR;
 using RENREVIO.EzFeed.EzRecs;
-using EZfeed.Common.Dialogs;
 using EZfeed.Common.Interfaces;
 using System;
 using System.Collections;

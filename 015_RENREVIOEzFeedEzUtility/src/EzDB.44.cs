@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using RENREVIO.ClientProdValidate;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EZFeedLib;
 using EZfeed.Common;
 using EZfeed.Common.Data_Models;
 using EZfeed.Common.Enums;
@@ -259,7 +258,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // New devices get a default name built from their ID, e.g. "Device
                             // #4", and are registered as EzMobile.
                             sDevice sDevice = new sDevice() { deviceID = nadid, name = $"Device #{nadid}", type = (byte)SendReceiveType.EzMobile, dateTime = DateTime.Now.Ticks };
-                            if (PutDevice(ref sDevice) == EZRC.Successful)
+                            if (PutDevice(ref sDevice, true) == EZRC.Successful)
                             {
                                 result = true;
                                 deviceId = nadid;
@@ -286,7 +285,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     // Only record types that carry a deletedFlag can turn into a Delete; all other
                     // types are always sent as Save.
-                    UpdateActionCode action = UpdateActionCode.Save;  //insert or update - most updates are an upsert
+                    UpdateActionCode action = UpdateActionCode.CreateOrUpdate;  //insert or update - most updates are an upsert
                     long? modified = null;
                     BaseDataModel record4 = null;
                     // Convert.ToInt16 throws above 32767 bytes, and the catch below then drops
@@ -591,6 +590,6 @@ namespace RENREVIO.EzFeed.EzUtility
         /// <summary>
         /// Any nonzero flag counts as deleted.
         /// </summary>
-        private UpdateActionCode GetActionCode(byte deletedFlag) => (deletedFlag != 0) ? UpdateActionCode.Delete : UpdateActionCode.Save;
+        private UpdateActionCode GetActionCode(byte deletedFlag) => (deletedFlag != 0) ? UpdateActionCode.Delete : UpdateActionCode.CreateOrUpdate;
     }
 }

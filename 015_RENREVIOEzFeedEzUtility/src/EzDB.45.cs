@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using RENREVIO.EzFeed.EzRecs;
-using AppLib;
 
 using EZfeed.Common;
 using EZfeed.Common.Enums;

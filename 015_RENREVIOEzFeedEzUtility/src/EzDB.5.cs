@@ -3,7 +3,6 @@ using System.Collections;
 using System.Reflection;
 
 using EZfeed.Common;
-using EZfeed.Common.Objects;
 using EZfeed.Common.Interfaces;
 using RENREVIO.EzFeed.EzRecs;
 using LANNOLOR.DB4CLR;

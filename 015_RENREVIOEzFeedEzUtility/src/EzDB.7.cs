@@ -6,8 +6,6 @@ using EZfeed.Common.Interfaces;
 using LANNOLOR.DB4CLR;
 
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzUtility.Common;
-using RENREVIO.CustomCtrlLib;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -10,9 +10,7 @@ using RENREVIO.EzFeed.EzRecs;
 
 using RENREVIO.EzFeed.EzUtility;
 using RENREVIO.ClientProdValidate;
-using RENREVIO.EzFeed.EzUtility.Structs;
 
-using RENREVIO.EZFeed.Common;
 using EZfeed.Common;
 using EZfeed.Common.Interfaces;
 
@@ -203,7 +201,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 {
                                     // Once the scan has reached another pen, no more records
                                     // belong to this penID. EndOfFile ends the outer while loop.
-                                    db4RC = DB4RC.EndOfFile;
+                                    db4RC = DB4RC.NotFound;
                                     break;
                                 }
                                 else
@@ -615,7 +613,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                             //Endoffile returned from read, conduct extra check
                             //to check data completeness on last record in table.
-                            if (db4RC == DB4RC.EndOfFile)
+                            if (db4RC == DB4RC.NotFound)
                             {
                                 db4RC = _database.Next(penFdngTgtRtn);
 
@@ -631,7 +629,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     if (db4RC == DB4RC.Successful)
                                     {
                                         //prepare to return endoffile
-                                        db4RC = DB4RC.EndOfFile;
+                                        db4RC = DB4RC.NotFound;
                                     }
                                     else
                                     {
@@ -767,7 +765,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                             //if read of curr priority failed because there are
                             //only older timestampsd ones left, test older ones.
-                            if (db4RC == DB4RC.EndOfFile)
+                            if (db4RC == DB4RC.NotFound)
                             {
                                 //try to read penfeedingtarget ration control record
                                 //using fields fog object reading previous penfeedingtarget ration record
@@ -903,7 +901,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                             //if read of curr priority failed because there are
                             //only older timestampsd ones left, test older ones.
-                            if (db4RC == DB4RC.EndOfFile)
+                            if (db4RC == DB4RC.NotFound)
                             {
                                 //try to read penfeedingtarget ration control record
                                 //using fields fog object reading previous penfeedingtarget ration record
@@ -1319,6 +1317,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
         #region Methods - In Process
 
+#if false // second copy of GetPenFdngTgtRtnsAndAmts(DateTime,int,ref ArrayList,ref ArrayList): EzDB.27.cs holds it
         [EZMethodInfo("Retrieving pen feeding ration and amount records for a specific pen")]
         public EZRC GetPenFdngTgtRtnsAndAmts(DateTime dt, int penID, ref ArrayList pftRtns, ref ArrayList pftAmts)
         {
@@ -1342,6 +1341,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
             return rc;
         }
+#endif
 
         #endregion
 

@@ -35,7 +35,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 update.deviceID = DeviceID;
                 update.data = data;
                 update.dataLength = len;
-                update.releaseFlag = (byte)UpdateStatus.InUse;
+                update.releaseFlag = (byte)UpdateStatus.Pending;
                 updates.Add(update);
             }
 
@@ -119,7 +119,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     {
                                         newDB.UserID = ingrDmRec.userID;
                                         newDB.DeviceID = ingrDmRec.devicID;
-                                        rc = newDB.PutIngredientDryMatter(ref ingrDmRec);
+                                        rc = newDB.PutIngredientDryMatter(ref ingrDmRec, false, false);
                                     }
                                     if (generateUpdateModels)
                                     {
@@ -452,7 +452,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                         {
                                             newDB.UserID = rtnIngr.userID;
                                             newDB.DeviceID = rtnIngr.devicID;
-                                            rc = newDB.PutRtnIngr(rtnIngr);
+                                            rc = newDB.PutRtnIngr(rtnIngr, false, false);
                                         }
                                         if (generateUpdateModels)
                                         {
@@ -760,7 +760,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 newDB.UserID = devicei.userID;
                                 newDB.DeviceID = devicei.devicID;
-                                rc = newDB.PutDevice(ref devicei);
+                                rc = newDB.PutDevice(ref devicei, false);
                             }
                             if (generateUpdateModels)
                             {
@@ -855,7 +855,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 newDB.UserID = ldingAct.userID;
                                 newDB.DeviceID = ldingAct.devicID;
-                                rc = newDB.PutLdingAct(ldingAct);
+                                rc = newDB.PutLdingAct(ldingAct, false, false);
                             }
                             if (generateUpdateModels)
                             {
@@ -1028,7 +1028,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 DB4RC rc = DB4RC.NGErr;
                 foreach (var update in updates)
                 {
-                    if (status == UpdateStatus.Delete)
+                    if (status == UpdateStatus.Deleted)
                     {
                         // Deletion works straight from the cached bytes, with no read first.
                         rc = _updateDB.Delete(update);

@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Reflection;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzDB.Rules;
 using EZfeed.Common;
 using EZfeed.Common.Interfaces;
-using EZfeed.Conversion;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -295,7 +295,10 @@ namespace RENREVIO.EzFeed.EzUtility
         PenGroup,
         Rtn,
         Ingr,
-        IngrGroup
+        IngrGroup,
+        NotUsed = NA,
+        RtnGroup = 6,
+        System = 7,
     } //EzSmryObjType    
     #endregion
 
@@ -308,7 +311,9 @@ namespace RENREVIO.EzFeed.EzUtility
     {
         Daily = 0,
         Weekly,
-        Monthly
+        Monthly,
+        Dly = Daily,
+        NotUsed = 3,
     }
     #endregion
 

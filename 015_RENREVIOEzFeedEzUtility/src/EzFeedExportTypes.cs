@@ -16,6 +16,7 @@ namespace  RENREVIO.EzFeed.EzUtility
         public String strName;
     }
 
+#if false // second copy of IngrCategoryAttribute (IngrCategoryAttribute.cs is built)
     public class IngrCategoryAttribute : IngrAttribute
     {
         public IngrCategoryAttribute(String strName, bool blShowInIngrReport, bool blShowInComboBox, int iSortOrder)
@@ -28,6 +29,7 @@ namespace  RENREVIO.EzFeed.EzUtility
         public int iSortOrder = 0;
     }
 
+#endif
     public enum EZfeedExportType
     {
         [IngrCategory("No", true, true, 0)]

@@ -5,9 +5,7 @@ using LANNOLOR.DB4CLR;
 using RENREVIO.Ctrls;
 using System.Collections;
 using System.Diagnostics;
-using EzFeedDataExchange.Tables;
 using RENREVIO.Ctrls.DateRangePicker;
-using RENREVIO.EzFeed.Forms;
 using System.Reflection;
 using System.IO;
 
@@ -858,7 +856,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 int ezSmryRecs = 0;
                 // The range spans every key from EzDataValues.NA to int.MaxValue on the data value
                 // ID. This covers all summary records whose ID is not below NA.
-                DB4RC rc = ezDB.Database.RangeDelete(ezSmry, ezSmry2, ref ezSmryRecs);
+                DB4RC rc = ezDB.Database.RangeDelete(ezSmry, ezSmry2, out ezSmryRecs);
                 switch (rc)
                 {
                     case DB4RC.Kerror_OK:

@@ -184,7 +184,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 
         int count = 0;
 
-        switch (ezDB.Database.RangeDelete(desc1, desc2, ref count)) {
+        switch (ezDB.Database.RangeDelete(desc1, desc2, out count)) {
         case LANNOLOR.DB4CLR.DB4RC.Successful:
         // ReachedEOF means the range held no more records, so it counts as success.
         case LANNOLOR.DB4CLR.DB4RC.ReachedEOF:

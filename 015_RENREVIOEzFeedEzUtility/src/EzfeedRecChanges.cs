@@ -150,11 +150,11 @@ namespace RENREVIO.EzFeed.EzUtility
         byte[] key = new byte[DBData.KEY_LTH];
         // This read positions the cursor on the first record. Its data is never examined, and the
         // loop starts with Next.
-        rc = _ezdb.Database.Read(key, DBData.MAX_REC_LTH, ref data, ref bytesRead);
+        rc = _ezdb.Database.Read(key, DBData.MAX_REC_LTH, out data, out bytesRead);
 
         //Read each remaining recs in file
         data = new byte[DBData.MAX_REC_LTH];
-        rc = _ezdb.Database.Next(data, ref bytesRead);
+        rc = _ezdb.Database.Next(data, out bytesRead);
         while (rc == LANNOLOR.DB4CLR.DB4RC.Ok)
         {
           //Assign and validate record data for database
@@ -189,7 +189,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
           }
 
-          rc = _ezdb.Database.Next(data, ref bytesRead);
+          rc = _ezdb.Database.Next(data, out bytesRead);
         }
       }
       catch (LANNOLOR.DB4CLR.DB4Exception db4Ex)

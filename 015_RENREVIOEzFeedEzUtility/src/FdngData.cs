@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Collections;
 using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.Common;
-using RENREVIO.CustomCtrlLib;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

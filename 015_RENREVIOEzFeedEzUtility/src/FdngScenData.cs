@@ -1064,7 +1064,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 if (operation == Operation.Delete)
                 {
 				    //  Update myself
-				    _sFdngScen.deletedFlag= (byte)sFdngScen.DeletedStatus.Deleted;
+				    _sFdngScen.deletedFlag= (byte)DeleteFlag.Deleted;
                     _sFdngScen.dateTime   = dt.Ticks;
                     ezrc = ezDB.PutFdngScen(ref _sFdngScen);
 				    if (ezrc != EZRC.Successful)

@@ -1,6 +1,3 @@
-using LANNOLOR.Services;
-using LANNOLOR.Services.Db4Cap;
-using RENREVIO.EzFeed.EzUtility_Lib;
 
 namespace RENREVIO.EzFeed.EzUtility {
     /// <summary>

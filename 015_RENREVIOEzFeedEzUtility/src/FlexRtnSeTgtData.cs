@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Reflection;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.Common;
-using RENREVIO.CustomCtrlLib;
-using RENREVIO.EzFeed.EzRecordDef;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -60,6 +60,7 @@ namespace RENREVIO.EzFeed.EzUtility
 	{
 		BasicDates = 0,
 		Advanced   = 1,
+		BasicDay = BasicDates,
 	}
 
 	//Enumeration Item Attributes: DisplayName (name displayed on user interface.)
@@ -85,6 +86,7 @@ namespace RENREVIO.EzFeed.EzUtility
 	{
 		SingleObservation = 0,
 		MultiObservation  = 1,
+		OneObservation = SingleObservation,
 	}
 
 	public enum ReportGraphSelection
@@ -118,6 +120,10 @@ namespace RENREVIO.EzFeed.EzUtility
 		[DisplayName("Ration")]					Ration			= 2,
 		[DisplayName("Ration Ingredient")]		RtnIngr			= 3,
 		[DisplayName("Load")]					FeederMixerLoad	= 4,
+        BatchFarmUsage = 5,
+        Detail = 6,
+        PenGroup = 7,
+        PenGrp = PenGroup,
 	}
 
 	public enum ReportGraphTypes
@@ -125,6 +131,8 @@ namespace RENREVIO.EzFeed.EzUtility
 		[DisplayName("Report")]					Report			= 0,
 		[DisplayName("Graph")]					Graph				= 1,
 		[DisplayName("Comparison Report")]		ReportComparison	= 2,
+        GenericSummary = 3,
+        Reports = Report,
 	}
 
 	/// <summary>
@@ -168,6 +176,11 @@ namespace RENREVIO.EzFeed.EzUtility
 		PenInfo                    = 0x100000, 
 		ZinInfo                    = 0x200000, 
 		Weather                    = 0x400000,
+		ActInfo2 = 0x800000,
+		Consumptions = 0x1000000,
+		RtnDeliv = 0x2000000,
+		Req_At_Most_One_Rec = 0x4000000,
+		AllDetails = 0x7FFFFFF,
 	}
 
 	/// <summary>
@@ -273,6 +286,13 @@ namespace RENREVIO.EzFeed.EzUtility
 		Motion			= 5,
 		MidIngrRevControl		= 6,
 		ScaleTolerances	= 7,
+		DeviceDelay = 8,
+		Idle = 9,
+		PostLoadingMixingPause = 10,
+		PreUnloadingMixingPause = 11,
+		PreUnloadingPause = 12,
+		Unloading = 13,
+		mineralTarget = 14,
 	}
 
 	/// <summary>
@@ -335,6 +355,15 @@ namespace RENREVIO.EzFeed.EzUtility
 		IfNoChange  = 0,
 		IfNoConflicts=1,
 		Always      =2,
+		// Other spellings the callers use: refuse when the stored record changed since it was read
+		IfNoChanges = IfNoChange, IfNotChanged = IfNoChange, IfUnchanged = IfNoChange, OnlyIfUnchanged = IfNoChange, IfRecChanged = IfNoChange,
+		Never = IfNoChange, No = IfNoChange, NoOverride = IfNoChange, NoWithNotification = IfNoChange, NotAllowed = IfNoChange,
+		DontUpdateAtAll = IfNoChange, Cancel = IfNoChange, AbortAlways = IfNoChange, Confirm = IfNoChange,
+		// merge, refusing only on a conflict
+		CheckForConflicts = IfNoConflicts, NoConflictsAllowed = IfNoConflicts, NoConflictsCheck = IfNoConflicts, Normally = IfNoConflicts,
+		// write whatever changed
+		OverWrite = Always, Force = Always, Override = Always, Unconditional = Always, AlwaysUpdateNoCheck = Always, NoChecking = Always,
+		NoConflictChecks = Always, SimpleNoConflictChecking = Always, EvenIfConflicts = Always,
 	}
 
 	/// <summary>
@@ -362,7 +391,8 @@ namespace RENREVIO.EzFeed.EzUtility
 		AllRtnFdngsInPenGrp,
 		AllRtnFdngsInFdngInPenGrp,
 		RtnInPenGrp,
-		RtnFdngInPenGrp
+		RtnFdngInPenGrp,
+		AllRations = AllRtns,
 	}
 
 	/// <summary>

@@ -1,6 +1,4 @@
 using RENREVIO.Common;
-using RENREVIO.DB.DAO;
-using RENREVIO.DB4CLR;
 using System;
 
 namespace RENREVIO.EzFeed.EzUtility

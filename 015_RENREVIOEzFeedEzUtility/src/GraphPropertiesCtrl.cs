@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using RENREVIO.Ctrls.DateRangePicker;
+using RENREVIO.Ctrls.DateRangePicker.DateRanges;
 using RENREVIO.Ctrls.GrpCtrl;
 using RENREVIO.Ctrls.CustGridCtrl;
 using RENREVIO.EzFeed.EzRecs;

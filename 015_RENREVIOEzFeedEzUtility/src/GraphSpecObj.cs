@@ -3,7 +3,6 @@ using System.Collections;
 
 using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.Ctrls.DateRangePicker;
-using RENREVIO.Common.SingleObservationDate;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -8,10 +8,6 @@ using System.Reflection;
 using System.Linq;
 
 using Dundas.Charting.WinControl;
-using RENREVIO.EZRecs;
-using LANNOLOR.DB4W;
-using EzDB = LANNOLOR.DB4W.EzDB;
-using RENREVIO.CtrlLib;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

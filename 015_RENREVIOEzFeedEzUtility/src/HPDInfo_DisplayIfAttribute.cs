@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 
-using NSDXCommonLite;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -10,6 +10,10 @@ namespace RENREVIO.EzFeed.EzUtility
         FeedAmt         = 1 << 1,
         DailyTtl        = 1 << 2,
         IndivFdng       = 1 << 3,
+        CurAct_NoRtnsOrDay = 1 << 4,
+        CurAvg_NoRtnsOrDay = 1 << 5,
+        CurTgtBen = 1 << 6,
+        AllDetails = Count | FeedAmt | DailyTtl | IndivFdng | CurAct_NoRtnsOrDay | CurAvg_NoRtnsOrDay | CurTgtBen,
 
     }
 }

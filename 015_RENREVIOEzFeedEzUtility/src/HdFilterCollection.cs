@@ -1,8 +1,6 @@
 using System;
 using System.Timers;
 using System.Xml.XPath;
-using Tracer = RENREVIO.EzFeed.Common.EZTrace;
-using NotifyType = RENREVIO.EzFeed.Common.NotifyType;
 
 
 namespace RENREVIO.EzFeed.EzUtility

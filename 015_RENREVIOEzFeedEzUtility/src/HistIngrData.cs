@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using RENREVIO.CustomCtrlLib.EzDB;
 using RENREVIO.EzFeed.EzRecs;
 #endregion
 

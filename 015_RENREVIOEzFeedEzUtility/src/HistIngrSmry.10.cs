@@ -1,15 +1,4 @@
-using RENREVIO.Common.Model.ClientQty;
-using RENREVIO.Common.Utilities;
-using RENREVIO.CustomUI.BaseCtrls;
-using RENREVIO.BaseMixer.AnimalGroup;
-using RENREVIO.BaseDB;
-using RENREVIO.CustomUI.CrossTabCtrl;
-using RENREVIO.CustomUI.GridCtrl;
 using RENREVIO.EzFeed.EzUtility;
-using RENREVIO.EzFeed.EzUtility.ValidateUse;
-using TCLClientValidationWrapper;
-using ezLibCtrlLib;
-using DundasWinChart;
 using System.Linq;
 
 namespace RENREVIO.EzFeed.EzUtility

@@ -1,6 +1,5 @@
 using System.Collections;
 using LANNOLOR.Database;
-using RENREVIO.CustomCtrls;
 using System.Windows.Forms;
 
 namespace RENREVIO.EzFeed.EzUtility

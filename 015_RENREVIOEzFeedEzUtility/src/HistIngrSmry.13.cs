@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using LANNOLOR.DB;
 using RENREVIO.EzFeed;
-using RENREVIO.EzFeed.EZRecs;
-using LANNOLOR.Utilities;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -2,12 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using EZDataBaseObj;
-using EZUtil4C;
-using EZfeed_Recs;
-using RENREVIO.EzFeed.EzUtility.Properties;
 using System.Collections;
-using Xceed.Zip;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -5,13 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 using LANNOLOR.DB4CLR;
-using LANNOLOR.DB4CLR.UtilityTbls;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzRecs.Rec;
 
 namespace RENREVIO.EzFeed.EzUtility
 {
-     public class HistIngrSmry : HistSmry
+     public partial class HistIngrSmry : HistSmry
     {
         #region Calculations
         
@@ -328,7 +326,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 {
                                     // A pen feeding with no target amount is logged and skipped.
                                     // Its ration is then not counted as in use for that pen.
-                                    if (!objHistPenFdngData.SPenFdngTgtAmt.HasValue)
+                                    if (objHistPenFdngData.SPenFdngTgtAmt == null)
                                     {
                                         _ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, string.Format("Missing PenFdngTgtAmt: Date:{0}, PenID:{1}, PenName:{2}, FdngID:{3}, SubFdngID:{4}", loopDateLastTick.ToString("G"), objHistPenData.PenID, objHistPenData.Name, objHistPenFdngData.FdngID, objHistPenFdngData.SubFdngID), EZErrorLevel.cCritical);
                                         continue;

@@ -134,10 +134,10 @@ namespace RENREVIO.EzFeed.EzUtility
         //SQL:ToON(DMFed_Units)*    
         public double DeliveryAndPmxMade_AtTgtDmAndCost_DmFed_Tons
         {
-            // Tons are derived from the pound total by dividing by DB4CSharp.EzDB.LbsPerTon. This
+            // Tons are derived from the pound total by dividing by EzDB.LbsPerTon. This
             // keeps the tons figure consistent with the units figure instead of rounding each part
             // separately.
-            get { return ((_delivery_Shrunk_DmFed_Units + _mixedPremixMade_DmfedAct) / DB4CSharp.EzDB.LbsPerTon); }
+            get { return ((_delivery_Shrunk_DmFed_Units + _mixedPremixMade_DmfedAct) / EzDB.LbsPerTon); }
         }
 
         //SQL:               ASFed_Units*
@@ -154,7 +154,7 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             // Dividing the same sum as the units property by LbsPerTon keeps tons equal to units
             // divided by LbsPerTon. For example, 4,000 lb at 2000 lb per ton gives 2 tons.
-            get { return ((_delivery_Shrunk_AsFed_Units + _mixedPremixMade_AtTgtDmAndCost_AsfedAct) / DB4CSharp.EzDB.LbsPerTon); }
+            get { return ((_delivery_Shrunk_AsFed_Units + _mixedPremixMade_AtTgtDmAndCost_AsfedAct) / EzDB.LbsPerTon); }
         }
 
         //SQL:               ASFed_Units_L*
@@ -166,7 +166,7 @@ namespace RENREVIO.EzFeed.EzUtility
         //SQL:ToON(ASFed_Units_L)*   
         public double DeliveryAndPmxMade_AtTgtDmAndCost_AsFed_Tons_Comparative
         {
-            get { return ((_delivery_Shrunk_AsFed_Units_Comparative + _mixedPremixMade_AtTgtDmAndCost_AsfedAct_Comparative) / DB4CSharp.EzDB.LbsPerTon); }
+            get { return ((_delivery_Shrunk_AsFed_Units_Comparative + _mixedPremixMade_AtTgtDmAndCost_AsfedAct_Comparative) / EzDB.LbsPerTon); }
         }
 
         //SQL:               Cost*
@@ -226,19 +226,19 @@ namespace RENREVIO.EzFeed.EzUtility
             // This scales the per-pound average rather than dividing cost by tons. When the unit
             // average is 0 because there was no weight, the per-ton figure is also 0. Example:
             // 0.0625 per lb times 2000 lb per ton gives 125 per ton.
-            get { return (DeliveryAndPmxMade_AtTgtDmAndCost_CostPerUnit_DmFed_WAvg * DB4CSharp.EzDB.LbsPerTon); }
+            get { return (DeliveryAndPmxMade_AtTgtDmAndCost_CostPerUnit_DmFed_WAvg * EzDB.LbsPerTon); }
         }
 
         //SQL:ToON(COST/ASFED_AVG)*
         public double DeliveryAndPmxMade_AtTgtDmAndCost_CostPerTon_AsFed_WAvg
         {
-            get { return (DeliveryAndPmxMade_AtTgtDmAndCost_CostPerUnit_AsFed_WAvg * DB4CSharp.EzDB.LbsPerTon); }
+            get { return (DeliveryAndPmxMade_AtTgtDmAndCost_CostPerUnit_AsFed_WAvg * EzDB.LbsPerTon); }
         }
 
         //SQL:ToON(COST/ASFED_AVG_L)*
         public double DeliveryAndPmxMade_AtTgtDmAndCost_CostPerTon_AsFed_WAvg_Comparative
         {
-            get { return (DeliveryAndPmxMade_AtTgtDmAndCost_CostPerUnit_AsFed_WAvg_Comparative * DB4CSharp.EzDB.LbsPerTon); }
+            get { return (DeliveryAndPmxMade_AtTgtDmAndCost_CostPerUnit_AsFed_WAvg_Comparative * EzDB.LbsPerTon); }
         }
 
         #region DataFields For Variations Of Delv & Pmx Made @Tgt Dm and Surcharge
@@ -475,7 +475,7 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             // Unshrunk DM tons are the unshrunk DM pounds divided by LbsPerTon. No zero check is
             // needed because the divisor is the constant.
-            get { return (_delivery_UnShrunk_DmFed_Units / DB4CSharp.EzDB.LbsPerTon); }
+            get { return (_delivery_UnShrunk_DmFed_Units / EzDB.LbsPerTon); }
         }
 
         //SQL:               ASFed_Units
@@ -489,7 +489,7 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             // Unshrunk as-fed tons are the pounds divided by LbsPerTon, so tons and units always
             // move together.
-            get { return (_delivery_UnShrunk_AsFed_Units / DB4CSharp.EzDB.LbsPerTon); }
+            get { return (_delivery_UnShrunk_AsFed_Units / EzDB.LbsPerTon); }
         }
 
         //SQL:               ASFed_Units_L
@@ -501,7 +501,7 @@ namespace RENREVIO.EzFeed.EzUtility
         //SQL:ToON(ASFed_Units_L)   
         public double Delivery_UnShrunk_AsFed_Tons_Comparative 
         {
-            get { return ( _delivery_UnShrunk_AsFed_Units_Comparative / DB4CSharp.EzDB.LbsPerTon); }
+            get { return ( _delivery_UnShrunk_AsFed_Units_Comparative / EzDB.LbsPerTon); }
         }
 
         //SQL:               Cost
@@ -558,14 +558,14 @@ namespace RENREVIO.EzFeed.EzUtility
             get {
                     // This is the per-ton form of the per-pound rate. It inherits the 0 that the
                     // per-unit property returns for an empty period.
-                    return (Delivery_UnShrunk_CostPerUnit_DmFed_ActionOnly_WAvg * DB4CSharp.EzDB.LbsPerTon); }
+                    return (Delivery_UnShrunk_CostPerUnit_DmFed_ActionOnly_WAvg * EzDB.LbsPerTon); }
         }
 
         //SQL:ToON(COST/ASFED_AVG)   
         public double Delivery_UnShrunk_CostPerTon_AsFed_ActionOnly_WAvg 
         {
             get {
-                    return (Delivery_UnShrunk_CostPerUnit_AsFed_ActionOnly_WAvg * DB4CSharp.EzDB.LbsPerTon); }
+                    return (Delivery_UnShrunk_CostPerUnit_AsFed_ActionOnly_WAvg * EzDB.LbsPerTon); }
         }
 
 
@@ -573,7 +573,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public double Delivery_UnShrunk_CostPerTon_AsFed_ActionOnly_WAvg_Comparative 
         {
             get {
-                    return (Delivery_UnShrunk_CostPerUnit_AsFed_ActionOnly_WAvg_Comparative * DB4CSharp.EzDB.LbsPerTon); }
+                    return (Delivery_UnShrunk_CostPerUnit_AsFed_ActionOnly_WAvg_Comparative * EzDB.LbsPerTon); }
         }
 
         //SQL:               Cost
@@ -629,7 +629,7 @@ namespace RENREVIO.EzFeed.EzUtility
             get {
                     // The surcharge per DM ton is the per-pound rate scaled by LbsPerTon. It is 0
                     // whenever there are no DM pounds.
-                    return (Delivery_UnShrunk_CostPerUnit_DmFed_SurchargeOnly_WAvg * DB4CSharp.EzDB.LbsPerTon); }
+                    return (Delivery_UnShrunk_CostPerUnit_DmFed_SurchargeOnly_WAvg * EzDB.LbsPerTon); }
         }
 
         //SQL:ToON(COST/ASFED_AVG)
@@ -637,14 +637,14 @@ namespace RENREVIO.EzFeed.EzUtility
         public double Delivery_UnShrunk_CostPerTon_AsFed_SurchargeOnly_WAvg 
         {
             get {
-                    return (Delivery_UnShrunk_CostPerUnit_AsFed_SurchargeOnly_WAvg * DB4CSharp.EzDB.LbsPerTon); }
+                    return (Delivery_UnShrunk_CostPerUnit_AsFed_SurchargeOnly_WAvg * EzDB.LbsPerTon); }
         }
 
         //SQL:ToON(COST/ASFED_AVG_L)
         public double Delivery_UnShrunk_CostPerTon_AsFed_SurchargeOnly_WAvg_Comparative 
         {
             get {
-                    return (Delivery_UnShrunk_CostPerUnit_AsFed_SurchargeOnly_WAvg_Comparative * DB4CSharp.EzDB.LbsPerTon); }
+                    return (Delivery_UnShrunk_CostPerUnit_AsFed_SurchargeOnly_WAvg_Comparative * EzDB.LbsPerTon); }
         }
 
         //SQL:               Cost
@@ -701,21 +701,21 @@ namespace RENREVIO.EzFeed.EzUtility
             get {
                     // The with-surcharge rate per DM ton is the per-pound rate scaled by
                     // LbsPerTon. Example: 0.06 per lb times 2000 gives 120 per ton.
-                    return (Delivery_UnShrunk_CostPerUnit_DmFed_WithSurcharge_WAvg * DB4CSharp.EzDB.LbsPerTon); }
+                    return (Delivery_UnShrunk_CostPerUnit_DmFed_WithSurcharge_WAvg * EzDB.LbsPerTon); }
         }
 
         //SQL:ToON(COST/ASFED_AVG)    
         public double Delivery_UnShrunk_CostPerTon_AsFed_WithSurcharge_WAvg 
         {
             get {
-                    return (Delivery_UnShrunk_CostPerUnit_AsFed_WithSurcharge_WAvg * DB4CSharp.EzDB.LbsPerTon); }
+                    return (Delivery_UnShrunk_CostPerUnit_AsFed_WithSurcharge_WAvg * EzDB.LbsPerTon); }
         }
 
         //SQL:ToON(COST/ASFED_AVG_L)  
         public double Delivery_UnShrunk_CostPerTon_AsFed_WithSurcharge_WAvg_Comparative 
         {
             get {
-                    return (Delivery_UnShrunk_CostPerUnit_AsFed_WithSurcharge_WAvg_Comparative * DB4CSharp.EzDB.LbsPerTon); }
+                    return (Delivery_UnShrunk_CostPerUnit_AsFed_WithSurcharge_WAvg_Comparative * EzDB.LbsPerTon); }
         }
 
         #region DataFields For Delv Summary UNSHRUNK - AT ACT DM - W SURCHARGE -FIELDS

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using LANNOLOR.EZRecs;
 
 
 namespace RENREVIO.EzFeed.EzUtility

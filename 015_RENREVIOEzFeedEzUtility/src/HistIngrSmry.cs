@@ -1,8 +1,6 @@
 namespace RENREVIO.EzFeed.EzUtility
 {
     using LANNOLOR;
-    using RENREVIO.DBProxy;
-    using RENREVIO.EzRecs;
 
     public partial class HistIngrSmry : HistSmry
     {
@@ -98,7 +96,6 @@ namespace RENREVIO.EzFeed.EzUtility
         private double _mixedPremixMade_NotStartOfDayAdj_CostAct;
         private double _mixedPremixMade_NotStartOfDayAdj_McostAct;
         private double _mixedPremixMade_AtTgtDmAndCost_AsfedAct;
-        private double _mixedPremixMade_AtTgtDmAndCost_CostAct;
         private double _mixedPremixMade_AtTgtDmAndCost_McostAct;
         private double _transferTo_Shrunk_AsFed_Units;
         private double _transferTo_Shrunk_AsFed_Units_Comparative;

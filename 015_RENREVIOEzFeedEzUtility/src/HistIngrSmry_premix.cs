@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using RENREVIO.Common;
-using EzFeed.Common;
 
 
 namespace RENREVIO.EzFeed.EzUtility

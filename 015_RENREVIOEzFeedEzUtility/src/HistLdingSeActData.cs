@@ -8,7 +8,6 @@ using EZfeed.Common;
 using EZfeedConversion;
 using RENREVIO.Common;
 
-using RENREVIO.CustomCtrlLib;
 
 using LANNOLOR.DB4CLR;
 using ES = RENREVIO.EzFeed.EzRecs;

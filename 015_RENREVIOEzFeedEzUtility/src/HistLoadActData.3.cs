@@ -5,7 +5,6 @@ using System.Reflection;
 using RENREVIO.Common;
 using RENREVIO.EzFeed.EzRecs;
 using LANNOLOR.DB4CLR;
-using LANNOLOR.DB4CLR.Database;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using RENREVIO.Common;
-using RENREVIO.EZRecs;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

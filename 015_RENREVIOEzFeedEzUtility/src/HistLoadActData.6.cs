@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.Common.Diags;
 using RENREVIO.EzFeed;
 
 namespace RENREVIO.EzFeed.EzUtility {

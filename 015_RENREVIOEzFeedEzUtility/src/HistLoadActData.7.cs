@@ -6,8 +6,6 @@ using System.Reflection;
 using LANNOLOR.Database;
 
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzDatabase;
-using RENREVIO.CustomCtrlLib.DBEditor;
 
 namespace RENREVIO.EzFeed.EzUtility
 {
@@ -529,7 +527,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         // The build uses the date range of the last cache build held in the class
                         // fields, not a range tied to this load.
-                        result = this.BuildContRespDatas(ezDB, HistLoadActData._htStartDate, HistLoadActData._htEndDate);
+                        result = BuildContRespDatas(ezDB, HistLoadActData._htStartDate, HistLoadActData._htEndDate);
                         if (result != EZRC.Successful)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);

@@ -3,9 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using LANNOLOR.DB4CLR;
 
-using RENREVIO.Common.HmixGenLib;
 
-using RENREVIO.GenCommClientLib;
 using RENREVIO.EzFeed.EzRecs;
 
 

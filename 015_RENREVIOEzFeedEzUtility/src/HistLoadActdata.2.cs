@@ -2,13 +2,10 @@ using System;
 using System.Collections;
 using System.Reflection;
 
-using LANNOLOR.PortableDB;
 
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzRecs.SupportRecs;
 
 using RENREVIO.Common;
-using RENREVIO.Common.Units;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

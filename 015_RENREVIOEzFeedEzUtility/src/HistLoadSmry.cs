@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using RENREVIO.EzFeed.EzCommon;
 
 namespace RENREVIO.EzFeed.EzUtility {
 	/// <summary>

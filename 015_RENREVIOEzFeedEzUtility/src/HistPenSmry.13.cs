@@ -2,7 +2,6 @@
 
 using System.Windows.Forms;
 using System.Xml.XPath;
-using RENREVIO.Framework;
 
 #endregion
 

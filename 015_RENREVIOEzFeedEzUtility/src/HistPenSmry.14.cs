@@ -1,4 +1,3 @@
-using EzCore;
 namespace RENREVIO.EzFeed.EzUtility
 {
     public partial class HistPenSmry : HistSmry

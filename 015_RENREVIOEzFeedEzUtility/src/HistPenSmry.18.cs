@@ -1,10 +1,4 @@
-using LANNOLOR.Math;
 using RENREVIO.EzFeed.EzUtility;
-using RENREVIO.EzFeed.EzFeedCLib.EzFeedWrapper;
-using RENREVIO.EzFeed.EzFeedLib.EzFeedLib;
-using RENREVIO.EzFeed.EzFeedInflib.EzInFlWrapper;
-using RENREVIO.EzFeed.EzFeedCLib;
-using RtCtrlLib;
 using System.Drawing.Printing;
 
 namespace RENREVIO.EzFeed.EzUtility

@@ -10,7 +10,7 @@ namespace RENREVIO.EzFeed.EzUtility
     /// yields a sentinel, either int.MinValue or double.MinValue, never a zero change. Report code
     /// has to test for these sentinels before formatting, or it will print a huge negative number.
     /// </summary>
-    public class HistPenSmry : HistSmry
+    public partial class HistPenSmry : HistSmry
     {
         #region Inventory
 

@@ -8,7 +8,7 @@ using System.Reflection;
 
 namespace RENREVIO.EzFeed.EzUtility
 {
-	public class HistPenSmry : HistSmry
+	public partial class HistPenSmry : HistSmry
 	{
     [EZMethodInfo("Adding an pen's information to a pen information summary object..")]
     private EZRC Add(EzDB ezDB, DateTime date, HistPenData hpd, bool bIncludeInBulkInfo, 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-using LANNOLOR.Data.Database4CLR;
 
 using RENREVIO.EzFeed.EzRecs;
 
@@ -15,7 +14,7 @@ namespace RENREVIO.EzFeed.EzUtility
 	/// daily weather, and bulk-tank milk yield, price and quality. It can also hold a summary of an
 	/// earlier period for comparison.
 	/// </summary>
-	public class HistPenSmry : HistSmry
+	public partial class HistPenSmry : HistSmry
 	{
 		[EZMethodInfo("Adding an pen's information to a ration information summary object..")]
 		private EZRC AddPenInvInfo(HistPenData hpd, bool beginningInv, bool initialize)

@@ -4,7 +4,7 @@ using System.Reflection;
 
 namespace RENREVIO.EzFeed.EzUtility
 {
-    public class HistPenSmry : HistSmry
+    public partial class HistPenSmry : HistSmry
     {
         [EZMethodInfo("Retrieving pen summary information (by herd program id.")]
         public static EZRC Get_ByHerdProgID(DateTime buildStart, DateTime buildEnd, EzDB ezDB, DateTime start, DateTime end, ref Hashtable results)

@@ -1,5 +1,3 @@
-using DataType.v4;
-using RENREVIO.UtilLib;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

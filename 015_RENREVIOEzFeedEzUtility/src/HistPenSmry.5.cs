@@ -1,4 +1,3 @@
-using RENREVIO.EzFeed.EzEntPenSmry;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -1,11 +1,5 @@
 using System;
-using RENREVIO.Common.UtilZ;
 using System.Windows.Forms;
-using RENREVIO.EZRec;
-using RENREVIO.ClientMaintEngine;
-using RENREVIO.EZRecs;
-using RENREVIO.DB;
-using RENREVIO.DB4CLR;
 #if !CLR
 using Microsoft.VisualBasic;
 #else

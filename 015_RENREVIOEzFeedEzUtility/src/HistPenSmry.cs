@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
 
-using RENREVIO.Common.Data;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.Common.Utils;
-using RENREVIO.Common.Conversion;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -1,9 +1,4 @@
 using System;
-using EzGlobal = RENREVIO.EzFeed.Global.Global;
-using EzCattle = RENREVIO.EzFeed.Cattle.Cattle;
-using EzFeed = RENREVIO.EzFeed.EZFeed.EZFeed;
-using DPU = RENREVIO.EzFeed.Global.DataProcUtil;
-using SU = RENREVIO.EzFeed.Global.StrUtil;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -3,10 +3,6 @@ using System.Collections;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using RENREVIO.Common;
-using RENREVIO.EzFeed.EzEnums;
-using RENREVIO.EzFeed.EzMixing;
-using RENREVIO.EzFeed.EzMixing.EzRecipe;
-using RENREVIO.EzFeed.EzMixing.EzReconstitute;
 using RENREVIO.EzFeed.EzRecs;
 
 namespace RENREVIO.EzFeed.EzUtility
@@ -313,7 +309,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					// ingredient changes apply; e.g. day 5 becomes 5th 23:59:59.9999999.
 					DateTime endOfDay = new DateTime(putDate.AddDays(1.0).Ticks - 1);
 					HistIngrData histIngrData;
-					rc = HistIngrData.Get(HistRtnData.HtStartDate_OriginalRequested, HistRtnData.HtEndDate_OriginalRequested, ezDB, endOfDay, rec.ingrID, calcDryMatterPerc: true, addData: true, out histIngrData);
+					rc = HistIngrData.Get(HistRtnData.HtStartDate_OriginalRequested, HistRtnData.HtEndDate_OriginalRequested, ezDB, endOfDay, rec.ingrID, getDmInfo: true, getInvInfo: true, out histIngrData);
 					if (rc != 0)
 					{
 						ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RENREVIO.EzFeed.CustomCtrlLib;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

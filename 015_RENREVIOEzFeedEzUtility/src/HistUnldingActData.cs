@@ -5,7 +5,6 @@ using System.Text;
 using System.Reflection;
 using System.Windows.Forms;
 
-using RENREVIO.CustomCtrlLib.Extensions;
 
 using LANNOLOR.DB4CLR;
 

@@ -44,34 +44,34 @@ namespace RENREVIO.EzFeed.EzUtility
 		/// Runs every clear against the same ezDB, with no transaction or error handling here, so
 		/// an exception partway leaves the earlier tables already emptied.
 		/// </summary>
-		static public void HistDataClearAll(DB4CLRWrap.EzDB ezDB)
+		static public void HistDataClearAll(EzDB ezDB)
 		{
-			RENREVIO.EZRecs.CurrentRecs.ClearAll (ezDB);		
+			CurrentRecs.ClearAll (ezDB);		
 
-			RENREVIO.EZRecs.HistIngrData.ClearAll(ezDB);
-			RENREVIO.EZRecs.HistIngrGroupData.ClearAll(ezDB);
+			HistIngrData.ClearAll(ezDB);
+			HistIngrGroupData.ClearAll(ezDB);
 
-			RENREVIO.EZRecs.InvActData.ClearAll (ezDB);
-			RENREVIO.EZRecs.InvData.ClearAll (ezDB);
+			InvActData.ClearAll (ezDB);
+			InvActData.ClearAll (ezDB);
 
 			
-			RENREVIO.EZRecs.HistRtnData.ClearAll (ezDB);
-			RENREVIO.EZRecs.HistPenData.ClearAll(ezDB);
-			RENREVIO.EZRecs.HistPenGroupData.ClearAll (ezDB);
-			RENREVIO.EZRecs.HistLoadActData.ClearAll(ezDB);
-			RENREVIO.EZRecs.HistPremixActData.ClearAll(ezDB);
+			HistRtnData.ClearAll (ezDB);
+			HistPenData.ClearAll(ezDB);
+			HistPenGroupData.ClearAll (ezDB);
+			HistLoadActData.ClearAll(ezDB);
+			HistPremixActData.ClearAll(ezDB);
 
-			RENREVIO.EZRecs.MilkPriceData.ClearAll(ezDB);
-			RENREVIO.EZRecs.BulkMilkTtlsData.ClearAll(ezDB);
+			MilkPriceData.ClearAll(ezDB);
+			BulkMilkTtlsData.ClearAll(ezDB);
 
-			RENREVIO.EZRecs.PenMilkWtData.ClearAll(ezDB);
+			PenMilkWtData.ClearAll(ezDB);
 
 			// Unlike the other clears this takes no database, so it does not go through ezDB.
-			RENREVIO.EZRecs.StartOfDayAdjustments.ClearAll();
+			StartOfDayAdjustments.ClearAll();
 
-			RENREVIO.EZRecs.NoteData.ClearAll (ezDB);
+			NoteData.ClearAll (ezDB);
 
-			RENREVIO.EZRecs.HistPenInfoData.ClearAll (ezDB);
+			HistPenInfoData.ClearAll (ezDB);
 		}
 	}
 }

@@ -14,7 +14,8 @@ namespace RENREVIO.EzFeed.EzUtility {
         [DisplayName("DigiStar EZ2000/2400/2810/3410/3610")]
         DigiStar2400 = 16,
         [DisplayName("None")]
-        None = 32
+        None = 32,
+        INDICATOR_320 = DigiStar320wEZfeedChip,
     }
 
     /// <summary>
@@ -24,6 +25,7 @@ namespace RENREVIO.EzFeed.EzUtility {
         [DisplayName("English")]
         English,
         [DisplayName("Metric")]
-        Metric
+        Metric,
+        INDICATOR_UNITS_LB = English,
     }
 }

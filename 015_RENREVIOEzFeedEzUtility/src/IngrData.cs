@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using LANNOLOR.DB4CLR;
 
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzDbTools;
-using RENREVIO.EzFeed.EzConvEzEZConv;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Diagnostics;
 using System.Drawing.Printing;
 
-using RENREVIO.CustomCtrlLib;
 using RENREVIO.EzFeed.EzRecs;
 
 

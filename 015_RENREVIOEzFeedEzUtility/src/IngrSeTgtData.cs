@@ -5,7 +5,6 @@ using System.Reflection;
 
 using LANNOLOR.DB4CLR;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeedConversion;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -1,6 +1,7 @@
 using RENREVIO.Common;
 
 namespace RENREVIO.EzFeed.EzUtility {
+#if false // older subset of InvActSet: clsInvAction.cs holds the full enum
     /// <summary>
     /// Inventory action fields. The Auto, Asfed and Dmfed groups each repeat the same Lbs, Tons and
     /// cost members, once per basis.
@@ -120,6 +121,7 @@ namespace RENREVIO.EzFeed.EzUtility {
         Dmfed_Adj_CostPerTon_Unshrunk_WithSurcharge,
         Dmfed_Adj_CostTotal_Unshrunk_WithSurcharge,
     }
+#endif
 
     public enum InvActDmBasis {
         Asfed,
@@ -137,6 +139,7 @@ namespace RENREVIO.EzFeed.EzUtility {
         OtherActs,
         Transfers,
         ShrinkActions,
+        ActionActs,
     }
 
     public enum InvActSurchargeType {
@@ -160,6 +163,14 @@ namespace RENREVIO.EzFeed.EzUtility {
         TransferTo = 8,
         TransferFrom = 9,
         InvAdj_ConstResult_WtOnly = 10,
+        InvReceived = Delivery,
+        Issued = InvSold,
+        ActionAdj = 11,
+        LoadIn = 12,
+        LoadInAtOnHandCost = 13,
+        LoadOut = 14,
+        NewAmt = 15,
+        Remix = 16,
     }
 
     /// <summary>

@@ -4,20 +4,15 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Reflection;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.Common.Conversion;
 #endregion
 
 #region Using Statements
-using RENREVIO.Base;
-using RENREVIO.DbApi;
-using RENREVIO.CtrlLib;
 #endregion
 
-using RENREVIO.Validate;
 
 namespace RENREVIO.EzFeed.EzUtility
 {
-	public class InvActData
+	public partial class InvActData
 	{
 		private EzDB			_ezDB;
 		private sInvAction		_sInvAction;
@@ -67,14 +62,17 @@ namespace RENREVIO.EzFeed.EzUtility
 		{
 			get
 			{
-				return this._sInvAction.Dmfed_Adj_CostPerLb_Shrunk_SurchargeOnly;
+				// An Explicit_Weight surcharge is stored as its total; spread it over the shrunk DM pounds.
+				if ((SurchargeTypeType)SurchargeType == SurchargeTypeType.Explicit_Weight)
+					return _sInvAction.deliveryWeightShrunk == 0 ? 0 : _sInvAction.surchargeShrunk / _sInvAction.deliveryWeightShrunk;
+				return this._sInvAction.surchargeShrunk;
 			}
 		}
 		public bool IsPremix
 		{
 			get
 			{
-				return this._sInvAction.isPremix;
+				return _histIngrData != null && _histIngrData.SIngr.preID != 0;
 			}
 		}
 		

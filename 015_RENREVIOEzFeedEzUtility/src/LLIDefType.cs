@@ -4,8 +4,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using RENREVIO.CustomCtrlLib;
-using RENREVIO.EZRecs;
 
 namespace RENREVIO.EzFeed.EzUtility {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Collections;
-using RENREVIO.EzFeed.EzCommon;
 using RENREVIO.EzFeed.EzRecs;
 
 namespace RENREVIO.EzFeed.EzUtility

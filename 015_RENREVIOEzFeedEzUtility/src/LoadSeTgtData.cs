@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Reflection;
-using RENREVIO.EzFeed.EzCommon;
 using RENREVIO.EzFeed.EzRecs;
 
 namespace RENREVIO.EzFeed.EzUtility

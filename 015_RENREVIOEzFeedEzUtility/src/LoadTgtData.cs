@@ -1625,7 +1625,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						bool isLoadToDelete = false;
 						LoadListItemData llitd = (LoadListItemData)lstd.LoadListItemDatas[i];
-						if((llitd.DefinitionType == LoadLstItemDefType.LoadTgt) && (llitd.ItemID == LoadID))
+						if((llitd.DefinitionType == CombListItemDefType.LoadTgt) && (llitd.ItemID == LoadID))
 						{
 							isLoadToDelete = true;
 						}

@@ -14,5 +14,15 @@ namespace RENREVIO.EzFeed.EzUtility {
         FlexLoad,
         FlexLoad_Add2Rfsl,
         FlexLoad_Jake,
+        PreMix = Premix,
+        Flush = 8,
+        Gain,
+        MicroIngr,
+        Virtual,
+        RfslAdd = Add2Rfsl,
+        Rfsl_LD_Cont = 12,
+        Rfsl_LD_Cont_AddSecond = 13,
+        Downtime = 14,
+        FlexLoad_Bramevan = 15,
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using RENREVIO.Common;
-using RENREVIO.EzFeed.EzEnums;
 using RENREVIO.EzFeed.EzRecs;
 
 namespace RENREVIO.EzFeed.EzUtility

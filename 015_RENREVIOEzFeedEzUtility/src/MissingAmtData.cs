@@ -1,5 +1,4 @@
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzUtility.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;

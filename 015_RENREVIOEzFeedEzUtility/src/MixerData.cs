@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using RENREVIO.CustomControls;
 using RENREVIO.EzFeed.EzRecs;
 using System.Reflection;
 

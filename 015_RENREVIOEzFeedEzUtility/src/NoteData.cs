@@ -6,17 +6,7 @@ using System.Linq;
 using System.Reflection;
 
 using RENREVIO.EzFeed.EzRecs;
-using EzFeed.BaseLibrary;
-using EzFeed.BaseForms;
-using EzFeed.Common;
-using EzFeed.ControlRecs;
-using EzFeed.Data;
-using EzFeed.EzLanguage;
-using EzFeed.EzSys2;
-using EzFeed.Farm.Settings;
-using EzFeed.Farm.DC;
 using System.Windows.Forms;
-using EzFeed.Reports;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

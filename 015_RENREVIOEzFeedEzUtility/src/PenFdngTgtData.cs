@@ -846,7 +846,7 @@ public class PenFdngTgtData : BaseUtility
 				}
 				else if (retCode == EZRC.Successful)
 				{
-                    foreach (RENREVIO.EzFeed.EzRecs.UnldingTgtRec unldingTgtRec in siblings)
+                    foreach (UnldingTgtRec unldingTgtRec in siblings)
                     {
                         _siblingUnldTgts.Add(unldingTgtRec.SUnldingTgt);
                     }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Reflection;
 
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.ProtoCols;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

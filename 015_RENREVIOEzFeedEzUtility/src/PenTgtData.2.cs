@@ -1,9 +1,6 @@
 using System.Text;
 using System.Windows.Forms;
 using LANNOLOR.Database;
-using LANNOLOR.EzCtrlLib;
-using RENREVIO.EzFeed.EzGlobals;
-using RENREVIO.EzFeed.EzLibs;
 using RENREVIO.EzFeed.EzRecs;
 using EZfeedConversion;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Reflection;
 
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.DB4Fdr;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -5,8 +5,6 @@ using System.Reflection;
 using System.Drawing;
 
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzUtility.Settings;
-using RENREVIO.CustomCtrlLib;
 using RENREVIO.Common;
 
 namespace RENREVIO.EzFeed.EzUtility

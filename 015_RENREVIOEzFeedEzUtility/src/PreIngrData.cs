@@ -4,9 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using RENREVIO.Common;
 
-using RENREVIO.EzFeed.EzFileData;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzSchema.Tables;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.CustomCtrlLib;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

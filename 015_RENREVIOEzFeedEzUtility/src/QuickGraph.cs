@@ -13,8 +13,6 @@ using Dundas.Charting.WinControl;
 using RENREVIO.EzFeed.EzUtility;
 using RENREVIO.Ctrls.DateRangePicker;
 using RENREVIO.Ctrls.PrintStuff;
-using RENREVIO.DB;
-using RENREVIO.CustomCtrl;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Reflection;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzConvert;
 using ImportResult = RENREVIO.EzFeed.EzRecs.ImportResult;
 
 namespace RENREVIO.EzFeed.EzUtility

@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
 
-using RENREVIO.Common.Communication;
 using LANNOLOR.DB4CLR;
-using RENREVIO.EzFeed.EzUtility.RecsDisplay;
-using RENREVIO.EZRecs;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

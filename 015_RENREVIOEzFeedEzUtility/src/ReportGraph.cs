@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
 
-using LANNOLORNet;
 using RENREVIO.Ctrls.CustGridCtrl;
 using Dundas.Charting.WinControl;
 using RENREVIO.Common;

@@ -8,25 +8,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Dundas.Charting.WinControl;
-using RENREVIO.Common.ClrController;
-using RENREVIO.Common.Properties;
-using RENREVIO.Common.Settings;
 using RENREVIO.Ctrls.CustGridCtrl;
 using RENREVIO.Ctrls.PrintStuff;
 using RENREVIO.Encryption;
-using RENREVIO.EzFeed.BatchData;
-using RENREVIO.EzFeed.Common;
-using RENREVIO.EzFeed.EzBusinessClasses;
-using RENREVIO.EzFeed.EzFacilities;
-using RENREVIO.EzFeed.EzModules;
-using RENREVIO.EzFeed.EzOptions;
-using RENREVIO.EzFeed.EzUtility.Properties;
-using EZfeed.CalcClrLib;
-using EZfeed.CalcClrLib.Structs;
 using EZfeed.Common;
 using CustomControls.BaseClasses;
-using RENREVIO.Sys;
-using WaitCursor = RENREVIO.Ctrls.Misc.WaitCursor;
 
 namespace RENREVIO.EzFeed.EzUtility {
   #region Public Class ReportGraphCtrl : Form

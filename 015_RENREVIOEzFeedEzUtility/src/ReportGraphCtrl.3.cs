@@ -4,17 +4,8 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using RENREVIO.Common;
-using RENREVIO.Common.Methods;
-using RENREVIO.Controls;
-using RENREVIO.DialogApp;
 using RENREVIO.Ctrls.CustGridCtrl;
 using RENREVIO.EzFeed;
-using RENREVIO.EzFeed.EzFeedCountRoutines;
-using RENREVIO.EzFeed.EzUtility.ReportGraphControls;
-using RENREVIO.EZRecords;
-using RENREVIO.EzRecords;
-using RENREVIO.DBRequest;
-using RENREVIO.Ctrls.HistoricalDataCollectCtrl;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -4,10 +4,8 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using RENREVIO.Ctrls.Graph;
 using RENREVIO.Ctrls.CustGridCtrl;
 using RENREVIO.Ctrls.DateRangePicker;
-using RENREVIO.Common.Processing;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

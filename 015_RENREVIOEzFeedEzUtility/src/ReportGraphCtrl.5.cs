@@ -7,20 +7,12 @@ using System.Reflection;
 using Dundas.Charting.WinControl;
 
 using LANNOLOR.DB4CLR;
-using LANNOLOR.DB4CLR.ManagedItems;
-using LANNOLOR.DB4CLR.ManagedContainers;
 
-using RENREVIO.CtrlLib;
 using RENREVIO.Ctrls;
 using RENREVIO.Ctrls.DateRangePicker;
 
 using RENREVIO.Common;
 using RENREVIO;
-using RENREVIO.Common.Reports;
-using RENREVIO.Common.Reports.Charts;
-using RENREVIO.EzRecs;
-using RENREVIO.EzRecsCLR;
-using RENREVIO.Common.Reports.PrintOutStatus;
 
 
 

@@ -417,7 +417,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					if(bKeepLast)
 						alIDs.Remove(iKeepLast);
 
-					rc = Recs.CurrentRecs.SortByCurrentDispOrder(_ezDB, type, alIDs);
+					rc = CurrentRecs.SortByCurrentDispOrder(_ezDB, type, alIDs);
 					if(rc != EZRC.Successful)
 					{
 						_ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);

@@ -3,14 +3,9 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Reflection;
-using RENREVIO.Logging;
 using RENREVIO.Ctrls.CustGridCtrl;
 using RENREVIO.Ctrls.DateRangePicker;
-using RENREVIO.CustomCtrlLib; 
-using DB4CLR;
 using EZfeedConversion;
-using EZRecCLI;
-using RENREVIO.Common.DAL;
 
 namespace RENREVIO.EzFeed.EzUtility {
 	/// <summary>

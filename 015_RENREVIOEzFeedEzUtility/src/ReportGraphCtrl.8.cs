@@ -7,12 +7,8 @@ using System.Reflection;
 using System.Linq;
 
 using RENREVIO.Common;
-using RENREVIO.CustomCtrlLib;
 using RENREVIO.Ctrls.DateRangePicker;
 using EZfeed;
-using RENREVIO.EZRecs;
-using RENREVIO.Ctrls.HistIngrGroups;
-using RENREVIO.Ctrls.HistPenGroups;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

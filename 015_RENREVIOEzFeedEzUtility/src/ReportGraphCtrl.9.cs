@@ -9,19 +9,9 @@ using System.CodeDom.Compiler;
 using System.CodeDom;
 using System.Drawing.Printing;
 using System.Reflection;
-using RENREVIO.CustomCtrlLib;
 using RENREVIO.Ctrls.DateRangePicker;
-using RENREVIO.CustomCtrlLib.PScale;
 using RENREVIO.Ctrls.PrintStuff;
 using RENREVIO.Ctrls.CustGridCtrl;
-using RENREVIO.Debug;
-using RENREVIO.Debug.Application;
-using RENREVIO.EzRecs;
-using RENREVIO.EzFeed.ClientProdValidate;
-using RENREVIO.MultiThread;
-using RENREVIO.Misc;
-using RENREVIO.Admin;
-using RENREVIO.EzFeed.Utility;
 #endregion
 
 namespace RENREVIO.EzFeed.EzUtility
@@ -762,7 +752,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				bool bTimeSpanFirst = true;
 				for (int i=0; i<_specData.DataValues.Count;i++)
 				{
-					EzRecs.EzDataValues ezDataValue = (EzRecs.EzDataValues) _specData.DataValues[i];
+					EzDataValues ezDataValue = (EzDataValues) _specData.DataValues[i];
 					string sProperty = CustomAttrib.GetDataProperty(ezDataValue);
 					HeadingAttribute attrib = CustomAttrib.GetReportHeading(ezDataValue);
 					// Example: 2 decimals gives .ToString("F2"), so 12.345 is shown as "12.35".

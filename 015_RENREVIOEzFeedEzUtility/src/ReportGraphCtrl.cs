@@ -44,7 +44,7 @@ namespace RENREVIO.EzFeed.EzUtility
         private MenuItem              _miCollapse;
         private MenuItem              _miPrint;
         private MenuItem              _miSeparator;
-        private Label                 _lblPreview;
+        private System.Windows.Forms.Label                 _lblPreview;
         private MethodInfo            _method;
         private Series                _lastSeries;
         private int                   _iMarkerIndex;

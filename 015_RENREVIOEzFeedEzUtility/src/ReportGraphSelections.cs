@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using RENREVIO.EzFeed.EzRecs;
 using System.Reflection;
-using LANNOLOR.EzFeed;
 using RENREVIO.Ctrls.CustGridCtrl;
 
 namespace RENREVIO.EzFeed.EzUtility {

@@ -1430,19 +1430,19 @@ namespace RENREVIO.EzFeed.EzUtility
             try
             {
                 int index = 0;
-                sb.Append(RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(specCategory));
+                sb.Append(CustomAttrib.GetDisplayName(specCategory));
                 sb.Append(": ");
                 switch (specCategory)
                 {
                     case ReportGraphSpecCategories.Values:
                         sb.Insert(0, "1. ");
                         sb.Append(Type == ReportGraphTypes.Graph ? "Graph Type(" : "Report Type(");
-                        sb.Append(RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(SubType));
+                        sb.Append(CustomAttrib.GetDisplayName(SubType));
                         sb.Append("), Selected Values(");
                         for (index = 0; index < _alDataValues.Count; index++)
                         {
                             EzDataValues dataValue = (EzDataValues)_alDataValues[index];
-                            sb.Append(RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(dataValue));
+                            sb.Append(CustomAttrib.GetDisplayName(dataValue));
                             sb.Append(", ");
                         }
                         // The closing ')' is added only when values were listed. With no values
@@ -1461,7 +1461,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             for (index = 0; index < _alBasicDates.Count; index++)
                             {
                                 ReportGraphBasicDates basicDate = (ReportGraphBasicDates)_alBasicDates[index];
-                                sb.Append(RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(basicDate));
+                                sb.Append(CustomAttrib.GetDisplayName(basicDate));
                                 sb.Append(", ");
                             }
                             // Only the ", " after the last item is removed. The ')' is always
@@ -1553,7 +1553,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             for (index = 0; index < keys.Count; index++)
                             {
                                 EzRecType type = (EzRecType)keys[index];
-                                sb.Append(RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(type));
+                                sb.Append(CustomAttrib.GetDisplayName(type));
                                 sb.Append("(");
                                 filter.Type = (HdFilterType)type;
                                 Hashtable hash;
@@ -1575,10 +1575,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                         // Int32.MaxValue - 1 means all combined.
                                         if (selection == Int32.MaxValue)
                                             item = string.Format("All {0}s individually",
-                                                RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(type).ToLower());
+                                                CustomAttrib.GetDisplayName(type).ToLower());
                                         else if (selection == (Int32.MaxValue - 1))
                                             item = string.Format("All {0}s combined",
-                                                RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(type).ToLower());
+                                                CustomAttrib.GetDisplayName(type).ToLower());
                                         else if (r == EZRC.Successful && hash.ContainsKey(selection) == true)
                                             item = (string)hash[selection];
 
@@ -1617,7 +1617,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             for (index = 0; index < _alSubTotals.Count; index++)
                             {
                                 EzRecType type = (EzRecType)_alSubTotals[index];
-                                sb.Append(RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(type));
+                                sb.Append(CustomAttrib.GetDisplayName(type));
                                 sb.Append(", ");
                             }
                             if (sb.Length > 2 && _alSubTotals.Count > 0)
@@ -1628,7 +1628,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             for (index = 0; index < _alNonSubTotals.Count; index++)
                             {
                                 EzRecType type = (EzRecType)_alNonSubTotals[index];
-                                sb.Append(RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(type));
+                                sb.Append(CustomAttrib.GetDisplayName(type));
                                 sb.Append(", ");
                             }
                             if (sb.Length > 2 && _alNonSubTotals.Count > 0)
@@ -1644,7 +1644,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             for (index = 0; index < keys.Count; index++)
                             {
                                 EzRecType type = (EzRecType)keys[index];
-                                sb.Append(RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(type));
+                                sb.Append(CustomAttrib.GetDisplayName(type));
                                 sb.Append("(");
                                 filter.Type = (HdFilterType)type;
                                 Hashtable hash;
@@ -1662,10 +1662,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                         string item = "";
                                         if (selection == Int32.MaxValue)
                                             item = string.Format("All {0}s individually",
-                                                RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(type).ToLower());
+                                                CustomAttrib.GetDisplayName(type).ToLower());
                                         else if (selection == (Int32.MaxValue - 1))
                                             item = string.Format("All {0}s combined",
-                                                RENREVIO.CustomCtrlLib.CustomAttrib.GetDisplayName(type).ToLower());
+                                                CustomAttrib.GetDisplayName(type).ToLower());
                                         else if (r == EZRC.Successful && hash.ContainsKey(selection) == true)
                                             item = (string)hash[selection];
 

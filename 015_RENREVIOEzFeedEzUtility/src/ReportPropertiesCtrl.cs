@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
-using RENREVIO.EzFeed.Common;
 using RENREVIO.Ctrls.CustGridCtrl;
 using RENREVIO.Ctrls.DateRangePicker.DateRanges;
 
@@ -911,67 +910,67 @@ namespace RENREVIO.EzFeed.EzUtility
 										{
 											case HdFilterType.Broker:
 												EzFeed.EzRecs.sBroker broker;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentBrokerRec(_ezDb, i, out broker);
+												rt = CurrentRecs.GetCurrentBrokerRec(_ezDb, i, out broker);
 												if (rt == EZRC.SUCCESS)
 													name = broker.name;
 												break;
 											case HdFilterType.Ingr:
 												EzFeed.EzRecs.sIngr ingr;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentIngrRec(_ezDb, i, out ingr);
+												rt = CurrentRecs.GetCurrentIngrRec(_ezDb, i, out ingr);
 												if (rt == EZRC.SUCCESS)
 													name = ingr.name;
 												break;
 											case HdFilterType.IngrGrp:
 												EzFeed.EzRecs.sIngrGroup ig;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentIngrGroupRec(_ezDb, i, out ig);
+												rt = CurrentRecs.GetCurrentIngrGroupRec(_ezDb, i, out ig);
 												if (rt == EZRC.SUCCESS)
 													name = ig.name;
 												break;
 											case HdFilterType.Contract:
 												EzFeed.EzRecs.sContract con;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentContractRec(_ezDb, i, out con);
+												rt = CurrentRecs.GetCurrentContractRec(_ezDb, i, out con);
 												if (rt == EZRC.SUCCESS)
 													name = con.name;
 												break;
 											case HdFilterType.Load:
 												EzFeed.EzRecs.sLoadTgt load;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentLoadRec(_ezDb, i, out load);
+												rt = CurrentRecs.GetCurrentLoadRec(_ezDb, i, out load);
 												if (rt == EZRC.SUCCESS)
 													name = load.name;
 												break;
 											case HdFilterType.Feeder:
 												EzFeed.EzRecs.sUser user;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentUserRec(_ezDb, i, out user);
+												rt = CurrentRecs.GetCurrentUserRec(_ezDb, i, out user);
 												if (rt == EZRC.SUCCESS)
 													name = user.name;
 												break;
 											case HdFilterType.Mixer:
 												EzFeed.EzRecs.sMixer mixer;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentMixerRec(_ezDb, i, out mixer);
+												rt = CurrentRecs.GetCurrentMixerRec(_ezDb, i, out mixer);
 												if (rt == EZRC.SUCCESS)
 													name = mixer.name;
 												break;
 											case HdFilterType.Fdng:
 												EzFeed.EzRecs.sFdng fdng;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentFdngRec(_ezDb, i, out fdng);
+												rt = CurrentRecs.GetCurrentFdngRec(_ezDb, i, out fdng);
 												if (rt == EZRC.SUCCESS)
 													name = fdng.name;
 												break;
 											case HdFilterType.Pen:
 												EzFeed.EzRecs.sPen pen;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentPenRec(_ezDb, i, out pen);
+												rt = CurrentRecs.GetCurrentPenRec(_ezDb, i, out pen);
 												if (rt == EZRC.SUCCESS)
 													name = pen.name;
 												break;
 											case HdFilterType.PenGrp:
 												EzFeed.EzRecs.sPenGroup pg;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentPenGroupRec(_ezDb, i, out pg);
+												rt = CurrentRecs.GetCurrentPenGroupRec(_ezDb, i, out pg);
 												if (rt == EZRC.SUCCESS)
 													name = pg.name;
 												break;
 											case HdFilterType.Rtn:
 												EzFeed.EzRecs.sRtn rtn;
-												rt = RENREVIO.EzFeed.EzRecs.CurrentRecs.GetCurrentRtnRec(_ezDb, i, out rtn);
+												rt = CurrentRecs.GetCurrentRtnRec(_ezDb, i, out rtn);
 												if (rt == EZRC.SUCCESS)
 													name = rtn.name;
 												break;

@@ -4,7 +4,6 @@ using System.Text;
 
 using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.Ctrls.DateRangePicker;
-using RENREVIO.Common.SingleObservationDate;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

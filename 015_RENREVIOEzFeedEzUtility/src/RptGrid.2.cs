@@ -267,7 +267,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                 #region Performing FeederMixerLoadAct Report
                 #region Getting Possible Ids
                 // Only the return code of this call is used; its output is discarded.
-                rc = HistLoadActData.Get(_rso.BeginningDate, _rso.EndingDate, _rso.EzDB, _rso.BeginningDate, _rso.EndingDate, true, out _);
+                rc = HistLoadActData.Get(_rso.BeginningDate, _rso.EndingDate, _rso.EzDB, _rso.BeginningDate, _rso.EndingDate, true, out Hashtable _);
                 if (rc != EZRC.Successful) {
                     _ezDb.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                 }
@@ -434,7 +434,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                 _htPenGrp = null;
                 #region Getting Possible Ids
                 // Only the return code is used; the output is discarded.
-                rc = HistPenData.Get(_rso.BeginningDate, _rso.EndingDate, _rso.EzDB, _rso.BeginningDate, _rso.EndingDate, true, true, out _);
+                rc = HistPenData.Get(_rso.BeginningDate, _rso.EndingDate, _rso.EzDB, _rso.BeginningDate, _rso.EndingDate, true, true, out Hashtable _);
                 if (rc != EZRC.Successful) {
                     _ezDb.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                 }

@@ -4,9 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using RENREVIO.Ctrls.CustGridCtrl;
 using RENREVIO.Ctrls.DateRangePicker;
-using RENREVIO.EzFeed.EzConstants;
 using RENREVIO.EzFeed.EzRecs;
-using LANNOLORSysOra;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -8,7 +8,6 @@ using System.ServiceProcess;
 using System.Web.Services;
 
 using RENREVIO.Common;
-using RENREVIO.DB4CLR;
 using RENREVIO.ClientProdValidate;
 using RENREVIO.Ctrls.CustGridCtrl;
 using RENREVIO.Ctrls.DateRangePicker;

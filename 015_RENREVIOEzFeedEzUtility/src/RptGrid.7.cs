@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using RENREVIO.CustomerFile;
-using RENREVIO.EZDB;
 using RENREVIO.Ctrls.CustGridCtrl;
 
 namespace RENREVIO.EzFeed.EzUtility

@@ -1,10 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using LANNOLOR.ExcelLib;
 using RENREVIO.Ctrls.CustGridCtrl;
-using RENREVIO.Ctrls.CustGridCtrl.Columns;
-using RENREVIO.EzFeed.EzShared;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

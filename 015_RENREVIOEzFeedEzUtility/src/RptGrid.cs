@@ -8,10 +8,7 @@ using System.Reflection;
 
 using CustomControls.ApplicationBlocks;
 
-using RENREVIO.CustomCtrlLib;
-using RENREVIO.CustomCtrlLib.SqlBuilderCtrl;
 using RENREVIO.Ctrls.CustGridCtrl;
-using RENREVIO.Ctrls.CustGridCtrl.FilterLib;
 using RENREVIO.Ctrls.DateRangePicker;
 
 namespace RENREVIO.EzFeed.EzUtility

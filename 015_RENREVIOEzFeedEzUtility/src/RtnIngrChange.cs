@@ -7,12 +7,8 @@ using System.Reflection;
 using System.Text;
 using System.Media;
 
-using EzFeed.Data;
 
 using RENREVIO.EzFeed.EzRecs;
-using EzFeed.BaseForms;
-using EzFeed.Conversion;
-using EzFeed.EzSys2;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -33,7 +33,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		public DateTime dateTime { get { return (_dateTime); } set { _dateTime = value; _dateTimeChanged = true; } }
 		public EzDB ezDB { get {return _ezDB;} }
 		public sRtnIngrSeTgt SRtnIngrSeTgt { get { return (_sRtnIngrSeTgt); } }
-		public override GenericScaleEffect.SeDerivedClassType DerivedClassType { get { return (GenericScaleEffect.SeDerivedClassType.RtnIngrSe);} }
+		public override SeDerivedClassType DerivedClassType { get { return (SeDerivedClassType.RtnIngrSe);} }
 		/// <summary>
 		/// Each setter marks the record dirty; UpdateDb writes nothing unless some setter has run
 		/// since the last save.

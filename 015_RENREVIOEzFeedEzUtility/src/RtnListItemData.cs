@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
-using RENREVIO.EzFeed.EzClient;
 using RENREVIO.EzFeed.EzRecs;
 
 namespace RENREVIO.EzFeed.EzUtility {

@@ -5,13 +5,10 @@ using System.Runtime;
 
 using System.Xml.XPath;
 
-using RENREVIO.EzFeed.EzSystem;
 using RENREVIO.Common;
 
 namespace RENREVIO.EzFeed.EzUtility
 {
-    using RENREVIO.CustomCtrlLib;
-    using mono = DB.StrExtension;
     using LANNOLOR;
 
     public partial class HistPenSmry : HistSmry

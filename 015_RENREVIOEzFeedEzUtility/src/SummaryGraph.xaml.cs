@@ -19,9 +19,7 @@ using System.Collections;
 using RENREVIO.Common.Stats;
 using System.Diagnostics;
 using System.ServiceProcess;
-using RENREVIO.EzFeed.Common;
 using System.Drawing.Printing;
-using RENREVIO.Common.Util;
 using RENREVIO.Common;
 using System.Reflection;
 using Color = System.Drawing.Color;
@@ -262,7 +260,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
 
                 List<EzSmryDescriptor> detailDescriptors;
-                eZRC = EzSmryDescriptor.GetDescriptors(ezDB, EzDataItemTypes.Detail, out detailDescriptors);
+                eZRC = EzSmryDescriptor.GetDescriptors(ezDB, EzSmryObjType.EzDataValue, out detailDescriptors);
                 if (eZRC != EZRC.Successful)
                 {
                     ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);

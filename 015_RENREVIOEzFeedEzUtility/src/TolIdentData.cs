@@ -3,7 +3,6 @@ using System.Collections;
 using system = System.String;
 using System.Reflection;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzCommon;
 
 using EZfeed.Common;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using RENREVIO.Common;
 using LANNOLOR.DB4CLR;
-using EZRecs;
 
 namespace RENREVIO.EzFeed.EzUtility
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using RENREVIO.Ctrls.CustGridCtrl;
 using System.Windows.Forms;
 using System.Reflection;
-using RENREVIO.DataConv;
 using System.Drawing;
 
 namespace RENREVIO.EzFeed.EzUtility

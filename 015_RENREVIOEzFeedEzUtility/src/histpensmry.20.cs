@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using RENREVIO.EzFeed.EzRecs;
-using RENREVIO.EzFeed.EzMath;
-using RENREVIO.EzFeed.Common;
-using LANNOLOR.Database.DHIDB4;
 
 namespace RENREVIO.EzFeed.EzUtility
 	{

@@ -133,8 +133,8 @@ namespace RENREVIO.EzFeed.Reader
 			bReport = true;
 
 			string sFilename = "";
-			// Without a backslash the file name stays empty, so parsing returns false.
-			int i_last = sPathAndFilename.LastIndexOf('\\');
+			// Without a backslash (or, under Mono, a slash) the file name stays empty, so parsing returns false.
+			int i_last = sPathAndFilename.LastIndexOfAny(new char[] { '\\', '/' });
 			if (i_last >= 0 && i_last + 1 < sPathAndFilename.Length)
 				sFilename = sPathAndFilename.Substring(i_last + 1, sPathAndFilename.Length - i_last - 1);
 

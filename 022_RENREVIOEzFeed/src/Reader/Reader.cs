@@ -565,8 +565,8 @@ namespace RENREVIO.EzFeed.Reader
 					if (sCompleteFilename.ToUpper().IndexOf(".EZG") > 0 || sCompleteFilename.ToUpper().IndexOf(".EZR") > 0 || sCompleteFilename.ToUpper().IndexOf(".EZZ") > 0)
 					{
 						string sDestPathAndFilename = "";
-						int cut = sCompleteFilename.LastIndexOf('\\');
-						// Needs a backslash with at least one character after it, or there is no
+						int cut = sCompleteFilename.LastIndexOfAny(new char[] { '\\', '/' });
+						// Needs a backslash (or slash) with at least one character after it, or there is no
 						// file name to copy to.
 						if (cut >= 0 && cut+1 < sCompleteFilename.Length)
 						{

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using RENREVIO.EzFeed.EzRecs;
+using RENREVIO.EzFeed.EzUtility;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("P015 feed database")] // EzDB's record caches are static: one database at a time
+    public class DailyEntryTests : EzDBTestBase
+    {
+        [Fact]
+        public void RefusalAppetiteAndManure_AreTheLatestEntryOfThePen()
+        {
+            sRfslLeft rfsl = new sRfslLeft { penID = 4, dateTime = Day.Ticks, asfedPerHd = 1.5, perHdFlag = 1 };
+            Ok(Db.PutRfslLeft(ref rfsl));
+            sAppetiteAdj adj = new sAppetiteAdj { penID = 4, dateTime = Day.Ticks, appetiteAdj = 0.02 };
+            Ok(Db.PutAppetiteAdj(ref adj));
+            sManureScore ms = new sManureScore { penID = 4, dateTime = Day.Ticks, manureScore = 3 };
+            Ok(Db.PutManureScore(ref ms));
+
+            sRfslLeft r = new sRfslLeft { penID = 4 };
+            Ok(Db.GetRfslLeft(Day.AddHours(5), ref r));
+            Assert.Equal(1.5, r.asfedPerHd);
+            sAppetiteAdj a = new sAppetiteAdj { penID = 4 };
+            Ok(Db.GetAppetiteAdj(Day.AddHours(5), ref a));
+            Assert.Equal(0.02, a.appetiteAdj);
+            sManureScore m = new sManureScore { penID = 4 };
+            Ok(Db.GetManureScore(Day.AddHours(5), ref m));
+            Assert.Equal(3, (int)m.manureScore);
+            // Nothing was entered for the pen before that day.
+            sRfslLeft none = new sRfslLeft { penID = 4 };
+            Assert.NotEqual(EZRC.Successful, Db.GetRfslLeft(Day.AddDays(-1), ref none));
+        }
+
+        [Fact]
+        public void Weather_IsListedByDay()
+        {
+            sDailyWeather w = new sDailyWeather { date = Day.Date.Ticks, highTemperature = 81, lowTemperature = 55 };
+            Ok(Db.PutDailyWeather(w));
+            Dictionary<DateTime, sDailyWeather> byDay;
+            Ok(Db.GetDailyWeather(Day.Date.AddDays(-3), Day.Date.AddDays(3), out byDay));
+            Assert.Single(byDay);
+            Assert.Equal(81, byDay[Day.Date].highTemperature);
+        }
+
+        [Fact]
+        public void StartOfDayNoteAndUser_AreReadBack()
+        {
+            sStartOfDay sod = new sStartOfDay { dateTime = Day.Ticks, startOfDay = 240 };
+            Ok(Db.PutStartOfDay(ref sod));
+            sStartOfDay sodBack;
+            Ok(Db.GetStartOfDay(Day.AddHours(1), out sodBack));
+            Assert.Equal(240, (int)sodBack.startOfDay);
+
+            sNote note = new sNote { dateTime = Day.Ticks, noteText = "Bunk 3 wet" };
+            Ok(Db.PutNote(ref note));
+            sNote noteBack;
+            Ok(Db.GetNote(Day, out noteBack));
+            Assert.Equal("Bunk 3 wet", noteBack.noteText);
+
+            sUser user = new sUser { userIDKey = 7, dateTime = Day.Ticks, name = "Feeder Joe", feederFlag = 1 };
+            Ok(Db.PutUser(ref user));
+            sUser userBack;
+            Ok(Db.GetUser(Day.AddDays(1), 7, out userBack));
+            Assert.Equal("Feeder Joe", userBack.name);
+        }
+
+        [Fact]
+        public void MilkPrice_AppliesFromItsDateOn()
+        {
+            sMilkPrice price = new sMilkPrice { penGroupID = 2, date = Day.Date.Ticks, unitCost = 18.25 };
+            Ok(Db.PutMilkPrice(ref price));
+            sMilkPrice later;
+            Ok(Db.GetMilkPrice(Day.AddDays(10), 2, out later));
+            Assert.Equal(18.25, later.unitCost);
+        }
+    }
+}

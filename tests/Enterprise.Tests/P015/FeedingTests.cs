@@ -1,0 +1,54 @@
+using System;
+using System.Collections;
+using RENREVIO.EzFeed.EzRecs;
+using RENREVIO.EzFeed.EzUtility;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("P015 feed database")] // EzDB's record caches are static: one database at a time
+    public class FeedingTests : EzDBTestBase
+    {
+        private RtnData rtn;
+        private PenTgtData pen;
+        private FdngData fdng;
+
+        private void SetUpRationPenAndFeeding()
+        {
+            MixerData mixer;
+            Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
+            IngrData corn;
+            Ok(IngrData.AddIngr(Db, Day, "Corn", "CRN", 0.88, 0, out corn));
+            Ok(RtnData.AddRtn(Db, Day, "(none)", RationType.Mix, out rtn));   // ration ID 0 means "no ration"
+            Ok(RtnData.AddRtn(Db, Day, "Lact 1", RationType.Mix, out rtn));
+            Ok(RtnIngrData.AddRtnIngr(Db, Day, RationType.Mix, rtn.RtnID, corn.IngrID, 0, 20.0));
+            Ok(PenTgtData.AddPen(Db, Day, "Pen 1", "P1", 100, 0, out pen));
+            Ok(FdngData.AddFdng(Db, Day, "AM", out fdng));
+        }
+
+        [Fact]
+        public void PenFeedingTarget_IsAddedToThePenAndServedByALoad()
+        {
+            SetUpRationPenAndFeeding();
+            PenFdngTgtData pftd;
+            Ok(PenFdngTgtData.AddPenFdng(Db, Day, pen.PenID, fdng.FdngID, 20.0, rtn.RtnID, out pftd));
+            LoadTgtData load;
+            Ok(LoadTgtData.AddLoadTgt(Db, Day, "Load 1", out load));
+            string msg;
+            UnldingTgtData unld;
+            Ok(load.AddUnload(Day, pftd, 0, out msg, out unld));
+
+            ClearCaches();
+            sPenFdngTgtAmt amt = new sPenFdngTgtAmt { penID = pen.PenID, fdngID = fdng.FdngID, subFdngID = pftd.SubFdngID };
+            Ok(Db.GetPenFdngTgtAmt(Day.AddHours(1), ref amt));
+            Assert.Equal(20.0, amt.dmPerHd);
+            ArrayList recs;
+            Ok(LoadTgtRec.GetAllLoadTgtRecs(Db, Day.AddHours(1), out recs));
+            LoadTgtRec rec = (LoadTgtRec)Assert.Single(recs);
+            ArrayList unlds;
+            Ok(rec.GetUnldTgts(Db, Day.AddHours(1), out unlds));
+            UnldingTgtRec utr = (UnldingTgtRec)Assert.Single(unlds);
+            Assert.Equal(pen.PenID, utr.PenID);
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections;
+using RENREVIO.EzFeed.EzUtility;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("P015 feed database")] // EzDB's record caches are static: one database at a time
+    public class HistoryTests : EzDBTestBase
+    {
+        private PenTgtData pen;
+
+        private void SetUpFedPen()
+        {
+            MixerData mixer;
+            Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
+            IngrData.AddIngr(Db, Day, "(none)", "-", 0.9, 0, out IngrData none);
+            IngrData corn;
+            Ok(IngrData.AddIngr(Db, Day, "Corn", "CRN", 0.80, 0, out corn));
+            RtnData rtn;
+            Ok(RtnData.AddRtn(Db, Day, "(none)", RationType.Mix, out rtn));
+            Ok(RtnData.AddRtn(Db, Day, "Lact 1", RationType.Mix, out rtn));
+            Ok(RtnIngrData.AddRtnIngr(Db, Day, RationType.Mix, rtn.RtnID, corn.IngrID, 0, 20.0));
+            Ok(PenTgtData.AddPen(Db, Day, "(none)", "-", 0, 0, out pen));     // pen ID 0 is not used
+            Ok(PenTgtData.AddPen(Db, Day, "Pen 1", "P1", 100, 0, out pen));
+            FdngData am, pm;
+            Ok(FdngData.AddFdng(Db, Day, "AM", out am));
+            Ok(FdngData.AddFdng(Db, Day, "PM", out pm));
+            Ok(PenFdngTgtData.AddPenFdng(Db, Day, pen.PenID, am.FdngID, 12.0, rtn.RtnID));
+            Ok(PenFdngTgtData.AddPenFdng(Db, Day, pen.PenID, pm.FdngID, 8.0, rtn.RtnID));
+            ClearCaches();
+        }
+
+        [Fact]
+        public void HistPenData_HoldsTheDaysCountAndFeedingTargets()
+        {
+            SetUpFedPen();
+            HistPenData hpd;
+            Ok(HistPenData.Get(Day.AddDays(-1), Day.AddDays(1), Db, Day.AddHours(10), pen.PenID, false, false, out hpd));
+            Assert.Equal(100, hpd.Count);
+            Assert.Equal(2, hpd.PenFdngDatas.Count);
+            Assert.Equal(20.0, hpd.DmFedTgtPerHdTtl, 6);
+            Assert.Null(hpd.PfdRfsl);
+            // Before the pen existed there is nothing to report.
+            Assert.NotEqual(EZRC.Successful, HistPenData.Get(Day.AddDays(-3), Day, Db, Day.AddDays(-2), pen.PenID, false, false, out hpd));
+        }
+
+        [Fact]
+        public void PenSummary_AveragesTheTargetPerHead()
+        {
+            SetUpFedPen();
+            Ok(HistSmry.PreBuild(Db, new ArrayList { EzDataValues.Pen_DmFedActWRfslPerHdDailyAvg }));
+            HistPenSmry smry = new HistPenSmry(Db);
+            ArrayList pens = new ArrayList { pen.PenID };
+            Ok(smry.Get(Day.Date, Day.Date, Db, Day.Date, Day.Date, Day.Date, Day.Date, null, null, pens, new ArrayList(), null, null, null, null, ActInfoTrimType.None, new ArrayList()));
+            Assert.Equal(20.0, smry.DmFedTgt_wRfsl_PerHdDailyAvg, 6);
+        }
+    }
+}

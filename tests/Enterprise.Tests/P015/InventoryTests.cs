@@ -1,0 +1,40 @@
+using System;
+using System.Collections;
+using RENREVIO.EzFeed.EzRecs;
+using RENREVIO.EzFeed.EzUtility;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("P015 feed database")] // EzDB's record caches are static: one database at a time
+    public class InventoryTests : EzDBTestBase
+    {
+        [Fact]
+        public void Delivery_IsReadBackWithItsShrinkAndDryMatterViews()
+        {
+            IngrData.AddIngr(Db, Day.AddDays(-2), "(none)", "-", 0.9, 0, out IngrData none);   // ingredient ID 0 is not used
+            IngrData corn;
+            Ok(IngrData.AddIngr(Db, Day.AddDays(-2), "Corn", "CRN", 0.88, 0, out corn));
+            // 1000 DM lbs delivered, 5 % shrink: 950 DM lbs kept at 0.20 $ per kept DM lb.
+            sInvAction act = new sInvAction
+            {
+                ingrID = corn.IngrID, dateTime = Day.Ticks, type = (int)InvAdjType.Delivery,
+                actionDmPerc = 0.80, shrinkPerc = 0.05, deliveryWeightShrunk = 950, deliveryUnitCostShrunk = 0.20,
+                dmTypeFlag = (byte)DmFedLevelOrigType.Action, dmBasisFlag = (byte)DmFedBasisType.As_Fed,
+            };
+            Ok(Db.PutInvAction(ref act, true, true));
+
+            ArrayList deliveries;
+            Ok(InvActData.Get(Day.AddDays(-1), Day.AddDays(1), Db, Day, Day, new ArrayList { corn.IngrID }, 0, InvActionSmryType.Deliveries, out deliveries));
+            InvActData d = (InvActData)Assert.Single(deliveries);
+            Assert.Equal(1000, d.Dmfed_Adj_Lbs_Unshrunk, 6);
+            Assert.Equal(1250, d.Asfed_Adj_Lbs_Unshrunk, 6);              // at the action's 80 % DM
+            Assert.Equal(190, d.Dmfed_Adj_CostTotal_Shrunk_ActionOnly, 6);
+            Assert.Equal(d.Dmfed_Adj_CostTotal_Shrunk_ActionOnly, d.Dmfed_Adj_CostTotal_Unshrunk_ActionOnly, 6);
+
+            // Entering 1500 as-fed lbs stores the DM pounds left after shrink: 1500 * 0.80 * 0.95.
+            Ok(d.Set(InvActSet.Auto_Adj_Lbs_Unshrunk, 1500));
+            Assert.Equal(1140, d.SInvAction.deliveryWeightShrunk, 6);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using RENREVIO.EzFeed.EzUtility;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("P015 feed database")] // EzDB's record caches are static: one database at a time
+    public class ReportSpecTests : EzDBTestBase
+    {
+        [Fact]
+        public void CustomReport_IsStoredAndCopiedUnderANewID()
+        {
+            ReportGraphSpecData spec, copy;
+            Ok(ReportGraphSpecData.AddReportGraph(Db, true, "Pen intake", ReportGraphTypes.Report, out spec));
+            Ok(ReportGraphSpecData.CopyReportGraph(Db, spec.ReportGraphID, true, true, "Pen intake (copy)", out copy));
+            Assert.NotEqual(spec.ReportGraphID, copy.ReportGraphID);
+
+            ClearCaches();
+            ArrayList all;
+            Ok(ReportGraphSpecData.GetAllReportGraphSpecs(Db, true, false, out all));
+            Assert.Equal(new[] { "Pen intake", "Pen intake (copy)" }, Array.ConvertAll(all.ToArray(), o => ((ReportGraphSpecData)o).Name));
+        }
+    }
+}
