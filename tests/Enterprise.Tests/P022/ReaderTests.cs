@@ -217,6 +217,8 @@ namespace Enterprise.Tests
                 psi.EnvironmentVariables["MONO_IOMAP"] = "all";
                 return Process.Start(psi);
             };
+            // the programs read Mono's registry from its files: save DataPath there first
+            using (RegistryKey k = Registry.LocalMachine.OpenSubKey(Key.Substring(Key.IndexOf('\\') + 1))) k.Flush();
             Process first = start(Path.Combine(inbox, Rpt.Replace(' ', '_'))), second = null;
             try
             {
