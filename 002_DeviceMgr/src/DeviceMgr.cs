@@ -2,21 +2,10 @@ using System.Windows.Forms;
 
 using System;
 
-using LANNOLOR.CrDb;
-using LANNOLOR.CrList;
 using LANNOLOR.DB4CLR;
 using RENREVIO;
-using LANNOLOR.Easy;
 using LANNOLOR.Common;
-using RENREVIO.Basic.Domain;
-using RENREVIO.Basic.OrgMan;
-using RENREVIO.Basic.Report;
-using RENREVIO.CustomCtrlLib;
-using Interop.DPWLTDLib;
-using OpenNETCF.IO.Ports;
 
-using LANNOLOR.Task.Annotations;
-using RENREVIO.Basic.Contact;
 
 
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using RENREVIO.Ctrls.CustGridCtrl;
+using RENREVIO.Common;
 using Common = RENREVIO.Common;
 
 namespace DeviceMgr
@@ -1290,6 +1291,9 @@ namespace DeviceMgr
         }
         if (bFound)
         {
+          // The scan counts the edited row itself, so a row above that position lands one lower.
+          if (idx > gvi.Index)
+            idx--;
           _gridMacros.Items.Remove(gvi);
           _gridMacros.Items.Insert(idx, gvi);
         }

@@ -49,14 +49,14 @@ namespace RENREVIO.Common
 namespace RENREVIO.Common.Dpw
 {
     /// <summary>
-    /// Which record of a breeding/health pair Db.GetRepro and Db.GetUdef start from: Start keys on
-    /// the first record of the set as given; First (breeding) and Second (health) name the record
-    /// the type string selects.
+    /// Which record of a breeding/health pair Db.GetRepro and Db.GetUdef start from: First (0,
+    /// breeding) and Second (1, health) are the slots of the set; Start (2) keys on the slot the type
+    /// string names.
     /// </summary>
     public enum Types
     {
-        Start,
         First,
-        Second
+        Second,
+        Start
     }
 }

@@ -7,8 +7,8 @@ using System.IO;
 using RENREVIO.Common;
 using RENREVIO.Common.Dpx.Cow.DB4Recs;
 using RENREVIO.Common.Dpw.Cow.DB4Recs;
-using RENREVIO.Common.DpxUpd.Upd;
-using RENREVIO.Common.Dpw.SubRecs;
+using static RENREVIO.Common.DpxUpd.Upd;
+using RENREVIO.Common.Nortafen;
 using Master = RENREVIO.Common.Dpw.Cow.DB4Recs.Master;
 using HerdOptions = RENREVIO.Common.Dpw.Cow.DB4Recs.HerdOptions;
 using Prod0 = RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0;
@@ -234,7 +234,7 @@ namespace CountryCodes
                                 if (io == 0)
                                 {
                                     short dummy = 0;
-                                    opt.GetByteArray(ref dummy);
+                                    opt.GetByteArray(out dummy);
                                     _masterRC = dbDpx.Add(opt);
                                     if (_masterRC != DB4RC.SUCCESS)
                                     {
@@ -570,14 +570,14 @@ namespace CountryCodes
                 int dummyInt = 0;
                 byte[] ndx = new byte[500];
 
-                test = m.GetByteArray(ref dummy);
+                test = m.GetByteArray(out dummy);
                 for (int i = 0; i < ndx.Length; i++)
                 {
                     ndx[i] = 0;
                 }
                 try
                 {
-                    _masterRC = dbW.Next(ndx, ref dummyInt, false);
+                    _masterRC = dbW.Next(ndx, out dummyInt, false);
                 }
                 catch (DB4Exception db4e)
                 {
@@ -1522,7 +1522,7 @@ namespace CountryCodes
 
             try
             {
-                _prodRC = dbW.Next(ndx, ref dummyInt, false);
+                _prodRC = dbW.Next(ndx, out dummyInt, false);
             }
             catch (DB4Exception db4e)
             {
@@ -2319,7 +2319,7 @@ namespace CountryCodes
             try
             {
                 byte[] ndx = new byte[uf.RecordLth];
-                _uDfRC = dbW.Next(ndx, ref dummyInt, false);
+                _uDfRC = dbW.Next(ndx, out dummyInt, false);
                 if (_uDfRC != DB4RC.SUCCESS && _uDfRC != DB4RC.EOF)
                 {
                     return _uDfRC;
@@ -2576,7 +2576,7 @@ namespace CountryCodes
                             break;
                         iLenBytes--;
                     }
-                    RENREVIO.Common.Sbn_DeCompress.SbnDeCompress(inputBytes, iLenBytes, ref str, ref len, ref iVer);
+                    RENREVIO.Common.Sbn_DeCompress.SbnDeCompress(inputBytes, iLenBytes, out str, out len, out iVer);
                     // A non-zero iVer leaves both the id and the return value empty. Only a
                     // version-0 result is used.
                     if (iVer == 0)
@@ -2607,7 +2607,7 @@ namespace CountryCodes
 
         /// <summary>
         /// There are two entries per country: one keyed by its letter code and one by its numeric
-        /// code, with the codes swapped. The reverse index is keyed by the Alpha3Code field, so
+        /// code, with the codes swapped. The reverse index is keyed by the S3 (alpha code) field, so
         /// both entries are reachable by code.
         /// </summary>
         private bool AinSetup()
@@ -2728,13 +2728,13 @@ namespace CountryCodes
 
             // Build country reverse index
             _countryByCode = new Dictionary<string, Cntry>();
-            // Duplicate Alpha3Code values keep the first entry by number, so Add cannot throw on a
+            // Duplicate S3 values keep the first entry by number, so Add cannot throw on a
             // repeated code.
             foreach (KeyValuePair<int, Cntry> kvp in _countryByNumber)
             {
-                if (!_countryByCode.ContainsKey(kvp.Value.Alpha3Code))
+                if (!_countryByCode.ContainsKey(kvp.Value.S3))
                 {
-                    _countryByCode.Add(kvp.Value.Alpha3Code, kvp.Value);
+                    _countryByCode.Add(kvp.Value.S3, kvp.Value);
                 }
             }
             return true;
@@ -2807,7 +2807,7 @@ namespace CountryCodes
                 }
                 else
                 {
-                    CowString = _countryByNumber[iCountry].Alpha3Code;
+                    CowString = _countryByNumber[iCountry].S3;
                 }
                 // The loop stops before the country byte, so it is never decoded as part of the
                 // id.
@@ -2895,7 +2895,7 @@ namespace CountryCodes
                         }
                         else
                         {
-                            CowString = _countryByNumber[iCountry].Alpha3Code + Last;
+                            CowString = _countryByNumber[iCountry].S3 + Last;
                         }
                         iActualLength = i + 1;
                     }

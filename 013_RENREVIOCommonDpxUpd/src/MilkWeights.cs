@@ -217,7 +217,7 @@ namespace RENREVIO.Common.DpxUpd
                 byte[] data = new byte[nuRec.RecordLth];
                 // The length of the stored record tells the two layouts apart. A full-length read
                 // becomes DpxProd, and any shorter read becomes Prod1.
-                if (dbProd.Read(bKey, data, ref read,true)==DB4RC.OK)
+                if (dbProd.Read(bKey, data, out read,true)==DB4RC.OK)
                 {
                     if (read == nuRec.RecordLth)
                     {

@@ -199,7 +199,7 @@ namespace RENREVIO.Pda2Mac
 			this._gcVetChk.AllowColumnDrop = false;
 			this._gcVetChk.AllowColumnReorder = false;
 			this._gcVetChk.AllowTitle = false;
-			this._gcVetChk.AlternatingHorzLines = ((uint)(1u));
+			this._gcVetChk.AlternatingHorzLines = 1;
 			this._gcVetChk.AutomaticDelay = 0;
 			this._gcVetChk.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this._gcVetChk.DisplayDropArrow = false;
@@ -269,7 +269,7 @@ namespace RENREVIO.Pda2Mac
 			this._gcOKB.AllowColumnDrop = false;
 			this._gcOKB.AllowColumnReorder = false;
 			this._gcOKB.AllowTitle = false;
-			this._gcOKB.AlternatingHorzLines = ((uint)(1u));
+			this._gcOKB.AlternatingHorzLines = 1;
 			this._gcOKB.AutomaticDelay = 0;
 			this._gcOKB.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this._gcOKB.DisplayDropArrow = false;
@@ -340,7 +340,7 @@ namespace RENREVIO.Pda2Mac
 			this._gcMisc.AllowColumnDrop = false;
 			this._gcMisc.AllowColumnReorder = false;
 			this._gcMisc.AllowTitle = false;
-			this._gcMisc.AlternatingHorzLines = ((uint)(1u));
+			this._gcMisc.AlternatingHorzLines = 1;
 			this._gcMisc.AutomaticDelay = 0;
 			this._gcMisc.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this._gcMisc.DisplayDropArrow = false;
@@ -410,7 +410,7 @@ namespace RENREVIO.Pda2Mac
 			this._gcHealth.AllowColumnDrop = false;
 			this._gcHealth.AllowColumnReorder = false;
 			this._gcHealth.AllowTitle = false;
-			this._gcHealth.AlternatingHorzLines = ((uint)(1u));
+			this._gcHealth.AlternatingHorzLines = 1;
 			this._gcHealth.AutomaticDelay = 0;
 			this._gcHealth.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this._gcHealth.DisplayDropArrow = false;
@@ -491,7 +491,7 @@ namespace RENREVIO.Pda2Mac
 			this._gcMacros.AllowColumnDrop = false;
 			this._gcMacros.AllowColumnReorder = false;
 			this._gcMacros.AllowTitle = false;
-			this._gcMacros.AlternatingHorzLines = ((uint)(1u));
+			this._gcMacros.AlternatingHorzLines = 1;
 			this._gcMacros.AutomaticDelay = 0;
 			this._gcMacros.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this._gcMacros.DisplayDropArrow = false;
@@ -582,7 +582,7 @@ namespace RENREVIO.Pda2Mac
 			this._gcDryHealth.AllowColumnDrop = false;
 			this._gcDryHealth.AllowColumnReorder = false;
 			this._gcDryHealth.AllowTitle = false;
-			this._gcDryHealth.AlternatingHorzLines = ((uint)(1u));
+			this._gcDryHealth.AlternatingHorzLines = 1;
 			this._gcDryHealth.AutomaticDelay = 0;
 			this._gcDryHealth.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this._gcDryHealth.DisplayDropArrow = false;
@@ -699,7 +699,7 @@ namespace RENREVIO.Pda2Mac
 			this._gcLHHealth.AllowColumnDrop = false;
 			this._gcLHHealth.AllowColumnReorder = false;
 			this._gcLHHealth.AllowTitle = false;
-			this._gcLHHealth.AlternatingHorzLines = ((uint)(1u));
+			this._gcLHHealth.AlternatingHorzLines = 1;
 			this._gcLHHealth.AutomaticDelay = 0;
 			this._gcLHHealth.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this._gcLHHealth.DisplayDropArrow = false;
@@ -803,7 +803,7 @@ namespace RENREVIO.Pda2Mac
 			this._gcLeftMacro.AllowColumnDrop = false;
 			this._gcLeftMacro.AllowColumnReorder = false;
 			this._gcLeftMacro.AllowTitle = false;
-			this._gcLeftMacro.AlternatingHorzLines = ((uint)(1u));
+			this._gcLeftMacro.AlternatingHorzLines = 1;
 			this._gcLeftMacro.AutomaticDelay = 0;
 			this._gcLeftMacro.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this._gcLeftMacro.DisplayDropArrow = false;
@@ -893,7 +893,7 @@ namespace RENREVIO.Pda2Mac
 			this._gcBHSHealth.AllowColumnDrop = false;
 			this._gcBHSHealth.AllowColumnReorder = false;
 			this._gcBHSHealth.AllowTitle = false;
-			this._gcBHSHealth.AlternatingHorzLines = ((uint)(1u));
+			this._gcBHSHealth.AlternatingHorzLines = 1;
 			this._gcBHSHealth.AutomaticDelay = 500;
 			this._gcBHSHealth.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this._gcBHSHealth.DisplayDropArrow = false;
@@ -1015,7 +1015,7 @@ namespace RENREVIO.Pda2Mac
 			this.gridAvailRpts.AllowColumnDrop = false;
 			this.gridAvailRpts.AllowColumnReorder = false;
 			this.gridAvailRpts.AllowTitle = false;
-			this.gridAvailRpts.AlternatingHorzLines = ((uint)(1u));
+			this.gridAvailRpts.AlternatingHorzLines = 1;
 			this.gridAvailRpts.AutomaticDelay = 500;
 			this.gridAvailRpts.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.gridAvailRpts.DisplayDropArrow = false;
@@ -1090,7 +1090,7 @@ namespace RENREVIO.Pda2Mac
 			this.gridReportsAssn.AllowColumnDrop = false;
 			this.gridReportsAssn.AllowColumnReorder = false;
 			this.gridReportsAssn.AllowTitle = false;
-			this.gridReportsAssn.AlternatingHorzLines = ((uint)(1u));
+			this.gridReportsAssn.AlternatingHorzLines = 1;
 			this.gridReportsAssn.AutomaticDelay = 500;
 			this.gridReportsAssn.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.gridReportsAssn.DisplayDropArrow = false;
@@ -1165,7 +1165,7 @@ namespace RENREVIO.Pda2Mac
 			this.gridListUsers.AllowColumnDrop = false;
 			this.gridListUsers.AllowColumnReorder = false;
 			this.gridListUsers.AllowTitle = false;
-			this.gridListUsers.AlternatingHorzLines = ((uint)(1u));
+			this.gridListUsers.AlternatingHorzLines = 1;
 			this.gridListUsers.AutomaticDelay = 500;
 			this.gridListUsers.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.gridListUsers.DisplayDropArrow = false;
@@ -1577,7 +1577,7 @@ namespace RENREVIO.Pda2Mac
 				sIdentifyer = "";
 				// Next fills whichever slot matches the record found and names its type in
 				// sIdentifyer. Slot 1 holds PDA_Report and slot 0 holds PDA_Device.
-				result = _db.Next( idbrs, ref sIdentifyer );
+				result = _db.Next( idbrs, out sIdentifyer );
 				if( result == DB4RC.SUCCESS && sIdentifyer == "PDA_Report")
 				{
 					pdr = (RENREVIO.Common.Dpw.PdaPlus.DB4Recs.PDA_Report)idbrs[1];
@@ -1662,7 +1662,7 @@ namespace RENREVIO.Pda2Mac
 			while( result == DB4RC.SUCCESS )
 			{
 				sIdentifyer = "";
-				result = _db.Next( idbrs, ref sIdentifyer );
+				result = _db.Next( idbrs, out sIdentifyer );
 				if( result == DB4RC.SUCCESS && sIdentifyer == "PDA_Device")
 				{
 					pdd = (RENREVIO.Common.Dpw.PdaPlus.DB4Recs.PDA_Device)idbrs[0];
@@ -1711,9 +1711,9 @@ namespace RENREVIO.Pda2Mac
 			// and the loop ends on the first non-SUCCESS result.
 			do
 			{
-				result = _db.Unload( dhbuf, ref lPos, 2, ref lEnd );
+				result = _db.Unload( dhbuf, out lPos, 2, out lEnd );
 				
-				if( result == LANNOLOR.DB4CLR.DB4RC.SUCCESS || result == LANNOLOR.DB4CLR.DB4RC.EOF )
+				if( result == LANNOLOR.DB4CLR.DB4RC.SUCCESS || result == LANNOLOR.DB4CLR.DB4RC.EndOfRecords )
 				{
 					result = _dbOld.Load( dhbuf, 2 );
 				}

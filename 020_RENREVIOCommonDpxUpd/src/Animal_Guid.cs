@@ -11,8 +11,6 @@ namespace RENREVIO.Common.DpxUpd
 	/// </summary>
 	public class Animal_Guid : UpdBase
 	{
-		private string OutputPath;
-
 		public Animal_Guid()
 		{
 		}
@@ -81,7 +79,6 @@ namespace RENREVIO.Common.DpxUpd
 		{
 			System.Text.StringBuilder sr = new System.Text.StringBuilder();
 
-			// OutputPath is never assigned, so a null path reaches the StreamWriter and throws.
 			if (OutputPath != "")
 			{
 				using (System.IO.StreamWriter swr = new System.IO.StreamWriter(OutputPath, true, System.Text.Encoding.ASCII))

@@ -11,11 +11,6 @@ namespace RENREVIO.Common.DpxUpd
 	/// </summary>
 	public class Bolus : UpdBase
 	{
-		/// <summary>
-		/// Hides any inherited OutputPath; it is never assigned here, so it stays null.
-		/// </summary>
-		private string OutputPath;
-
 		public Bolus()
 		{
 		}
@@ -125,8 +120,6 @@ namespace RENREVIO.Common.DpxUpd
 		{
 			System.Text.StringBuilder sr = new System.Text.StringBuilder();
 
-			// A null path is not equal to the empty string, so the StreamWriter is opened with
-			// null and throws.
 			if (OutputPath != "")
 			{
 				using (System.IO.StreamWriter swr = new System.IO.StreamWriter(OutputPath, true, System.Text.Encoding.ASCII))

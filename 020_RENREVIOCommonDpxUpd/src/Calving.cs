@@ -7,7 +7,6 @@ using RENREVIO.Common.Dpw;
 using DpwRecs = RENREVIO.Common.Dpw.Cow.DB4Recs;
 using RENREVIO.Common.Dpx;
 using RENREVIO.Common.Dpx.Cow.DB4Recs;
-using DpxUpdCE;
 
 namespace RENREVIO.Common.DpxUpd
 {

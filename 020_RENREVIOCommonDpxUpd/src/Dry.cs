@@ -5,21 +5,9 @@ using System.Runtime.InteropServices;
 using System.IO;
 using RENREVIO.Common;
 using RENREVIO.Common.Dpx.Cow;
-using RENREVIO.Common.Rec;
-using RENREVIO.Common.DataBusiness;
 using RENREVIO.Common.Dpx;
 using LANNOLOR.DB4CLR;
-using LANNOLOR.Utilities;
-using LANNOLOR.Utilities.IO;
-using RENREVIO.Common.XMLDoc;
 using RENREVIO.Common.DateRoutine;
-using RENREVIO.Common.Util;
-using RENREVIO.Common.Rec.Interfaces;
-using RENREVIO.Common.Rec.Batch;
-using RENREVIO.Common.Dpx.Sys;
-using RENREVIO.Common.Dpx.Inv;
-using RENREVIO.Common.Dpx.Sys.CLRDB4Recs;
-using RENREVIO.Common.Rec.C2Recs;
 
 
 

@@ -9,7 +9,10 @@ namespace RENREVIO.Common.DpxUpd
     using RENREVIO.Common.Dpw;
     using RENREVIO.Common.Dpw.Cow.DB4Recs;
     using CommonLib = RENREVIO.Common;
-    using RENREVIO.Common.Types.Cow;
+    using Master = RENREVIO.Common.Dpx.Cow.DB4Recs.Master;
+    using Health = RENREVIO.Common.Dpw.Cow.DB4Recs.Health;
+    using UDef1 = RENREVIO.Common.Dpx.Cow.DB4Recs.UDef1;
+    using UDef11 = RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11;
     using RENREVIO.Common.Dpx.Cow.DB4Recs;
     using RENREVIO.Common.DateRoutine;
 
@@ -635,7 +638,7 @@ namespace RENREVIO.Common.DpxUpd
             try
             {
                 Db db = new Db();
-                IDB4Record[] breedingArray = { new Breeding() };
+                IDB4Record[] breedingArray = { new Dpw.Cow.DB4Recs.Breeding() };
                 IDB4Record[] healthArray = { new Health() };
 
                 int iRet = 0;
@@ -649,11 +652,11 @@ namespace RENREVIO.Common.DpxUpd
                     if (iRet == 0)
                     {
                         #region  Breeding/HFR/CTL
-                        Breeding brd = new Breeding();
+                        Dpw.Cow.DB4Recs.Breeding brd = new Dpw.Cow.DB4Recs.Breeding();
                         rectypes = "Breeding";
                         for (int i = 0; i < breedingArray.GetLength(0); i++)
                         {
-                            brd = (Breeding)breedingArray[i];
+                            brd = (Dpw.Cow.DB4Recs.Breeding)breedingArray[i];
                             IDB4Record[] repArr ={brd, new Health()};
                             reply = db.GetRepro(ref dpReproDB, ref repArr, 2, true, ref rectypes);
                             if (reply == (DB4RC)0)
@@ -668,9 +671,9 @@ namespace RENREVIO.Common.DpxUpd
                                     // Health rows are always re-added.
                                     if (sEnrollTypeCd != "T")       //Then I don't add at old location.
                                     {
-                                        ((Breeding)repArr[0]).herd = newMaster.Herd;
-                                        ((Breeding)repArr[0]).hfr = (byte)newMaster.Hfr[0];
-                                        ((Breeding)repArr[0]).ctl = newMaster.Ctl;
+                                        ((Dpw.Cow.DB4Recs.Breeding)repArr[0]).herd = newMaster.Herd;
+                                        ((Dpw.Cow.DB4Recs.Breeding)repArr[0]).hfr = (byte)newMaster.Hfr[0];
+                                        ((Dpw.Cow.DB4Recs.Breeding)repArr[0]).ctl = newMaster.Ctl;
                                         reply = dpReproDB.Add(repArr[0]);
                                         if (reply != (DB4RC)0)
                                             return reply;
@@ -691,7 +694,7 @@ namespace RENREVIO.Common.DpxUpd
                         for (int i = 0; i < healthArray.GetLength(0); i++)
                         {
                             hlh = (Health)healthArray[i];
-                            IDB4Record[] repArr ={ new Breeding(), hlh };
+                            IDB4Record[] repArr ={ new Dpw.Cow.DB4Recs.Breeding(), hlh };
                             reply = db.GetRepro(ref dpReproDB, ref repArr, 2, true, ref rectypes);
                             if (reply == (DB4RC)0)
                             {

@@ -6,17 +6,9 @@ using System.IO;
 using System.Globalization;
 using RENREVIO.Common;
 using RENREVIO.Common.Dpx.Cow;
-using RENREVIO.Common.Rec;
-using RENREVIO.Common.DataBusiness;
 using RENREVIO.Common.Dpx;
 using LANNOLOR.DB4CLR;
-using LANNOLOR.Utilities;
-using LANNOLOR.Utilities.IO;
-using RENREVIO.Common.XMLDoc;
 using RENREVIO.Common.DateRoutine;
-using RENREVIO.Common.Util;
-using RENREVIO.Common.Dpx.Sys;
-using RENREVIO.Common.Rec.C2Recs;
 
 namespace RENREVIO.Common.DpxUpd
 {

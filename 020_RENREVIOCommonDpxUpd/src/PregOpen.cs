@@ -416,11 +416,11 @@ namespace RENREVIO.Common.DpxUpd
                 //                          44  45  46  47  48  49  50  51  52  53  54  55  56  57  58  59  60  61  62  
 
                 String sRestoreDate = sRestore.Substring(43, 1);
-                cowMaster.vckokb = sRestoreDate;
+                cowMaster.vckcde = sRestoreDate;
 
                 String sRestorePgDate = sRestore.Substring(44, 6); //drop century
-                if (sRestoreDate.Trim() == "") cowMaster.vckokdt = 0;
-                else cowMaster.vckokdt = Dates.ConvertTextToInt(1, sRestorePgDate);
+                if (sRestoreDate.Trim() == "") cowMaster.vckpgdt = 0;
+                else cowMaster.vckpgdt = Dates.ConvertTextToInt(1, sRestorePgDate);
 
                 if (dbCow._Type == Upd.DBObjType.DpxDB)
                 {

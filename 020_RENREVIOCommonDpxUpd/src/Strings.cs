@@ -16,6 +16,7 @@ namespace RENREVIO.Common.DpxUpd
     using RENREVIO.Common.Dpw.Cow;
     using RENREVIO.Common.Dpw.Cow.DB4Recs;
     using RENREVIO.Common.DateRoutine;
+    using Master = RENREVIO.Common.Dpx.Cow.DB4Recs.Master;
 
     /// <summary>
     /// Applies a string-number change to a cow's master record and can log it as a

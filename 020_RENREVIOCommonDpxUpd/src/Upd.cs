@@ -172,6 +172,34 @@ namespace RENREVIO.Common.DpxUpd
 			DB4
 		}
 
+		/// <summary>
+		/// Field numbers of the key fields every update line starts with (see global).
+		/// </summary>
+		public static class HerdField
+		{
+			public const int OFFSET_CODE = (int)global.FMTCTL;
+			public const int OFFSET_HERD = (int)global.HERD;
+			public const int OFFSET_HFR = (int)global.HFR;
+			public const int OFFSET_CTL = (int)global.CTL;
+			public const int OFFSET_INSTANCE = (int)global.CTL_INSTANCE;
+			public const int OFFSET_UPDNO = (int)global.UPDNO;
+			public const int OFFSET_SDDATE = (int)strings.STRCGDT;
+			// Accepted by Add and GetField but held in no field.
+			public const int OFFSET_INTERNALREC = 201;
+			public const int OFFSET_RFREC = 202;
+		}
+
+		/// <summary>
+		/// Subtable ordinal of a status line's detail fields.
+		/// </summary>
+		public enum RecType
+		{
+			FreshDryOff = 10,
+			Dry = 16,
+			Sales = 17,
+			Death = 19
+		}
+
 		public enum DBObjType
 		{
 			DpxDB = 0,
@@ -285,6 +313,37 @@ namespace RENREVIO.Common.DpxUpd
 			ref ArrayList UpdateList
 			)
 		{
+			// The DB4 update file holds one update per record, in the fixed-width layout of the
+			// text file's lines; they are filtered and handed on as LoadTxtFile does.
+			LANNOLOR.DB4CLR.DB4 objFile = new LANNOLOR.DB4CLR.DB4();
+			objFile.DatabaseName = _sInputFilePath;
+			objFile.MachineName = _sMachineName;
+			objFile.ReadOnly = true;
+			try
+			{
+				if (objFile.Open() != LANNOLOR.DB4CLR.DB4RC.OK)
+					return;
+				byte[] rec = new byte[4096];
+				int len;
+				while (objFile.Next(rec, out len, false) == LANNOLOR.DB4CLR.DB4RC.OK)
+				{
+					string sIn = System.Text.Encoding.ASCII.GetString(rec, 0, len).TrimEnd('\0');
+					DateTime dtDateTime = DateTime.Parse(sIn.Substring(0, 8));
+					if (dtDateTime.Ticks < beginDateTime.Ticks || dtDateTime.Ticks > endDateTime.Ticks || Mode != "PEND")
+						continue;
+					CreateUpd(sIn.Substring(19, 1), sIn.Substring(20, 1), sIn, ref UpdateList);
+				}
+			}
+			catch(Exception ex)
+			{
+				System.Console.WriteLine("The file could not be read:");
+				System.Console.WriteLine(ex.Message);
+			}
+			finally
+			{
+				if (objFile.Connected)
+					objFile.Close();
+			}
 		}
 
 		public enum FieldType
@@ -498,24 +557,24 @@ namespace RENREVIO.Common.DpxUpd
 
 		public enum RxRecordOpts 
 		{
-			All = 0,
-			Last6Mths
+			NoChange = 0,
+			DeleteIfOlder
 		}
 
 		public enum DailyMilkProdOpts
 		{
-			All,
-			LastFullDay,
+			AllMilkProd,
+			SameDayProd,
 			LastDays,
-			None
+			NoMilkProd
 		}
 
 		public enum UserDefinedOpts
 		{
-			RFID=0,
-			Lactation,
-			LastDays,
-			All
+			UserField=0,
+			OutOfDateField,
+			OutOfDateLastDays,
+			AllFields
 		}
 
 		public enum PQA
@@ -775,6 +834,7 @@ namespace RENREVIO.Common.DpxUpd
 			UDFDATE=6,
 			TECH=8,
 			COWID=999,
+			Sire3=145,
 			DATA1E=44,
 			DATA11=111,
 			DATA12=112,

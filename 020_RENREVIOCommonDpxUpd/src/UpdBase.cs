@@ -84,7 +84,7 @@ namespace RENREVIO.Common.DpxUpd
                 case 3: Fields.Add(new Field(7, 20, "SD.TString", 30, 3, 7, 3, "", 0, Data)); break;
                 // Stored under field number 102 with empty data, so GetField(6) never finds it.
                 case 6: Fields.Add(new Field(7, 20, "UD.Date", 21, 6, 7, 102, "", 0, "")); break;
-                case 17: Fields.Add(new Field(7, 20, "B.Date", 21, 6, 8, 2, "", 0, Data)); break;
+                case 17: Fields.Add(new Field(7, 20, "B.Date", 21, 6, 8, 17, "", 0, Data)); break;
                 case 22: Fields.Add(new Field(7, 20, "VCK.Code", 20, 1, 4, 22, "", 0, Data)); break;
                 case 5: Fields.Add(new Field(7, 20, "VCK.MthsPG", 29, 3, 4, 5, "", 0, Data)); break;
                 case 25: Fields.Add(new Field(7, 20, "VCK.Code", 21, 6, 0, 25, "", 0, Data)); break;

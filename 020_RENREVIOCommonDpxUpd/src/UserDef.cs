@@ -95,7 +95,7 @@ namespace RENREVIO.Common.DpxUpd
                             fld._Data = sTemp;
                         }
                         break;
-                    case Upd.DBType.DB:
+                    case Upd.DBType.DB4:
                         break;
                     default:
                         break;

@@ -35,7 +35,7 @@ namespace RENREVIO.Common.DpxUpd
         /// </summary>
         public int Apply(ref DBObj cow, ref DBObj dbBreeding, ref String sTxtOutputPath)
         {
-            DateTime dtVerConDate = Convert.ToDateTime(GetField(17));
+            DateTime dtVerConDate = DateTime.ParseExact(GetField(17), "yyMMdd", System.Globalization.CultureInfo.CurrentCulture);
             String sBrdDt = "";
             String sSir = "";
             String sTec = "";
@@ -295,7 +295,7 @@ namespace RENREVIO.Common.DpxUpd
             switch (ID)
             {
                 case 21: //pgckdte
-                    Fields.Add(new Field(7, 20, "VCK.Date", 29, 6, 4, 21, "", 0, ""));
+                    Fields.Add(new Field(7, 20, "VCK.Date", 29, 6, 4, 21, "", 0, Data));
                     break;
             }
         }

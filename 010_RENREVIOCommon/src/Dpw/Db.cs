@@ -525,7 +525,7 @@ namespace RENREVIO.Common.Dpw
         }
         
         // Does nexts on Prod0 and Prod1.
-        private DB4RC GetProd(ref DB4 dbProd, ref IDB4Record[] db4Rec, Int32 Set, bool bProtect, ref string strType)
+        public DB4RC GetProd(ref DB4 dbProd, ref IDB4Record[] db4Rec, Int32 Set, bool bProtect, ref string strType)
         {
             DB4RC RetCode = 0;
             byte[] ProdRecord0 = new byte[db4Rec[1].RecordLth];
@@ -851,7 +851,7 @@ namespace RENREVIO.Common.Dpw
         }
 
         //Generic Routine
-        private DB4RC GetLact(ref DB4 dbPLact, ref IDB4Record[] db4Rec, Int32 Set, bool bProtect, ref string strType)
+        public DB4RC GetLact(ref DB4 dbPLact, ref IDB4Record[] db4Rec, Int32 Set, bool bProtect, ref string strType)
         {
             DB4RC RetCode = 0;
             byte[] ProdRecord0 = new byte[db4Rec[1].RecordLth];

@@ -50,5 +50,20 @@ namespace Enterprise.Tests
             UnldingTgtRec utr = (UnldingTgtRec)Assert.Single(unlds);
             Assert.Equal(pen.PenID, utr.PenID);
         }
+    
+        [Fact]
+        public void FeedingScenario_HoldsItsPenFeedings()
+        {
+            SetUpRationPenAndFeeding();
+            PenFdngTgtData pftd;
+            Ok(PenFdngTgtData.AddPenFdng(Db, Day, pen.PenID, fdng.FdngID, 20.0, rtn.RtnID, out pftd));
+            FdngScenData scen;
+            Ok(FdngScenData.AddFdngScen(Db, Day, "Hot weather", out scen));
+            Ok(scen.AddFSPenFdng(Day, fdng.FdngID, pftd.SubFdngID, pen.PenID, rtn.RtnID));
+            ClearCaches();
+            FdngScenData back;
+            Ok(FdngScenData.Constructor(Db, Day.AddHours(1), scen.FdngScenID, out back));
+            Assert.Single(back.FSPenFdngDatas);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.EzFeed.EzUtility;
 using Xunit;
 
@@ -54,6 +55,32 @@ namespace Enterprise.Tests
             ArrayList pens = new ArrayList { pen.PenID };
             Ok(smry.Get(Day.Date, Day.Date, Db, Day.Date, Day.Date, Day.Date, Day.Date, null, null, pens, new ArrayList(), null, null, null, null, ActInfoTrimType.None, new ArrayList()));
             Assert.Equal(20.0, smry.DmFedTgt_wRfsl_PerHdDailyAvg, 6);
+        }
+    
+        [Fact]
+        public void LoadActuals_AreReadBackAsTheDaysLoadHistory()
+        {
+            SetUpFedPen();
+            IngrData corn;
+            Ok(IngrData.Constructor(Db, Day, 1, out corn));
+            long start = Day.AddHours(1).Ticks;
+            sLoadAct load = new sLoadAct { date = Day.Date.Ticks, loadID = 1, dateTime = start, name = "Load 1", status = (byte)ActLoadStatus.Completed, startTime = start, endTime = start + TimeSpan.TicksPerMinute * 20 };
+            Ok(Db.PutLoadAct(ref load));
+            sLdingAct lding = new sLdingAct { date = Day.Date.Ticks, loadID = 1, ingrID = corn.IngrID, dateTime = start, actLoadedTgt = 2500, actLoadedAct = 2450, status = (byte)ActLoadStatus.Completed };
+            Ok(Db.PutLdingAct(lding, false, false));
+            sUnldingAct unld = new sUnldingAct { date = Day.Date.Ticks, loadID = 1, penID = pen.PenID, dateTime = start + TimeSpan.TicksPerMinute * 15, actUnloadedTgt = 2500, actUnloadedAct = 2400, count = 100, status = (byte)ActLoadStatus.Completed };
+            Ok(Db.PutUnldingAct(unld));
+
+            ClearCaches();
+            ArrayList loads;
+            Ok(HistLoadActData.Get(Day.Date, Day.Date, Db, Day.Date, Day.Date, false, out loads));
+            // Besides the load made, the day's pen feedings no target load covered show as one "other" load.
+            Assert.Equal(2, loads.Count);
+            HistLoadActData lad = null;
+            foreach (HistLoadActData l in loads)
+                if (l.ActLoadStatus == ActLoadStatus.Completed) lad = l;
+                else Assert.Equal(ActLoadStatus.Other, l.ActLoadStatus);
+            Assert.Equal("Load 1", lad.Name);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using RENREVIO.EzFeed.EzUtility;
 using Xunit;
 
@@ -17,6 +18,34 @@ namespace Enterprise.Tests
             Ok(IngrData.Constructor(Db, Day.AddHours(1), ingr.IngrID, out back));
             Assert.Equal("Corn silage", back.Name);
             Assert.Equal(0.35, back.DmPerc, 6);
+        }
+    
+        [Fact]
+        public void IngredientGroupComponentAndScaleEffect_AreKeptForTheIngredient()
+        {
+            MixerData mixer;
+            Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
+            IngrData ingr;
+            Ok(IngrData.AddIngr(Db, Day, "Soy meal", "SOY", 0.89, 0, out ingr));
+            IngrGroupData group;
+            Ok(IngrGroupData.AddIngrGroup(Db, Day, "Proteins", out group));
+            IngrGroupItemData item;
+            Ok(ingr.AddGroupItem(Day, group.IngrGroupID, out item));
+            IngrComponentData comp;
+            Ok(IngrComponentData.AddIngrComponent(Db, Day, "Soy", out comp));
+            Ok(IngrCompItemData.AddCompItem(Db, Day, ingr.IngrID, comp.CompID));
+            GenericScaleEffect se;
+            Ok(ingr.AddScaleEffect(Day, mixer.MixerID, ScaleEffects.PrePause, out se));
+
+            ClearCaches();
+            IngrData back;
+            Ok(IngrData.Constructor(Db, Day.AddHours(1), ingr.IngrID, out back));
+            ArrayList groups = new ArrayList();
+            Ok(back.GetGroupItemDatas(ref groups));
+            Assert.Contains(groups.ToArray(), o => ((IngrGroupItemData)o).IngrGroupID == group.IngrGroupID);
+            GenericScaleEffect seBack;
+            Ok(back.GetScaleEffect(Day.AddHours(1), mixer.MixerID, ScaleEffects.PrePause, true, out seBack));
+            Assert.NotNull(seBack);
         }
     }
 }
