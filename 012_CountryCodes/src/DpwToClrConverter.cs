@@ -1440,7 +1440,7 @@ namespace CountryCodes
                                     db4e.Message), EventLogEntryType.Error);
                         return _prodRC;
                     }
-                    if (_prodRC == DB4RC.EOF)
+                    if (_prodRC == DB4RC.NotFound)
                     {
                         _prodRC = DB4RC.SUCCESS;
                     }
@@ -2247,8 +2247,8 @@ namespace CountryCodes
                                     db4e.Message), EventLogEntryType.Error);
                         return _uDfRC;
                     }
-                    // EOF and EXCEPTION are reset to SUCCESS, so only other codes end this loop.
-                    if (_uDfRC == DB4RC.EOF || _uDfRC == DB4RC.EXCEPTION)
+                    // NotFound and EXCEPTION are reset to SUCCESS, so only other codes end this loop.
+                    if (_uDfRC == DB4RC.NotFound || _uDfRC == DB4RC.EXCEPTION)
                     {
                         _uDfRC = DB4RC.SUCCESS;
                     }
@@ -2320,13 +2320,13 @@ namespace CountryCodes
             {
                 byte[] ndx = new byte[uf.RecordLth];
                 _uDfRC = dbW.Next(ndx, out dummyInt, false);
-                if (_uDfRC != DB4RC.SUCCESS && _uDfRC != DB4RC.EOF)
+                if (_uDfRC != DB4RC.SUCCESS && _uDfRC != DB4RC.NotFound)
                 {
                     return _uDfRC;
                 }
-                // EOF is reported as SUCCESS, so the caller then sees whatever bytes Next left in
+                // NotFound is reported as SUCCESS, so the caller then sees whatever bytes Next left in
                 // the buffer.
-                if (_uDfRC == DB4RC.EOF)
+                if (_uDfRC == DB4RC.NotFound)
                 {
                     _uDfRC = DB4RC.SUCCESS;
                 }

@@ -1713,7 +1713,7 @@ namespace RENREVIO.Pda2Mac
 			{
 				result = _db.Unload( dhbuf, out lPos, 2, out lEnd );
 				
-				if( result == LANNOLOR.DB4CLR.DB4RC.SUCCESS || result == LANNOLOR.DB4CLR.DB4RC.EndOfRecords )
+				if( result == LANNOLOR.DB4CLR.DB4RC.SUCCESS || result == LANNOLOR.DB4CLR.DB4RC.EOF )
 				{
 					result = _dbOld.Load( dhbuf, 2 );
 				}

@@ -150,7 +150,7 @@ namespace LANNOLOR.DB4CLR
         eExsists = RecExists, REC_EXISTS = RecExists, DuplicatePrimaryKey = RecExists, DupRecord = RecExists,
         DUPLICATE = RecExists, DB_RC_DUP_KEY = RecExists, DB4RC_DUP = RecExists, ALREADY_EXISTS = RecExists,
         ExistingMatch = RecExists, BadKey = RecExists, NoIndexElm = RecExists, OK_Duplicate = RecExists,
-        EOF = NotFound, EndOfFile = EndOfRecords, cEOF = EndOfRecords, DB4_LASTRECORD = EndOfRecords,
+        EOF = EndOfRecords, EndOfFile = EndOfRecords, cEOF = EndOfRecords, DB4_LASTRECORD = EndOfRecords,
         EXCEP_END_OF_FILE = EndOfRecords, RCODE_EOF = EndOfRecords, ReachedEOF = EndOfRecords, EOJ = EndOfRecords,
         NoRecords = EndOfRecords, KeyPosPastEOF = EndOfRecords, DataUnavailable = EndOfRecords,
         CORRUPTED = WrongRecType,

@@ -5,6 +5,9 @@ using System.Text;
 using System.Threading;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Soap;
+using System.Runtime.Serialization.Formatters.Binary;
 
 namespace LANNOLOR.Common
 {
@@ -513,14 +516,13 @@ namespace LANNOLOR.Common
             if (xr.AttributeCount <= 0)
                 return sm;
 
-            // Any present "SM" attribute is taken as String mode. Its value is never parsed.
             string str_sm = xr.GetAttribute("SM");
             if (str_sm == null)
                 return sm;
 
             try
             {
-                sm = SerializationMethod.String;
+                sm = (SerializationMethod)Enum.Parse(typeof(SerializationMethod), str_sm);
             }
             catch (ArgumentException)
             {
@@ -626,6 +628,8 @@ namespace LANNOLOR.Common
                         object val = null;
                         val = LoadEntryString(xr, type);
                         if (val == null)
+                            val = LoadEntrySerialized(xr, sm);
+                        if (val == null)
                             continue;
 
                         SettingsEntry s_entry = new SettingsEntry();
@@ -715,8 +719,10 @@ namespace LANNOLOR.Common
                     xw.WriteAttributeString("Type", entry.val.GetType().ToString());
 
                     string str = GetStringData(entry.val.GetType(), entry.val);
-                    // A value whose type is not in the supported list aborts the save with an
-                    // exception. The file has already been truncated by then.
+                    if (str == null)
+                        str = GetSerializedData(entry.val);
+                    // A value that neither the string list nor the serialization method can write
+                    // aborts the save with an exception. The file has already been truncated by then.
                     if (str == null)
                         throw new SettingsBadEntryException();
                     xw.WriteString(str);
@@ -798,6 +804,47 @@ namespace LANNOLOR.Common
                     str = ((DateTime)val).ToString();
             }
             return str;
+        }
+
+        //values the string list doesn't cover: soap as xml text, binary as base64
+        private string GetSerializedData(object val)
+        {
+            MemoryStream ms = new MemoryStream();
+            string str = null;
+
+            try
+            {
+                if (m_sm == SerializationMethod.Soap)
+                {
+                    new SoapFormatter().Serialize(ms, val);
+                    ms.Position = 0;
+                    str = new StreamReader(ms).ReadToEnd();
+                }
+                else if (m_sm == SerializationMethod.Binary)
+                {
+                    new BinaryFormatter().Serialize(ms, val);
+                    str = System.Convert.ToBase64String(ms.ToArray());
+                }
+            }
+            catch (SerializationException) { }
+
+            ms.Close();
+            return str;
+        }
+
+        private object LoadEntrySerialized(XmlTextReader xr, SerializationMethod sm)
+        {
+            object ret = null;
+
+            // a new stream for each entry: the soap formatter closes the stream it reads
+            try {
+                if (sm == SerializationMethod.Soap)
+                    ret = new SoapFormatter().Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(xr.Value)));
+                else if (sm == SerializationMethod.Binary)
+                    ret = new BinaryFormatter().Deserialize(new MemoryStream(System.Convert.FromBase64String(xr.Value)));
+            } catch (System.Exception) {}
+
+            return ret;
         }
 
         private object LoadEntryString(XmlTextReader xr, Type t)

@@ -1,11 +1,15 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using LannolorHost;
 using LANNOLOR.Common;
+using LANNOLOR.Database.Conversion;
 using LANNOLOR.Host;
 using LANNOLOR.Trace;
 using Microsoft.Win32;
@@ -207,5 +211,59 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Print" }, (string[])back.GetEntry(null, null));
             Assert.Equal(7, back.GetEntry("Print", "Missing", 7));
         }
+
+        [Fact]
+        public void SettingsWriteOtherTypesWithTheEntrysFormatter()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p003_" + Guid.NewGuid().ToString("N") + ".xml");
+            var st = new Settings(path, SerializationMethod.BinarySerializer, 60);
+            st.SetEntry("Grid", "Widths", new Hashtable { { "Id", 40 } });
+            st.SetEntry("Grid", "Rows", 12);
+            st.Save();
+            var back = new Settings(path, SerializationMethod.Xml, 0);
+            Assert.Equal(40, ((Hashtable)back.GetEntry("Grid", "Widths"))["Id"]);
+            Assert.Equal(12, back.GetEntry("Grid", "Rows"));
+            // plain text mode has no formatter for them
+            back.SetEntry("Grid", "Widths", new[] { 1 });
+            Assert.Throws<SettingsBadEntryException>(() => back.Save());
+        }
+
+        [Fact]
+        public void ConverterLoadsItsSoapConfigurationAndJoinsSourcesUpToSqlServer()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p003_" + Guid.NewGuid().ToString("N"));
+            Func<string, DataSource> src = rt => new DataSource {
+                Name = "Herd", AssemblyName = typeof(P003SourceReader).Assembly.FullName, Properties = new Hashtable { { "Dir", "/data" } },
+                RecordTypes = new[] { new RecordType { Name = rt, Properties = new Hashtable { { Converter.OutputTableNameProp, rt + "S" } },
+                    Columns = new[] { new ColumnInfo { Name = "Id", Type = SqlDbType.Int, Length = 4, Properties = new Hashtable { { Converter.ColumnIndexed, "C" } } } } } } };
+            var cfg = new Settings(path + ".xml", SerializationMethod.Soap, 5);
+            cfg.SetEntry(Converter.TablesConfigSection, "Cows", src("COW"));
+            cfg.SetEntry(Converter.TablesConfigSection, "Calves", src("CALF"));
+            cfg.SetEntry(Converter.DatabaseConfigSection, Converter.DatabaseConfigSection, "Herd");
+            cfg.SetEntry(Converter.DatabaseConfigSection, "Server", "127.0.0.1,1");
+            cfg.Save();
+            var conv = new Converter { ConfigFile = path + ".xml", LogFile = path + ".log" };
+            conv.Start();
+            for (int i = 0; i < 600 && !conv.Done; i++) Thread.Sleep(100);
+            // both tables use one reader, so it gets them as one source
+            var ds = P003SourceReader.Source;
+            Assert.Equal(new[] { "CALF", "COW" }, ds.RecordTypes.Select(r => r.Name).OrderBy(n => n));
+            Assert.Equal("/data", ds.Properties["Dir"]);
+            Assert.Equal("COWS", ds.RecordTypes.First(r => r.Name == "COW").Properties[Converter.OutputTableNameProp]);
+            Assert.Equal(SqlDbType.Int, ds.RecordTypes[0].Columns[0].Type);
+            // the output tables need SQL Server, which this machine lacks
+            Assert.Equal(Converter.ErrorCode.Exception, conv.Error.Code);
+            Assert.Equal(0, P003SourceReader.Reads);
+            Assert.Contains("terminated due to error", System.IO.File.ReadAllText(path + ".log"));
+        }
+    }
+
+    public class P003SourceReader : ISourceDataReader
+    {
+        public static DataSource Source;
+        public static int Reads;
+        public DataSource[] GetSources() { return null; }
+        public void SetSource(Converter converter, DataSource source) { Source = source; }
+        public bool Next(out DataRecord[] recs) { Reads++; recs = null; return true; }
     }
 }
