@@ -133,6 +133,8 @@ namespace RENREVIO.EzFeed.EzUtility
 		[DisplayName("Comparison Report")]		ReportComparison	= 2,
         GenericSummary = 3,
         Reports = Report,
+        REPORT = Report,
+        GRAPH = Graph,
 	}
 
 	/// <summary>

@@ -34,7 +34,7 @@ namespace RENREVIO.EzFeed
                 // Page setup is kept beside the report file, e.g. "Herd.rpt" uses "Herd.rpt.XML";
                 // both print paths restore from it, but only preview saves back to it.
                 _sPageSetupXML = sReportGraphFile + ".XML";
-                _type = ReportGraphTypes.Report;
+                _type = ReportGraphTypes.REPORT;
                 _grid = grid;
                 bool bIgnore = true;
                 // The farm name, report name and creation date come from the file name itself, so
@@ -47,7 +47,7 @@ namespace RENREVIO.EzFeed
             {
                 _reportBuilder = new ReportBuilder();
                 _sPageSetupXML = sReportGraphFile + ".XML";
-                _type = ReportGraphTypes.Graph;
+                _type = ReportGraphTypes.GRAPH;
                 _chart = chart;
                 bool bIgnore = false;
                 FileSorter.ParseFilename(sReportGraphFile, out _sDairyName, out _sReportGraphName, out _dtCreated, out bIgnore);
@@ -64,7 +64,7 @@ namespace RENREVIO.EzFeed
                 {
                     switch (_type)
                     {
-                        case ReportGraphTypes.Report:
+                        case ReportGraphTypes.REPORT:
                             // A null grid or chart makes the call do nothing, with no message.
                             if (_grid != null)
                             {
@@ -80,7 +80,7 @@ namespace RENREVIO.EzFeed
                                 reportPrinting.Print();
                             }
                             break;
-                        case ReportGraphTypes.Graph:
+                        case ReportGraphTypes.GRAPH:
                             if (_chart != null)
                             {
                                 PageSetupCustom pageSetupCustom = new PageSetupCustom(_sPageSetupXML);
@@ -122,7 +122,7 @@ namespace RENREVIO.EzFeed
                 {
                     switch (_type)
                     {
-                        case ReportGraphTypes.Report:
+                        case ReportGraphTypes.REPORT:
                             if (_grid != null)
                             {
                                 ReportPrinting reportPrinting = SetupReportForPrintng();
@@ -138,7 +138,7 @@ namespace RENREVIO.EzFeed
                                 pageSetupCustom.SaveSettings();
                             }
                             break;
-                        case ReportGraphTypes.Graph:
+                        case ReportGraphTypes.GRAPH:
                             if (_chart != null)
                             {
                                 PageSetupCustom pageSetupCustom = new PageSetupCustom(_sPageSetupXML);
