@@ -898,14 +898,15 @@ namespace RENREVIO.Common.Herd
                 DB4RC outStat = _db.Open();
 
                 // A failed open is treated as a missing file. A new file is created with
-                // compressed 27-byte keys and records of up to 500 bytes, then reopened. A failed
+                // compressed 17-byte keys and records of up to 32000 bytes (the herd 'T' file's
+                // layout, as Dpw.Db.OpenT creates it), then reopened. A failed
                 // create returns its status without throwing.
                 if (outStat != DB4RC.SS_NORMAL)
                 {
 
                     _db.KeyCompressed = true;
-                    _db.KeyLth = 27;
-                    _db.MaxRecLth = 500;
+                    _db.KeyLth = 17;
+                    _db.MaxRecLth = 32000;
 
                     outStat = _db.Create();
                     if (outStat == DB4RC.SS_NORMAL)

@@ -720,7 +720,9 @@ namespace RENREVIO.Common
         BreedingData = Breeding,
         HealthData = Health,
         ProdData = Prod,
-        UDF_String11DrugStage = PQAFLD,
+        // LoadDrugTrkSet asks for it after Calvdte, PrevDaysDry and DateDue and then reads the
+        // withholding dates: the key of the 12000 group that works them out.
+        UDF_String11DrugStage = PQAWHMILK,
         UDF_String1Remarks = DATA1,
         UDF_String21ProtocolScheduled = DATA21
         ////////////////////////////////////////////////

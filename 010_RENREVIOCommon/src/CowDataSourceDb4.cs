@@ -125,6 +125,8 @@ namespace RENREVIO.Common
 			string searchState = "GetCow";
 			Dictionary<Mne2, object> dataRequest = new Dictionary<Mne2, object>();
 			dataRequest.Add(Mne2.Ctl, null);
+			dataRequest.Add(Mne2.herd, null);
+			dataRequest.Add(Mne2.Hfr, null);
 			dataRequest.Add(Mne2.Calvdte, null);
 			dataRequest.Add(Mne2.PrevDaysDry, null);
 			dataRequest.Add(Mne2.DateDue, null);

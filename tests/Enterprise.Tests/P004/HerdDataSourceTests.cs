@@ -75,6 +75,37 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CowDataSourceLoadsDrugTrackingAndWithholding()
+        {
+            MasterFile("lannolor200m.mw", 12);
+            foreach (string name in new[] { "lannolor200r.rw", "lannolor200p.pw" })
+                Assert.Equal(DB4RC.OK, new DB4 { DatabaseName = _dir + name, KeyLth = 16, MaxRecLth = 400 }.Create());
+            var udf = new DB4 { DatabaseName = _dir + "lannolor200f.fw", KeyLth = 17, MaxRecLth = 400 };
+            Assert.Equal(DB4RC.OK, udf.Create());
+            Assert.Equal(DB4RC.OK, udf.Open());
+            var day = new DateTime(2020, 3, 1);
+            // MAST: two treatments twice a day (the second on the next day), milk 3, meat 10 days; METR: one, milk 5, meat 2
+            foreach (var stage in new[] { @"\\MAST:P1.R1{10cc,IM,B,*1,,3d,10d}(/2)", @"\\METR:P2.R2{5cc,IV,S,*1,,5d,2d}(/1)" })
+            {
+                var u = new RENREVIO.Common.Dpw.Cow.DB4Recs.UDef11();
+                u.Initialize();
+                u.herd = 7001; u.hfr = (byte)' '; u.ctl = 12; u.date = RENREVIO.Common.DateRoutine.Dates.DateTimeToInt(day); u.type = 21;
+                u.seq = (byte)stage[3]; u.Data = stage;
+                Assert.Equal(DB4RC.OK, udf.Add(u));
+            }
+            udf.Close();
+            var cds = new CowDataSourceDb4();
+            Assert.Equal(0, cds.Connect("DATABASENAME=" + _dir + ";DATABASEMACHINE="));
+            Assert.Equal(1, cds.LoadDrugTrkSet(7001, 12, " "));
+            Assert.Equal(2, cds.GetStages(day.AddDays(-1), day.AddDays(1)).Count);
+            string[] trmts;
+            Assert.Equal(2, cds.GetTrmts(day, out trmts));
+            Assert.Equal(day.AddDays(1 + 5), cds.GetDateAfterMilkWH());
+            Assert.Equal(day.AddDays(2 + 10), cds.GetDateAfterMeatWH());
+            cds.Disconnect();
+        }
+
+        [Fact]
         public void ArchiveHerdIsOpenedWhenThereIsNoLiveOne()
         {
             Assert.Equal(-1, new Db().Open(_dir, "", "7001"));
@@ -149,6 +180,30 @@ namespace Enterprise.Tests
             Assert.Equal(40, ab[16]);
             db.Close();
             Assert.False(File.Exists(_dir + "lannolor203h.hw.temp"));
+        }
+
+        [Fact]
+        public void HerdActivityLogIsStoredInChunksAndReadBack()
+        {
+            // Open keeps its settings in "C:\Updates settings.xml", a relative name here: written in the temp folder.
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(_dir);
+            try
+            {
+                using (var log = new RENREVIO.Common.Herd.Db())
+                {
+                    Assert.Equal(0, log.Open(_dir, "", 7001, "other.hw"));
+                    Assert.True(File.Exists(_dir + "lannolor202h.hw"));
+                    var when = new DateTime(2024, 5, 6, 7, 8, 9);
+                    string text = new string('a', 2000) + new string('b', 2000) + "end";
+                    Assert.Equal(0, log.Put(7001, when, text));
+                    Assert.Equal(0, log.Put(7001, when.AddDays(1), "next"));
+                    string back = null;
+                    Assert.Equal(0, log.Get(7001, when, ref back));
+                    Assert.Equal(text, back);
+                }
+            }
+            finally { Directory.SetCurrentDirectory(cwd); }
         }
 
         [Fact]
