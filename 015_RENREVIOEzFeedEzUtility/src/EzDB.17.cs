@@ -937,7 +937,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 case PenClassification.HfrBreedAge:
                                 case PenClassification.HfrPreBreed:
                                 case PenClassification.Other:
-                                case PenClassification.NotClassified:
+                                case PenClassification.None:
                                     {
                                         // Zero all "import" properties since not the correct classification
                                         pen.importLact = 0;

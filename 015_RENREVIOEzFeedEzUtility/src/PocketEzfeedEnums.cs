@@ -53,7 +53,6 @@ namespace RENREVIO.EzFeed.EzUtility {
         BulkTank                = 14,
         [PenClassificationAttribute("Hospital BulkTanks", false, true, 1)]
         AllHosp                 = 15,
-        NotClassified = None,
     }
     public enum PPCDefaultRefusalDisplayType {
         PerHead     = 0,

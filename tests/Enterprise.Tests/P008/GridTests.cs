@@ -116,6 +116,33 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void HighlightValuesOfDeserializedGrid()
+        {
+            // as the Reader: a report grid is read from XML, then highlighted
+            GridCtrl grid = NewGrid();
+            grid.CalculateTotals = true;
+            grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            grid.Columns.Add("Milk", 80, HorizontalAlignment.Right, ColumnTypes.Double);
+            grid.Columns[1].UseSubItemValue = true;
+            foreach (string s in new string[] { "30.5", "41", "28", "30", "29" })
+            {
+                GridSubItem gsi = new GridSubItem(s);
+                gsi.CalculateTotals = true;
+                grid.Items.Add("c").SubItems.Add(gsi);
+            }
+            XmlWriterSettings ws = new XmlWriterSettings();
+            ws.ConformanceLevel = ConformanceLevel.Auto;
+            XmlReaderSettings rs = new XmlReaderSettings();
+            rs.ConformanceLevel = ConformanceLevel.Auto;
+            GridCtrl copy = NewGrid();
+            copy.CalculateTotals = true;
+            Assert.True(copy.DeserializeFromXml(grid.SerializeToXml(ws), rs));
+            copy.HighlightValuesByStdDev(true);
+            Assert.Contains("one standard deviation or more above", copy.Items[1].SubItems[1].ItemToolTip);
+            Assert.Equal("", copy.Items[0].SubItems[1].ItemToolTip ?? "");
+        }
+
+        [Fact]
         public void InCellEditRaisesAfterItemEdit()
         {
             GridCtrl grid = MakeGrid();

@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.IO;
 using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.EzFeed.EzUtility;
 using Xunit;
@@ -57,10 +59,9 @@ namespace Enterprise.Tests
             Assert.Equal(20.0, smry.DmFedTgt_wRfsl_PerHdDailyAvg, 6);
         }
     
-        [Fact]
-        public void LoadActuals_AreReadBackAsTheDaysLoadHistory()
+        // A completed load of corn unloaded into the pen; its loadings and unloadings carry the load's date and time (their key to it).
+        private void PutLoad()
         {
-            SetUpFedPen();
             IngrData corn;
             Ok(IngrData.Constructor(Db, Day, 1, out corn));
             long start = Day.AddHours(1).Ticks;
@@ -68,9 +69,15 @@ namespace Enterprise.Tests
             Ok(Db.PutLoadAct(ref load));
             sLdingAct lding = new sLdingAct { date = Day.Date.Ticks, loadID = 1, ingrID = corn.IngrID, dateTime = start, actLoadedTgt = 2500, actLoadedAct = 2450, status = (byte)ActLoadStatus.Completed };
             Ok(Db.PutLdingAct(lding, false, false));
-            sUnldingAct unld = new sUnldingAct { date = Day.Date.Ticks, loadID = 1, penID = pen.PenID, dateTime = start + TimeSpan.TicksPerMinute * 15, actUnloadedTgt = 2500, actUnloadedAct = 2400, count = 100, status = (byte)ActLoadStatus.Completed };
+            sUnldingAct unld = new sUnldingAct { date = Day.Date.Ticks, loadID = 1, penID = pen.PenID, dateTime = start, actUnloadedTgt = 2500, actUnloadedAct = 2400, count = 100, status = (byte)ActLoadStatus.Completed };
             Ok(Db.PutUnldingAct(unld));
+        }
 
+        [Fact]
+        public void LoadActuals_AreReadBackAsTheDaysLoadHistory()
+        {
+            SetUpFedPen();
+            PutLoad();
             ClearCaches();
             ArrayList loads;
             Ok(HistLoadActData.Get(Day.Date, Day.Date, Db, Day.Date, Day.Date, false, out loads));
@@ -81,6 +88,27 @@ namespace Enterprise.Tests
                 if (l.ActLoadStatus == ActLoadStatus.Completed) lad = l;
                 else Assert.Equal(ActLoadStatus.Other, l.ActLoadStatus);
             Assert.Equal("Load 1", lad.Name);
+            Assert.Single(lad.HistLdingActDatas);
+            Assert.Single(lad.HistUnldingActDatas);
+        }
+
+        [Fact]
+        public void DailySummaries_AreBuiltAndExportedToCsv()
+        {
+            SetUpFedPen();
+            PutLoad();
+            ClearCaches();
+            Ok(EzSmry.CreateEzSmrys(Db, Day.Date, Day.Date, new List<EzDataValues> { EzDataValues.Ingr_AsFedActUsageWAvgPerHd },
+                new List<EzDataValues> { EzDataValues.Pen_AsFedActWRfslPerHdDailyAvg }, new List<EzDataValues> { EzDataValues.Rtn_BaseDmperc }, null));
+            DateTime oldest, newest;
+            long count;
+            Ok(EzSmry.ExportToCsv(Db, Dir, "Smry", out oldest, out newest, out count));
+            Assert.True(count > 0);
+            Assert.Equal(Day.Date, oldest);
+            // 2400 lbs unloaded to 100 head: 24 lbs a head, for each pen group the pen is in.
+            Assert.Contains(File.ReadAllLines(Path.Combine(Dir, "EzSmry-DataValues.csv")),
+                l => l.StartsWith("0," + (int)EzDataValues.Pen_AsFedActWRfslPerHdDailyAvg + ",") && l.EndsWith(",24"));
+            Assert.Contains("Lact 1", File.ReadAllText(Path.Combine(Dir, "EzSmry-Descriptors=Rtn.csv")));
         }
     }
 }

@@ -36,5 +36,23 @@ namespace Enterprise.Tests
             Ok(d.Set(InvActSet.Auto_Adj_Lbs_Unshrunk, 1500));
             Assert.Equal(1140, d.SInvAction.deliveryWeightShrunk, 6);
         }
+
+        [Fact]
+        public void Delivery_RaisesTheEndInventoryOfATrackedIngredient()
+        {
+            DateTime today = DateTime.Today;   // tracking is carried forward up to today
+            IngrData.AddIngr(Db, today, "(none)", "-", 0.9, 0, out IngrData none);
+            IngrData corn;
+            Ok(IngrData.AddIngr(Db, today, "Corn", "CRN", 0.88, 0, out corn));
+            corn.TrackInventoryFlag = 1;       // new ingredients are not tracked: no end inventory is kept
+            Ok(corn.UpdateDb(today, UpdateRec.Always));
+            sInvAction act = new sInvAction { ingrID = corn.IngrID, dateTime = today.AddHours(8).Ticks, type = (int)InvAdjType.Delivery, actionDmPerc = 0.80, deliveryWeightShrunk = 950, deliveryUnitCostShrunk = 0.20 };
+            Ok(Db.PutInvAction(ref act, true, true));
+
+            sIngrInv inv = new sIngrInv();
+            Ok(Db.GetIngredientInventory(corn.IngrID, today.AddHours(20), ref inv));
+            Assert.Equal(950, inv.endInv, 6);
+            Assert.Equal(0.20, inv.unitCost, 6);
+        }
     }
 }

@@ -361,6 +361,12 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 writer.WriteValue(this.ToolTip);
                 writer.WriteEndAttribute();
             }
+            if (this.UseSubItemValue)
+            {
+                writer.WriteStartAttribute("UseSubItemValue");
+                writer.WriteValue(this.UseSubItemValue);
+                writer.WriteEndAttribute();
+            }
             writer.WriteEndElement();
             writer.Flush();
             writer.Close();
@@ -422,6 +428,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                             this.ToolTip = xmlReader.ReadContentAsString();
                         else
                             this.ToolTip = "";
+                        if (xmlReader.MoveToAttribute("UseSubItemValue") == true)
+                            this.UseSubItemValue = xmlReader.ReadContentAsBoolean();
+                        else
+                            this.UseSubItemValue = false;
                     }
                 }
             }
