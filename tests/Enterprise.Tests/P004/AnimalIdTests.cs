@@ -40,5 +40,20 @@ namespace Enterprise.Tests
             Assert.Equal("2-9", new DateTime(2020, 5, 20).ToAgeString(new DateTime(2023, 3, 10)));
             Assert.Equal("1-0", new DateTime(2020, 5, 20).ToAgeString(new DateTime(2021, 5, 20)));
         }
+
+        [Fact]
+        public void BreedCodesAreTranslated()
+        {
+            var bc = new BreedCodeConvert();
+            char rg;
+            // raw code bytes: 0x08 gets its high bit (EBCDIC 'h', grade), 0x50 is EBCDIC '&' as it is
+            Assert.Equal("HO", bc.CowBreedCodeConverter((byte)0x08, out rg));
+            Assert.Equal(' ', rg);
+            Assert.Equal("DL", bc.CowBreedCodeConverter((byte)0x50, out rg));
+            Assert.Equal("AI", bc.BreedCodeConverter((byte)0xC1, (byte)0xC7, out rg));   // 'A' of species 'G'
+            Assert.Equal('R', rg);
+            Assert.Equal('&', bc.TwoToOneBreedCodeConverter("DL", 'C'));
+            Assert.Equal("E", bc.AbbrevTwoToOneBreedCodeConverter("DL"));
+        }
     }
 }

@@ -75,6 +75,62 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CowDataSourcePicksTheCowsInsideItsConstraints()
+        {
+            // herd = ctl / 10 * 100; even control numbers are heifers ('H' = 72)
+            MasterFile(_dir, "lannolor200m.mw", 0, 11, 12, 13, 14, 21, 22);
+            foreach (string name in new[] { "lannolor200r.rw", "lannolor200p.pw", "lannolor200f.fw" })
+                Assert.Equal(DB4RC.OK, new DB4 { DatabaseName = _dir + name, KeyLth = 16, MaxRecLth = 400 }.Create());
+            var cds = new CowDataSourceDb4();
+            Assert.Equal(0, cds.Connect("DATABASENAME=" + _dir + ";DATABASEMACHINE="));
+            List<CowVw> cows;
+            string state = "Next";
+            int currDate = 0;
+            var request = new Dictionary<Mne2, object> { { Mne2.Ctl, null },
+                { Mne2.herd, new[] { new Constraint(ConstraintType.Herd) { StartValue = 100, EndValue = 100 } } },
+                { Mne2.Hfr, new[] { new Constraint(ConstraintType.Hfr) { StartValue = 72, EndValue = 72 } } } };
+            cds.GetNextCowSet(out cows, 0, 100, " ", 10, request, ref state, ref currDate);
+            Assert.Equal(new[] { 12, 14 }, cows.ConvertAll(c => c.Ctl).ToArray());
+            cds.Disconnect();
+        }
+
+        [Fact]
+        public void HealthEventsReadFromTheHerdAreSelected()
+        {
+            MasterFile("lannolor200m.mw", 12);
+            var repro = new DB4 { DatabaseName = _dir + "lannolor200r.rw", KeyLth = 16, MaxRecLth = 400 };
+            Assert.Equal(DB4RC.OK, repro.Create());
+            Assert.Equal(DB4RC.OK, repro.Open());
+            string[] evs = { "MAST LF", "XKETO", "KETOSIS", "LAME" };
+            for (int i = 0; i < evs.Length; i++)
+            {
+                var h = new RENREVIO.Common.Dpw.Cow.DB4Recs.Health();
+                h.Initialize();
+                h.herd = 7001; h.hfr = (byte)' '; h.ctl = 12; h.date = 100 + i; h.sEvent = evs[i];
+                Assert.Equal(DB4RC.OK, repro.Add(h));
+            }
+            repro.Close();
+            var d = new Db();
+            d.Open(_dir, "", "7001");
+            var cow = new DpwMaster();
+            cow.Initialize();
+            cow.herd = 7001; cow.hfr = 32; cow.ctl = 12;
+            IDB4Record[] health = null, breeding = null, selected = null;
+            string type = "";
+            d.GetReproArray(ref d._dbRepro, ref cow, ref health, ref breeding, ref type, 0, 999, "");
+            d.Close();
+            Assert.Equal(4, health.Length);
+            // SelItem (Arg,Start,End,Length; a negative Start searches from there): Db's own selection of health records
+            var args = new object[] { health, null, 100, 102, "MAST;KETO,-1,99,4" };
+            Assert.Equal(2, (int)typeof(Db).GetMethod("SelHealthArray", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(d, args));
+            Assert.Equal(new[] { "MAST LF", "XKETO" }, Array.ConvertAll((IDB4Record[])args[1], r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Health)r).sEvent.Trim()));
+            // SelItem2 (Name, Mnemonic, Arg, match): the event scan's selection
+            var events = new List<DatedEvent>();
+            Assert.Equal(2, new EventScan().SelHealthArray(ref health, ref selected, 0, 999, "Ketosis\tKETO\tKETOSIS\tEqual to\t\nLame\tLAME\tLAME\tContains\t", ref events));
+            Assert.Equal(new[] { 102, 103 }, Array.ConvertAll(selected, r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Health)r).date));
+        }
+
+        [Fact]
         public void CowDataSourceLoadsDrugTrackingAndWithholding()
         {
             MasterFile("lannolor200m.mw", 12);
