@@ -26,6 +26,7 @@ namespace  RENREVIO.EzFeed.EzUtility
         Failed = 1,
         RequestNotSuccessful = 2,
         Ok = Successful,
+        OK = Successful,
         SUCCESS = Successful,
         NoError = Successful,
     }

@@ -67,6 +67,16 @@ namespace RENREVIO.EzFeed.EzUtility
         public sPen SPen { get { return _sPen; } }
         public int PenID { get { return _sPen.penID; } }
         public string Name { get { return _sPen.name; } }
+        /// <summary>The name of the pen's present version; Name is the version in effect on Date.</summary>
+        public string CurrentName
+        {
+            get
+            {
+                sPen pen = new sPen();
+                pen.penID = _sPen.penID;
+                return _ezDB.GetPen(DateTime.Today, ref pen, false) == EZRC.Successful ? pen.name : Name;
+            }
+        }
         public int DispOrder { get { return _sPen.dispOrder; } }
         public int Count { get { return _count; } set { _count = value; } }
         public int Capacity { get { return _sPen.capacity; } }
@@ -346,10 +356,12 @@ namespace RENREVIO.EzFeed.EzUtility
             return EZRC.Successful;
         }
 
-        /// <summary>The given pens on one day (pens not on file that day are left out).</summary>
+        /// <summary>The given pens on one day (pens not on file that day are left out); a null list is every pen.</summary>
         [EZMethodInfo("Retrieving historical pen information for a list of pens.")]
         public static EZRC Get(DateTime buildStart, DateTime buildEnd, EzDB ezDB, DateTime dt, ArrayList penIDs, bool getActualInfo, bool getSpreadRfsl, out ArrayList results)
         {
+            if (penIDs == null)
+                return Get(buildStart, buildEnd, ezDB, dt, getActualInfo, getSpreadRfsl, out results);
             results = new ArrayList();
             EZRC ezrc = Build(ezDB, buildStart, buildEnd, getActualInfo, getSpreadRfsl);
             if (ezrc != EZRC.Successful)

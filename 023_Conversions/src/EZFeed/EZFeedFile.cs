@@ -269,8 +269,8 @@ namespace EZFeed
             {
                 ArrayList ezList = new ArrayList();
 
-                // Both window bounds are startDate plus 30 days.
-                if (HistLdingActData.Get(startDate.AddDays(30), startDate.AddDays(30), _ezDB, startDate, ingrID, out ezList) == EZRC.OK)
+                // The query window runs from 30 days before startDate to 30 days after.
+                if (HistLdingActData.Get(startDate.AddDays(-30), startDate.AddDays(30), _ezDB, startDate, ingrID, out ezList) == EZRC.OK)
                 {
                     return ezList.Cast<HistLdingActData>().ToList();
                 }

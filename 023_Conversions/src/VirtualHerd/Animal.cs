@@ -14,6 +14,26 @@ namespace Conversions.VirtualHerd
     {
         public Animal()
         {
+            ReproEvents = Observed<ReproEvent>(ReproEvents_CollectionChanged);
+            Lactations = Observed<Lactation>(Lactations_CollectionChanged);
+            GroupChanges = Observed<GroupChange>(GroupChanges_CollectionChanged);
+            Movements = Observed<Movement>(Movements_CollectionChanged);
+            Milkings = Observed<Milking>(Milkings_CollectionChanged);
+            DeviceVisits = new Collection<DeviceVisit>();
+            Activities = Observed<Activity>(Activities_CollectionChanged);
+            Alarms = Observed<Alarm>(Alarms_CollectionChanged);
+            Feedings = Observed<Feeding>(Feedings_CollectionChanged);
+            HealthEvents = Observed<HealthEvent>(HealthEvents_CollectionChanged);
+            Breeds = new List<Breed>();
+            Measurements = new List<BodyMeasurement>();
+            SuspiciousData = new List<SuspiciousData>();
+        }
+
+        private static Collection<T> Observed<T>(NotifyCollectionChangedEventHandler handler)
+        {
+            var collection = new ObservableCollection<T>();
+            collection.CollectionChanged += handler;
+            return collection;
         }
 
         [XmlIgnore]

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.IO.Compression;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using Conversions.CowManagerTypes;
 using System.Threading;
 
 namespace Conversions.VirtualHerd
@@ -114,7 +113,18 @@ namespace Conversions.VirtualHerd
         /// Keyed by Id as an object, so ids of different types never match, even when they print
         /// the same.
         /// </summary>
+        [XmlIgnore]
         public Dictionary<object, Animal> Animals = new Dictionary<object, Animal>();
+
+        /// <summary>
+        /// The animals as the herd file holds them: one Animal element each, under Animals.
+        /// </summary>
+        [XmlArray("Animals")]
+        public Animal[] AnimalList
+        {
+            get { return Animals.Values.ToArray(); }
+            set { Animals.Clear(); foreach (var a in value) AddAnimal(a); }
+        }
 
         public Herd()
         {
@@ -184,7 +194,7 @@ namespace Conversions.VirtualHerd
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
                 System.GC.Collect();
-                System.GC.WaitForFullGCComplete(2500);
+                WaitForFullGCComplete(2500);
             }
             // Without a start date, only the last five years of measurements, milkings and
             // activities are kept.
@@ -205,7 +215,7 @@ namespace Conversions.VirtualHerd
 
                 System.GC.Collect();
 
-                System.GC.WaitForFullGCComplete(2500);
+                WaitForFullGCComplete(2500);
                 try
                 {
                     // Control characters other than LF and CR cannot be written to XML, so they
@@ -241,7 +251,7 @@ namespace Conversions.VirtualHerd
 
                 System.GC.Collect();
 
-                System.GC.WaitForFullGCComplete(2500);
+                WaitForFullGCComplete(2500);
             }
             catch (Exception e)
             {
@@ -253,7 +263,7 @@ namespace Conversions.VirtualHerd
                     System.GC.Collect();
                     System.GC.WaitForPendingFinalizers();
                     System.GC.Collect();
-                    System.GC.WaitForFullGCComplete(2500);
+                    WaitForFullGCComplete(2500);
                     if (dtStartWriting < DateTime.Today.AddMonths(-2))
                     {
                         // Each retry after running out of memory moves the start date halfway
@@ -266,6 +276,15 @@ namespace Conversions.VirtualHerd
                 }
 
             }
+        }
+
+        /// <summary>
+        /// GC.WaitForFullGCComplete, which Mono does not implement; there the wait is skipped.
+        /// </summary>
+        private static void WaitForFullGCComplete(int millisecondsTimeout)
+        {
+            try { System.GC.WaitForFullGCComplete(millisecondsTimeout); }
+            catch (NotImplementedException) { }
         }
 
         /// <summary>
@@ -1452,7 +1471,7 @@ namespace Conversions.VirtualHerd
                             a.ReproEvents.Add(new PDEvent()
                             {
                                 Date = he.Date,
-                                Outcome = ((decimal)he.Code) == 110 ? PDResult.Pregnant : PDResult.Open,
+                                Outcome = ((decimal)he.Code) == 110 ? PDResult.Positive : PDResult.Negative,
                                 Remarks = he.Remarks
                             });
                         }
@@ -1607,6 +1626,7 @@ namespace Conversions.VirtualHerd
         /// </summary>
         public bool ShouldRestart { get; set; }
 
+        [XmlIgnore] // not written: no public setter
         public int FeedGroupType { get; internal set; }
     }
 }

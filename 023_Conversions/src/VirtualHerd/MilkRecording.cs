@@ -3,6 +3,7 @@ using System.Xml.Serialization;
 
 namespace Conversions.VirtualHerd
 {
+#if false // second copy: Enums.cs holds the MilkRecordingType built with MovementType and MovementReason
     /// <summary>
     /// Unknown is the default (0) when the value is not set.
     /// </summary>
@@ -12,6 +13,7 @@ namespace Conversions.VirtualHerd
         MilkSample,
         MilkRecording,
     }
+#endif
     /// <summary>
     /// One test-day result for an animal, as opposed to a single milking.
     /// </summary>

@@ -50,6 +50,7 @@ namespace Conversions.VirtualHerd
         }
     }
 
+#if false // second copy: Enums.cs holds the MovementType and MovementReason that Herd.cs and Animal.cs use
     public enum MovementType
     {
         Unknown,
@@ -71,4 +72,5 @@ namespace Conversions.VirtualHerd
         Disease,
         Other
     }
+#endif
 }

@@ -629,12 +629,12 @@ namespace Conversions.VirtualHerd
 		public int MixerId { get; set; }
 		public int UserId { get; set; }
 		public DateTime? LoadTime { get; set; }
-		public float CallWeight { get; set; }
-		public float ActualWeight { get; set; }
-		public float DryMatterPercent { get; set; }
+		public float? CallWeight { get; set; }
+		public float? ActualWeight { get; set; }
+		public float? DryMatterPercent { get; set; }
 		public int HeadCount { get; set; }
-		public int Inventory { get; set; }
-		public int TotalPrice { get; set; }
+		public int? Inventory { get; set; }
+		public int? TotalPrice { get; set; }
 		public int FeedBatchId { get; set; }
 	}
 
@@ -647,12 +647,12 @@ namespace Conversions.VirtualHerd
 		public int UserId { get; set; }
 		public DateTime? LoadStartDate { get; set; }
 		public DateTime? DeliveryDate { get; set; }
-		public int CallWeight { get; set; }
-		public int ActualWeight { get; set; }
-		public float DryMatterPercent { get; set; }
+		public int? CallWeight { get; set; }
+		public int? ActualWeight { get; set; }
+		public float? DryMatterPercent { get; set; }
 		public int HeadCount { get; set; }
 		public double TotalPrice { get; set; }
-		public int WeightBack { get; set; }
+		public int? WeightBack { get; set; }
 		public int FeedBatchId { get; set; }
 	}
 

@@ -11,6 +11,12 @@ namespace Conversions.VirtualHerdReaders
 {
     public class EZFeedReader : ThirdPartyReader
     {
+        /// <summary>
+        /// Folder (ending in a separator) the JSON files of GetFeeding go to; the environment
+        /// setting MMMOOOGLE_STREAMER_FOLDER points it elsewhere.
+        /// </summary>
+        public static string OutputFolder = Environment.GetEnvironmentVariable("MMMOOOGLE_STREAMER_FOLDER") ?? @"C:\MmmooOgle-Streamer\";
+
         public EZFeedReader(string databaseName) : base(databaseName)
         {
             ErrorLog.SaveInfo(string.Format("Start EZFeed conversion {0}", databaseName), null);
@@ -109,7 +115,7 @@ namespace Conversions.VirtualHerdReaders
                         {
                             // Only unloads whose status is Full or Partial become deliveries; any
                             // other status is dropped here.
-                            List<HistUnldingActData> histUnldingActDataList = ezFile.ReadHistActUnLoads(startDate, pen.PenID).FindAll((HistUnldingActData al) => al.ActLoadStatus.Equals(ActLoadStatus.Full) || al.ActLoadStatus.Equals(ActLoadStatus.Partial));
+                            List<HistUnldingActData> histUnldingActDataList = ezFile.ReadHistActUnLoads(startDate, pen.PenID).FindAll((HistUnldingActData al) => al.ActLoadStatus.Equals(ActLoadStatus.Completed) || al.ActLoadStatus.Equals(ActLoadStatus.MarkedAsCompleted));
                             foreach (HistUnldingActData Actunload in histUnldingActDataList)
                             {
                                 FeedDelivery feedDelivery = new FeedDelivery();
@@ -262,10 +268,10 @@ namespace Conversions.VirtualHerdReaders
                 }
             }
             // The files are written only after the using block has closed the feed file.
-            File.WriteAllText(@"C:\MmmooOgle-Streamer\feedGroup.txt", JsonConvert.SerializeObject(VirtualHerd.FeedGroups.ToArray()));
-            File.WriteAllText(@"C:\MmmooOgle-Streamer\feedRation.txt", JsonConvert.SerializeObject(VirtualHerd.FeedRations.ToArray()));
-            File.WriteAllText(@"C:\MmmooOgle-Streamer\ingredient.txt", JsonConvert.SerializeObject(VirtualHerd.Ingredients.ToArray()));
-            File.WriteAllText(@"C:\MmmooOgle-Streamer\feedBatche.txt", JsonConvert.SerializeObject(VirtualHerd.FeedBatches.ToArray()));
+            File.WriteAllText(OutputFolder + "feedGroup.txt", JsonConvert.SerializeObject(VirtualHerd.FeedGroups.ToArray()));
+            File.WriteAllText(OutputFolder + "feedRation.txt", JsonConvert.SerializeObject(VirtualHerd.FeedRations.ToArray()));
+            File.WriteAllText(OutputFolder + "ingredient.txt", JsonConvert.SerializeObject(VirtualHerd.Ingredients.ToArray()));
+            File.WriteAllText(OutputFolder + "feedBatche.txt", JsonConvert.SerializeObject(VirtualHerd.FeedBatches.ToArray()));
             // The herd model is released after export, so no later call on this reader can use it.
             VirtualHerd = null;
             GC.Collect();
