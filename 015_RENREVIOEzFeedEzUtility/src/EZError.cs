@@ -8,8 +8,10 @@ using LANNOLOR.DB4CLR;
 namespace RENREVIO.EzFeed.EzUtility
 {
     /// <summary>
-    /// The error list of one EzDB (EzDB.Errors): every Add records one EZStackTraceError with the
-    /// method, its message and level; DisplayErrors shows and clears them unless they are
+    /// The error list of one EzDB (EzDB.Errors): an Add records one EZStackTraceError with the
+    /// method, its message and level, or, when made by a caller of the method that added the last
+    /// error (its stack trace ends with the caller's), adds the method to that error, so that
+    /// ClearLastStackTraceError drops the whole chain; DisplayErrors shows and clears them unless they are
     /// suppressed; ExportBuildSmryErrors appends them to a file in the data folder and clears them.
     /// </summary>
     public class EZError : IDisposable
@@ -76,6 +78,8 @@ namespace RENREVIO.EzFeed.EzUtility
 
         public EZRC Add(MethodBase methodBase, string sStackTrace, string sMessage, EZErrorLevel errorLevel)
         {
+            if (_errors.Count > 0 && IsCallerOf(sStackTrace, _errors[_errors.Count - 1].StackTrace))
+                return _errors[_errors.Count - 1].AddMethodInfo(methodBase, sMessage, errorLevel);
             EZStackTraceError error = new EZStackTraceError(sStackTrace, errorLevel);
             error.AddMethodInfo(methodBase, sMessage, errorLevel);
             _errors.Add(error);
@@ -96,6 +100,34 @@ namespace RENREVIO.EzFeed.EzUtility
             error.AddMethodInfo(sMethodName, string.Format("{0} {1}", sMessage, e.Message), errorLevel);
             _errors.Add(error);
             return EZRC.Successful;
+        }
+
+        /// <summary>True when the frames below EZError in outerTrace are the last frames of innerTrace, and fewer.</summary>
+        private static bool IsCallerOf(string outerTrace, string innerTrace)
+        {
+            string[] outer = Frames(outerTrace), inner = Frames(innerTrace);
+            if (outer.Length == 0 || inner.Length <= outer.Length)
+                return false;
+            for (int i = 1; i <= outer.Length; i++)
+                if (outer[outer.Length - i] != inner[inner.Length - i])
+                    return false;
+            return true;
+        }
+
+        private static string[] Frames(string trace)
+        {
+            var frames = new System.Collections.Generic.List<string>();
+            foreach (string line in (trace ?? "").Split('\n'))
+            {
+                string frame = line.Trim();
+                int cut = frame.IndexOf(" [0x");
+                if (cut < 0) cut = frame.IndexOf(" in ");
+                if (cut > 0) frame = frame.Substring(0, cut);
+                if (frame.Length == 0 || frame.Contains("System.Environment") || frame.Contains(typeof(EZError).FullName + "."))
+                    continue;
+                frames.Add(frame);
+            }
+            return frames.ToArray();
         }
 
         public void ClearLastStackTraceError()

@@ -75,5 +75,29 @@ namespace Enterprise.Tests
             Ok(Db.GetMilkPrice(Day.AddDays(10), 2, out later));
             Assert.Equal(18.25, later.unitCost);
         }
+
+        [Fact]
+        public void BulkTankImport_UpdatesTheTicketsRecordAndDatesTheLastImport()
+        {
+            sBulkTankImport settings = new sBulkTankImport { penGroupID = 2, brokerID = 9, importType = 1 };
+            Ok(Db.PutBulkTankImportSettings(settings));
+            List<sBulkTankImport> all;
+            Ok(Db.GetBulkTankImportSettings(2, out all));
+            Assert.Equal(9, Assert.Single(all).brokerID);
+
+            sBulkMilkWt wt = new sBulkMilkWt { penGroupID = 2, date = Day.AddHours(6).Ticks, brokerTicketNum = 1234, brokerWeight = 40000, milkWeight = 40000 };
+            Ok(Db.PutBulkTankBrokerMilkWt(wt));
+            // The broker's later report for the same ticket adds the components to that record.
+            wt = new sBulkMilkWt { penGroupID = 2, date = Day.AddDays(1).Ticks, brokerTicketNum = 1234, brokerWeight = 40100, butterfat = 3.9, somaticCellCount = 150 };
+            Ok(Db.PutBulkTankBrokerMilkWt(wt));
+            List<sBulkMilkWt> recs;
+            Ok(Db.GetBulkMilkWtRecs_All(Day.Date.AddDays(-1), Day.Date.AddDays(3), out recs));
+            sBulkMilkWt rec = Assert.Single(recs);
+            Assert.Equal(40000, rec.milkWeight);
+            Assert.Equal(3.9, rec.butterfat);
+            DateTime last;
+            Ok(Db.GetLastBulkTankBrokerMilkWtDate(2, out last));
+            Assert.Equal(Day.Date, last);
+        }
     }
 }

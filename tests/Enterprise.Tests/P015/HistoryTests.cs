@@ -65,7 +65,7 @@ namespace Enterprise.Tests
             IngrData corn;
             Ok(IngrData.Constructor(Db, Day, 1, out corn));
             long start = Day.AddHours(1).Ticks;
-            sLoadAct load = new sLoadAct { date = Day.Date.Ticks, loadID = 1, dateTime = start, name = "Load 1", status = (byte)ActLoadStatus.Completed, startTime = start, endTime = start + TimeSpan.TicksPerMinute * 20 };
+            sLoadAct load = new sLoadAct { date = Day.Date.Ticks, loadID = 1, tgtRtnID = 1, dateTime = start, name = "Load 1", status = (byte)ActLoadStatus.Completed, startTime = start, endTime = start + TimeSpan.TicksPerMinute * 20 };
             Ok(Db.PutLoadAct(ref load));
             sLdingAct lding = new sLdingAct { date = Day.Date.Ticks, loadID = 1, ingrID = corn.IngrID, dateTime = start, actLoadedTgt = 2500, actLoadedAct = 2450, status = (byte)ActLoadStatus.Completed };
             Ok(Db.PutLdingAct(lding, false, false));
@@ -100,6 +100,7 @@ namespace Enterprise.Tests
             ClearCaches();
             Ok(EzSmry.CreateEzSmrys(Db, Day.Date, Day.Date, new List<EzDataValues> { EzDataValues.Ingr_AsFedActUsageWAvgPerHd },
                 new List<EzDataValues> { EzDataValues.Pen_AsFedActWRfslPerHdDailyAvg }, new List<EzDataValues> { EzDataValues.Rtn_BaseDmperc }, null));
+            Assert.Empty(Directory.GetFiles(Dir, "BuildingSmrysFor*"));   // no error log: the missing max load size is not an error
             DateTime oldest, newest;
             long count;
             Ok(EzSmry.ExportToCsv(Db, Dir, "Smry", out oldest, out newest, out count));
@@ -108,7 +109,31 @@ namespace Enterprise.Tests
             // 2400 lbs unloaded to 100 head: 24 lbs a head, for each pen group the pen is in.
             Assert.Contains(File.ReadAllLines(Path.Combine(Dir, "EzSmry-DataValues.csv")),
                 l => l.StartsWith("0," + (int)EzDataValues.Pen_AsFedActWRfslPerHdDailyAvg + ",") && l.EndsWith(",24"));
+            Assert.Contains(File.ReadAllLines(Path.Combine(Dir, "EzSmry-DataValues.csv")),            // ration 1 at 80 % DM
+                l => l.StartsWith("0," + (int)EzDataValues.Rtn_BaseDmperc + ",") && l.EndsWith(",1,0.8"));
             Assert.Contains("Lact 1", File.ReadAllText(Path.Combine(Dir, "EzSmry-Descriptors=Rtn.csv")));
+        }
+
+        [Fact]
+        public void IngredientLoadAndRationSummaries_TotalTheDaysLoad()
+        {
+            SetUpFedPen();
+            PutLoad();
+            ClearCaches();
+            Ok(HistSmry.PreBuild(Db, new ArrayList { EzDataValues.Ingr_AsFedActUsageWAvgPerHd, EzDataValues.Pen_AsFedActWRfslPerHdDailyAvg, EzDataValues.Rtn_BaseDmperc }));
+            ArrayList none = new ArrayList(), ingrs = new ArrayList { 1 }, pens = new ArrayList { pen.PenID }, rtns = new ArrayList { 1 };
+            HistIngrSmry ingr = new HistIngrSmry(Db);
+            Ok(ingr.Get(Day.Date, Day.Date, Db, Day.Date, Day.Date, Day.Date, Day.Date, ingrs, null, null, null, null, null, null, null, ActInfoTrimType.None, none));
+            HistLoadSmry load = new HistLoadSmry(Db);
+            Ok(load.Get(Day.Date, Day.Date, Db, Day.Date, Day.Date, Day.Date, Day.Date, none, none, pens, none, none, none, none, none, ActInfoTrimType.None, none));
+            HistRtnSmry rtn = new HistRtnSmry(Db);
+            Ok(rtn.Get(Day.Date, Day.Date, Db, Day.Date, Day.Date, Day.Date, Day.Date, none, none, pens, none, rtns, none, none, none, ActInfoTrimType.None, none));
+            Assert.Equal(2450, load.Lding_AsFedAct_Units, 6);   // loaded
+            Assert.Equal(1, load.Lding_NumActions);
+            Assert.Equal(2400, rtn.UsageAsFedActUnits, 6);      // unloaded into the pen
+            Assert.Equal(2500, rtn.UsageAsFedTgtUnits, 6);
+            Assert.Equal(0.80, rtn.BaseDmPerc, 6);              // the ration is all corn
+            Assert.Equal(2400, ingr.UsageAsFedActUnits, 6);     // the corn that reached the pen
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.EzFeed.EzUtility;
 using Xunit;
 
@@ -46,6 +47,24 @@ namespace Enterprise.Tests
             GenericScaleEffect seBack;
             Ok(back.GetScaleEffect(Day.AddHours(1), mixer.MixerID, ScaleEffects.PrePause, true, out seBack));
             Assert.NotNull(seBack);
+        }
+
+        [Fact]
+        public void IngredientTolerances_AreTheLatestOfEachToleranceAtTheDate()
+        {
+            sIngrTolItem t1 = new sIngrTolItem { ingrID = 2, tolID = 1, dateTime = Day.Ticks, dataValue = 5 };
+            Ok(Db.PutIngrToleranceItem(ref t1));
+            sIngrTolItem t1Later = new sIngrTolItem { ingrID = 2, tolID = 1, dateTime = Day.AddDays(2).Ticks, dataValue = 7 };
+            Ok(Db.PutIngrToleranceItem(ref t1Later));
+            sIngrTolItem t3 = new sIngrTolItem { ingrID = 2, tolID = 3, dateTime = Day.Ticks, dataValue = 2 };
+            Ok(Db.PutIngrToleranceItem(ref t3));
+
+            ArrayList tols = new ArrayList();
+            Ok(Db.GetIngrToleranceItems(Day.AddDays(1), 2, ref tols));
+            Assert.Equal(new[] { 5.0, 2.0 }, Array.ConvertAll(tols.ToArray(), o => ((sIngrTolItem)o).dataValue));
+            sIngrTolItem one = new sIngrTolItem { ingrID = 2, tolID = 1 };
+            Ok(Db.GetIngrToleranceItem(Day.AddDays(3), ref one));
+            Assert.Equal(7, one.dataValue);
         }
     }
 }

@@ -53,6 +53,13 @@ namespace Enterprise.Tests
             Ok(Db.GetIngredientInventory(corn.IngrID, today.AddHours(20), ref inv));
             Assert.Equal(950, inv.endInv, 6);
             Assert.Equal(0.20, inv.unitCost, 6);
+
+            // Loading 250 lbs of it recalculates the day's end inventory (IngrUpdate_*).
+            sLdingAct lding = new sLdingAct { date = today.Ticks, loadID = 1, ingrID = corn.IngrID, dateTime = today.AddHours(9).Ticks, actLoadedTgt = 250, actLoadedAct = 250, status = (byte)ActLoadStatus.Completed };
+            Ok(Db.PutLdingAct(lding, true, true));
+            inv = new sIngrInv();
+            Ok(Db.GetIngredientInventory(corn.IngrID, today.AddHours(20), ref inv));
+            Assert.Equal(950 - 250 * 0.88, inv.endInv, 6);             // kept in DM lbs
         }
     }
 }

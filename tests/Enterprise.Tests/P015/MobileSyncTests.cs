@@ -26,6 +26,7 @@ namespace Enterprise.Tests
             sDevice dev = new sDevice { deviceID = 5, name = "Phone 5", dateTime = Day.Ticks };
             Ok(Db.PutDevice(ref dev, true));
             Assert.True(Db.VerifyDevice(5));
+            Assert.Equal("Phone 5", Assert.Single(Db.GetDevices()).Name);
             Assert.True(Db.AddSyncLogEntry(5, Day, "first sync", LogSeverity.Warning));
 
             sPenTgtCount count = new sPenTgtCount { penID = 3, dateTime = DateTime.Now.Ticks, count = 42 };

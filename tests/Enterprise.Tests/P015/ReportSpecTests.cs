@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.EzFeed.EzUtility;
 using Xunit;
 
@@ -20,6 +21,20 @@ namespace Enterprise.Tests
             ArrayList all;
             Ok(ReportGraphSpecData.GetAllReportGraphSpecs(Db, true, false, out all));
             Assert.Equal(new[] { "Pen intake", "Pen intake (copy)" }, Array.ConvertAll(all.ToArray(), o => ((ReportGraphSpecData)o).Name));
+        }
+
+        [Fact]
+        public void TreeLayouts_KeepTheLastSavedLayout()
+        {
+            Ok(Db.UpdateCustomTreeLayout(new sCustomTreeLayout { treeLayout = "<tree><node id=\"1\"/></tree>" }));
+            Ok(Db.UpdateCustomTreeLayout(new sCustomTreeLayout { treeLayout = "<tree><node id=\"2\"/></tree>" }));
+            Ok(Db.UpdateStandardTreeLayout(new sStandardTreeLayout { treeLayout = "<tree/>" }));
+            sCustomTreeLayout custom = new sCustomTreeLayout();
+            Ok(Db.GetCustomTreeLayout(ref custom));
+            Assert.Equal("<tree><node id=\"2\"/></tree>", custom.treeLayout.TrimEnd('\0', ' '));
+            sStandardTreeLayout standard = new sStandardTreeLayout();
+            Ok(Db.GetStandardTreeLayout(ref standard));
+            Assert.Equal("<tree/>", standard.treeLayout.TrimEnd('\0', ' '));
         }
     }
 }
