@@ -113,7 +113,7 @@ namespace Conversions.VirtualHerdReaders
                         // on a day whose date carries the same time of day as startDate.
                         foreach (HistPenData pen in pens.Where((HistPenData p) => p.Date == startDate))
                         {
-                            // Only unloads whose status is Full or Partial become deliveries; any
+                            // Only unloads whose status is Completed or MarkedAsCompleted (full or partial) become deliveries; any
                             // other status is dropped here.
                             List<HistUnldingActData> histUnldingActDataList = ezFile.ReadHistActUnLoads(startDate, pen.PenID).FindAll((HistUnldingActData al) => al.ActLoadStatus.Equals(ActLoadStatus.Completed) || al.ActLoadStatus.Equals(ActLoadStatus.MarkedAsCompleted));
                             foreach (HistUnldingActData Actunload in histUnldingActDataList)
