@@ -108,7 +108,7 @@ namespace Enterprise.Tests
         }
     
 
-        [Fact(Skip = "Open fault: EzDataValues members carry no [DataProperty], so GenerateSubItemCode writes `smry.` and the compile fails")]
+        [Fact]
         public void ReportRowBuilder_IsCompiledAndFillsTheDataValueColumns()
         {
             SetUpFedPen();
@@ -121,7 +121,10 @@ namespace Enterprise.Tests
                 Ok(ctrl.Run(spec, false, out xml));
                 Assert.Empty(Db.Errors.StackTraceErrors); // GenerateSubItemCode (CSharpCodeProvider) logs its compiler errors here
                 var grid = (RENREVIO.Ctrls.CustGridCtrl.GridCtrl)typeof(ReportGraphCtrl).GetField("_gridReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctrl);
-                Assert.Contains(grid.Columns.Cast<RENREVIO.Ctrls.CustGridCtrl.GridColumnHeader>(), c => c.Text == "Act Usage As Fed Tons");
+                Assert.Equal(spec.DataValues.Cast<object>(), grid.Columns.Cast<RENREVIO.Ctrls.CustGridCtrl.GridColumnHeader>().Where(c => c.Tag is EzDataValues).Select(c => c.Tag));
+                object[] args = { null };
+                Assert.Equal(EZRC.Successful, typeof(ReportGraphCtrl).GetMethod("GenerateSubItemCode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctrl, args));
+                Assert.Equal(typeof(HistIngrSmry), ((Assembly)args[0]).GetType("RENREVIO.EzFeed.EzCodeGen.ReportGraphSubItems").GetMethod("GetSubItems").GetParameters()[0].ParameterType);
             }
         }
 
