@@ -66,5 +66,32 @@ namespace Enterprise.Tests
             Ok(Db.GetIngrToleranceItem(Day.AddDays(3), ref one));
             Assert.Equal(7, one.dataValue);
         }
+
+        [Fact]
+        public void PremixIngredient_PointsAtItsPremix()
+        {
+            MixerData mixer;
+            Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
+            IngrData noIngr;
+            Ok(IngrData.AddIngr(Db, Day, "(none)", "NONE", 0, 0, out noIngr)); // an empty table hands out ID 0 first
+            RtnData none;
+            Ok(RtnData.AddRtn(Db, Day, "(none)", RationType.Mix, out none)); // ration ID 0 means "no ration"
+            PreData pre;
+            Ok(PreData.AddPre(Db, Day, "Mineral mix", "MIN", RationType.PreMix, out pre));
+            ClearCaches();
+            IngrData back;
+            Ok(IngrData.Constructor(Db, DateTime.Now.AddMinutes(1), pre.IngrID, out back)); // AddPre links the ingredient at the time of the save
+            Assert.Equal(pre.RtnID, back.PreID);
+            Assert.True(back.IsPremix);
+
+            IngrData corn;
+            Ok(IngrData.AddIngr(Db, Day, "Corn silage", "CSIL", 0.35, 0, out corn));
+            bool added;
+            Ok(pre.AddPreIngr(DateTime.Now, corn.IngrID, 0, 1.0, out added));
+            Assert.True(added);
+            ClearCaches();
+            Ok(IngrData.Constructor(Db, DateTime.Now.AddMinutes(1), pre.IngrID, out back));
+            Assert.Equal(0.35, back.DmPerc, 6); // the premix ingredient's dry matter is the premix's
+        }
     }
 }
