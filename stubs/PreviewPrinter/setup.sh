@@ -5,7 +5,8 @@
 set -e
 here=$(dirname "$0")
 grep -q '^FileDevice Yes' /etc/cups/cups-files.conf || echo 'FileDevice Yes' >> /etc/cups/cups-files.conf
-lpstat -r >/dev/null 2>&1 || cupsd
-for i in 1 2 3 4 5; do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
+running() { lpstat -r 2>/dev/null | grep -q 'is running'; }
+running || cupsd
+for i in 1 2 3 4 5 6 7 8 9 10; do running && break; sleep 1; done
 lpstat -p Preview >/dev/null 2>&1 || lpadmin -p Preview -E -v file:///dev/null -P "$here/Preview.ppd"
 lpadmin -d Preview
