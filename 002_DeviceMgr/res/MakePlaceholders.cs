@@ -1,5 +1,6 @@
 // Writes the blank placeholder images and form resources of 002_DeviceMgr into res/ (the originals are
-// absent). Run: mcs -r:System.Drawing -r:System.Windows.Forms MakePlaceholders.cs
+// absent). Run: mcs -main:MakeDeviceMgr -r:System.Drawing -r:System.Windows.Forms
+// ../../008_RENREVIO/res/MakePlaceholders.cs MakePlaceholders.cs (its class Placeholders holds the helpers)
 // then: xvfb-run -a mono MakePlaceholders.exe res
 using System;
 using System.Collections;
@@ -8,40 +9,8 @@ using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 
-class Make
+class MakeDeviceMgr : Placeholders
 {
-    static Bitmap Blank() { return new Bitmap(16, 16); }
-
-    // Mono's image list streams keep no alpha, so their placeholders are plain white.
-    static Bitmap White()
-    {
-        Bitmap b = new Bitmap(16, 16);
-        using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.White);
-        return b;
-    }
-
-    static ImageListStreamer Stream(int n)
-    {
-        ImageList il = new ImageList();
-        il.ImageSize = new Size(16, 16);
-        for (int i = 0; i < n; i++) il.Images.Add(Blank());
-        ImageListStreamer s = il.ImageStream;
-        // Mono's streamer made from a list serializes only the fields its other constructor fills.
-        Image[] images = new Image[n];
-        for (int i = 0; i < n; i++) images[i] = White();
-        System.Reflection.BindingFlags bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-        typeof(ImageListStreamer).GetField("images", bf).SetValue(s, images);
-        typeof(ImageListStreamer).GetField("image_size", bf).SetValue(s, new Size(16, 16));
-        return s;
-    }
-
-    static void Res(string dir, string name, Hashtable items)
-    {
-        using (ResourceWriter rw = new ResourceWriter(Path.Combine(dir, name + ".resources")))
-            foreach (DictionaryEntry de in items)
-                rw.AddResource((string)de.Key, de.Value);
-    }
-
     static void Main(string[] args)
     {
         string dir = args[0];

@@ -1,6 +1,7 @@
 // Writes the blank placeholder cursors, icons and form resources of 008_RENREVIO into res/
 // (the originals are absent). Run: mcs -r:System.Drawing -r:System.Windows.Forms MakePlaceholders.cs
 // then: xvfb-run -a mono MakePlaceholders.exe res
+// The helpers of class Placeholders serve the placeholder makers of 002, 015 and 022 too.
 using System;
 using System.Collections;
 using System.Drawing;
@@ -8,9 +9,9 @@ using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 
-class Make
+class Placeholders
 {
-    static byte[] Ico16()
+    protected static byte[] Ico16()
     {
         MemoryStream ms = new MemoryStream();
         BinaryWriter w = new BinaryWriter(ms);
@@ -25,7 +26,7 @@ class Make
         return ms.ToArray();
     }
 
-    static byte[] Cur32()
+    protected static byte[] Cur32()
     {
         MemoryStream ms = new MemoryStream();
         BinaryWriter w = new BinaryWriter(ms);
@@ -41,17 +42,17 @@ class Make
         return ms.ToArray();
     }
 
-    static Bitmap Blank() { return new Bitmap(16, 16); }
+    protected static Bitmap Blank() { return new Bitmap(16, 16); }
 
     // Mono's image list streams keep no alpha, so their placeholders are plain white.
-    static Bitmap White()
+    protected static Bitmap White()
     {
         Bitmap b = new Bitmap(16, 16);
         using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.White);
         return b;
     }
 
-    static ImageListStreamer Stream(int n)
+    protected static ImageListStreamer Stream(int n)
     {
         ImageList il = new ImageList();
         il.ImageSize = new Size(16, 16);
@@ -66,13 +67,16 @@ class Make
         return s;
     }
 
-    static void Res(string dir, string name, Hashtable items)
+    protected static void Res(string dir, string name, Hashtable items)
     {
         using (ResourceWriter rw = new ResourceWriter(Path.Combine(dir, name + ".resources")))
             foreach (DictionaryEntry de in items)
                 rw.AddResource((string)de.Key, de.Value);
     }
+}
 
+class Make : Placeholders
+{
     static void Main(string[] args)
     {
         string dir = args[0];

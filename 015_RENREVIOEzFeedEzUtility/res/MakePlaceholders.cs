@@ -1,5 +1,6 @@
 // Writes the blank placeholder icons, images and image lists of 015's forms and controls into res/
-// (the originals are absent); the same placeholders 008_RENREVIO/res/MakePlaceholders.cs writes. Run: mcs -r:System.Drawing -r:System.Windows.Forms MakePlaceholders.cs
+// (the originals are absent); the same placeholders 008_RENREVIO/res/MakePlaceholders.cs writes. Run: mcs -main:MakeEzUtility -r:System.Drawing -r:System.Windows.Forms
+// ../../008_RENREVIO/res/MakePlaceholders.cs MakePlaceholders.cs (its class Placeholders holds the helpers)
 // then: xvfb-run -a mono MakePlaceholders.exe res
 using System;
 using System.Collections;
@@ -8,55 +9,8 @@ using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 
-class Make
+class MakeEzUtility : Placeholders
 {
-    static byte[] Ico16()
-    {
-        MemoryStream ms = new MemoryStream();
-        BinaryWriter w = new BinaryWriter(ms);
-        int xor = 16 * 16 * 4, and = 16 * 4, size = 40 + xor + and;
-        w.Write((short)0); w.Write((short)1); w.Write((short)1);
-        w.Write((byte)16); w.Write((byte)16); w.Write((byte)0); w.Write((byte)0);
-        w.Write((short)1); w.Write((short)32); w.Write(size); w.Write(22);
-        w.Write(40); w.Write(16); w.Write(32); w.Write((short)1); w.Write((short)32);
-        w.Write(0); w.Write(xor + and); w.Write(0); w.Write(0); w.Write(0); w.Write(0);
-        w.Write(new byte[xor]);                       // transparent pixels
-        for (int i = 0; i < and; i++) w.Write((byte)0xFF); // all masked
-        return ms.ToArray();
-    }
-
-    static Bitmap Blank() { return new Bitmap(16, 16); }
-
-    // Mono's image list streams keep no alpha, so their placeholders are plain white.
-    static Bitmap White()
-    {
-        Bitmap b = new Bitmap(16, 16);
-        using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.White);
-        return b;
-    }
-
-    static ImageListStreamer Stream(int n)
-    {
-        ImageList il = new ImageList();
-        il.ImageSize = new Size(16, 16);
-        for (int i = 0; i < n; i++) il.Images.Add(Blank());
-        ImageListStreamer s = il.ImageStream;
-        // Mono's streamer made from a list serializes only the fields its other constructor fills.
-        Image[] images = new Image[n];
-        for (int i = 0; i < n; i++) images[i] = White();
-        System.Reflection.BindingFlags bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-        typeof(ImageListStreamer).GetField("images", bf).SetValue(s, images);
-        typeof(ImageListStreamer).GetField("image_size", bf).SetValue(s, new Size(16, 16));
-        return s;
-    }
-
-    static void Res(string dir, string name, Hashtable items)
-    {
-        using (ResourceWriter rw = new ResourceWriter(Path.Combine(dir, name + ".resources")))
-            foreach (DictionaryEntry de in items)
-                rw.AddResource((string)de.Key, de.Value);
-    }
-
     static void Main(string[] args)
     {
         string dir = args[0];
