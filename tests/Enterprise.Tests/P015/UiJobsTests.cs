@@ -114,14 +114,30 @@ namespace Enterprise.Tests
             SetUpFedPen();
             ReportGraphSpecData spec;
             Ok(ReportGraphSpecData.AddReportGraph(Db, true, "Usage", ReportGraphTypes.Report, out spec));
+            // Today's completed load of corn: the report's one row.
+            long start = DateTime.Today.AddHours(7).Ticks;
+            sLoadAct load = new sLoadAct { date = DateTime.Today.Ticks, loadID = 1, tgtRtnID = rtn.RtnID, dateTime = start, name = "Load 1", status = (byte)ActLoadStatus.Completed, startTime = start, endTime = start + TimeSpan.TicksPerMinute * 20 };
+            Ok(Db.PutLoadAct(ref load));
+            Ok(Db.PutLdingAct(new sLdingAct { date = DateTime.Today.Ticks, loadID = 1, ingrID = corn.IngrID, dateTime = start, actLoadedTgt = 2500, actLoadedAct = 2450, status = (byte)ActLoadStatus.Completed }, false, false));
+            Ok(Db.PutUnldingAct(new sUnldingAct { date = DateTime.Today.Ticks, loadID = 1, penID = pen.PenID, dateTime = start, actUnloadedTgt = 2500, actUnloadedAct = 2450, count = 100, status = (byte)ActLoadStatus.Completed }));
+            ClearCaches();
+            spec.SubType = ReportGraphSubTypes.InvIngr;
+            spec.BasicDatesCollection = new ArrayList { ReportGraphBasicDates.Today };
             spec.DataValues = new ArrayList { EzDataValues.Ingr_ActUsageAsFedTons, EzDataValues.Ingr_DmFedActUsageWAvgPerHd };
+            spec.SubTotals = new ArrayList { EzRecType.Ingr };
             using (ReportGraphCtrl ctrl = new ReportGraphCtrl(Db))
             {
                 string xml;
                 Ok(ctrl.Run(spec, false, out xml));
                 Assert.Empty(Db.Errors.StackTraceErrors); // GenerateSubItemCode (CSharpCodeProvider) logs its compiler errors here
                 var grid = (RENREVIO.Ctrls.CustGridCtrl.GridCtrl)typeof(ReportGraphCtrl).GetField("_gridReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctrl);
-                Assert.Equal(spec.DataValues.Cast<object>(), grid.Columns.Cast<RENREVIO.Ctrls.CustGridCtrl.GridColumnHeader>().Where(c => c.Tag is EzDataValues).Select(c => c.Tag));
+                var valueColumns = grid.Columns.Cast<RENREVIO.Ctrls.CustGridCtrl.GridColumnHeader>().Where(c => c.Tag is EzDataValues).ToList();
+                Assert.Equal(spec.DataValues.Cast<object>(), valueColumns.Select(c => c.Tag));
+                Assert.Equal(new[] { "Fed Tons", "WAvg Per Hd" }, valueColumns.Select(c => c.Text)); // titles and 2 decimals from each value's Heading
+                Assert.All(valueColumns, c => Assert.Equal(2, c.NumberDecimals));
+                // 2450 lbs as fed is 1.225 tons; 2450 lbs at 80% DM over 100 head is 19.6 lbs a head.
+                var row = grid.Items.Cast<RENREVIO.Ctrls.CustGridCtrl.GridViewItem>().Single();
+                Assert.Equal(new[] { "Corn", "1.23", "19.60" }, row.SubItems.Cast<RENREVIO.Ctrls.CustGridCtrl.GridSubItem>().Select(s => s.Text).Where(s => s != ""));
                 object[] args = { null };
                 Assert.Equal(EZRC.Successful, typeof(ReportGraphCtrl).GetMethod("GenerateSubItemCode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctrl, args));
                 Assert.Equal(typeof(HistIngrSmry), ((Assembly)args[0]).GetType("RENREVIO.EzFeed.EzCodeGen.ReportGraphSubItems").GetMethod("GetSubItems").GetParameters()[0].ParameterType);
@@ -207,7 +223,19 @@ namespace Enterprise.Tests
             GraphSelectionData sel;
             Ok(GraphSelectionData.Constructor(Db, new sGraphSelectionRec { EzFeedRecType = (short)HdFilterType.Pen, RecIDs = pen.PenID.ToString() }, out sel));
             using (FilterPickerForm picker = new FilterPickerForm(Day.AddDays(-7), Day, Db, sel))
+            {
                 picker.ShowDialog();
+                // FilterPicker: the pen ticked in the selection is ticked in the grid; OK writes the ticks back.
+                var fp = picker.FilterPicker;
+                var ticked = fp.FilterGrid.Items.Cast<RENREVIO.Ctrls.CustGridCtrl.GridViewItem>().Where(i => i.IsCheckBox && i.IsChecked).Select(i => i.Tag).ToList();
+                Assert.Equal(new object[] { pen.PenID }, ticked);
+                Action<string> click = name => typeof(FilterPicker).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fp, new object[] { null, EventArgs.Empty });
+                click("OnClickBtnOK"); // not combined: one selection a ticked row
+                Assert.Equal(new[] { pen.PenID.ToString() }, fp.Selections.Cast<GraphSelectionData>().Select(s => s.RecIDs));
+                click("OnClickBtnUncheckAll");
+                click("OnClickBtnOK");
+                Assert.Empty(fp.Selections);
+            }
             using (EZErrorExport export = new EZErrorExport(Db))
             {
                 export.ShowDialog();
@@ -227,7 +255,7 @@ namespace Enterprise.Tests
             using (ReportProperties blank = new ReportProperties(Db))
             {
                 blank.Initialize(null); // a new report takes its date ranges from the blank dialog, as ReportCtrl does
-                Ok(ReportSpecData.AddReport(Db, blank.DateRange, "Pen report", (byte)ReportGraphSubTypes.Pen, "", ((int)PenDataValues.DmFedTgtWRfslPerHdDailyAvg).ToString(), out rsd));
+                Ok(ReportSpecData.AddReport(Db, blank.DateRange, "Pen report", (byte)ReportGraphSubTypes.Pen, ((int)HdFilterType.Pen).ToString(), ((int)PenDataValues.DmFedTgtWRfslPerHdDailyAvg).ToString(), out rsd));
             }
             using (ReportProperties props = new ReportProperties(Db))
             {
@@ -236,6 +264,14 @@ namespace Enterprise.Tests
                 Assert.Equal("Pen report", ctrl.ReportName);
                 Assert.Equal(ReportGraphSubTypes.Pen, ctrl.ReportType);
                 Assert.Equal(new ArrayList { PenDataValues.DmFedTgtWRfslPerHdDailyAvg }, ctrl.SelectedDataValues);
+                Assert.Equal(new ArrayList { HdFilterType.Pen }, ctrl.Grouping);
+                // ReportGroupingCtrl: the Date row moved right becomes a level under the deepest one and is locked.
+                var grouping = (ReportGroupingCtrl)typeof(ReportPropertiesCtrl).GetField("_rgcGrouping", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctrl);
+                var date = grouping.AvailableGroupItems.Items.Cast<RENREVIO.Ctrls.CustGridCtrl.GridViewItem>().Single(i => (HdFilterType)i.Tag == HdFilterType.Date);
+                date.Selected = true;
+                typeof(ReportGroupingCtrl).GetMethod("OnClickBtnMoveRight", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grouping, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new ArrayList { HdFilterType.Pen, HdFilterType.Date }, ctrl.Grouping);
+                Assert.Empty(ctrl.GroupingNotEmbedded);
                 Assert.Empty(Db.Errors.StackTraceErrors);
             }
         }
