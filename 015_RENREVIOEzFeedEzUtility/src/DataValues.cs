@@ -42,8 +42,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 string prefix;
                 switch (value)
                 {
-                    case ReportGraphSubTypes.Pen:
-                    case ReportGraphSubTypes.PenGroup: prefix = "Pen_"; break;
+                    case ReportGraphSubTypes.Pen: prefix = "Pen_"; break;
                     case ReportGraphSubTypes.Ration: prefix = "Rtn_"; break;
                     default: prefix = "Ingr_"; break;
                 }

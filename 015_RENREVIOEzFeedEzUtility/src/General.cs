@@ -120,10 +120,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[DisplayName("Ration")]					Ration			= 2,
 		[DisplayName("Ration Ingredient")]		RtnIngr			= 3,
 		[DisplayName("Load")]					FeederMixerLoad	= 4,
-        BatchFarmUsage = 5,
         Detail = 6,
-        PenGroup = 7,
-        PenGrp = PenGroup,
 	}
 
 	public enum ReportGraphTypes
@@ -131,7 +128,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[DisplayName("Report")]					Report			= 0,
 		[DisplayName("Graph")]					Graph				= 1,
 		[DisplayName("Comparison Report")]		ReportComparison	= 2,
-        GenericSummary = 3,
+        GenericSummary = Report,
         Reports = Report,
         REPORT = Report,
         GRAPH = Graph,

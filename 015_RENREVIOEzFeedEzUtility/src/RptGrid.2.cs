@@ -99,7 +99,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                 }
                 #endregion
             }
-            else if (_rso.ReportType == ReportGraphSubTypes.PenGrp) {
+            else if (_rso.ReportType == ReportGraphSubTypes.Pen) {
                 #region Pen/Pen Group Grouping Columns
                 //Adding Grouping Columns
                 for (int i = 0; i < _rso.Grouping.Count; i++) {
@@ -428,7 +428,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                 #endregion
                 #endregion
             }//End if FeederMixerLoadAct
-            else if (_rso.ReportType == ReportGraphSubTypes.PenGrp) {
+            else if (_rso.ReportType == ReportGraphSubTypes.Pen) {
                 #region Performing PenAct Report
                 _htPen = null;
                 _htPenGrp = null;

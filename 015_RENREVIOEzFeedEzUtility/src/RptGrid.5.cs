@@ -73,7 +73,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                             AddSmryLoad(dtGVI, _loadSmry);
                         }
-                        else if (_rso.ReportType == ReportGraphSubTypes.PenGroup)
+                        else if (_rso.ReportType == ReportGraphSubTypes.Pen)
                         {
                             AddSmryPen(dtGVI, _penSmry);
                         }
@@ -261,7 +261,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    else if (_rso.ReportType == ReportGraphSubTypes.PenGroup)
+                    else if (_rso.ReportType == ReportGraphSubTypes.Pen)
                     {
                         if (dateRange.Beginning.Date != dateRange.Ending.Date)
                         {

@@ -275,7 +275,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Type, ID or Date.
                         OnLaunchItem(lea);
                     }//FeederMixerLoad
-                    else if (_rso.ReportType == ReportGraphSubTypes.BatchFarmUsage)
+                    else if (_rso.ReportType == ReportGraphSubTypes.Pen)
                     {
                         if (hdFilterLink == HdFilterType.Pen)
                         {

@@ -138,6 +138,11 @@ namespace Enterprise.Tests
                 // 2450 lbs as fed is 1.225 tons; 2450 lbs at 80% DM over 100 head is 19.6 lbs a head.
                 var row = grid.Items.Cast<RENREVIO.Ctrls.CustGridCtrl.GridViewItem>().Single();
                 Assert.Equal(new[] { "Corn", "1.23", "19.60" }, row.SubItems.Cast<RENREVIO.Ctrls.CustGridCtrl.GridSubItem>().Select(s => s.Text).Where(s => s != ""));
+                // A value cell of the report graphs as a quick graph.
+                row.Selected = true;
+                typeof(RENREVIO.Ctrls.CustGridCtrl.GridCtrl).GetField("_ColumnClickedOn", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(grid, grid.Columns.IndexOf(valueColumns[0]));
+                typeof(ReportGraphCtrl).GetMethod("_cmiDisplayQuickGraph_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctrl, new object[] { null, EventArgs.Empty });
+                Assert.Contains("QuickGraph", _shown);
                 object[] args = { null };
                 Assert.Equal(EZRC.Successful, typeof(ReportGraphCtrl).GetMethod("GenerateSubItemCode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctrl, args));
                 Assert.Equal(typeof(HistIngrSmry), ((Assembly)args[0]).GetType("RENREVIO.EzFeed.EzCodeGen.ReportGraphSubItems").GetMethod("GetSubItems").GetParameters()[0].ParameterType);
@@ -246,6 +251,34 @@ namespace Enterprise.Tests
             Assert.Empty(Db.Errors.StackTraceErrors);
         }
     
+
+        [Fact]
+        public void ReportCtrl_RunsASavedPenReportIntoItsGrid()
+        {
+            SetUpFedPen();
+            Ok(TreeSpecData.AddTreeSpecData(Db, "~Standard|~Custom|", true, out TreeSpecData tree));
+            ReportSpecData rsd;
+            using (ReportProperties blank = new ReportProperties(Db))
+            {
+                blank.Initialize(null);
+                Ok(ReportSpecData.AddReport(Db, blank.DateRange, "Pen report", (byte)ReportGraphSubTypes.Pen, ((int)HdFilterType.Pen).ToString(), ((int)PenDataValues.DmFedTgtWRfslPerHdDailyAvg).ToString(), out rsd));
+            }
+            using (ReportCtrl ctrl = new ReportCtrl(Db))
+            {
+                TreeView tv = (TreeView)typeof(ReportCtrl).GetField("_tvTree", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctrl);
+                TreeNode node = new TreeNode("Pen report") { Tag = rsd.ReportID.ToString() };
+                tv.Nodes[tv.Nodes.Count - 1].Nodes.Add(node);
+                tv.SelectedNode = node;
+                typeof(ReportCtrl).GetMethod("OnClickCMRunReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctrl, new object[] { null, EventArgs.Empty });
+                object rptGrid = typeof(ReportCtrl).GetField("_rptGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctrl);
+                var grid = (RENREVIO.Ctrls.CustGridCtrl.GridCtrl)typeof(RptGrid).GetField("_rptGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rptGrid);
+                // The pen grouping column, then the data value; one row a pen with its target intake per head.
+                Assert.Equal(new object[] { HdFilterType.Pen, PenDataValues.DmFedTgtWRfslPerHdDailyAvg }, grid.Columns.Cast<RENREVIO.Ctrls.CustGridCtrl.GridColumnHeader>().Select(c => c.Tag));
+                var row = grid.Items.Cast<RENREVIO.Ctrls.CustGridCtrl.GridViewItem>().Single();
+                Assert.Equal(new[] { "Pen 1", "12" }, row.SubItems.Cast<RENREVIO.Ctrls.CustGridCtrl.GridSubItem>().Select(s => s.Text));
+                Assert.Empty(Db.Errors.StackTraceErrors);
+            }
+        }
 
         [Fact]
         public void ReportProperties_ShowsASavedReportSpec()
