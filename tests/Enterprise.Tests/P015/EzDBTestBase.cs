@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.EzFeed.EzUtility;
 using Xunit;
 
@@ -44,6 +45,17 @@ namespace Enterprise.Tests
                 foreach (EZErrorMethodInfo mi in e.ErrorMethodInfos)
                     text += mi + " | ";
             Assert.True(rc == EZRC.Successful, rc + ": " + text);
+        }
+
+        // A completed load of the ingredient unloaded into the pen at start (2500 lbs targeted, 2450 loaded); its loadings and
+        // unloadings carry the load's date and time (their key to it).
+        protected void PutLoad(DateTime start, int rtnID, int ingrID, int penID, double unloadedAct)
+        {
+            long ticks = start.Ticks;
+            sLoadAct load = new sLoadAct { date = start.Date.Ticks, loadID = 1, tgtRtnID = rtnID, dateTime = ticks, name = "Load 1", status = (byte)ActLoadStatus.Completed, startTime = ticks, endTime = ticks + TimeSpan.TicksPerMinute * 20 };
+            Ok(Db.PutLoadAct(ref load));
+            Ok(Db.PutLdingAct(new sLdingAct { date = start.Date.Ticks, loadID = 1, ingrID = ingrID, dateTime = ticks, actLoadedTgt = 2500, actLoadedAct = 2450, status = (byte)ActLoadStatus.Completed }, false, false));
+            Ok(Db.PutUnldingAct(new sUnldingAct { date = start.Date.Ticks, loadID = 1, penID = penID, dateTime = ticks, actUnloadedTgt = 2500, actUnloadedAct = unloadedAct, count = 100, status = (byte)ActLoadStatus.Completed }));
         }
 
         public void Dispose()

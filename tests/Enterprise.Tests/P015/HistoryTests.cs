@@ -59,18 +59,12 @@ namespace Enterprise.Tests
             Assert.Equal(20.0, smry.DmFedTgt_wRfsl_PerHdDailyAvg, 6);
         }
     
-        // A completed load of corn unloaded into the pen; its loadings and unloadings carry the load's date and time (their key to it).
+        // 2400 of the 2450 lbs of corn loaded are unloaded into the pen.
         private void PutLoad()
         {
             IngrData corn;
             Ok(IngrData.Constructor(Db, Day, 1, out corn));
-            long start = Day.AddHours(1).Ticks;
-            sLoadAct load = new sLoadAct { date = Day.Date.Ticks, loadID = 1, tgtRtnID = 1, dateTime = start, name = "Load 1", status = (byte)ActLoadStatus.Completed, startTime = start, endTime = start + TimeSpan.TicksPerMinute * 20 };
-            Ok(Db.PutLoadAct(ref load));
-            sLdingAct lding = new sLdingAct { date = Day.Date.Ticks, loadID = 1, ingrID = corn.IngrID, dateTime = start, actLoadedTgt = 2500, actLoadedAct = 2450, status = (byte)ActLoadStatus.Completed };
-            Ok(Db.PutLdingAct(lding, false, false));
-            sUnldingAct unld = new sUnldingAct { date = Day.Date.Ticks, loadID = 1, penID = pen.PenID, dateTime = start, actUnloadedTgt = 2500, actUnloadedAct = 2400, count = 100, status = (byte)ActLoadStatus.Completed };
-            Ok(Db.PutUnldingAct(unld));
+            PutLoad(Day.AddHours(1), 1, corn.IngrID, pen.PenID, 2400);
         }
 
         [Fact]

@@ -115,11 +115,7 @@ namespace Enterprise.Tests
             ReportGraphSpecData spec;
             Ok(ReportGraphSpecData.AddReportGraph(Db, true, "Usage", ReportGraphTypes.Report, out spec));
             // Today's completed load of corn: the report's one row.
-            long start = DateTime.Today.AddHours(7).Ticks;
-            sLoadAct load = new sLoadAct { date = DateTime.Today.Ticks, loadID = 1, tgtRtnID = rtn.RtnID, dateTime = start, name = "Load 1", status = (byte)ActLoadStatus.Completed, startTime = start, endTime = start + TimeSpan.TicksPerMinute * 20 };
-            Ok(Db.PutLoadAct(ref load));
-            Ok(Db.PutLdingAct(new sLdingAct { date = DateTime.Today.Ticks, loadID = 1, ingrID = corn.IngrID, dateTime = start, actLoadedTgt = 2500, actLoadedAct = 2450, status = (byte)ActLoadStatus.Completed }, false, false));
-            Ok(Db.PutUnldingAct(new sUnldingAct { date = DateTime.Today.Ticks, loadID = 1, penID = pen.PenID, dateTime = start, actUnloadedTgt = 2500, actUnloadedAct = 2450, count = 100, status = (byte)ActLoadStatus.Completed }));
+            PutLoad(DateTime.Today.AddHours(7), rtn.RtnID, corn.IngrID, pen.PenID, 2450);
             ClearCaches();
             spec.SubType = ReportGraphSubTypes.InvIngr;
             spec.BasicDatesCollection = new ArrayList { ReportGraphBasicDates.Today };
