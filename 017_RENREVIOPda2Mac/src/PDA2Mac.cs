@@ -1838,7 +1838,7 @@ namespace RENREVIO.Pda2Mac
 			if( result == LANNOLOR.DB4CLR.DB4RC.SUCCESS )
 			{
 				rec.szData = data.ToString();
-				result = _db.Update( rec );
+				result = _db.UpdateR( rec );
 			}
 			else if( result == LANNOLOR.DB4CLR.DB4RC.NOT_FOUND )
 			{

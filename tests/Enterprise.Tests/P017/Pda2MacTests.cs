@@ -118,6 +118,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ApplySavesAChangedListAfterAnUnchangedOne()
+        {
+            Seed(11, 0, "OK1\tOK2", 14, 0, "H1\tH2");
+            Open(ctl =>
+            {
+                F<GridCtrl>(ctl, "_gcHealth").Items[1].Text = "KETO";
+                F<Button>(ctl, "_butApply").PerformClick();
+            });
+            Open(ctl =>
+            {
+                Assert.Equal("|OK1|OK2", Texts(F<GridCtrl>(ctl, "_gcOKB")));
+                Assert.Equal("|H1|KETO", Texts(F<GridCtrl>(ctl, "_gcHealth")));
+            });
+        }
+
+        [Fact]
         public void WithoutDatabaseEachListGetsABlankRowAndApplyWritesNothing()
         {
             // Open of a missing file does not answer NOT_FOUND, so no database is made: each grid
