@@ -218,8 +218,8 @@ namespace RENREVIO.Common
                                     {
                                         //filter before the first herd specified
                                         sRc = FilterData(db, fc, filterStartHerd, xHerd - 1, Convert.ToChar(" "), 'z');
-                                        // Not found just means the range held no records.
-                                        if (sRc != DB4RC.E_SUCCESS && sRc != DB4RC.E_NOT_FOUND)
+                                        // No records deleted just means the range held no records.
+                                        if (sRc != DB4RC.E_SUCCESS && sRc != DB4RC.NoRecsDeleted)
                                         {
                                             throw new Exception(String.Format("Error in FilterData. Filtering begining of file failed for file {0} machine {1}", sourceFile, sourceMachine));
                                         }
@@ -237,7 +237,7 @@ namespace RENREVIO.Common
                                     {
                                         filterStartHerd = xHerd;
                                         sRc = FilterData(db, fc, filterStartHerd, xHerd, filterStartHfrFlag, filterEndHfrFlag);
-                                        if (sRc != DB4RC.E_SUCCESS && sRc != DB4RC.E_NOT_FOUND)
+                                        if (sRc != DB4RC.E_SUCCESS && sRc != DB4RC.NoRecsDeleted)
                                         {
                                             throw new Exception(String.Format("Error in FilterData. Filtering herd from file {0} machine {1} failed. ReturnCode:{2}",
                                             sourceFile, sourceMachine, (int)sRc));
@@ -247,7 +247,7 @@ namespace RENREVIO.Common
                                 // Deletes everything from the last kept herd at hfr z up to the
                                 // largest herd number, which removes all herds after it.
                                 sRc = FilterData(db, fc, filterStartHerd, int.MaxValue, 'z', 'z');
-                                if (sRc != DB4RC.E_SUCCESS && sRc != DB4RC.E_NOT_FOUND)
+                                if (sRc != DB4RC.E_SUCCESS && sRc != DB4RC.NoRecsDeleted)
                                 {
                                     return false;
                                 }
@@ -357,8 +357,8 @@ namespace RENREVIO.Common
             if (startRec != null && endRec != null)
             {
                 rc = db.RangeDelete(startRec, endRec);
-                // Not found means the range was already empty.
-                if (rc != DB4RC.E_SUCCESS && rc != DB4RC.E_NOT_FOUND)
+                // No records deleted means the range was already empty.
+                if (rc != DB4RC.E_SUCCESS && rc != DB4RC.NoRecsDeleted)
                 {
                     throw new Exception(String.Format("Error filtering data in file: {0}", fc.File));
                 }

@@ -157,7 +157,7 @@ namespace RENREVIO.Common.Inventory
                         }
 
                     }
-                    else if ((rc == DB4RC.ReturnFirst) || (rc == DB4RC.NoRecords))
+                    else if ((rc == DB4RC.ReturnFirst) || (rc == DB4RC.NotFound))
                     {
                         ex = "again";
                     }

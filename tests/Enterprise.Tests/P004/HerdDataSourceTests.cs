@@ -197,6 +197,16 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 11, 12, 21, 22, 31 }, Ctls(_dir + "lannolor200m.mw"));
         }
 
+        [Fact]
+        public void SingleHerdFileKeepsItsCowsThoughTheOtherRangesAreEmpty()
+        {
+            MasterFile("lannolor200m.mw", 11, 13);
+            string dest = Path.Combine(_dir, "out") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dest);
+            Assert.True(DpwDataFilter.FilterFiles(_dir, "", dest, "", new List<FilterCriteria> { new FilterCriteria("lannolor200m.mw", "herd=7001^C") }));
+            Assert.Equal(new[] { 11, 13 }, Ctls(dest + "lannolor200m.mw"));
+        }
+
         static int[] Ctls(string file)
         {
             var db = new DB4 { DatabaseName = file };
