@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CustomControls.ApplicationBlocks;
 using CustomControls.BaseClasses;
@@ -77,6 +79,29 @@ namespace Enterprise.Tests
             foreach (GridViewItem item in Grid(f).Items) item.SubItems[0].IsChecked = true;
         }
 
+        struct CupsJob { public int Id; public IntPtr Dest, Title, User, Format; public int State, Size, Priority; public IntPtr Completed, Created, Processed; }
+
+        [DllImport("libcups.so.2")]
+        static extern int cupsGetJobs(out IntPtr jobs, string name, int myjobs, int whichjobs);
+
+        [DllImport("libcups.so.2")]
+        static extern void cupsFreeJobs(int count, IntPtr jobs);
+
+        // Job id to job state (3 pending ... 7 canceled, 8 aborted, 9 completed) of every job of the Preview queue.
+        static Dictionary<int, int> Jobs()
+        {
+            IntPtr jobs;
+            Dictionary<int, int> states = new Dictionary<int, int>();
+            int count = cupsGetJobs(out jobs, "Preview", 0, -1);
+            for (int i = 0; i < count; i++)
+            {
+                CupsJob job = (CupsJob)Marshal.PtrToStructure(new IntPtr(jobs.ToInt64() + i * Marshal.SizeOf(typeof(CupsJob))), typeof(CupsJob));
+                states[job.Id] = job.State;
+            }
+            cupsFreeJobs(count, jobs);
+            return states;
+        }
+
         [Fact]
         public void LoadListsSavedTaskFilesAndDeletesEmptyTaskFolders()
         {
@@ -120,8 +145,21 @@ namespace Enterprise.Tests
         {
             Form1 f = Open("Dev1/Vet/Vet_1.csv", "Cow\n12\n");
             TickAll(f);
+            Dictionary<int, int> before = Jobs();
             Click(f, "btnRun");
             Assert.True(f.IsDisposed);
+            // The program's job is among those new on the queue (other runs print to it too); each ends
+            // completed, not canceled as when CUPS refuses the document.
+            List<int> states = new List<int>();
+            for (int wait = 0; wait < 50 && (states.Count == 0 || states.Exists(st => st < 7)); wait++)
+            {
+                System.Threading.Thread.Sleep(200);
+                states.Clear();
+                foreach (KeyValuePair<int, int> job in Jobs())
+                    if (!before.ContainsKey(job.Key)) states.Add(job.Value);
+            }
+            Assert.NotEmpty(states);
+            Assert.All(states, st => Assert.Equal(9, st));
         }
 
         [Fact]
