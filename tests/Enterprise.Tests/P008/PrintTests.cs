@@ -44,23 +44,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void GenericPrintPreviewRendersTablePages()
+        public void GenericPrintPreviewsTheGridsRows()
         {
-            PrintJob job = new PrintJob();
-            Page page = new Page();
-            page.Mode = Mode.Grid;
-            GenericPrint.AddGrid(page, BigGrid(), "Herd");
-            job.AddPage(page);
-            // Mono's PageSettings leaves PrintableArea empty; the page's own area stands in for it.
-            job.PrintDocument.QueryPageSettings += delegate(object s, QueryPageSettingsEventArgs e)
-            {
-                typeof(PageSettings).GetField("printableArea", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .SetValue(e.PageSettings, new RectangleF(0, 0, e.PageSettings.PaperSize.Width, e.PageSettings.PaperSize.Height));
-            };
+            GenericPrint gp = new GenericPrint(new PrinterSettings(), P008GridTests.MakeGrid(), "Herd");
+            PrintJob job = (PrintJob)typeof(GenericPrint).GetField("_printJob", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gp);
             PreviewPrintController preview = new PreviewPrintController();
             job.PrintDocument.PrintController = preview;
-            job.Print();
-            Assert.True(preview.GetPreviewPageInfo().Length > 1);
+            gp.Print();
+            PreviewPageInfo[] pages = preview.GetPreviewPageInfo();
+            Assert.Single(pages);
+            // Counts the bands of lines holding dark ink, top to bottom.
+            Bitmap page = (Bitmap)pages[0].Image;
+            int bands = 0;
+            bool inked = false;
+            for (int y = 0; y < page.Height; y++)
+            {
+                bool ink = false;
+                for (int x = 0; x < page.Width && !ink; x++)
+                    ink = page.GetPixel(x, y).GetBrightness() < 0.5f;
+                if (ink && !inked)
+                    bands++;
+                inked = ink;
+            }
+            // the title, the column headings, the grid's five rows and the page footer
+            Assert.Equal(8, bands);
         }
 
         [Fact]

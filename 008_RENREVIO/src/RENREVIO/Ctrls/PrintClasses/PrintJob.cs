@@ -143,14 +143,15 @@ namespace RENREVIO.Ctrls.PrintClasses
 							);
 
 						// The margins are clamped so nothing is placed outside the part of the
-						// paper the printer can reach.
+						// paper the printer can reach. Mono reports no printable area (an empty
+						// rectangle); the width and height then stay as the margins give them.
 						if( printArea.X < args.PageSettings.PrintableArea.Y )
 							printArea.X = args.PageSettings.PrintableArea.Y;
 						if( printArea.Y < args.PageSettings.PrintableArea.X )
 							printArea.Y = args.PageSettings.PrintableArea.X;
-						if( printArea.Width > args.PageSettings.PrintableArea.Height )
+						if( printArea.Width > args.PageSettings.PrintableArea.Height && !args.PageSettings.PrintableArea.IsEmpty )
 							printArea.Width = args.PageSettings.PrintableArea.Height;
-						if( printArea.Height > args.PageSettings.PrintableArea.Width )
+						if( printArea.Height > args.PageSettings.PrintableArea.Width && !args.PageSettings.PrintableArea.IsEmpty )
 							printArea.Height = args.PageSettings.PrintableArea.Width;
 					}
 					else
@@ -165,9 +166,9 @@ namespace RENREVIO.Ctrls.PrintClasses
 							printArea.X = args.PageSettings.PrintableArea.X;
 						if( printArea.Y < args.PageSettings.PrintableArea.Y )
 							printArea.Y = args.PageSettings.PrintableArea.Y;
-						if( printArea.Width > args.PageSettings.PrintableArea.Width )
+						if( printArea.Width > args.PageSettings.PrintableArea.Width && !args.PageSettings.PrintableArea.IsEmpty )
 							printArea.Width = args.PageSettings.PrintableArea.Width;
-						if( printArea.Height > args.PageSettings.PrintableArea.Height )
+						if( printArea.Height > args.PageSettings.PrintableArea.Height && !args.PageSettings.PrintableArea.IsEmpty )
 							printArea.Height = args.PageSettings.PrintableArea.Height;
 
 					}
