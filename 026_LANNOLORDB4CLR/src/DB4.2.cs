@@ -1113,8 +1113,9 @@ namespace LANNOLOR.DB4CLR
 			{
 				arr[k] = br.ReadByte();
 				// ReadByte moved forward one byte; seeking back two lands on the byte before the
-				// one just read.
-				ms.Seek(-2, System.IO.SeekOrigin.Current);
+				// one just read. Not after the field's first byte, which may be the buffer's first.
+				if (k < 7)
+					ms.Seek(-2, System.IO.SeekOrigin.Current);
 			}
 			// arr is now little-endian, so a plain ReadUInt64 gives the big-endian value.
 			return tmp_br.ReadUInt64();
@@ -1256,8 +1257,10 @@ namespace LANNOLOR.DB4CLR
 			for(int k = 0;k < 2;k++)
 			{
 				arr[k] = br.ReadByte();
-				// Back two to move one byte before the byte just read.
-				ms.Seek(-2, System.IO.SeekOrigin.Current);
+				// Back two to move one byte before the byte just read; not after the field's first
+				// byte, which may be the buffer's first.
+				if (k < 1)
+					ms.Seek(-2, System.IO.SeekOrigin.Current);
 			}
 			// A little-endian ReadInt16 on the reversed bytes keeps the sign; FF FE gives -2.
 			return tmp_br.ReadInt16();
@@ -1330,8 +1333,10 @@ namespace LANNOLOR.DB4CLR
 			for(int k = 0;k < 4;k++)
 			{
 				arr[k] = br.ReadByte();
-				// Back two to move one byte before the byte just read.
-				ms.Seek(-2, System.IO.SeekOrigin.Current);
+				// Back two to move one byte before the byte just read; not after the field's first
+				// byte, which may be the buffer's first.
+				if (k < 3)
+					ms.Seek(-2, System.IO.SeekOrigin.Current);
 			}
 			// Little-endian read of the reversed bytes keeps the sign.
 			return tmp_br.ReadInt32();
@@ -1403,8 +1408,10 @@ namespace LANNOLOR.DB4CLR
 			for(int k = 0;k < 8;k++)
 			{
 				arr[k] = br.ReadByte();
-				// Back two to move one byte before the byte just read.
-				ms.Seek(-2, System.IO.SeekOrigin.Current);
+				// Back two to move one byte before the byte just read; not after the field's first
+				// byte, which may be the buffer's first.
+				if (k < 7)
+					ms.Seek(-2, System.IO.SeekOrigin.Current);
 			}
 			// Little-endian read of the reversed bytes gives the signed big-endian value.
 			return tmp_br.ReadInt64();

@@ -1,6 +1,9 @@
 using System;
+using System.CodeDom.Compiler;
 using System.IO;
+using System.Linq;
 using System.Text;
+using Microsoft.CSharp;
 using LANNOLOR.DB4CLR;
 using Xunit;
 
@@ -40,6 +43,58 @@ namespace Enterprise.Tests
             foreach (uint n in anKeys)
                 Assert.Equal(DB4RC.OK, db.Add(Rec(n, "r" + n), 4 + ("r" + n).Length));
             return db;
+        }
+
+        // A record class as a developer writes it before DB4RecordTool adds its members.
+        private const string RecSrc = @"using LANNOLOR.DB4CLR;
+namespace Gen
+{
+	[DB4Record]
+	public class Cow
+	{
+		[DB4RecFld(DB4RecFldType.Int32BE, KeyFieldNumber = 1)]
+		private DB4RF _Id;
+		[DB4RecFld(DB4RecFldType.Int16)]
+		private DB4RF _Lact;
+		[DB4RecFld(DB4RecFldType.Byte)]
+		private DB4RF _Pen;
+		[DB4RecFld(DB4RecFldType.Double)]
+		private DB4RF _Milk;
+		[DB4RecFld(DB4RecFldType.String, Length = 10)]
+		private DB4RF _Name;
+		[DB4RecFld(DB4RecFldType.Int64BE)]
+		private DB4RF _Calved;
+	}
+}
+";
+
+        private Type Compile(string strSrc, string strAsm)
+        {
+            CompilerResults cr = new CSharpCodeProvider().CompileAssemblyFromFile(
+                new CompilerParameters(new[] { typeof(DB4).Assembly.Location }, strAsm), strSrc);
+            Assert.Empty(cr.Errors.Cast<CompilerError>().Where(e => !e.IsWarning));
+            return cr.CompiledAssembly.GetType("Gen.Cow");
+        }
+
+        [Fact]
+        public void BuiltRecordClassCompilesAndItsRecordReadsBack()
+        {
+            string strSrc = Path.Combine(m_strDir, "Cow.cs");
+            File.WriteAllText(strSrc, RecSrc);
+            Compile(strSrc, Path.Combine(m_strDir, "Cow.dll"));
+            Assert.Equal(0, DB4RecBuilder.BuildRecord(strSrc, Path.Combine(m_strDir, "Cow.dll")));
+            Type t = Compile(strSrc, Path.Combine(m_strDir, "Cow2.dll"));
+            IDB4Record rec = (IDB4Record)Activator.CreateInstance(t), got = (IDB4Record)Activator.CreateInstance(t);
+            object[] ao = { 7, (short)-3, (byte)200, 1.5, "Daisy", 1234567890123L };
+            rec.ItemArray = ao;
+            using (DB4 db = Db())
+            {
+                db.Create();
+                db.OpenE();
+                Assert.Equal(DB4RC.OK, db.Add(rec));
+                Assert.Equal(DB4RC.OK, db.Read(got, Rec(7)));
+                Assert.Equal(ao, got.ItemArray);
+            }
         }
 
         [Fact]
