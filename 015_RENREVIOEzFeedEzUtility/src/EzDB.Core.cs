@@ -62,7 +62,8 @@ namespace RENREVIO.EzFeed.EzUtility
 
         /// <summary>
         /// Opens (creating when absent) the feed database at sDBPath and the stores beside it, then
-        /// loads the settings and device settings records.
+        /// loads the settings and device settings records. A feed database it creates gets its
+        /// ID-0 "(none)" records (AddNoneRecs).
         /// </summary>
         public EzDB(string sDBPath, string sMachineName, bool bRemoteDevice)
         {
@@ -71,6 +72,7 @@ namespace RENREVIO.EzFeed.EzUtility
             _bRemoteDevice = bRemoteDevice;
             string sDir = Path.GetDirectoryName(Path.GetFullPath(sDBPath));
             _ezError = new EZError(sDir);
+            bool bNewDB = !File.Exists(sDBPath);
 
             DB4RC rc = OpenDB(sDBPath, (short)DBData.KEY_LTH, out _database);
             if (rc == DB4RC.Success)
@@ -84,6 +86,33 @@ namespace RENREVIO.EzFeed.EzUtility
 
             GetSettings();
             GetDeviceSettings();
+            if (bNewDB)
+                AddNoneRecs();
+        }
+
+        /// <summary>
+        /// Writes the ingredient, ration (premixes share its IDs), pen and pen group with ID 0,
+        /// named "(none)": the program reads ID 0 of these as "none", so the first real ones get ID 1.
+        /// They are dated 1 Jan 1980, like the settings record, so they stand at any date.
+        /// </summary>
+        private void AddNoneRecs()
+        {
+            DateTime dt = new DateTime(1980, 1, 1);
+            IngrData.AddIngr(this, dt, "(none)", "-", 0, 0, out _);
+            // AddRtn reads the new ration back through mixer 0, which a new database lacks, so the
+            // ration and its load target (load ID 0) are put as AddRtn puts them.
+            sRtn rtn = new sRtn();
+            rtn.dateTime = dt.Ticks;
+            rtn.name = "(none)";
+            rtn.type = (byte)RationType.Mix;
+            PutRation(rtn);
+            sLoadTgt loadTgt = new sLoadTgt();
+            loadTgt.name = rtn.name;
+            loadTgt.type = (byte)5;
+            loadTgt.dateTime = dt.Ticks;
+            PutLoadTgt(ref loadTgt);
+            PenTgtData.AddPen(this, dt, "(none)", "-", 0, 0, out _);
+            PenGroupData.AddPenGroup(this, dt, "(none)", false, out _);
         }
 
         private static DB4RC OpenDB(string sFile, short keyLth, out DB4 db)

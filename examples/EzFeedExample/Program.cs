@@ -25,14 +25,11 @@ namespace EzFeedExample
             DateTime day = DateTime.Today.AddHours(6);
             try
             {
-                // A new database: the default mixer and the ID-0 "none" ration and pen first.
+                // A new database holds the ID-0 "(none)" records; the rations' default mixer first.
                 MixerData mixer;
                 Check(MixerData.AddMixer(db, day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer), "Mixer");
                 RtnData rtn;
-                Check(RtnData.AddRtn(db, day, "(none)", RationType.Mix, out rtn), "Ration");
                 PenTgtData pen;
-                Check(PenTgtData.AddPen(db, day, "(none)", "-", 0, 0, out pen), "Pen");
-
                 IngrData corn, hay;
                 Check(IngrData.AddIngr(db, day, "Corn silage", "CSIL", 0.35, 0, out corn), "Ingredient");
                 Check(IngrData.AddIngr(db, day, "Alfalfa hay", "HAY", 0.90, 0, out hay), "Ingredient");

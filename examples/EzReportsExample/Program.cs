@@ -32,7 +32,7 @@ namespace EzReportsExample
                 if (TreeSpecData.Constructor(db, out tree, true) != EZRC.Successful)
                     TreeSpecData.AddTreeSpecData(db, "~Standard|~Custom|", true, out tree);
                 IngrData corn;
-                if (IngrData.Constructor(db, DateTime.Now, 0, out corn) != EZRC.Successful)
+                if (IngrData.Constructor(db, DateTime.Now, 1, out corn) != EZRC.Successful)
                     IngrData.AddIngr(db, DateTime.Today.AddDays(-10), "Corn", "CRN", 0.88, 0, out corn);
                 db.Errors.Clear();
 

@@ -19,7 +19,6 @@ namespace Enterprise.Tests
             Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
             IngrData corn;
             Ok(IngrData.AddIngr(Db, Day, "Corn", "CRN", 0.88, 0, out corn));
-            Ok(RtnData.AddRtn(Db, Day, "(none)", RationType.Mix, out rtn));   // ration ID 0 means "no ration"
             Ok(RtnData.AddRtn(Db, Day, "Lact 1", RationType.Mix, out rtn));
             Ok(RtnIngrData.AddRtnIngr(Db, Day, RationType.Mix, rtn.RtnID, corn.IngrID, 0, 20.0));
             Ok(PenTgtData.AddPen(Db, Day, "Pen 1", "P1", 100, 0, out pen));

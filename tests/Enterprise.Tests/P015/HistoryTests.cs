@@ -17,14 +17,11 @@ namespace Enterprise.Tests
         {
             MixerData mixer;
             Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
-            IngrData.AddIngr(Db, Day, "(none)", "-", 0.9, 0, out IngrData none);
             IngrData corn;
             Ok(IngrData.AddIngr(Db, Day, "Corn", "CRN", 0.80, 0, out corn));
             RtnData rtn;
-            Ok(RtnData.AddRtn(Db, Day, "(none)", RationType.Mix, out rtn));
             Ok(RtnData.AddRtn(Db, Day, "Lact 1", RationType.Mix, out rtn));
             Ok(RtnIngrData.AddRtnIngr(Db, Day, RationType.Mix, rtn.RtnID, corn.IngrID, 0, 20.0));
-            Ok(PenTgtData.AddPen(Db, Day, "(none)", "-", 0, 0, out pen));     // pen ID 0 is not used
             Ok(PenTgtData.AddPen(Db, Day, "Pen 1", "P1", 100, 0, out pen));
             FdngData am, pm;
             Ok(FdngData.AddFdng(Db, Day, "AM", out am));
@@ -106,6 +103,30 @@ namespace Enterprise.Tests
             Assert.Contains(File.ReadAllLines(Path.Combine(Dir, "EzSmry-DataValues.csv")),            // ration 1 at 80 % DM
                 l => l.StartsWith("0," + (int)EzDataValues.Rtn_BaseDmperc + ",") && l.EndsWith(",1,0.8"));
             Assert.Contains("Lact 1", File.ReadAllText(Path.Combine(Dir, "EzSmry-Descriptors=Rtn.csv")));
+        }
+
+        // A new user's first pen, ration and ingredient on a fresh database (EzDB writes the ID-0 "(none)" ones) and a day's
+        // feeding: the pen and its feed are in the pen's history and in the daily summary.
+        [Fact]
+        public void FreshDatabase_FirstPenAndItsFeed_AreInThePensHistoryAndTheDailySummary()
+        {
+            SetUpFedPen();
+            PutLoad();
+            ClearCaches();
+            HistPenData hpd;
+            Ok(HistPenData.Get(Day.Date, Day.Date, Db, Day.AddHours(10), pen.PenID, true, false, out hpd));
+            Assert.Equal("Pen 1", hpd.Name);
+            Assert.Contains(hpd.PenFdngDatas.ToArray(), f => ((HistPenFdngData)f).AsFedActPerHd == 24);   // 2400 lbs to 100 head
+            Ok(EzSmry.CreateEzSmrys(Db, Day.Date, Day.Date, new List<EzDataValues> { EzDataValues.Ingr_AsFedActUsageWAvgPerHd },
+                new List<EzDataValues> { EzDataValues.Pen_AsFedActWRfslPerHdDailyAvg }, new List<EzDataValues>(), null));
+            DateTime oldest, newest;
+            long count;
+            Ok(EzSmry.ExportToCsv(Db, Dir, "Smry", out oldest, out newest, out count));
+            string[] values = File.ReadAllLines(Path.Combine(Dir, "EzSmry-DataValues.csv"));
+            string allPens = (int.MinValue + (int)PenClassification.AllPens).ToString();
+            Assert.Contains(values, l => l.StartsWith("0," + (int)EzDataValues.Pen_AsFedActWRfslPerHdDailyAvg + ",") && l.Split(',')[3] == allPens && l.EndsWith(",24"));
+            Assert.Contains(values, l => l.StartsWith("0," + (int)EzDataValues.Ingr_AsFedActUsageWAvgPerHd + ",") && l.EndsWith(",1,0,24"));  // ingredient 1
+            Assert.Contains(File.ReadAllLines(Path.Combine(Dir, "EzSmry-Descriptors=Ingr.csv")), l => l.EndsWith(",Corn"));
         }
 
         [Fact]

@@ -72,10 +72,6 @@ namespace Enterprise.Tests
         {
             MixerData mixer;
             Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
-            IngrData noIngr;
-            Ok(IngrData.AddIngr(Db, Day, "(none)", "NONE", 0, 0, out noIngr)); // an empty table hands out ID 0 first
-            RtnData none;
-            Ok(RtnData.AddRtn(Db, Day, "(none)", RationType.Mix, out none)); // ration ID 0 means "no ration"
             PreData pre;
             Ok(PreData.AddPre(Db, Day, "Mineral mix", "MIN", RationType.PreMix, out pre));
             ClearCaches();

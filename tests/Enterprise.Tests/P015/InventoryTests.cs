@@ -12,7 +12,6 @@ namespace Enterprise.Tests
         [Fact]
         public void Delivery_IsReadBackWithItsShrinkAndDryMatterViews()
         {
-            IngrData.AddIngr(Db, Day.AddDays(-2), "(none)", "-", 0.9, 0, out IngrData none);   // ingredient ID 0 is not used
             IngrData corn;
             Ok(IngrData.AddIngr(Db, Day.AddDays(-2), "Corn", "CRN", 0.88, 0, out corn));
             // 1000 DM lbs delivered, 5 % shrink: 950 DM lbs kept at 0.20 $ per kept DM lb.
@@ -41,7 +40,6 @@ namespace Enterprise.Tests
         public void Delivery_RaisesTheEndInventoryOfATrackedIngredient()
         {
             DateTime today = DateTime.Today;   // tracking is carried forward up to today
-            IngrData.AddIngr(Db, today, "(none)", "-", 0.9, 0, out IngrData none);
             IngrData corn;
             Ok(IngrData.AddIngr(Db, today, "Corn", "CRN", 0.88, 0, out corn));
             corn.TrackInventoryFlag = 1;       // new ingredients are not tracked: no end inventory is kept

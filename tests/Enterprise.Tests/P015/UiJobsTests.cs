@@ -59,12 +59,9 @@ namespace Enterprise.Tests
             UserData user;
             Ok(UserData.AddUser(Db, Day, "Manager", "MGR", out user)); // the printed-by footer
             Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
-            IngrData.AddIngr(Db, Day, "(none)", "-", 0.9, 0, out IngrData none);
             Ok(IngrData.AddIngr(Db, Day, "Corn", "CRN", 0.80, 0, out corn));
-            Ok(RtnData.AddRtn(Db, Day, "(none)", RationType.Mix, out rtn));
             Ok(RtnData.AddRtn(Db, Day, "Lact 1", RationType.Mix, out rtn));
             Ok(RtnIngrData.AddRtnIngr(Db, Day, RationType.Mix, rtn.RtnID, corn.IngrID, 0, 20.0));
-            Ok(PenTgtData.AddPen(Db, Day, "(none)", "-", 0, 0, out pen));
             Ok(PenTgtData.AddPen(Db, Day, "Pen 1", "P1", 100, 0, out pen));
             FdngData am;
             Ok(FdngData.AddFdng(Db, Day, "AM", out am));

@@ -26,13 +26,10 @@ namespace Enterprise.Tests
             var db = new EzDB(Path.Combine(dir, "EzFile.ezw"), "TESTPC", false);
             db.Errors.SupressErrors = true;
             ClearCaches(db);
-            IngrData.AddIngr(db, Day, "(none)", "-", 0.9, 0, out IngrData none);     // ID 0 is not used
             Ok(IngrData.AddIngr(db, Day, "Corn", "CRN", 0.88, 0, out corn));          // ID 1 dates the database
             Ok(MixerData.AddMixer(db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out MixerData mixer));
-            Ok(RtnData.AddRtn(db, Day, "(none)", RationType.Mix, out RtnData rtn));
-            Ok(RtnData.AddRtn(db, Day, "Lact 1", RationType.Mix, out rtn));
+            Ok(RtnData.AddRtn(db, Day, "Lact 1", RationType.Mix, out RtnData rtn));
             Ok(RtnIngrData.AddRtnIngr(db, Day, RationType.Mix, rtn.RtnID, corn.IngrID, 0, 20.0));
-            Ok(PenTgtData.AddPen(db, Day, "(none)", "-", 0, 0, out pen));
             Ok(PenTgtData.AddPen(db, Day, "Pen 1", "P1", 100, 0, out pen));
             Ok(FdngData.AddFdng(db, Day, "AM", out FdngData am));
             Ok(PenFdngTgtData.AddPenFdng(db, Day, pen.PenID, am.FdngID, 20.0, rtn.RtnID, out PenFdngTgtData pftd));
