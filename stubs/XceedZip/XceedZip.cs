@@ -3,7 +3,9 @@
 // replacing entries of an archive that is already there), Unzip extracts ZipFilename into
 // UnzipToFolder; both hand the work to SharpZipLib. With an EncryptionPassword, entries are written with
 // and read through the traditional PKZIP encryption. License accepts any string and unlocks nothing:
-// there is no licensing in this stand-in.
+// there is no licensing in this stand-in. An unpacked file keeps the time it is written at, as its
+// creation time is on Windows: Mono reads a file's creation time as its last-write time, so the file just
+// unpacked is the newest one there (the Reader selects the newest report or graph after unzipping).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -106,7 +108,6 @@ namespace XceedZipLib
                             using (Stream input = zip.GetInputStream(entry))
                             using (FileStream output = File.Create(dest))
                                 input.CopyTo(output);
-                            File.SetLastWriteTime(dest, entry.DateTime);
                         }
                         catch (ZipException)
                         {

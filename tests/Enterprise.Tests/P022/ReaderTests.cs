@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,10 +13,12 @@ using System.Xml;
 using Dundas.Charting.WinControl;
 using Microsoft.Win32;
 using RENREVIO.Ctrls.CustGridCtrl;
+using RENREVIO.EzFeed.EzUtility;
 using RENREVIO.EzFeed.Reader;
 using ThreadMessaging;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using TreeLayout = RENREVIO.EzFeed.Reader.TreeLayout;
 
 namespace Enterprise.Tests
 {
@@ -101,6 +104,44 @@ namespace Enterprise.Tests
                 body(w);
                 w.WriteEndElement();
                 w.WriteEndElement();
+            }
+        }
+
+        // 015's ReportGraphCtrl writes the report of each ingredient's usage a day over the last four days' loads
+        // (Barley 2000, 3000, 4000, 7000 lbs, Soymeal 1000, 1000, 1200, 400), as EZfeed saves it for the Reader.
+        class FeedReport : EzDBTestBase
+        {
+            public string Write()
+            {
+                // the report code compiles a row builder against RENREVIO.EZUtility.dll in the install folder
+                Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\LANNOLOR Computing Service\EZfeed4W", "InstalledLocation", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + Path.DirectorySeparatorChar);
+                IngrData barley, soy;
+                MixerData mixer;
+                RtnData rtn;
+                PenTgtData pen;
+                Ok(IngrData.AddIngr(Db, Day, "Barley", "BRL", 0.88, 0, out barley));
+                Ok(IngrData.AddIngr(Db, Day, "Soymeal", "SOY", 0.90, 0, out soy));
+                Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
+                Ok(RtnData.AddRtn(Db, Day, "Lact 1", RationType.Mix, out rtn));
+                Ok(RtnIngrData.AddRtnIngr(Db, Day, RationType.Mix, rtn.RtnID, barley.IngrID, 0, 20.0));
+                Ok(PenTgtData.AddPen(Db, Day, "Pen 1", "P1", 100, 0, out pen));
+                double[] lbs = { 2000, 3000, 4000, 7000, 1000, 1000, 1200, 400 };
+                for (int i = 0; i < lbs.Length; i++)
+                    PutLoad(DateTime.Today.AddDays(i % 4 - 3).AddHours(7 + i / 4), rtn.RtnID, i < 4 ? barley.IngrID : soy.IngrID, pen.PenID, lbs[i]);
+                ClearCaches();
+                ReportGraphSpecData spec;
+                Ok(ReportGraphSpecData.AddReportGraph(Db, true, "Usage", ReportGraphTypes.Report, out spec));
+                spec.SubType = ReportGraphSubTypes.InvIngr;
+                spec.BasicDatesCollection = new ArrayList { ReportGraphBasicDates.ThreeDaysAgo, ReportGraphBasicDates.Today };
+                spec.DataValues = new ArrayList { EzDataValues.Ingr_ActUsageAsFedTons };
+                spec.SubTotals = new ArrayList { EzRecType.Ingr };
+                spec.NonSubTotals = new ArrayList { EzRecType.Date };
+                using (ReportGraphCtrl ctrl = new ReportGraphCtrl(Db))
+                {
+                    string xml;
+                    Ok(ctrl.Run(spec, true, out xml));
+                    return xml;
+                }
             }
         }
 
@@ -190,6 +231,31 @@ namespace Enterprise.Tests
             cm.GetType().GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cm, new object[] { EventArgs.Empty });
         }
 
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(string display);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11")] static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")] static extern int XQueryTree(IntPtr display, IntPtr w, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+        [DllImport("libX11")] static extern int XFetchName(IntPtr display, IntPtr w, out IntPtr name);
+
+        // The names of the windows under w. Mono names a control's window by its text, so a Reader running in
+        // another process shows here the title it gives the report or graph it has selected.
+        static string WindowNames(IntPtr display, IntPtr w)
+        {
+            IntPtr root, parent, children, name;
+            int count;
+            string names = XFetchName(display, w, out name) != 0 ? Marshal.PtrToStringAnsi(name) + "\n" : "";
+            if (XQueryTree(display, w, out root, out parent, out children, out count) != 0)
+                for (int i = 0; i < count; i++) names += WindowNames(display, Marshal.ReadIntPtr(children, i * IntPtr.Size));
+            return names;
+        }
+
+        static bool Shown(string title)
+        {
+            IntPtr display = XOpenDisplay(null);
+            try { return WindowNames(display, XDefaultRootWindow(display)).Contains(title); }
+            finally { XCloseDisplay(display); }
+        }
+
         [Fact]
         public void StartWithFileThenSecondStartHandsZipToRunningReader()
         {
@@ -223,9 +289,12 @@ namespace Enterprise.Tests
             try
             {
                 Pump(() => File.Exists(_data + Rpt));
+                Pump(() => Shown("Farm - Milk - Created"));
                 second = start(zip.ZipFilename);
                 Assert.True(second.WaitForExit(30000));
                 Pump(() => File.Exists(_data + Gph));
+                // the graph just unzipped is the newest file, so the running Reader selects it
+                Pump(() => Shown("Farm - DM Graph - Created"));
             }
             finally
             {
@@ -316,6 +385,25 @@ namespace Enterprise.Tests
             ((MenuItem)F(r, "_miTreeExpand")).MenuItems[0].PerformClick();
             Assert.True(tv.Nodes[0].IsExpanded);
             Assert.False(tv.Nodes[0].Nodes[0].IsExpanded);
+            r.Close();
+        }
+
+        [Fact]
+        public void HighlightValuesMarksALoadedReportsValues()
+        {
+            using (FeedReport feed = new FeedReport())
+                File.WriteAllText(_data + "Farm~Usage~12-13-2026 at 10-30-00.EZR", feed.Write());
+            Reader r = Open();
+            GridCtrl grid = (GridCtrl)Select(r, "Usage");
+            Popup(r, "_cmReport", grid);
+            ((MenuItem)F(r, "_miReportExpand")).MenuItems[0].PerformClick();
+            Click(r, "_cmiHighlightValues");
+            // Barley's days are 1, 1.5, 2 and 3.5 tons (average 2, deviation 1.08), Soymeal's 0.5, 0.5, 0.6 and 0.2 (0.45, 0.17)
+            Func<int, GridSubItem> usage = row => ((GridViewItem)grid.GetAllItems()[row]).SubItems[1];   // a day row: date, usage
+            Assert.Equal(new string[] { "Barley", "1.00", "3.50", "0.20" }, new string[] { grid.Items[0].Text, usage(1).Text, usage(4).Text, usage(9).Text });
+            Assert.Contains("one standard deviation or more above", usage(4).ItemToolTip);
+            Assert.Equal("", usage(1).ItemToolTip ?? "");
+            Assert.Contains("one standard deviation or more below", usage(9).ItemToolTip);
             r.Close();
         }
 

@@ -34,7 +34,14 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		internal void AddSubItem(GridSubItem gsi)
 		{
 			if (gsi != null && gsi.CalculateTotals && !_subItems.Contains(gsi))
+			{
+				// A cell that holds only its text, as one read back from XML does, takes its number
+				// from that text (less a currency sign), so its Value and its column's average count it.
+				double dValue;
+				if (gsi._dValue == null && double.TryParse(gsi.Text.Replace("$", ""), out dValue))
+					gsi._dValue = dValue;
 				_subItems.Add(gsi);
+			}
 		}
 
 		internal void RemoveSubItem(GridSubItem gsi)
