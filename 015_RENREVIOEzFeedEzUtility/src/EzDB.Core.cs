@@ -91,8 +91,9 @@ namespace RENREVIO.EzFeed.EzUtility
         }
 
         /// <summary>
-        /// Writes the ingredient, ration (premixes share its IDs), pen and pen group with ID 0,
-        /// named "(none)": the program reads ID 0 of these as "none", so the first real ones get ID 1.
+        /// Writes the ingredient, ration (premixes share its IDs), pen, pen group, broker, contract,
+        /// bunk profile and ingredient group with ID 0, named "(none)", and the standard tolerance set
+        /// (ID 0): the program reads ID 0 of these as "none" or standard, so the first real ones get ID 1.
         /// They are dated 1 Jan 1980, like the settings record, so they stand at any date.
         /// </summary>
         private void AddNoneRecs()
@@ -113,6 +114,15 @@ namespace RENREVIO.EzFeed.EzUtility
             PutLoadTgt(ref loadTgt);
             PenTgtData.AddPen(this, dt, "(none)", "-", 0, 0, out _);
             PenGroupData.AddPenGroup(this, dt, "(none)", false, out _);
+            BrokerData.AddBroker(this, dt, "(none)", out _);
+            ContractData.AddContract(this, dt, "(none)", 0, 0, dt.Ticks, dt.Ticks, 0, 0, 0, 0, ContractDmBasis.Asfed, out _);
+            BunkProfileData.AddBunkProfile(this, dt, "(none)", out _);
+            IngrGroupData.AddIngrGroup(this, dt, "(none)", out _);
+            // AddTolIdent dates its record now, so the standard tolerance set is put as it puts it.
+            sTolIdent tolIdent = new sTolIdent();
+            tolIdent.dateTime = dt.Ticks;
+            tolIdent.name = "Standard";
+            PutTolIdent(ref tolIdent);
         }
 
         private static DB4RC OpenDB(string sFile, short keyLth, out DB4 db)
