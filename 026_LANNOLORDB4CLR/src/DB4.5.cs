@@ -1527,8 +1527,11 @@ namespace LANNOLOR.DB4CLR
 			int nRecLth;
 			byte[] aRecord = rec.WorkBuffer;
 			DB4RC rc= Next( aRecord, out nRecLth, 0, bProtect );
-			// Even in this return-code overload, a record that does not fit the WorkBuffer is
+			// A longer record of another type (the next type's first row) is a wrong type. Even in
+			// this return-code overload, one of its own type that does not fit the WorkBuffer is
 			// thrown as an exception.
+			if( rc == DB4RC.RecTooLong && ! rec.IsCorrectType( aRecord ) )
+				return DB4RC.WrongRecType;
 			if( rc == DB4RC.RecTooLong )
 				throw BuildException( (short) DB4RETCODES.REC_TOO_BIG );
 			if( rc == DB4RC.OK )

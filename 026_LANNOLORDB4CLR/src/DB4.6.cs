@@ -42,8 +42,10 @@ public partial class DB4 : IDisposable
         int nRecLth;
         byte[] aRecord = rec.WorkBuffer;
         DB4RC rc = Prev(aRecord, out nRecLth, 0, bProtect);
-        // On RecTooLong the record's own WorkBuffer is too small for its type, so this throws even
-        // on the non-exception overload.
+        // On RecTooLong a longer record of another type (the neighbouring type's row) is a wrong
+        // type; one of its own type does not fit its WorkBuffer, so this throws even on the
+        // non-exception overload.
+        if(rc == DB4RC.RecTooLong && !rec.IsCorrectType(aRecord)) { return DB4RC.WrongRecType; }
         if(rc == DB4RC.RecTooLong) { throw BuildException((short)DB4RETCODES.RECTOOLONG); }
         if(rc == DB4RC.OK)
         {

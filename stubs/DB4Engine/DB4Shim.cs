@@ -424,9 +424,10 @@ namespace LANNOLOR.DB4CLR
 			m_abCursor = new byte[m_file.nKeyLth];
 			Array.Copy(rec.abData, m_abCursor, m_abCursor.Length);
 			m_nCursor = 1;
+			// A record longer than the buffer fills it and gives RECTOOLONG with its whole length.
+			Marshal.Copy(rec.abData, 0, (IntPtr)pOut, (int)Math.Min(pdwOutLth, dwMaxLth));
 			if (pdwOutLth > dwMaxLth)
 				return Code(DB4RETCODES.RECTOOLONG);
-			Marshal.Copy(rec.abData, 0, (IntPtr)pOut, rec.abData.Length);
 			if (bProtect != 0)
 				m_protect[KeyId(rec.abData)] = rec.uVer;
 			return OK;
