@@ -362,6 +362,7 @@ namespace RENREVIO.Common.CrList
 		private void treeView1_DoubleClick(object sender, EventArgs e)
 		{
 			TreeNode node = treeView1.SelectedNode;
+			if (node == null || !(node.Tag is bool) || (bool)node.Tag) return;
 
 			_ReportNo = 0;
 			_ReportName = node.Text;
