@@ -74,7 +74,7 @@ namespace DeviceMgr
 			gridBasic.Items.Clear();
 
 			int sel = cbEvents.SelectedIndex;
-			bool replacements = false;
+			bool replacements = true;
 
 			switch (sel)
 			{
