@@ -313,6 +313,7 @@ namespace DeviceMgr
       {
         GridViewItem gvi = new GridViewItem(task.Macros[ii].Name);
         gvi.IsEditable = false;
+        gvi.Tag = task.Macros[ii];
         gvi.SubItems.Add(_arEntryValues, 0);
         gvi.SubItems.Add("").IsEditAble = false;
         _gridMacros.Items.Add(gvi);
@@ -368,7 +369,9 @@ namespace DeviceMgr
       // A record runs from the encoded task name to its ";" inclusive. For example, in
       // "Vacc,1~Shot;Preg_x0020_Check,A~Open;" the record for task "Preg Check" is
       // "Preg_x0020_Check,A~Open;".
-      int idx = sData.IndexOf(sCurTask), len = sData.IndexOf(";", idx);
+      int idx = FindTaskRecord(sData, sCurTask);
+      if (idx == -1) return;
+      int len = sData.IndexOf(";", idx);
       string sMacro = sData.Substring(idx, len - idx + 1);
       for (int ii = 0; ii < _tDevices.Nodes.Count; ii++)
       {
@@ -378,7 +381,7 @@ namespace DeviceMgr
           TreeNode tnCopyDevice = _tDevices.Nodes[ii];
           ssubkey = String.Format("{0}{1}QM", _sHerdIdent, tnCopyDevice.Text);
           string sCopyData = (string)_settings.GetEntry("QuickMacros", ssubkey, "");
-          idx = sCopyData.IndexOf(sCurTask);
+          idx = FindTaskRecord(sCopyData, sCurTask);
           if (idx != -1)
           {
             len = sCopyData.IndexOf(";", idx);
@@ -436,7 +439,10 @@ namespace DeviceMgr
       string sData = (string)_settings.GetEntry("QuickMacros", ssubkey, "");
       if (sData == "")
         return;
-      int idx = sData.IndexOf(sCurTask), len = sData.IndexOf(";", idx);
+      int idx = FindTaskRecord(sData, sCurTask);
+      if (idx == -1)
+        return;
+      int len = sData.IndexOf(";", idx);
       string sMacro = sData.Substring(idx, len - idx + 1);
       for (int ii = 0; ii < _tDevices.Nodes.Count; ii++)
       {
@@ -446,7 +452,7 @@ namespace DeviceMgr
           TreeNode tnCopyDevice = _tDevices.Nodes[ii];
           ssubkey = String.Format("{0}{1}QM", _sHerdIdent, tnCopyDevice.Text);
           string sCopyData = (string)_settings.GetEntry("QuickMacros", ssubkey, "");
-          idx = sCopyData.IndexOf(sCurTask);
+          idx = FindTaskRecord(sCopyData, sCurTask);
           if (idx != -1)
           {
             len = sCopyData.IndexOf(";", idx);
@@ -486,7 +492,7 @@ namespace DeviceMgr
         if (_gridMacros.SelectedItems[0].Index < _gridMacros.Items.Count - 1) bDown = true;
         if (_gridMacros.SelectedItems[0].Index > 0) bUp = true;
       }
-      if (bUp && bDown && _gridMacros.Items[_gridMacros.SelectedItems[0].Index + 1].SubItems[1].Text == "")
+      if (bDown && _gridMacros.Items[_gridMacros.SelectedItems[0].Index + 1].SubItems[1].Text == "")
         bDown = false;
       _btnMoveDown.Enabled = bDown;
       _btnMoveUp.Enabled = bUp;
@@ -496,7 +502,8 @@ namespace DeviceMgr
       {
         for (int ii = 0; ii < _tnCurTaskNode.Nodes.Count; ii++)
         {
-          if (_gridMacros.SelectedItems[0].SubItems[2].Text == _tnCurTaskNode.Nodes[ii].Text)
+          if (_gridMacros.SelectedItems.Count > 0 &&
+              _gridMacros.SelectedItems[0].SubItems[2].Text == _tnCurTaskNode.Nodes[ii].Text)
           {
             _tDevices.SelectedNode = _tnCurTaskNode.Nodes[ii];
             break;
@@ -687,7 +694,12 @@ namespace DeviceMgr
       if (_bChangesMade)
       {
         if (SaveChanges(true) == DialogResult.Cancel)
+        {
+          _cmbCurDevice.SelectedIndexChanged -= _cmbCurDevice_SelectedIndexChanged;
+          _cmbCurDevice.SelectedItem = _tnCurTaskNode.Parent.Tag;
+          _cmbCurDevice.SelectedIndexChanged += _cmbCurDevice_SelectedIndexChanged;
           return;
+        }
       }
       _listVetTasks.Items.Clear();
       _listMacros.Items.Clear();
@@ -792,14 +804,16 @@ namespace DeviceMgr
             {
               _gridMacros.SelectedItems.Clear();
               _gridMacros.Items[ii].Selected = true;
-              return;
+              break;
             }
           }
+          _bChangeTree = true;
           return;
         }
         if (e.Node.Tag is Common.PdaPlus.Task && e.Node == _tnCurTaskNode)
         {
           _tDevices.ContextMenuStrip = _rcTask;
+          _bChangeTree = true;
           return;
         }
         // Walk up to the device root, and switch the device combo when the node belongs to another
@@ -1146,7 +1160,7 @@ namespace DeviceMgr
               continue;
             bExTask = true;
             // The task's record is moved to the end, with the new pair last.
-            int idx2 = sData.IndexOf(sCurTask);
+            int idx2 = FindTaskRecord(sData, sCurTask);
             int idx3 = sData.IndexOf(";", idx2);
             string sRawQM = sData.Substring(idx2, idx3 - idx2);
             string sNewMergeQM = string.Format("{0},{1};", sRawQM, string.Format("{0}~{1}", sEntry, sMacro));
@@ -1492,7 +1506,7 @@ namespace DeviceMgr
             {
               // Records whose task is no longer a vet task are cut out of the entry while it is
               // rewritten.
-              idx2 = sData.IndexOf(ar2[0]);
+              idx2 = FindTaskRecord(sData, ar2[0]);
               idx3 = sData.IndexOf(";", idx2);
               sData = sData.Remove(idx2, idx3 - idx2 + 1);
               continue;
@@ -1502,7 +1516,7 @@ namespace DeviceMgr
             if (ar2[0] != sCurTask)
               continue;
             bExTask = true;
-            idx2 = sData.IndexOf(sCurTask);
+            idx2 = FindTaskRecord(sData, sCurTask);
             idx3 = sData.IndexOf(";", idx2);
             sData = sData.Remove(idx2, idx3 - idx2 + 1);
             sData = string.Format("{0}{1}", sData, sbMacro.ToString());
@@ -1540,7 +1554,9 @@ namespace DeviceMgr
                                 System.Xml.XmlConvert.EncodeName(sdelMacro.Substring(2, sdelMacro.Length - 2)));
 
       string sTestDelMacro = sdelMacro.Substring(0, 1);
-      int idx = sDelData.IndexOf(sTask);
+      int idx = FindTaskRecord(sDelData, sTask);
+      if (idx == -1)
+        return;
       int idx2 = sDelData.IndexOf(";", idx);
       string sQuickMacros = sDelData.Substring(idx, idx2 - idx);
       // The task's record is cut out here and re-appended at the end below, so after a removal
@@ -1610,6 +1626,23 @@ namespace DeviceMgr
       // combo. Grid cells therefore index a list that never changes.
       if (_arEntryValues == null)
         _arEntryValues = lEntryVals.ToArray();
+    }
+
+    /// <summary>
+    /// Returns the start of the record whose task name equals sTask, or -1 when there is none.
+    /// </summary>
+    private static int FindTaskRecord(string sData, string sTask)
+    {
+      int idx = sData.IndexOf(sTask, StringComparison.Ordinal);
+      while (idx != -1)
+      {
+        int end = idx + sTask.Length;
+        if ((idx == 0 || sData[idx - 1] == ';') && end < sData.Length &&
+            (sData[end] == ',' || sData[end] == ';'))
+          return idx;
+        idx = sData.IndexOf(sTask, idx + 1, StringComparison.Ordinal);
+      }
+      return -1;
     }
 
     private void _gridMacros_Leave(object sender, EventArgs e)
