@@ -24,19 +24,21 @@ namespace DeviceMgr
     private string _sHerdIdent = "";
 
     /// <summary>
-    /// The registry value RalvaToSync under AutoStartOnConnect must exist. The settings file is
-    /// PreReqs\RalvaToSync.xml in that file's folder.
+    /// The registry key AutoStartOnConnect must exist. The settings file is
+    /// PreReqs\RalvaToSync.xml in the folder of the file named by its RalvaToSync value; without
+    /// that value, _ralvaToCePath keeps its default.
     /// </summary>
     public ManageQM(Tasks tasks)
     {
       InitializeComponent();
 
-      FileInfo fi = new FileInfo((string)Microsoft.Win32.Registry.LocalMachine.
+      string sApp = (string)Microsoft.Win32.Registry.LocalMachine.
                            OpenSubKey("Software\\Microsoft\\" +
                            "Windows CE Services\\AutoStartOnConnect")
-                           .GetValue("RalvaToSync"));
+                           .GetValue("RalvaToSync");
 
-      _ralvaToCePath = string.Format("{0}\\PreReqs\\", fi.DirectoryName);
+      if (sApp != null)
+        _ralvaToCePath = string.Format("{0}\\PreReqs\\", new FileInfo(sApp).DirectoryName);
 
       var settingXMLFilePath = System.IO.Path.Combine(_ralvaToCePath, "RalvaToSync.xml");
       // When the file is missing, _settings stays null and Load returns before filling anything.

@@ -87,10 +87,10 @@ namespace DeviceMgr
             gridCtrlAudio.InActiveSelectedTextColor = _Black;
             gridCtrlMneAudio.InActiveSelectedTextColor = _Black;
             gridCtrlAudio.Columns.Add("Audio File", 140, System.Windows.Forms.HorizontalAlignment.Left);
-            // Default folder, used only when the registry key below is missing.
+            // Default folder, used only when the registry key or value below is missing.
             _sAudioPath = @"C:\PelraTec\Pocket PelraTec Sync\PreReqs\Audio";
             var _RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows CE Services\AutoStartOnConnect");
-            if (_RegKey != null)
+            if (_RegKey != null && _RegKey.GetValue("RalvaToSync") != null)
             {
                 // The audio folder is taken as PreReqs\Audio under the folder of the program named
                 // in this registry value.
@@ -101,7 +101,7 @@ namespace DeviceMgr
             var _DI = new DirectoryInfo(_sAudioPath);
             // Every file in the folder is listed, not only .wav files. The row preview, however,
             // plays only entries that contain ".wav".
-            foreach (var _FI in _DI.GetFiles())
+            foreach (var _FI in _DI.Exists ? _DI.GetFiles() : new FileInfo[0])
             {
                 gridCtrlAudio.Items.Add(new string[] { _FI.Name }, false);
             }
@@ -187,7 +187,14 @@ namespace DeviceMgr
         {
             string _FileName = gridCtrlAudio.SelectedItems[0].SubItems[0].Text;
             var _SoundPlayer = new SoundPlayer(_sAudioPath + @"\" + _FileName);
-            _SoundPlayer.Play();
+            try
+            {
+                _SoundPlayer.Play();
+            }
+            catch (InvalidOperationException)
+            {
+                // A file that is not a valid wave file is not previewed.
+            }
         }
 
         private void tvTasks_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
@@ -392,7 +399,8 @@ namespace DeviceMgr
         /// </summary>
         private void SaveTasks()
         {
-            var _Task = (Task)(_SelNode.Tag);
+            // With no task selected the category grid is empty, so the loop below does nothing.
+            var _Task = _SelNode == null ? null : (Task)(_SelNode.Tag);
             foreach (GridViewItem _GVI in gridCtrl1.Items)
             {
                 foreach (Category _Category in _Task.Categories)
