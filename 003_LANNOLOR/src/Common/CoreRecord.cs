@@ -688,9 +688,9 @@ namespace LANNOLOR.Common
 				if (mi.type == FieldType.Repeat)
 				{
 					// A Repeat field's offset is the repeat count. Each repetition is given the
-					// group's byte size, plus 2 bytes per repetition for field headers.
+					// group's byte size, plus 2 header bytes per field in each repetition.
 					max_len += mi.offset * CalcRepSetSize(_layout_data, i);
-					max_len += mi.offset * 2;
+					max_len += mi.offset * (i - mi.len) * 2;
 				}
 				else
 				{
@@ -743,7 +743,7 @@ namespace LANNOLOR.Common
 			{
 				if (_layout_data[i].type == FieldType.Date)
 				{
-					for (int r = 1; r < number_repeats; ++r)
+					for (int r = 1; r <= number_repeats; ++r)
 					{
 						SetDate(i, r, DateTime.MinValue);
 					}
