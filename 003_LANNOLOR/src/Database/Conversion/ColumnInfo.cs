@@ -44,7 +44,7 @@ namespace LANNOLOR.Database.Conversion
         }
 
         /// <summary>
-        /// Properties must be non-null before copying, or Clone throws. The clone copies the table
+        /// A null Properties stays null in the copy. The clone copies the table
         /// but shares its values.
         /// </summary>
         public ColumnInfo Copy()
@@ -54,7 +54,7 @@ namespace LANNOLOR.Database.Conversion
             column._type = this._type;
             column._desc = this._desc;
             column._len = this._len;
-            column._props = (Hashtable)this._props.Clone();
+            column._props = this._props == null ? null : (Hashtable)this._props.Clone();
             return column;
         }
 

@@ -600,7 +600,7 @@ namespace LANNOLOR.Database.Conversion {
 				else if (ci.Type == SqlDbType.Decimal)
 				{
 					// decimal precision specifier
-					string scale = (string)(ci.Properties[ColumnFormat]);
+					string scale = ci.Properties == null ? null : (string)(ci.Properties[ColumnFormat]);
 					// A ColumnFormat such as "AMT2" yields decimal(18,2). Only the single
 					// character after "AMT" is used. Any other value gives scale 0.
 					if (scale != null && scale.Length > 3 && scale.Substring(0, 3) == "AMT")
@@ -609,7 +609,7 @@ namespace LANNOLOR.Database.Conversion {
 						sql2 += "(18,0)";
 				}
 
-				string index = (string)(ci.Properties[ColumnIndexed]);
+				string index = ci.Properties == null ? null : (string)(ci.Properties[ColumnIndexed]);
 				if (index != null && index.Length > 0)
 				{
 					if (index[0] == 'Y' || index[0] == 'y' ||

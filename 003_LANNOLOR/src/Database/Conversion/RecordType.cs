@@ -35,7 +35,7 @@ namespace LANNOLOR.Database.Conversion
 
         /// <summary>
         /// Copies each column through ColumnInfo.Copy, so Properties and Columns must both be
-        /// non-null, as must each column's own Properties.
+        /// non-null.
         /// </summary>
         public RecordType Copy()
         {
