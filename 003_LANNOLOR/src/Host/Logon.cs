@@ -52,6 +52,8 @@ namespace LANNOLOR.Host
 		private		const	string			HostLogonMarker = "HL1";
 		//set when Logoff() kills the logon thread
 		private volatile bool		_killed;
+		//the thread running a LogonEvent handler, while it runs
+		private volatile Thread		_notifying;
 		//properties
 		public TerminalInfo TerminalInfo { get { return _term_info; } set { _term_info = value; } }
 		public bool LoggedOn { get { return (_lr == LogonResponse.LogonOk) ? true : false; } }
@@ -203,7 +205,7 @@ namespace LANNOLOR.Host
 
 		public void EndLogon(double seconds,bool disable_client_control) 
 		{ 
-			if ( _thread == null ) return;
+			if ( _thread == null || _notifying == Thread.CurrentThread ) return;
 
 			Control c = null;
 			lock(this) { c = _client_control; }		
@@ -700,10 +702,21 @@ namespace LANNOLOR.Host
 					var cb = (LogonEventCallback)item;
 
 					if ( c != null )
-						c.Invoke(cb, this, lea);
+						c.Invoke(new Action<LogonEventCallback,LogonEventArgs>(Notify), cb, lea);
 					else
-						cb(this,lea);
+						Notify(cb,lea);
 				}
+			}
+		}
+
+		//runs one handler; EndLogon called from it does not wait for the logon thread, which waits for the handler
+		private void Notify(LogonEventCallback cb, LogonEventArgs lea)
+		{
+			_notifying = Thread.CurrentThread;
+			try {
+				cb(this,lea);
+			} finally {
+				_notifying = null;
 			}
 		}
 	
