@@ -534,10 +534,10 @@ namespace LANNOLOR.Host
                     throw new SessionBadTerminalInfoException();
                 }
                 temp.Append(val);
-                if (term.InitProgram.Length != 3) {
+                if (term.InitProgram.PadRight(3, ' ').Length != 3) {
                     throw new SessionBadTerminalInfoException();
                 }
-                temp.Append(term.InitProgram);
+                temp.Append(term.InitProgram.PadRight(3, ' '));
                 val = term.Printer.ToString("d2");
                 if (val.Length != 2) {
                     throw new SessionBadTerminalInfoException();
@@ -750,11 +750,11 @@ namespace LANNOLOR.Host
                     throw new SessionBadTerminalInfoException();
                 }
                 temp.Append(val);
-                if (term.InitProgram.Length != 3)
+                if (term.InitProgram.PadRight(3, ' ').Length != 3)
                 {
                     throw new SessionBadTerminalInfoException();
                 }
-                temp.Append(term.InitProgram);
+                temp.Append(term.InitProgram.PadRight(3, ' '));
                 val = term.Printer.ToString("d2");
                 if (val.Length != 2)
                 {
