@@ -810,7 +810,7 @@ namespace LANNOLOR.Host
 		private unsafe void Cleanup()
 		{
 			if (m_disposed) {
-				throw new ObjectDisposedException(GetType().ToString());
+				return;
 			}
 			System.Threading.Thread th = null;
 			long conv = 0;
@@ -822,14 +822,23 @@ namespace LANNOLOR.Host
 				// raising further events.
 				m_killed = true;
 			}
-			// With no thread, or no conversation ID yet, there is nothing native to close, and
-			// only the state is reset.
-			if (th != null && conv != 0)
+			// With no thread there is nothing native to close, and only the state is reset.
+			if (th != null)
 			{
-				SessionHelpers.Trace(SessionTraceLevel.AppData, conv, null, 0, 0, "Cleanup: Closing session", null);
 				long *conv_ptr = &conv;
-				CommCleanup(conv_ptr);
+				if (conv != 0)
+				{
+					SessionHelpers.Trace(SessionTraceLevel.AppData, conv, null, 0, 0, "Cleanup: Closing session", null);
+					CommCleanup(conv_ptr);
+				}
 				th.Join();	// exiting th thread
+				if (conv == 0)
+				{
+					lock(this)
+					{conv = m_conv_id;}
+					if (conv != 0)
+						CommCleanup(conv_ptr);
+				}
 				Tracer.Trace(TraceLevel.Info, HostTraceComp, "Id: {0:x16}, Session closed", conv);
 			}
 
@@ -1036,7 +1045,9 @@ namespace LANNOLOR.Host
 				System.Threading.Thread.Sleep(1);		// little pause
 				ReceiveBuffer(ref state);
 			}
-			while (state != 1);			// 2 - buffer full, 1 - data complete
+			while (state != 1 && !CheckForKilled());			// 2 - buffer full, 1 - data complete
+			if (state != 1)
+				return;
 
 			SessionHelpers.Trace(SessionTraceLevel.Internal, conv, m_work, 0, m_work_len, "ReceiveLogon: Received logon data.", null);
 			Tracer.Trace(TraceLevel.Debug, HostTraceComp, m_work, 0, m_work_len, "Id: {0:x16}, ReceiveLogon", conv);
