@@ -847,7 +847,7 @@ namespace LANNOLOR.Host
 
 			// From the finalizer only the global list entry is removed; the other objects are not
 			// touched.
-			if (final)
+			if (final || m_disposed)
 				return;
 
             this.Cleanup();
@@ -1622,6 +1622,10 @@ namespace LANNOLOR.Host
 					System.Threading.Thread.Sleep( this.m_forcedLatency );
 				}
 
+				// The session is made Ready before the client is told, so its handler may send.
+				if (sea.DataType == HostDataType.DataCompleteAndSend)
+					m_status = SessionStatus.Ready;
+
 				this.NotifyClient( sea );
 			}
 			SessionHelpers.Trace( SessionTraceLevel.Internal, convid, m_work, 0, 3 + header_length, "ReceiveAppData: Received header.", null );
@@ -1631,10 +1635,6 @@ namespace LANNOLOR.Host
 			if (sea.DataType == HostDataType.DataCompleteAndSend) 
 			{					
 				SessionHelpers.Trace( SessionTraceLevel.AppData, convid, sea.Data, 0, sea.Data.Length, "ReceiveAppData: Received data buffer, now ready to send.", null );
-				lock (this) 
-				{
-					m_status = SessionStatus.Ready;
-				}
 			}
 			else 
 			{					
