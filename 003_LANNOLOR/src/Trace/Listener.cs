@@ -229,7 +229,7 @@ namespace LANNOLOR.Trace
 			{
 				// we get data format v1
 				bytes = new byte[4];
-				if ( s.Read( bytes, 0, 4 ) < 4 ) return null;
+				if ( !ReadAll( s, bytes, 4 ) ) return null;
 				ms = new MemoryStream(bytes);
 				br = new BinaryReader(ms);
 				len = br.ReadInt32();
@@ -242,7 +242,7 @@ namespace LANNOLOR.Trace
 
 			// now we can read all the data
 			bytes = new byte[len];
-			if ( s.Read( bytes, 0, len ) < len ) return null;
+			if ( !ReadAll( s, bytes, len ) ) return null;
 
 			TraceData ci = new TraceData();
 
@@ -318,6 +318,19 @@ namespace LANNOLOR.Trace
 
 		#endregion
 		#region "Private Methods"
+
+		private static bool ReadAll( Stream s, byte[] buf, int count )
+		{
+			int pos = 0;
+			while ( pos < count )
+			{
+				int n = s.Read( buf, pos, count - pos );
+				if ( n <= 0 )
+					return false;
+				pos += n;
+			}
+			return true;
+		}
 
 		/// <summary>
 		/// Stop listening and release resources
@@ -502,9 +515,9 @@ namespace LANNOLOR.Trace
 				fixed ( byte *f1 = &bytes[0] )
 				{
 					IntPtr source = new IntPtr( f1 );
-					IntPtr target = new IntPtr( ((int) p1) + 8 );
+					IntPtr target = new IntPtr( ((byte *) p1) + 8 );
 					
-					Win32Native.CopyMemory( source.ToInt32(), target.ToInt32(), entryLen-4 );
+					Marshal.Copy( target, bytes, 0, entryLen-4 );
 				}
 
 				MemoryStream s = new MemoryStream( bytes );
