@@ -539,6 +539,7 @@ namespace LANNOLOR.Trace
 				{
 					int* pNum = (int*)s_pointer.ToPointer();
 					*pNum = 0;
+					attempt++;
 				}
 				finally
 				{
@@ -578,6 +579,12 @@ namespace LANNOLOR.Trace
 				pLen = (int*)(memPool + offset);
 			}
 
+			// the entry and its 4-byte zero terminator must both fit
+			if (offset + 4 + len + 4 > Listener.SHARED_DATA_LEN)
+			{
+				return true; // The while loop ...
+			}
+
 			// msg[0] throws on an empty array. SendUserTrace catches that, resets the block's
 			// first length to zero and releases the guard.
 			fixed (byte* p = &msg[0])
@@ -586,9 +593,7 @@ namespace LANNOLOR.Trace
 				*pLen = len;
 
 				// write data
-				int dest = (new IntPtr(memPool + offset + 4)).ToInt32();
-				int src = (new IntPtr(p)).ToInt32();
-				Win32Native.CopyMemory(dest, src, len);
+				Marshal.Copy(msg, 0, new IntPtr(memPool + offset + 4), len);
 
 				// null-terminate the array
 				pLen = (int*)((byte*)(memPool + offset + 4) + len);
@@ -771,6 +776,7 @@ namespace LANNOLOR.Trace
 				IPAddress ip = GetHost(tmo);
 				if (ip == null)
 				{
+					s_last_try = DateTime.Now;
 					return null;
 				}
 
