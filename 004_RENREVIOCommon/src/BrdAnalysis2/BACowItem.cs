@@ -141,8 +141,10 @@ namespace BrdAnalysis2
                 return -1;
             else if (this.State == objpart.State && this.Herd == objpart.Herd && this.Hfr == objpart.Hfr && this.Ctl < objpart.Ctl)
                 return -1;
-            else
+            else if (this.State == objpart.State && this.Herd == objpart.Herd && this.Hfr == objpart.Hfr && this.Ctl == objpart.Ctl)
                 return 0;
+            else
+                return 1;
         }
     }
 }
