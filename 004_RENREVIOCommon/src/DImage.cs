@@ -71,8 +71,9 @@ namespace RENREVIO.Common
 					ref ITSListColl,
 					ref dshArray,
 					ref ObArray);
-				// A member with no comma leaves sMode empty, and the conversion will throw.
-				_DAttribute._iKindOfObj = Convert.ToInt16(sMode);
+				// A member with no comma leaves sMode empty, so the kind is left as built.
+				if (sMode.Length > 0)
+					_DAttribute._iKindOfObj = Convert.ToInt16(sMode);
 				return _DAttribute;
 			}
 		}

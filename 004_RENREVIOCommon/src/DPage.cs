@@ -124,8 +124,9 @@ namespace RENREVIO.Common
 					ref dshArray,
 					ref ObArray);
 				// The empty local Mode is passed as the children's sList. A member with no comma
-				// leaves sMode empty, and converting that kind will throw.
-				_DAttribute._iKindOfObj = Convert.ToInt16(sMode);
+				// leaves sMode empty, so the kind is left as built.
+				if (sMode.Length > 0)
+					_DAttribute._iKindOfObj = Convert.ToInt16(sMode);
 				return _DAttribute;
 			}
 		}

@@ -125,9 +125,10 @@ namespace RENREVIO.Common
 					ref ITSListColl,
 					ref dshArray,
 					ref ObArray);
-				// Any member that is not kind 5 becomes an attribute, so the kind code must be
-				// numeric or the conversion will throw.
-				_DAttribute._iKindOfObj = Convert.ToInt16(sMode);
+				// Any member that is not kind 5 becomes an attribute. A member with no comma
+				// leaves the kind as built.
+				if (!(iRet == -1))
+					_DAttribute._iKindOfObj = Convert.ToInt16(sMode);
 				return _DAttribute;
 			}
 
