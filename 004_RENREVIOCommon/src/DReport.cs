@@ -33,9 +33,8 @@ namespace RENREVIO.Common
 			_bChanged = false;
 			_ObList = new ArrayList();
 			_iKindOfObj = 4;
-			// This assigns the property to itself, so the bIsImageQC argument is ignored and the
-			// flag stays as it was.
-			this.IsImageQC = IsImageQC;
+			// This stores the bIsImageQC argument in the property used by the build.
+			this.IsImageQC = bIsImageQC;
 				Build(sRefName,ref rdb,_iKindOfObj," ",iBuildToLevel,1 ,ref ITSL, ref dshArray, ref  ObArray, IsImageQC);
 
 		}
