@@ -187,8 +187,7 @@ namespace RENREVIO.Common.Database
 
         /// <summary>
         /// Upserts. It reads with the key to decide between update and add, and Ver is always
-        /// written as 0. Read codes other than success or not found skip the write and still return
-        /// 0.
+        /// written as 0. Read codes other than success or not found skip the write and return -1.
         /// </summary>
         public int PutRec(int iRecNo, string sObjRef, string sMemberList, long lHerd, int iSeq, ref ReportDb rdb)
         {
@@ -217,6 +216,8 @@ namespace RENREVIO.Common.Database
                     rcWrite = _db.Update(rdb);
                 else if (rc == DB4RC.RecordNotFound)
                     rcWrite = _db.Add(rdb);
+                else
+                    rcWrite = rc;
 
                 if (rcWrite == DB4RC.Success)
                     return 0;
