@@ -46,8 +46,8 @@ namespace RENREVIO.Common
             }
             catch (DB4Exception)
             {
-                // An exception on open is handled like a failed open, but the new store is only
-                // created, not reopened, before 0 is returned.
+                // An exception on open is handled like a failed open: the new store is created
+                // and opened again before 0 is returned.
                 _db.KeyLth = 65;
                 _db.KeyVersionPairs = 100;
                 _db.KeyCompressed = true;
@@ -57,6 +57,11 @@ namespace RENREVIO.Common
                 try
                 {
                     iRetCode = _db.Create();
+                    if (iRetCode != DB4RC.OK)
+                        return 1;
+                    iRetCode = _db.Open();
+                    if (iRetCode != DB4RC.OK)
+                        return 1;
                 }
                 catch (DB4Exception)
                 {
@@ -216,10 +221,10 @@ namespace RENREVIO.Common
                     IDB4Record[] aRecs = { new RENREVIO.Common.Dictionary2Recs.Master() };
                     string dummy = "";
                     iRetCode = GetRec(ref _db, ref aRecs, -1, false, ref dummy);
-                    if (iRetCode == DB4RC.DataUnavailable)
+                    if (iRetCode != DB4RC.OK)
                     {
-                        // A non-master record ends the scan with 1, the same value GetArray treats
-                        // as the end of the list.
+                        // A non-master record or the end of the file ends the scan with 1, the same
+                        // value GetArray treats as the end of the list.
                         return 1;
                     }
                     MRec = (RENREVIO.Common.Dictionary2Recs.Master)aRecs[0];
