@@ -529,7 +529,14 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                 {
                     dicRecs.Add(treatDate, new List<string>());
                 }
-                dicRecs[treatDate].Add(treatmentRecord.ToString());
+                TreatmentStatusInstance tsiDay;
+                if (_TreatmentStatusList == null || !_TreatmentStatusList.TryGetValue(i + 1, out tsiDay))
+                {
+                    tsiDay = new TreatmentStatusInstance();
+                    tsiDay.Completed = false;
+                    tsiDay.ProtStatus = TreatmentStatusInstance.ProtocolStatus.NotStopped;
+                }
+                dicRecs[treatDate].Add(FormatTreatmentRecord(tsiDay, i + 1));
                 treatmentRecord = new StringBuilder();
                 DrugTrackUtilities ddsuper = new DrugTrackUtilities();
                 if (DrugWitholding.DrugWMilk > 0)
@@ -1154,10 +1161,10 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                 DurationInDays = (Freq_EveryXXDays ) * ((int)(((double)noOfTreatments / FreqPerDay) + (0.99)));
                 if (Freq_EveryXXDays > 1) DurationInDays -= (Freq_EveryXXDays - 1);
                 ts = new TimeSpan(Start - 1 + DurationInDays + round, 0, 0, 0);
-                eRS = dtStart + ts < BeginDate ? BeginDate : dtStart;
+                eRS = dtStart < BeginDate ? BeginDate : dtStart;
                 eRE = dtStart + ts > EndDate ? EndDate : dtStart + ts;
                 ts = eRE - eRS;
-                int overlapduration = ts.Days;
+                int overlapduration = ts.Days < 0 ? 0 : ts.Days;
                 DailyMilkValueLoss = PriceOfMilk * DailyMilk;
                 // Milk loss runs until the milk ship date; drug cost runs only over the treatment
                 // days. Example: price 0.4, 30 units a day and 5 days withheld give 12 a day and
@@ -1784,6 +1791,10 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                 if (pzhold.Length > iPostDryWholding + 1)
                 {
                     pzhold = pzhold.Substring(iPostDryWholding + 1);
+                }
+                else
+                {
+                    pzhold = string.Empty;
                 }
             }
             try
