@@ -224,18 +224,32 @@ namespace RENREVIO.Common
                                             throw new Exception(String.Format("Error in FilterData. Filtering begining of file failed for file {0} machine {1}", sourceFile, sourceMachine));
                                         }
                                     }
+                                    else if (xHerd > filterStartHerd + 1)
+                                    {
+                                        //filter the herds between the last kept herd and this one
+                                        sRc = FilterData(db, fc, filterStartHerd + 1, xHerd - 1, Convert.ToChar(" "), 'z');
+                                        if (sRc != DB4RC.E_SUCCESS && sRc != DB4RC.NoRecsDeleted)
+                                        {
+                                            throw new Exception(String.Format("Error in FilterData. Filtering between herds failed for file {0} machine {1}", sourceFile, sourceMachine));
+                                        }
+                                    }
                                     // No flags at all is treated as both, so the whole herd is
                                     // kept.
                                     if ((includeCows && includeHeifers) ||
                                         (!includeCows && !includeHeifers))//get both
                                     {
-                                        // Only the first herd's lower gap is deleted; gaps between
-                                        // later herds are not removed here.
+                                        // The gap below this herd was deleted above.
                                         filterStartHerd = xHerd;
                                     }
                                     else//only get one
                                     {
                                         filterStartHerd = xHerd;
+                                        // Production and lactation keys have no hfr, so the herd
+                                        // is kept whole there.
+                                        if (fc.File.EndsWith(".pw") || fc.File.EndsWith(".lw"))
+                                        {
+                                            continue;
+                                        }
                                         sRc = FilterData(db, fc, filterStartHerd, xHerd, filterStartHfrFlag, filterEndHfrFlag);
                                         if (sRc != DB4RC.E_SUCCESS && sRc != DB4RC.NoRecsDeleted)
                                         {
@@ -244,9 +258,9 @@ namespace RENREVIO.Common
                                         }
                                     }
                                 }
-                                // Deletes everything from the last kept herd at hfr z up to the
-                                // largest herd number, which removes all herds after it.
-                                sRc = FilterData(db, fc, filterStartHerd, int.MaxValue, 'z', 'z');
+                                // Deletes everything from the herd after the last kept herd up to
+                                // the largest herd number, which removes all herds after it.
+                                sRc = FilterData(db, fc, filterStartHerd + 1, int.MaxValue, Convert.ToChar(" "), 'z');
                                 if (sRc != DB4RC.E_SUCCESS && sRc != DB4RC.NoRecsDeleted)
                                 {
                                     return false;
