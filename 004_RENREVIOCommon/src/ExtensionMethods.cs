@@ -809,6 +809,7 @@ namespace RENREVIO.Common.Herd
                     st = sOutStr.Append(ddesc + "\n");
 
                 } while (ret == DB4RC.SS_NORMAL);
+                Data = sOutStr.ToString();
             }
             catch (DB4Exception e)
             {
