@@ -269,9 +269,8 @@ namespace RENREVIO.Common
 			{
 				// A failure whose message starts with "Earlier version" leaves the return code as
 				// it was before the call; any other failure is reported as past end of file so
-				// callers stop reading. A message shorter than fifteen characters throws out of
-				// Substring instead.
-				if(e.Message.Substring (0,15) == "Earlier version")
+				// callers stop reading.
+				if(e.Message.StartsWith ("Earlier version"))
 				{
 				}
 				else

@@ -104,12 +104,12 @@ namespace RENREVIO.Common
                 db4Prod.DatabaseName = Path.Combine(path, stringProdFile);
                 db4Prod.MachineName = machineName;
                 db4rc = db4Prod.Open();
-                if (db4rc != DB4RC.R_Okay) { return -1; }
+                if (db4rc != DB4RC.R_Okay) { db4Mw.Close(); return -1; }
             }
 
             HerdOptions mw = new HerdOptions();
             db4rc = GetHerdOptionRec(herd, db4Mw, out mw);
-            if (db4rc == DB4RC.R_NotFound) { return -2; }
+            if (db4rc == DB4RC.R_NotFound) { db4Mw.Close(); if (getDailyMilk) db4Prod.Close(); return -2; }
 
             int testDate = mw.tstdt;
             _mwedt = mw.mwedt;
@@ -256,6 +256,8 @@ namespace RENREVIO.Common
 
             } while (db4rcM == DB4RC.R_Okay);
 
+            db4Mw.Close();
+            if (getDailyMilk) db4Prod.Close();
             return intRet;
         }
 
@@ -347,7 +349,7 @@ namespace RENREVIO.Common
             }
             else if (status != 0 && cow.calvdte != 0)
             {
-                Int64 age = testDate - cow.birthd;
+                Int64 age = testDate - cow.calvdte;
                 if (age > 0)
                 {
                     ++penStatsData.nDsf;
@@ -355,7 +357,7 @@ namespace RENREVIO.Common
                 }
             }
 
-            if (status == 0)
+            if (cow.ltstdte == testDate)
             {
                 if (status == 0 && cow.birthd != 0)
                 {
@@ -368,7 +370,7 @@ namespace RENREVIO.Common
                 }
                 else if (status != 0 && cow.calvdte != 0)
                 {
-                    Int64 age = testDate - cow.birthd;
+                    Int64 age = testDate - cow.calvdte;
                     if (age > 0)
                     {
                         ++penStatsData.nDsfInMilk;
@@ -567,7 +569,7 @@ namespace RENREVIO.Common
                 string estr = string.Format("{0}\n", e2.Message);
                 // A message starting "Earlier version" leaves the return code as it was; any other
                 // exception turns into R_NotFound.
-                if (e2.Message.Substring(0, 15) == "Earlier version")
+                if (e2.Message.StartsWith("Earlier version"))
                 {
                 }
                 else db4rc = DB4RC.R_NotFound;

@@ -426,8 +426,7 @@ namespace RENREVIO.Common.Dpw
 
 				// A message starting with "Earlier version" leaves rc unchanged, at 0, so the
 				// buffer is still checked and unpacked below. Any other message becomes code 3.
-				// Substring(0,15) throws if the message is shorter than 15 characters.
-				if(e.Message.Substring(0,15) != "Earlier version")
+				if(!e.Message.StartsWith("Earlier version"))
 				{
 					rc = (DB4.DB4RC)3;
 				}
@@ -476,7 +475,7 @@ namespace RENREVIO.Common.Dpw
 			catch (DB4.DB4Exception e)
 			{
 				string.Format("{0}\n", e.Message);
-				if (e.Message.Substring(0, 15) != "Earlier version")
+				if (!e.Message.StartsWith("Earlier version"))
 				{
 					rc = (DB4.DB4RC)3;
 				}
@@ -531,7 +530,7 @@ namespace RENREVIO.Common.Dpw
             catch (DB4.DB4Exception e)
 			{
 				string.Format("{0}\n", e.Message);
-				if (e.Message.Substring(0, 15) != "Earlier version")
+				if (!e.Message.StartsWith("Earlier version"))
 				{
 					rc = (DB4.DB4RC)3;
 				}
@@ -819,7 +818,7 @@ namespace RENREVIO.Common.Dpw
 			catch (DB4.DB4Exception e)
 			{
 				string.Format("{0}\n", e.Message);
-				if (e.Message.Substring(0, 15) != "Earlier version")
+				if (!e.Message.StartsWith("Earlier version"))
 				{
 					rc = (DB4.DB4RC)3;
 				}
@@ -905,7 +904,7 @@ namespace RENREVIO.Common.Dpw
 			catch (DB4.DB4Exception e)
 			{
 				string.Format("{0}\n", e.Message);
-				if (e.Message.Substring(0, 15) != "Earlier version")
+				if (!e.Message.StartsWith("Earlier version"))
 				{
 					rc = (DB4.DB4RC)3;
 				}

@@ -583,9 +583,8 @@ namespace CountryCodes
                 {
                     EventLog(string.Format("Exception occured while trying to read records from the database. Exception Message: {0}", db4e.Message), EventLogEntryType.Error);
                     // An exception whose message starts with "Earlier version" keeps the return
-                    // code the call already had. Any other exception makes it FAILURE. The message
-                    // must be at least 15 characters or Substring throws.
-                    if (!db4e.Message.Substring(0, 15).Equals("Earlier version"))
+                    // code the call already had. Any other exception makes it FAILURE.
+                    if (!db4e.Message.StartsWith("Earlier version"))
                     {
                         _masterRC = DB4RC.FAILURE;
                     }
@@ -1526,7 +1525,7 @@ namespace CountryCodes
             }
             catch (DB4Exception db4e)
             {
-                if (!db4e.Message.Substring(0, 15).Equals("Earlier version"))
+                if (!db4e.Message.StartsWith("Earlier version"))
                 {
                     _prodRC = DB4RC.FAILURE;
                 }

@@ -793,9 +793,8 @@ namespace RENREVIO.Common.Dpw.Upd
             catch (DB4Exception exception)
             {
                 // Any other DB4Exception is reported as EOF, and an "Earlier version" message
-                // leaves the result at 0. The message must be at least 15 characters long, or
-                // Substring throws.
-                if (exception.Message.Substring(0, 15) != "Earlier version")
+                // leaves the result at 0.
+                if (!exception.Message.StartsWith("Earlier version"))
                 {
                     num = DB4RC.EOF;
                 }

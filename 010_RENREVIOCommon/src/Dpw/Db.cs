@@ -460,7 +460,7 @@ namespace RENREVIO.Common.Dpw
                 // An exception whose message starts with "Earlier version" keeps the current
                 // return code. Every other DB4Exception is turned into NOFIND, which ends the
                 // caller's scan.
-                if (dbe.Message.Substring(0, 15) != "Earlier version")
+                if (!dbe.Message.StartsWith("Earlier version"))
                     RetCode = DB4RC.NOFIND;
             }
             if (RetCode == LANNOLOR.DB4CLR.DB4RC.OK)
@@ -503,7 +503,7 @@ namespace RENREVIO.Common.Dpw
             catch (DB4Exception dbe)
             {
                 string msg = string.Format(("{0}\n"), dbe.Message);
-                if (dbe.Message.Substring(0, 15) != "Earlier version")
+                if (!dbe.Message.StartsWith("Earlier version"))
                     RetCode = DB4RC.NOFIND;
             }
             if (RetCode == DB4RC.OK)
@@ -556,7 +556,7 @@ namespace RENREVIO.Common.Dpw
             catch (DB4Exception dbe)
             {
                 string msg = string.Format(("{0}\n"), dbe.Message);
-                if (dbe.Message.Substring(0, 15) != "Earlier version")
+                if (!dbe.Message.StartsWith("Earlier version"))
                     RetCode = DB4RC.NOFIND;
             }
 
@@ -882,7 +882,7 @@ namespace RENREVIO.Common.Dpw
             catch (DB4Exception dbe)
             {
                 string msg = string.Format(("{0}\n"), dbe.Message);
-                if (dbe.Message.Substring(0, 15) != "Earlier version")
+                if (!dbe.Message.StartsWith("Earlier version"))
                     RetCode = DB4RC.NOFIND;
             }
 
@@ -1032,7 +1032,7 @@ namespace RENREVIO.Common.Dpw
             catch (DB4Exception dbe)
             {
                 string msg = string.Format(("{0}\n"), dbe.Message);
-                if (dbe.Message.Substring(0, 15) != "Earlier version")
+                if (!dbe.Message.StartsWith("Earlier version"))
                     RetCode = DB4RC.NOFIND;
             }
 
@@ -1111,7 +1111,7 @@ namespace RENREVIO.Common.Dpw
             catch (DB4Exception dbe)
             {
                 string msg = string.Format(("{0}\n"), dbe.Message);
-                if (dbe.Message.Substring(0, 15) != "Earlier version")
+                if (!dbe.Message.StartsWith("Earlier version"))
                     RetCode = DB4RC.NOFIND;
             }
 
