@@ -41,7 +41,7 @@ namespace RENREVIO.Common.HerdRecs
 	
 		public bool IsCorrectType( byte[] aRec) 
 		{
-			int rt = Convert.ToInt32(aRec[13])*16 + Convert.ToInt32(aRec[14]);
+			int rt = Convert.ToInt32(aRec[13])*256 + Convert.ToInt32(aRec[14]);
 			if (rt == 32004) return true;
 			return false;
 		}	// end IsCorrectType
