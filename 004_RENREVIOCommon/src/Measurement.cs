@@ -18,8 +18,8 @@ namespace RENREVIO.Common
 
         public void Add(DateTime datetime, mtype type, double value, double age)
         {
-            // Dictionary.Add throws on a duplicate key, but MeasureKey does not override Equals or
-            // GetHashCode, so two keys with the same date and kind still count as different.
+            // Dictionary.Add throws on a duplicate key; MeasureKey overrides Equals and
+            // GetHashCode, so two keys with the same date and kind count as the same.
             Values.Add(new MeasureKey(datetime, type), new Measurement(value, age));
         }
         
@@ -88,6 +88,17 @@ namespace RENREVIO.Common
                 return 1;
         }
         #endregion
+
+        public override bool Equals(object obj)
+        {
+            MeasureKey md = obj as MeasureKey;
+            return md != null && this.dateTime == md.dateTime && this.type == md.type;
+        }
+
+        public override int GetHashCode()
+        {
+            return dateTime.GetHashCode() ^ type.GetHashCode();
+        }
 
 
         public Measurements.mtype type { get => _type; set => _type = value; }
