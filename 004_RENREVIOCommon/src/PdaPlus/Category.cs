@@ -72,12 +72,15 @@ namespace RENREVIO.Common.PdaPlus
         {
             TreeNode node = null;
             bool bContinue = true;
+            bool bRead = true;
 
             while (bContinue)
             {
                 // Read() returning false still lets the loop body run once more on the final
                 // reader state before exiting.
-                bContinue = r.Read();
+                if (bRead)
+                    bContinue = r.Read();
+                bRead = true;
                 if (r.Name == "c")
                     return;
 
@@ -88,9 +91,10 @@ namespace RENREVIO.Common.PdaPlus
 
                 if (r.Name == "name")
                 {
-                    // ReadElementContentAsString advances past the element, so the next Read()
-                    // moves one node beyond it.
+                    // ReadElementContentAsString advances past the element, so the next pass
+                    // handles the current node without calling Read() first.
                     _sName = r.ReadElementContentAsString();
+                    bRead = false;
                     if (tn != null)
                     {
                         // A tree node is created only when the name element is seen. Macros read
@@ -104,14 +108,17 @@ namespace RENREVIO.Common.PdaPlus
                 else if (r.Name == "a")
                 {
                     _AudioFiles = r.ReadElementContentAsString();
+                    bRead = false;
                 }
                 else if (r.Name == "r")
                 {
                     _AutorunMacro = r.ReadElementContentAsString();
+                    bRead = false;
                 }
                 else if (r.Name == "m")
                 {
                     string sName = r.ReadElementContentAsString();
+                    bRead = false;
                     if (sName == "")
                         continue;
                     // The scan does not stop at the first hit, so duplicate names in the action
