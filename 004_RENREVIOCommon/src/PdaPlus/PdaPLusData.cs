@@ -120,11 +120,14 @@ namespace RENREVIO.Common.PdaPlus
         {
             System.Windows.Forms.TreeNode node = null;
             bool x = true;
+            bool skip = false;
             while (x)
             {
                 // Read() is called before the name test, so the <Task> start tag the caller
-                // stopped on is skipped, not treated as the end.
-                x = r.Read();
+                // stopped on is skipped, not treated as the end. After an element whose content
+                // was read, the reader already sits on the next node, so no Read() is made.
+                if (!skip) x = r.Read();
+                skip = false;
                 if (r.Name == "Task") return;
                 // Closing tags such as </name> share their names with start tags, so they are
                 // skipped here to keep a branch from running twice.
@@ -132,8 +135,9 @@ namespace RENREVIO.Common.PdaPlus
                 if (r.Name == "name")
                 {
                     // ReadElementContentAsString consumes the whole element including its end tag.
-                    // The following Read() then moves to the next sibling.
+                    // The reader is then left on the next sibling.
                     _sName = r.ReadElementContentAsString();
+                    skip = true;
                     if (tva != null)
                     {
                         // The task's tree node is created only when <name> is read. Option, report
@@ -148,14 +152,17 @@ namespace RENREVIO.Common.PdaPlus
                 else if (r.Name == "p")
                 {
                     _SelTblPath = r.ReadElementContentAsString();
+                    skip = true;
                 }
                 else if (r.Name == "s")
                 {
                     SetEntryScreen(r.ReadElementContentAsString());
+                    skip = true;
                 }
                 else if (r.Name == "t")
                 {
                     SetEntryType(r.ReadElementContentAsString());
+                    skip = true;
                 }
                 else if (r.Name == "x")
                 {
@@ -164,6 +171,7 @@ namespace RENREVIO.Common.PdaPlus
                     // value, so these numbers have to stay in step with the StringChgOpt members
                     // for a save and load to give back the same option.
                     int i = r.ReadElementContentAsInt();
+                    skip = true;
                     if (i == 0)
                         StringChange = StringChgOpt.Ignore;
                     else if (i == 1)
@@ -177,15 +185,16 @@ namespace RENREVIO.Common.PdaPlus
                 {
                     // Each option string is stored as read. Options containing "CD-" or "XC" also
                     // get a child tree node (image 4) that shows the _Report text read so far.
-                    string s = r.ReadContentAsString();
+                    string s = r.ReadElementContentAsString();
+                    skip = true;
                     _OptionList.Add(s);
-                    if (s.IndexOf("CD-") > -1)
+                    if (s.IndexOf("CD-") > -1 && node != null)
                     {
                         TreeNode n = node.Nodes.Add(_Report);
                         n.ImageIndex = 4;
                         n.SelectedImageIndex = 4;
                     }
-                    else if (s.IndexOf("XC") > -1)
+                    else if (s.IndexOf("XC") > -1 && node != null)
                     {
                         TreeNode n = node.Nodes.Add(_Report);
                         n.ImageIndex = 4;
@@ -197,7 +206,8 @@ namespace RENREVIO.Common.PdaPlus
                     // An empty report adds no tree node. A non-empty one adds a child node under
                     // the task node with image 1.
                     _Report = r.ReadElementContentAsString();
-                    if (_Report != "")
+                    skip = true;
+                    if (_Report != "" && node != null)
                     {
                         TreeNode n = node.Nodes.Add(_Report);
                         n.ImageIndex = 1;
@@ -321,15 +331,18 @@ namespace RENREVIO.Common.PdaPlus
                     }
                     // The node's Tag keeps the raw option string, so the stored code can be found
                     // from the tree whichever description is shown.
-                    System.Windows.Forms.TreeNode n1 = tn.Nodes.Add(optdesc);
-                    n1.Tag = s;
-                    n1.ImageIndex = 4;
-                    n1.SelectedImageIndex = 4;
+                    if (tn != null)
+                    {
+                        System.Windows.Forms.TreeNode n1 = tn.Nodes.Add(optdesc);
+                        n1.Tag = s;
+                        n1.ImageIndex = 4;
+                        n1.SelectedImageIndex = 4;
+                    }
                 }
                 else if (n.Name == "r")
                 {
                     _Report = n.InnerText;
-                    if (_Report != "")
+                    if (_Report != "" && tn != null)
                     {
                         System.Windows.Forms.TreeNode rep1 = tn.Nodes.Add(_Report);
                         rep1.ImageIndex = 1;
@@ -785,9 +798,11 @@ namespace RENREVIO.Common.PdaPlus
         {
             bool x = true;
 
+            bool skip = false;
             while (x)
             {
-                x = r.Read();
+                if (!skip) x = r.Read();
+                skip = false;
                 if (r.Name == "f") return;
                 if (r.NodeType == System.Xml.XmlNodeType.EndElement) continue;
                 if (r.Name == "name")
@@ -828,6 +843,11 @@ namespace RENREVIO.Common.PdaPlus
                 {
                     _Values.Add(r.ReadElementContentAsString());
                 }
+                else
+                {
+                    continue;
+                }
+                skip = true;
             }
         }
 
@@ -1074,14 +1094,17 @@ namespace RENREVIO.Common.PdaPlus
         {
             System.Windows.Forms.TreeNode node = null;
             bool x = true;
+            bool skip = false;
             while (x)
             {
-                x = r.Read();
+                if (!skip) x = r.Read();
+                skip = false;
                 if (r.Name == "m") return;
                 if (r.NodeType == System.Xml.XmlNodeType.EndElement) continue;
                 if (r.Name == "name")
                 {
                     _sName = r.ReadElementContentAsString();
+                    skip = true;
                     // A tree node (image 3) is added only when a parent node is given. Task passes
                     // null, so macros read at task level do not appear in the tree.
                     if (tn != null)
@@ -1095,14 +1118,17 @@ namespace RENREVIO.Common.PdaPlus
                 else if (r.Name == "ks")
                 {
                     _sKeySeq = r.ReadElementContentAsString();
+                    skip = true;
                 }
                 else if (r.Name == "cp")
                 {
                     _iCursorPos = Convert.ToInt32(r.ReadElementContentAsString());
+                    skip = true;
                 }
                 else if (r.Name == "t")
                 {
                     _iType = Convert.ToInt32(r.ReadElementContentAsString());
+                    skip = true;
                 }
                 else if (r.Name == "f")
                 {
@@ -1286,9 +1312,11 @@ namespace RENREVIO.Common.PdaPlus
         {
             bool x = true;
 
+            bool skip = false;
             while (x)
             {
-                x = r.Read();
+                if (!skip) x = r.Read();
+                skip = false;
                 if (r.Name == "f") return;
                 if (r.NodeType == System.Xml.XmlNodeType.EndElement) continue;
                 if (r.Name == "name")
@@ -1303,6 +1331,11 @@ namespace RENREVIO.Common.PdaPlus
                 {
                     _Values.Add(r.ReadElementContentAsString());
                 }
+                else
+                {
+                    continue;
+                }
+                skip = true;
             }
 
         }
