@@ -78,14 +78,14 @@ namespace RENREVIO.PqaData
 
                     Byte[] buffer = new Byte[500];
                     Int32 recordLength = 0;
-                    // The search key is recno 7, the herd bytes in BitConverter order, group 3 and
+                    // The search key is recno 7, the herd bytes in reverse BitConverter order, group 3 and
                     // type 1. Read positions the cursor on or near this key, and the loop then
                     // walks forward with Next.
                     searchKey[0] = 7;
-                    searchKey[1] = herdBytes[0];
-                    searchKey[2] = herdBytes[1];
-                    searchKey[3] = herdBytes[2];
-                    searchKey[4] = herdBytes[3];
+                    searchKey[1] = herdBytes[3];
+                    searchKey[2] = herdBytes[2];
+                    searchKey[3] = herdBytes[1];
+                    searchKey[4] = herdBytes[0];
                     searchKey[5] = 3;
                     searchKey[6] = 1;
                     // Only the Read call positions the cursor. Records are taken from the Next
@@ -158,6 +158,7 @@ namespace RENREVIO.PqaData
                         }
                         catch (DB4Exception)
                         {
+                            break;
                         }
                     } while (rtnCode == DB4RC.SUCCESS);
                 }
@@ -277,8 +278,17 @@ namespace RENREVIO.PqaData
                         }
                         catch (DB4Exception)
                         {
+                            break;
                         }
                     } while (rtnCode == DB4RC.SUCCESS);
+                    if (currProtocol != null)
+                    {
+                        foreach (string ea in currProtocol.EACodes)
+                        {
+                            DrugRoutine routine = this.GetDrugRoutine(ea);
+                            currProtocol.DrugRoutines.Add(routine);
+                        }
+                    }
                 }
             }
             catch (Exception)
@@ -391,6 +401,7 @@ namespace RENREVIO.PqaData
                         }
                         catch (DB4Exception)
                         {
+                            break;
                         }
                     } while (rtnCode == DB4RC.SUCCESS);
                 }
@@ -499,6 +510,11 @@ namespace RENREVIO.PqaData
                                         this.CopyToHelper(iRoutine, out dummy2);
                                         dummyRoutine = dummy2 as DrugRoutine;
                                     }
+                                    else
+                                    {
+                                        this.CopyToHelper(iRoutine, out dummy2);
+                                        foreach (DrugStage extra in (dummy2 as DrugRoutine).Stages) dummyRoutine.Stages.Add(extra);
+                                    }
 
 
                                     foreach (DrugStage stage in dummyRoutine.Stages)
@@ -575,20 +591,19 @@ namespace RENREVIO.PqaData
 
             DrugTrackingBase.Condition rec = new DrugTrackingBase.Condition();
             rec.InitKey();
-            // Setting rec.Herd has no effect on the key, which is built from the PQAHerd property
-            // rather than from pqaHerd.
+            // Setting rec.Herd has no effect on the key, which is built from pqaHerd.
             if (pqaHerd > 0) rec.Herd = pqaHerd;
             Byte[] searchKey = new Byte[rec.KeyLth];
-            Byte[] herdBytes = BitConverter.GetBytes(PQAHerd);
+            Byte[] herdBytes = BitConverter.GetBytes(pqaHerd);
 
             Byte[] buffer = new Byte[500];
             Int32 recordLength = 0;
             searchKey[0] = 7;
 
-            searchKey[1] = herdBytes[0];
-            searchKey[2] = herdBytes[1];
-            searchKey[3] = herdBytes[2];
-            searchKey[4] = herdBytes[3];
+            searchKey[1] = herdBytes[3];
+            searchKey[2] = herdBytes[2];
+            searchKey[3] = herdBytes[1];
+            searchKey[4] = herdBytes[0];
 
             searchKey[5] = 3;
             searchKey[6] = 1;
@@ -687,6 +702,10 @@ namespace RENREVIO.PqaData
                                 //Not the right record type so break
                                 break;
                             }
+                            if (rec.Herd < pqaHerd)
+                            {
+                                continue;
+                            }
                             if (rec.Herd != pqaHerd)
                             {
                                 //We have exceeded and hence will not have anymore just break
@@ -727,7 +746,7 @@ namespace RENREVIO.PqaData
             DrugTrackingBase.RxRoutine rec = new DrugTrackingBase.RxRoutine();
             rec.InitKey();
             Byte[] searchKey = new Byte[rec.KeyLth];
-            Byte[] herdBytes = BitConverter.GetBytes(this.PQAHerd);
+            Byte[] herdBytes = BitConverter.GetBytes(pqaHerd);
 
             Byte[] buffer = new Byte[500];
             Int32 recordLength = 0;
@@ -792,7 +811,7 @@ namespace RENREVIO.PqaData
             rec.InitKey();
             if (pqaHerd > 0) rec.Herd = pqaHerd;
             Byte[] searchKey = new Byte[rec.KeyLth];
-            Byte[] herdBytes = BitConverter.GetBytes(PQAHerd);
+            Byte[] herdBytes = BitConverter.GetBytes(pqaHerd);
 
             Byte[] buffer = new Byte[500];
             Int32 recordLength = 0;
@@ -961,6 +980,7 @@ namespace RENREVIO.PqaData
                         }
                         catch (DB4Exception)
                         {
+                            break;
                         }
                     } while (rtnCode == DB4RC.SUCCESS);
                 }
@@ -1039,6 +1059,7 @@ namespace RENREVIO.PqaData
                         }
                         catch (DB4Exception)
                         {
+                            break;
                         }
                     } while (rtnCode == DB4RC.SUCCESS);
                 }
@@ -1136,6 +1157,7 @@ namespace RENREVIO.PqaData
                         }
                         catch (DB4Exception)
                         {
+                            break;
                         }
                     } while (rtnCode == DB4RC.SUCCESS);
                     if (protocol != null) return protocol;
@@ -1222,6 +1244,7 @@ namespace RENREVIO.PqaData
                         }
                         catch (DB4Exception)
                         {
+                            break;
                         }
                     } while (rtnCode == DB4RC.SUCCESS);
                 }
