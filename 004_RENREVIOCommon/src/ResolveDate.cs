@@ -70,13 +70,13 @@ namespace RENREVIO.Common
             int Multiple = -1;
             int Multiple1 = -1;
 
-            // Convert.ToInt32 throws on a prefix that is not a number, such as "x3 Prior". A
-            // phrase that starts with a letter gives an empty prefix, which also throws. A phrase
+            // A prefix that is not a number, such as "x3 Prior", leaves the default date. A
+            // phrase that starts with a letter gives an empty prefix, which does the same. A phrase
             // with no capital letter leaves the count at -1 and the default date.
             Hit = sStartDateTime.IndexOfAny(Format_c, 0);
 
-            if (Hit > -1)
-                Multiple = Convert.ToInt32(sStartDateTime.Substring(0, Hit));
+            if (Hit > -1 && !int.TryParse(sStartDateTime.Substring(0, Hit), out Multiple))
+                Multiple = -1;
 
             if (Multiple > 0 && sStartDateTime.IndexOf("Prior", 0) > -1)
             {
@@ -114,8 +114,8 @@ namespace RENREVIO.Common
             {
                 Hit = sEndDateTime.IndexOfAny(Format_c, 0);
 
-                if (Hit > -1)
-                    Multiple1 = Convert.ToInt32(sEndDateTime.Substring(0, Hit));
+                if (Hit > -1 && !int.TryParse(sEndDateTime.Substring(0, Hit), out Multiple1))
+                    Multiple1 = -1;
 
                 if (Multiple1 > 0 && sEndDateTime.IndexOf("Prior", 0) > -1)
                 {
