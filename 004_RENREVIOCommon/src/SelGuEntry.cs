@@ -31,9 +31,9 @@ namespace RENREVIO.Common
 		}
 		
 		/// <summary>
-		/// An entry whose _ctl is not smaller than the other entry's always counts as less. So both
-		/// a &lt; b and b &lt; a can be true, and these operators do not give an ordering that a
-		/// sort can rely on.
+		/// An entry counts as less only when both its _ctl and its _Date are smaller than the other
+		/// entry's. Entries that differ in only one of these are neither less nor greater, so these
+		/// operators do not give a total ordering that a sort can rely on.
 		/// </summary>
 		public static bool operator < (SelGuEntry S, SelGuEntry S1)
 		{
@@ -45,7 +45,7 @@ namespace RENREVIO.Common
 					return false;
 			}
 			else
-				return true;
+				return false;
 		}
 		public static bool operator >(SelGuEntry S,SelGuEntry S1)
 		{
@@ -57,7 +57,7 @@ namespace RENREVIO.Common
 					return false;
 			}
 			else
-				return true;
+				return false;
 		}
 		public int herd
 		{

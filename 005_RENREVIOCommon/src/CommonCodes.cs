@@ -501,8 +501,8 @@ namespace RENREVIO.Common
             _Date = Date;
         }
         /// <summary>
-        /// The comparison returns true whenever S._ctl &gt;= S1._ctl, so it is not a strict
-        /// ordering. Both operators can be true for the same pair, so do not use them for sorting.
+        /// An entry counts as less only when both its _ctl and its _Date are smaller. Entries that
+        /// differ in only one of these are neither less nor greater, so do not use them for sorting.
         /// </summary>
         public static bool operator<(SelGuEntry S, SelGuEntry S1)
         {
@@ -514,7 +514,7 @@ namespace RENREVIO.Common
                     return false;
             }
             else
-                return true;
+                return false;
 
         }
         public static bool operator >(SelGuEntry S, SelGuEntry S1)
@@ -527,7 +527,7 @@ namespace RENREVIO.Common
                     return false;
             }
             else
-                return true;
+                return false;
         }
         public int herd { get { return _Herd; } set { _Herd = value; } }
         public int ctl { get { return _ctl; } }
