@@ -85,8 +85,8 @@ namespace RENREVIO.Common
 					len16 = r.ReadInt16();
 					herd = r.ReadInt32();
 					rend = r.ReadInt32();
-					// ReadChar decodes with UTF-8, so each of these single-byte fields assumes
-					// ASCII values.
+					// ReadChar decodes with UTF-8, so the header status field assumes an ASCII
+					// value.
 					status = r.ReadChar();//short,extract last byte of word containing 3 status bits
 					inhd = r.ReadChars(3);
 					if (_sl.Count == 0 && herd.ToString() != PassHerd)
@@ -95,9 +95,9 @@ namespace RENREVIO.Common
 					{
 						SelGuEntry newIntry = new SelGuEntry();
 						newIntry._ctl = r.ReadInt32();
-						newIntry._hfr = r.ReadChar();
-						newIntry._hid = r.ReadChar();
-						newIntry._Status = r.ReadChar();
+						newIntry._hfr = (char)r.ReadByte();
+						newIntry._hid = (char)r.ReadByte();
+						newIntry._Status = (char)r.ReadByte();
 						newIntry.herd = herd;
 						// A zero id means no herd id, so the entry keeps the file's herd number.
 						string herdnumval = newIntry._hid == (char)0 ? string.Empty : Convert.ToString(newIntry._hid);
@@ -147,9 +147,9 @@ namespace RENREVIO.Common
 							{
 								SelGuEntry newIntry = new SelGuEntry();
 								newIntry._ctl = r.ReadInt32();
-								newIntry._hfr = r.ReadChar();
-								newIntry._hid = r.ReadChar();
-								newIntry._Status = r.ReadChar();
+								newIntry._hfr = (char)r.ReadByte();
+								newIntry._hid = (char)r.ReadByte();
+								newIntry._Status = (char)r.ReadByte();
 								newIntry.herd = herd;
                                 string herdnumval = newIntry._hid == (char)0 ? string.Empty : Convert.ToString(newIntry._hid);
                                 if (!string.IsNullOrEmpty(herdnumval) && _sl.ContainsKey(herdnumval))

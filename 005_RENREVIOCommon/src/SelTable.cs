@@ -108,9 +108,9 @@ namespace RENREVIO.Common
                     {
                         var valEntry = new SelGuEntry();
                         valEntry._ctl = br.ReadInt32();
-                        valEntry._hfr = br.ReadChar();
-                        valEntry._hid = br.ReadChar();
-                        valEntry._Status = br.ReadChar();
+                        valEntry._hfr = (char)br.ReadByte();
+                        valEntry._hid = (char)br.ReadByte();
+                        valEntry._Status = (char)br.ReadByte();
                         valEntry.herd = HerdNumFromFile;
 
                         // A zero _hid means no destination code, so the entry keeps the file's
@@ -169,9 +169,9 @@ namespace RENREVIO.Common
                             {
                                 var valEntry = new SelGuEntry();
                                 valEntry._ctl = br.ReadInt32();
-                                valEntry._hfr = br.ReadChar();
-                                valEntry._hid = br.ReadChar();
-                                valEntry._Status = br.ReadChar();
+                                valEntry._hfr = (char)br.ReadByte();
+                                valEntry._hid = (char)br.ReadByte();
+                                valEntry._Status = (char)br.ReadByte();
                                 valEntry.herd = HerdNumFromFile;
 
                                 string DestCode = valEntry._hid == 0 ? string.Empty : valEntry._hid.ToString();
