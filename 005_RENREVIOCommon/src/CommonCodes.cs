@@ -186,6 +186,7 @@ namespace RENREVIO.Common
                     case 0x5A:      //  !
                     case 0x7F:      //  "
                     case 0x7B:      //  #
+                    case 0x5B:      //  $
                     case 0x6C:      //  %
                     case 0x50:      //  &
                     case 0x7D:      //  '
