@@ -23,7 +23,7 @@ namespace RENREVIO.Common {
         /// <summary>
         /// Both withhold getters read this field directly. It must be assigned before either is
         /// read, or the read fails with a NullReferenceException. The drugStageAggregate property
-        /// setter does not assign it.
+        /// setter assigns it.
         /// </summary>
         public DrugStageAggregate _drugStageAggregate;
         public Measurements _Measurements;
@@ -221,7 +221,7 @@ namespace RENREVIO.Common {
             }
             set
             {
-                Data.Add(Mne2.CalfId, value);
+                Data[Mne2.CalfId] = value;
             }
         }
 
@@ -237,7 +237,7 @@ namespace RENREVIO.Common {
             }
             set
             {
-                Data.Add(Mne2.CalfSex, value);
+                Data[Mne2.CalfSex] = value;
             }
         }
 
@@ -253,7 +253,7 @@ namespace RENREVIO.Common {
             }
             set
             {
-                Data.Add(Mne2.CalfSire, value);
+                Data[Mne2.CalfSire] = value;
             }
         }
 
@@ -269,7 +269,7 @@ namespace RENREVIO.Common {
             }
             set
             {
-                Data.Add(Mne2.CalfSireBrd, value);
+                Data[Mne2.CalfSireBrd] = value;
             }
         }
 
@@ -284,10 +284,10 @@ namespace RENREVIO.Common {
                 return null;
             }
             set {
-                if (Data.ContainsKey(Mne2.birthd)) {
-                    Data[Mne2.birthd] = value;
+                if (Data.ContainsKey(Mne2.Birthdte_nullable)) {
+                    Data[Mne2.Birthdte_nullable] = value;
                 } else {
-                    Data.Add(Mne2.birthd, value);
+                    Data.Add(Mne2.Birthdte_nullable, value);
                 }
             }
         }
@@ -1668,8 +1668,8 @@ namespace RENREVIO.Common {
         }
 
         /// <summary>
-        /// Keyed by Mne2.PQAFLAG, the same key the drugStageAggregate setter writes to. With the
-        /// "as" cast, a DrugStageAggregate stored there reads here as null.
+        /// Keyed by Mne2.PQAFLAG. With the "as" cast, a wrongly typed stored value reads here as
+        /// null.
         /// </summary>
         public List<DatedDrugStage> PQADefEvents
         {
@@ -1699,6 +1699,7 @@ namespace RENREVIO.Common {
             List<TreatmentStatusInstance> completedList = new List<TreatmentStatusInstance>();
             TreatmentStatusInstance x = new TreatmentStatusInstance();
             x.Completed = true;
+            completedList.Add(x);
             
             var enums = _drugStageAggregate.AggregateTreatments(Beg, End, completedList);
             return enums;
@@ -1733,22 +1734,17 @@ namespace RENREVIO.Common {
                 return _drugStageAggregate;
             }
             set {
-                if(Data.ContainsKey(Mne2.PQAFLAG)) {
-                    Data[Mne2.PQAFLAG] = value;
-                } else {
-                    Data.Add(Mne2.PQAFLAG, value);
-                }
+                _drugStageAggregate = value;
             }
         }
         /// <summary>
-        /// Returns null when the key is absent. A stored value must be a boxed double, which it is
-        /// when a non-null number comes through this setter.
+        /// Returns null when the key is absent or when null was stored through this setter.
         /// </summary>
         public double? ScsLactFirstTestPrevLact {
             get {
-                double retval = 0.0;
+                double? retval = 0.0;
                 if(Data.ContainsKey(Mne2.ScsLactFirstTestPrevLact)) {
-                    retval = (double)Data[Mne2.ScsLactFirstTestPrevLact];
+                    retval = (double?)Data[Mne2.ScsLactFirstTestPrevLact];
                     return retval;
                 }
                 return null;
@@ -1767,9 +1763,9 @@ namespace RENREVIO.Common {
         /// </summary>
         public double? ScsLactFirstTestCurrLact {
             get {
-                double retval = 0.0;
+                double? retval = 0.0;
                 if (Data.ContainsKey(Mne2.ScsLactFirstTest)) {
-                    retval = (double)Data[Mne2.ScsLactFirstTest];
+                    retval = (double?)Data[Mne2.ScsLactFirstTest];
                     return retval;
                 }
                 return null;
