@@ -2,6 +2,7 @@ namespace RENREVIO.Common.DateRoutine
 {
     using System;
     using System.IO;
+    using System.Globalization;
 
     /// <summary>
     /// Static helpers convert record dates between day counts, text and DateTime, and instance
@@ -71,10 +72,10 @@ namespace RENREVIO.Common.DateRoutine
                     CurrentDate = new DateTime(Convert.ToInt32(stringYear),
                         Convert.ToInt32(stringMonth), Convert.ToInt32(stringDay),0,0,0,0);
                 }
-                else if (Style == (int)DATE_FMT.MMDDYY)
+                else if (Style == (int)DATE_FMT.YYMMDD)
                 {
-                    string stringMonth = Dates[2];
-                    string stringDay = Dates[1];
+                    string stringMonth = Dates[1];
+                    string stringDay = Dates[2];
                     string stringYear = "20" + Dates[0];
 
                     CurrentDate = new DateTime(Convert.ToInt32(stringYear),
@@ -187,11 +188,11 @@ namespace RENREVIO.Common.DateRoutine
             DateTime Compare = new DateTime(1970, 1, 1, 0, 0, 0);
 
             long Ticks = (int)dDate;
-            double Days = Ticks + 61730;
+            double Days = Ticks - 61730;
 
-            int Milli = (int)((dDate / Ticks) * 10000000);
+            int Milli = (int)((dDate - Ticks) * TimeSpan.FromDays(1).TotalMilliseconds);
 
-            Compare.AddDays(Days);
+            Compare = Compare.AddDays(Days);
             return (Compare.AddMilliseconds(Milli));
         }
         /// <summary>
@@ -275,7 +276,7 @@ namespace RENREVIO.Common.DateRoutine
                 case "1 Week Prior": From = RefDate.AddDays(-7); To = RefDate; break;
 
                 case "1WA":
-                case "1 Weeks After": From = RefDate.AddDays(7); To = RefDate; break;
+                case "1 Weeks After": From = RefDate; To = RefDate.AddDays(7); break;
 
                 case "2WP":
                 case "2 Weeks Prior": From = RefDate.AddDays(-14); To = RefDate; break;
@@ -301,25 +302,26 @@ namespace RENREVIO.Common.DateRoutine
                 case "1 Month After": To = RefDate.AddMonths(1); From = RefDate; break;
 
                 case "2YA":
+                case "2MA":
                 case "2 Months After": To = RefDate.AddMonths(2); From = RefDate; break;
 
                 case "SD":
                 case "SameDay": From = RefDate;; To = RefDate; break;
 
                 case "1QA":
-                case "1 Quarter After": To = RefDate; From = RefDate.AddMonths(3); break;
+                case "1 Quarter After": From = RefDate; To = RefDate.AddMonths(3); break;
 
                 case "1QP":
-                case "1 Quarter Prior": From = RefDate; To = RefDate.AddMonths(-3); break;
+                case "1 Quarter Prior": From = RefDate.AddMonths(-3); To = RefDate; break;
 
                 case "1YA":
-                case "1 Year After": To = RefDate; From = RefDate.AddYears(1); break;
+                case "1 Year After": From = RefDate; To = RefDate.AddYears(1); break;
 
                 case "1YP":
-                case "1 Year Prior": From = RefDate; To = RefDate.AddYears(-1); break;
+                case "1 Year Prior": From = RefDate.AddYears(-1); To = RefDate; break;
 
                 case "FOY":
-                case "First of Year": From = RefDate; To = RefDate.AddYears(-1); break;
+                case "First of Year": From = new DateTime(RefDate.Year, 1, 1); To = RefDate; break;
 
                 case "FOM1P":
                 case "First of Last Month":
@@ -334,7 +336,7 @@ namespace RENREVIO.Common.DateRoutine
                 case "FOQ":
                 case "First of Quarter":
                     d = RefDate;                    
-                    int m = d.Month % 4;
+                    int m = (d.Month - 1) / 3;
                     newDate = new DateTime(d.Year, m * 3 + 1, 1);
                     To = RefDate; From = newDate;
                     break;
@@ -343,22 +345,22 @@ namespace RENREVIO.Common.DateRoutine
                 case "First of Pior Quarter":
                     d = RefDate;
                     int currYear = d.Year;
-                    int monthInQuarter = d.Month % 4;
+                    int monthInQuarter = (d.Month - 1) / 3;
                     if (monthInQuarter == 0)
                     {
-                        monthInQuarter = 3;
+                        monthInQuarter = 4;
                         currYear--;
                     }
                     monthInQuarter--;
 
-                    newDate = new DateTime(currYear, monthInQuarter * 4 + 1, 1);
+                    newDate = new DateTime(currYear, monthInQuarter * 3 + 1, 1);
                     To = RefDate; From = newDate;
                     break;
 
                 case "FOY1P":
                 case "First of Prior Year":
                     d = RefDate;
-                    newDate = new DateTime(d.Year,1,1);
+                    newDate = new DateTime(d.Year - 1,1,1);
                     To = RefDate; From = newDate;
                     break;
 
@@ -381,6 +383,12 @@ namespace RENREVIO.Common.DateRoutine
             #endregion
         }
 
+        private static DateTime StartOfWeek(DateTime d)
+        {
+            int diff = ((int)d.DayOfWeek - (int)CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek + 7) % 7;
+            return d.Date.AddDays(-diff);
+        }
+
         /// <summary>
         /// Returns a new reference date for the rule. An unknown rule returns dtRef unchanged.
         /// </summary>
@@ -393,9 +401,9 @@ namespace RENREVIO.Common.DateRoutine
             switch (Ref)
             {
                 case "FOW":
-                case "First of Week": dtRef = DateTime.Now.AddDays(-2); break;
+                case "First of Week": dtRef = StartOfWeek(DateTime.Now); break;
                 case "FOW1P":
-                case "First of Last Week": dtRef = DateTime.Now.AddDays(-1); break;
+                case "First of Last Week": dtRef = StartOfWeek(DateTime.Now).AddDays(-7); break;
                 case "FOM":
                 case "First of Month":
                     // Uses the current clock, so the result depends on when the method is called.
@@ -415,7 +423,7 @@ namespace RENREVIO.Common.DateRoutine
                 case "FOQ":
                 case "First of Quarter":
                     d = dtRef;
-                    int m = d.Month % 4;
+                    int m = (d.Month - 1) / 3;
                     newDate = new DateTime(d.Year, m * 3 + 1, 1);
                     dtRef = newDate;
                     break;
@@ -424,15 +432,15 @@ namespace RENREVIO.Common.DateRoutine
                 case "First of Pior Quarter":
                     d = dtRef;
                     int currYear = d.Year;
-                    int monthInQuarter = d.Month % 4;
+                    int monthInQuarter = (d.Month - 1) / 3;
                     if (monthInQuarter == 0)
                     {
-                        monthInQuarter = 3;
+                        monthInQuarter = 4;
                         currYear--;
                     }
                     monthInQuarter--;
 
-                    newDate = new DateTime(currYear, monthInQuarter * 4 + 1, 1);
+                    newDate = new DateTime(currYear, monthInQuarter * 3 + 1, 1);
                     dtRef = newDate;
                     break;
 
@@ -441,7 +449,7 @@ namespace RENREVIO.Common.DateRoutine
 				case "First of Prior Year":
                     // This starts from DateTime.Now, while "FOY" below starts from dtRef.
                     d = DateTime.Now;
-                    newDate = new DateTime(d.Year, 1, 1);
+                    newDate = new DateTime(d.Year - 1, 1, 1);
                     dtRef = newDate;
                     break;
 
