@@ -8,12 +8,12 @@ namespace RENREVIO.Common.Dpw.Cow.DB4Recs
     public partial class HerdOptions2 : IDB4Record, ICloneable
     {
 	/// <summary>
-	/// Accepts a raw record only when byte 0 is 1 and byte 5 is 17. Both bytes are indexed
+	/// Accepts a raw record only when byte 0 is 1 and byte 5 is 16. Both bytes are indexed
 	/// directly, so an array shorter than 6 bytes throws IndexOutOfRangeException instead of
 	/// returning false. A null array throws too.
 	/// </summary>
 	public bool IsCorrectType( byte[] aRec )
-	{	if( aRec[0] == 1 && aRec[5] == 17 ) return true; else return false;
+	{	if( aRec[0] == 1 && aRec[5] == 16 ) return true; else return false;
 	}
 
 	/// <summary>
