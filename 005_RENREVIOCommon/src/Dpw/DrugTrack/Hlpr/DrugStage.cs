@@ -705,6 +705,7 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                 else
                 {
                     this.Protocol = s[1];
+                    this.RxName = this.Protocol;
                     this.CompressionType = 0;
                 }
             }
@@ -951,6 +952,8 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                 sLeadTime = p23.Substring(0, i);
                 if (p23.Length > i + 1)
                     p23 = p23.Substring(i + 1);
+                else
+                    p23 = string.Empty;
             }
 
             try
@@ -1209,7 +1212,7 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                         this.MilkOkToShip = this.CalvingDate + w;
                     }
                 }
-                else if (this.DueDate == DateTime.MinValue)
+                else if (this.DueDate == DateTime.MinValue || this.DueDate == DateTime.MaxValue)
                 {
                     //problem no due date 
                     this.MilkOkToShip = new DateTime(2023, 1, 1);
@@ -1294,6 +1297,8 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                 span = new TimeSpan((this.Start - 1) + this.DurationInDays + add, 0, 0, 0);
 
                 if (dtStart + span < BeginDate)
+                    dtBeginActiveDay = dtStart + span;
+                else if (this.dtStart < BeginDate)
                     dtBeginActiveDay = BeginDate;
                 else
                     dtBeginActiveDay = this.dtStart;
@@ -1937,7 +1942,8 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                 {
                     dicRecs.Add(treatDate, new List<string>());
                 }
-                dicRecs[treatDate].Add(sb.ToString());
+                TreatmentStatusInstance tsi;
+                dicRecs[treatDate].Add(this._TreatmentStatusList.TryGetValue(i + 1, out tsi) ? this.FormatTreatmentRecord(tsi, i + 1) : string.Empty);
                 sb = new StringBuilder();
 
                 DrugTrackUtilities u = new DrugTrackUtilities();
