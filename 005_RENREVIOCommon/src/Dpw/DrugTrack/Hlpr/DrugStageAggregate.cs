@@ -194,6 +194,8 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
         {
             this.DrugWithLongestMilkWH = "";
             this.DrugWithLongestMeatWH = "";
+            this.milkOkToShip = DateTime.MinValue;
+            this.meatOkToShip = DateTime.MinValue;
             foreach (DrugStage rxSt in this.stages)
             {
                 rxSt.CalvingDate = calvingDate;
