@@ -108,9 +108,9 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
             if (x.Contains("\\whMeat") && y.Contains("\\whMeat")) return 0;
             if (x.Contains("\\whMeat") && !y.Contains("\\whMeat")) return 1;
             if (!x.Contains("\\whMeat") && y.Contains("\\whMeat")) return -1;
-            // Two strings with no marker return 1 both ways, so their order is not consistent and
-            // List.Sort may not keep it stable.
-            return 1;
+            // Two strings with no marker compare as equal; List.Sort may not keep their order
+            // stable.
+            return 0;
         }
     }
 
