@@ -19,7 +19,7 @@ namespace RENREVIO.Common.Inventory
 
         /// <summary>
         /// Returns 2 when the trimmed herd has a non-digit, 3 when the file will not open, 1 when
-        /// the first read throws, otherwise 0. An empty or all-blank herd becomes 0, which matches
+        /// any read throws, otherwise 0. An empty or all-blank herd becomes 0, which matches
         /// every herd.
         /// </summary>
         public int GetSireList(string Path, string Machine, string Herd, string Parameters, ref string SireList)
@@ -125,14 +125,14 @@ namespace RENREVIO.Common.Inventory
                     }
                     try
                     {
-                        // If Next throws, rc keeps its previous value, so the record from the last
-                        // pass is handled again.
+                        // If Next throws, the scan stops and 1 is returned.
                         rc = d.Next(record, out rl, false);
                     }
                     catch (DB4Exception ne)
                     {
                         string ErrorString;
                         ErrorString = ne.Message;
+                        return 1;
                     }
                     ImThere = false;
 
