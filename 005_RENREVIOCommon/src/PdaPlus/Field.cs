@@ -81,9 +81,12 @@ namespace RENREVIO.Common.PdaPlus
         public void XmlLoad(System.Xml.XmlReader r)
         {
             bool read = true;
+            bool advance = true;
             while (read)
             {
-                read = r.Read();
+                if (advance)
+                    read = r.Read();
+                advance = true;
                 if (r.Name == "f")
                     break;
                 else if (r.NodeType == System.Xml.XmlNodeType.XmlDeclaration)
@@ -91,40 +94,49 @@ namespace RENREVIO.Common.PdaPlus
                 else if (r.Name == "name")
                 {
                     _sName = r.ReadElementContentAsString();
+                    advance = false;
                 }
                 else if (r.Name == "n")
                 {
                     // Convert.ToInt32 throws FormatException on non-numeric text. Empty text also
                     // fails once it passes through Convert.ToInt32(string).
                     _iFldNo = System.Convert.ToInt32(r.ReadElementContentAsString());
+                    advance = false;
                 }
                 else if (r.Name == "e")
                 {
                     _iEntry = System.Convert.ToInt32(r.ReadElementContentAsString());
+                    advance = false;
                 }
                 else if (r.Name == "mx")
                 {
                     _iMaxLen = System.Convert.ToInt32(r.ReadElementContentAsString());
+                    advance = false;
                 }
                 else if (r.Name == "mn")
                 {
                     _iMinLen = System.Convert.ToInt32(r.ReadElementContentAsString());
+                    advance = false;
                 }
                 else if (r.Name == "d")
                 {
                     _iDefLen = System.Convert.ToInt32(r.ReadElementContentAsString());
+                    advance = false;
                 }
                 else if (r.Name == "t")
                 {
                     _iType = System.Convert.ToInt32(r.ReadElementContentAsString());
+                    advance = false;
                 }
                 else if (r.Name == "r")
                 {
                     _iRequired = System.Convert.ToInt32(r.ReadElementContentAsString());
+                    advance = false;
                 }
                 else if (r.Name == "v")
                 {
                     _Values.Add(r.ReadElementContentAsString());
+                    advance = false;
                 }
             }
         }
