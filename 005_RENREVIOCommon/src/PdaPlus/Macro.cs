@@ -61,9 +61,12 @@ namespace RENREVIO.Common.PdaPlus
         {
             TreeNode tnt = null;
             bool read = true;
+            bool advance = true;
             while (read)
             {
-                read = r.Read();
+                if (advance)
+                    read = r.Read();
+                advance = true;
                 if (r.Name == "m")
                     break;
                 if (r.NodeType == System.Xml.XmlNodeType.XmlDeclaration)
@@ -71,6 +74,7 @@ namespace RENREVIO.Common.PdaPlus
                 else if (r.Name == "name")
                 {
                     _sName = r.ReadElementContentAsString();
+                    advance = false;
                     if (tn != null)
                     {
                         tnt = tn.Nodes.Add(_sName);
@@ -82,14 +86,17 @@ namespace RENREVIO.Common.PdaPlus
                 else if (r.Name == "ks")
                 {
                     _sKeySeq = r.ReadElementContentAsString();
+                    advance = false;
                 }
                 else if (r.Name == "cp")
                 {
                     _iCursorPos = Convert.ToInt32(r.ReadElementContentAsString());
+                    advance = false;
                 }
                 else if (r.Name == "t")
                 {
                     _iType = Convert.ToInt32(r.ReadElementContentAsString());
+                    advance = false;
                 }
                 else if (r.Name == "f")
                 {
