@@ -123,22 +123,26 @@ namespace RENREVIO.Common.PdaPlus
         {
             TreeNode tnt = null;
             bool read = true;
+            bool advanced = false;
             while (read)
             {
                 // When Read returns false at the end of input, the loop still runs once more on
                 // the last reader state and then stops.
-                read = r.Read();
+                if (advanced)
+                    read = !r.EOF;
+                else
+                    read = r.Read();
+                advanced = false;
                 if (r.Name == "Task")
                     break;
                 else if (r.NodeType == System.Xml.XmlNodeType.XmlDeclaration)
                     continue;
                 else if (r.Name == "name")
                 {
-                    // ReadElementContentAsString already moves the reader past the element. The
-                    // next Read in the loop therefore steps over the following node, so the loop
-                    // depends on the nodes between elements, such as end tags, being the ones
-                    // skipped.
+                    // ReadElementContentAsString already moves the reader past the element, so
+                    // the next pass of the loop handles the current node without calling Read.
                     _sName = r.ReadElementContentAsString();
+                    advanced = true;
                     if (tva != null)
                     {
                         tnt = tva.Nodes.Add(_sName);
@@ -150,18 +154,22 @@ namespace RENREVIO.Common.PdaPlus
                 else if (r.Name == "p")
                 {
                     _SelTblPath = r.ReadElementContentAsString();
+                    advanced = true;
                 }                
                 else if (r.Name == "s")
                 {
                     SetEntryScreen(r.ReadElementContentAsString());
+                    advanced = true;
                 }
                 else if (r.Name == "t")
                 {
                     SetEntryType(r.ReadElementContentAsString());
+                    advanced = true;
                 }
                 else if (r.Name == "x")
                 {
                     int i = r.ReadElementContentAsInt();
+                    advanced = true;
                     switch (i)
                     {
                         case 0:
@@ -180,9 +188,10 @@ namespace RENREVIO.Common.PdaPlus
                 }
                 else if (r.Name == "o")
                 {
-                    // ReadContentAsString is used here instead of ReadElementContentAsString, so
-                    // the reader must already be on the text content for this value to be read.
-                    string sVal = r.ReadContentAsString();
+                    // ReadElementContentAsString reads the option text and moves the reader past
+                    // the element.
+                    string sVal = r.ReadElementContentAsString();
+                    advanced = true;
                     _OptionList.Add(sVal);
                     if (tnt == null)
                         continue;
@@ -205,6 +214,7 @@ namespace RENREVIO.Common.PdaPlus
                 else if (r.Name == "r")
                 {
                     _Report = r.ReadElementContentAsString();
+                    advanced = true;
                     // An empty report adds no tree node, but _Report is still overwritten.
                     if (_Report != "" && tnt != null)
                     {
