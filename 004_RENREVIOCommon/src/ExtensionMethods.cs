@@ -211,15 +211,15 @@ namespace RENREVIO.Common {
         }
 
         /// <summary>
-        /// Orders events by evaluation month. Equal months return 1, never 0, so the order of
-        /// events sharing a month is not fixed.
+        /// Orders events by evaluation month. Equal months return 0.
         /// </summary>
         public int CompareTo(Object obj)
         {
         // Passing an object that is not a PtaEvent throws InvalidCastException.
         PtaEvent pe = (PtaEvent) obj;
         if (this.Date_Time < pe.Date_Time) return -1;
-        else return 1;              
+        if (this.Date_Time > pe.Date_Time) return 1;
+        return 0;
         }
     }
 

@@ -224,7 +224,8 @@ namespace RENREVIO.Common
             PtaEvent p = (PtaEvent)obj;
             // compare the dates first
             if (Date_Time < p.Date_Time) return -1;
-            return 1;
+            if (Date_Time > p.Date_Time) return 1;
+            return 0;
         }
 
         #endregion
