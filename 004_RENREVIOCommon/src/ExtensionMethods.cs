@@ -312,13 +312,14 @@ namespace RENREVIO.Common {
         }
 
         /// <summary>
-        /// Equal months return 1, never 0, so the order of ties is not fixed.
+        /// Equal months return 0.
         /// </summary>
         public int CompareTo(Object obj)
         {
         PtaEventA pe = (PtaEventA) obj;
         if (this.AnmlEvlDateTime < pe.AnmlEvlDateTime) return -1;
-        else return 1;              
+        if (this.AnmlEvlDateTime > pe.AnmlEvlDateTime) return 1;
+        return 0;
         }
     }
 

@@ -105,7 +105,8 @@ namespace RENREVIO.Common
       PtaEventA p = (PtaEventA)obj;
       // compare the dates first
       if (AnmlEvlDateTime < p.AnmlEvlDateTime) return -1;
-      return 1;
+      if (AnmlEvlDateTime > p.AnmlEvlDateTime) return 1;
+      return 0;
     }
 
     #endregion
