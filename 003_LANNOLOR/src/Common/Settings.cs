@@ -669,12 +669,12 @@ namespace LANNOLOR.Common
 
         private void SaveSettings(string file, ref DateTime dt)
         {
-            FileStream fs = OpenFile(file, false);
-            if (fs == null)
-                return;
+            // The document is written in memory first, so an entry that cannot be written stops
+            // the save before the file is opened and truncated.
+            MemoryStream ms = new MemoryStream();
 
             // The element names written here must match what LoadSettings expects on reading.
-            XmlTextWriter xw = new XmlTextWriter(fs, Encoding.Default);
+            XmlTextWriter xw = new XmlTextWriter(ms, Encoding.Default);
 
             xw.Formatting = Formatting.Indented;
 
@@ -682,6 +682,12 @@ namespace LANNOLOR.Common
             xw.WriteStartElement("LANNOLOR.Common.Settings");
 
             SaveSettingsString(xw);
+            xw.Flush();
+
+            FileStream fs = OpenFile(file, false);
+            if (fs == null)
+                return;
+            ms.WriteTo(fs);
 
             xw.Close();
             fs.Close();
@@ -722,7 +728,7 @@ namespace LANNOLOR.Common
                     if (str == null)
                         str = GetSerializedData(entry.val);
                     // A value that neither the string list nor the serialization method can write
-                    // aborts the save with an exception. The file has already been truncated by then.
+                    // aborts the save with an exception, and the file is left as it was.
                     if (str == null)
                         throw new SettingsBadEntryException();
                     xw.WriteString(str);
@@ -865,6 +871,9 @@ namespace LANNOLOR.Common
                         break;
                     case "System.SByte":
                         ret = SByte.Parse(xr.Value);
+                        break;
+                    case "System.Char":
+                        ret = Char.Parse(xr.Value);
                         break;
                     case "System.Decimal":
                         ret = Decimal.Parse(xr.Value);
