@@ -72,17 +72,16 @@ namespace RENREVIO.PqaData
                     RENREVIO.Common.Dpw.DrugTrack.Condition condRec = new RENREVIO.Common.Dpw.DrugTrack.Condition();
                     condRec.InitKey();
 
-                    // These herd bytes go in the order GetBytes returns them, which differs from
-                    // the reversed order the other scans use.
+                    // Herd bytes are written most-significant first, as in the other keyed scans.
                     byte[] key = new byte[condRec.KeyLth];
                     byte[] herdByte = System.BitConverter.GetBytes(PQAHerd);
                     byte[] recBytes = new byte[500];
                     int lth = 0;
                     key[0] = 7;
-                    key[1] = (byte)herdByte[0];
-                    key[2] = (byte)herdByte[1];
-                    key[3] = (byte)herdByte[2];
-                    key[4] = (byte)herdByte[3];
+                    key[1] = (byte)herdByte[3];
+                    key[2] = (byte)herdByte[2];
+                    key[3] = (byte)herdByte[1];
+                    key[4] = (byte)herdByte[0];
                     key[5] = (byte)3;
                     key[6] = (byte)1;
 
@@ -271,6 +270,14 @@ namespace RENREVIO.PqaData
                         }
                     }
                     while (returnCode == DB4RC.SUCCESS);
+                    if (protCollector != null)
+                    {
+                        foreach (string ec in protCollector.EACodes)
+                        {
+                            RENREVIO.Common.Dpw.DrugTrack.Hlpr.DrugRoutine dr = GetDrugRoutine(ec);
+                            protCollector.DrugRoutines.Add(dr);
+                        }
+                    }
                 }
             }
             catch (Exception ex)
@@ -521,16 +528,15 @@ namespace RENREVIO.PqaData
                             }
                         }
                     }
-                    // Conditions with the same name are merged into the first one. Later protocols
-                    // are carried over only when the later item has exactly one protocol.
+                    // Conditions with the same name are merged into the first one. All protocols
+                    // of later items are carried over.
                     bool rec_Proccessed = true;
                     foreach (RENREVIO.Common.Dpw.DrugTrack.Hlpr.Condition cond in conditions)
                     {
                         if (cond.Name == appClass.Name)
                         {
                             rec_Proccessed = false;
-                            if (condItem.Protocols.Count == 1)
-                                cond.Protocols.Add(condItem.Protocols[0]);
+                            cond.Protocols.AddRange(condItem.Protocols);
                         }
                     }
                     if (rec_Proccessed)
@@ -604,7 +610,8 @@ namespace RENREVIO.PqaData
                             if (condRec.Herd != pqaHerd)
                                 break;
 
-                            conditions.Add(condRec);
+                            if (conditionNames == null || conditionNames.Contains(condRec.Name.Trim()))
+                                conditions.Add(condRec);
                         }
                     }
                 }
