@@ -65,8 +65,8 @@ namespace RENREVIO.Common
                         char[] c = new char[12];
                         Array.Copy(zComplete, c, zComplete.Length);
                         int LengthOfFinal = sTemp.Length;
-                        // One- and two-digit values are also padded to 3 characters here, on top
-                        // of the zeros added above.
+                        // One- and two-digit values are also padded to 3 characters here; the
+                        // zeros appended below are reduced to match.
                         if (c[1] == 0)
                         {
                             c[2] = c[0];
@@ -85,7 +85,7 @@ namespace RENREVIO.Common
                                 LengthOfFinal = 3;
                             }
 
-                        for (int u = 0; u < NumOfZeroes; u++)
+                        for (int u = 0; u < NumOfZeroes - (LengthOfFinal - sTemp.Length); u++)
                         {
                             myData.Append("0");
                         }
