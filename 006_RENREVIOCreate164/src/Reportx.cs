@@ -93,9 +93,9 @@ namespace RENREVIO.Create164
             _prodRec.Ctl = 0;
             _prodRec.date = 0;
 
-            // File.Create overwrites any earlier cr164.dat in sPath, so each run holds a single
+            // File.Create overwrites any earlier cr164.dat in outPath, so each run holds a single
             // herd and test date.
-            using (FileStream fs = File.Create(Path.Combine(sPath, "cr164.dat")))
+            using (FileStream fs = File.Create(Path.Combine(outPath, "cr164.dat")))
             {
                 StreamWriter sw = new StreamWriter(fs);
                 if (sw != null)
@@ -211,7 +211,7 @@ namespace RENREVIO.Create164
                             }
 
                             db4Prod1Recs.Add((Prod1)records[1]);
-                            records[1] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1();
+                            records[1] = new Prod1();
                         }
                     }
                     catch (DB4Exception)
@@ -414,15 +414,16 @@ namespace RENREVIO.Create164
             }
 
             // Only buffers whose byte 13 is zero are copied into db4Rec[1] and reported as
-            // "Prod1". For any other buffer, strType keeps the value from the previous call.
+            // "Prod1". For any other buffer, strType is left empty.
+            strType = "";
             if (rc == DB4RC.OK && buffer[13] == 0)
             {
-                if (buffer[29] == 0 || buffer.GetLength(0) == 168)
+                if (buffer[29] == 0 || length == 168)
                 {
                     db4Rec[1].SetByteArray(buffer, db4Rec[1].RecordLth);
                     strType = "Prod1";
                 }
-                else if (buffer[29] == 0 || buffer.GetLength(0) == 321)
+                else if (buffer[29] == 0 || length == 321)
                 {
                     db4Rec[1].SetByteArray(buffer, db4Rec[1].RecordLth);
                     strType = "Prod1";
