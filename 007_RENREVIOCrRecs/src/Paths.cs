@@ -97,7 +97,7 @@ private             const short  _DB4Rec_Path_Index  = 7;
     {
         // Offset 7 is where FmtNo sits in the layout. The check looks only at that single byte, so
         // aRec must be at least 8 bytes long or the indexer throws.
-        if(aRec[7] == (byte)10)
+        if(aRec[7] == (byte)6)
         {
             return(true);
         }
