@@ -489,7 +489,16 @@ namespace CustomControls.BaseClasses
 
         public override int GetHeight(Graphics g, CustomControls.ApplicationBlocks.PrintEngine pe, int maxWidth)
         {
-            return Height;
+            int totHeight = this.Height;
+            // Counted with or without a live page: the engine lays out the pages before it prints
+            // the first one.
+            if (pe != null && pe.Client is CustomControls.ApplicationBlocks.PaintEngine)
+            {
+                CustomControls.ApplicationBlocks.PaintEngine pec = (CustomControls.ApplicationBlocks.PaintEngine)pe.Client;
+                if (pec.TableStyle.MultiHeaders.Count > 0)
+                    totHeight += pec.TableStyle.MultiHeaders.Count * this.Height;
+            }
+            return totHeight;
         }
 
         public override int Draw(Graphics g, CustomControls.ApplicationBlocks.PrintEngine pe, Point startPoint, int maxWidth)
@@ -553,8 +562,7 @@ namespace CustomControls.BaseClasses
                     }
                 }
             }
-            // GetHeight returns only Height, so multi-header rows make Draw report more space than
-            // layout planned for.
+            // GetHeight counts the same multi-header rows, so layout matches the space drawn here.
             return totHeight;
         }
         #endregion
