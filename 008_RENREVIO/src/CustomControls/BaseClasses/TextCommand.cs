@@ -75,15 +75,15 @@ namespace CustomControls.BaseClasses {
 
 		/// <summary>
 		/// Builds a command with a single date part. The converted alignment serves both as the
-		/// table key and as the format's LineAlignment.
+		/// table key and as the format's Alignment.
 		/// </summary>
 		private TextCommand(DateTime date, string format, string sText, Font font, Color backColor, Color foreColor, HorizontalAlignment alignment): this()
 		{
 			StringFormat sfDate = new StringFormat();
-			sfDate.LineAlignment = Functions.General.HorAlignToStrAlign(alignment);
+			sfDate.Alignment = Functions.General.HorAlignToStrAlign(alignment);
 			sfDate.Trimming = StringTrimming.None;
 
-			TextCommandInfo tci = new TextCommandInfo(sfDate.LineAlignment, sfDate, sText, date, format);
+			TextCommandInfo tci = new TextCommandInfo(sfDate.Alignment, sfDate, sText, date, format);
 
 			_Font = font;
 			_BackColor = backColor;
@@ -101,9 +101,9 @@ namespace CustomControls.BaseClasses {
 
 		private TextCommand(string format, string sText, Font font, Color backColor, Color foreColor, HorizontalAlignment alignment): this(){
 			StringFormat sfDate = new StringFormat();
-			sfDate.LineAlignment = Functions.General.HorAlignToStrAlign(alignment);
+			sfDate.Alignment = Functions.General.HorAlignToStrAlign(alignment);
 
-			TextCommandInfo tci = new TextCommandInfo(sfDate.LineAlignment, sfDate, sText, format);
+			TextCommandInfo tci = new TextCommandInfo(sfDate.Alignment, sfDate, sText, format);
 
 			_Font = font;
 			_BackColor = backColor;
@@ -118,9 +118,9 @@ namespace CustomControls.BaseClasses {
 
 		private TextCommand(string text, Font font, Color backColor, Color foreColor, HorizontalAlignment alignment): this(){
 			StringFormat sfDate = new StringFormat();
-			sfDate.LineAlignment = Functions.General.HorAlignToStrAlign(alignment);
+			sfDate.Alignment = Functions.General.HorAlignToStrAlign(alignment);
 
-			TextCommandInfo tci = new TextCommandInfo(sfDate.LineAlignment, sfDate, text);
+			TextCommandInfo tci = new TextCommandInfo(sfDate.Alignment, sfDate, text);
 
 			_Font = font;
 			_BackColor = backColor;
