@@ -242,8 +242,6 @@ namespace RENREVIO.Ctrls.CustGridCtrl {
 						th.Font = cellFont;
 						t.AddHeading(th);
 						iCurIndex += iCnt;
-						// This break leaves only the inner loop; later MultiHeaders rows are still
-						// walked with bCont left true.
 						if (bCont==true) break;
 					}
 				}
@@ -255,6 +253,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl {
 				bool bCont = false;
 				int iMaxCount;
 				foreach (MultiHeaderCollection a1 in grid.MultiHeaders) {
+					// Each MultiHeaders row is walked from column 0 again.
+					iCurIndex = 0;
+					bCont = false;
 					foreach (GridColumnHeader g1 in a1) {
 						int iCnt = 0;
 						foreach (GridColumnHeader g2 in g1.Children) {
