@@ -299,6 +299,12 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             hdr._nDualOrgLocation = _nDualOrgLocation;
             hdr._nOrigMIndex = _nOrigMIndex;
             hdr._nBitMapIndex = _nBitMapIndex;
+            hdr._sToolTip = _sToolTip;
+            hdr._Font = _Font;
+            hdr._bLockColumn = _bLockColumn;
+            hdr._LockedColumnColor = _LockedColumnColor;
+            hdr._nColHeight = _nColHeight;
+            hdr._bUseInPrint = _bUseInPrint;
 
             if (this.ImageProps != null)
             {
@@ -400,7 +406,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             bool bRetVal = true;
             try
             {
-                if (xmlReader.Read() == true)
+                if (xmlReader.Read() == true && xmlReader.MoveToContent() == XmlNodeType.Element)
                 {
                     if (xmlReader.Name == "GCH")
                     {
