@@ -646,9 +646,11 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
         public void Insert(int index, string text, bool IsCheckBox)
         {
-            // The text and the checkbox argument go only to the constructor; Text, CheckBox and
-            // Width are not set as in Add(text, bool).
+            // Text, CheckBox and Width are set as in Add(text, bool).
             GridColumnHeader colHdr = new GridColumnHeader(text, true);
+            colHdr.Text = text;
+            colHdr.CheckBox = IsCheckBox;
+            colHdr.Width = 60;
             owner.InsertColumn(index, colHdr);
             for (int i = 0; i < owner.Columns.Count; i++)
             {
@@ -725,6 +727,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                             }
                             owner.TopLevelColumns = new GridColumnHeader[TempTopLevel.Length];
                             System.Array.Copy(TempTopLevel, owner.TopLevelColumns, TempTopLevel.Length);
+                        }
+                        else if (chdrUL.NumberColumnsToSpan > 1)
+                        {
+                            chdrUL.NumberColumnsToSpan--;
                         }
                     }
                 #endregion
