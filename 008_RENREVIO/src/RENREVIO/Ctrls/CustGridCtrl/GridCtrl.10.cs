@@ -599,8 +599,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl {
 
 			} else if ( (Gch.AutoSize == AutoSizeType.AutoSizeByItem) && ( Gch.NeedToSize ) ) {
                 //item size is caclulated by what is there.
-				if ( Items.Count != 0 && nCol < Items.Count ) {
-					if ( Items[ nCol ] != null && Items[ nCol ].SubItems.SubItem_Count != 0 ) {
+				if ( Items.Count != 0 ) {
+					if ( Items[ 0 ] != null && Items[ 0 ].SubItems.SubItem_Count != 0 ) {
                         
                         //method has been updated to return colvals in graphical/sortable order .
                         ArrayList alVisibleRowStrings = GetColumnItems( nCol, 0, true );
