@@ -795,12 +795,14 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 			int nDepthFound = 0;
 			while(itemTemp != null)
 			{
-				nDepthFound = itemTemp.LevelEmbedded;
+				int nDepth = itemTemp.LevelEmbedded;
 				if(itemTemp.EmbeddedItems.Count > 0)
-					nDepthFound = this.FindDeepestEmbedded(itemTemp);
-				// The next sibling is read from itemTemp's own embedded items, not from item's, so
-				// the walk goes down one branch and the depth comes from the last node reached.
-				nexti = (GridViewItem) itemTemp.EmbeddedItems[nIndex++];
+					nDepth = this.FindDeepestEmbedded(itemTemp);
+				if(nDepth > nDepthFound)
+					nDepthFound = nDepth;
+				// The next sibling is read from item's embedded items, and the deepest level found
+				// across all branches is kept.
+				nexti = (nIndex < item.EmbeddedItems.Count) ? (GridViewItem) item.EmbeddedItems[nIndex++] : null;
 				itemTemp = nexti;
 			}
 			return nDepthFound;
