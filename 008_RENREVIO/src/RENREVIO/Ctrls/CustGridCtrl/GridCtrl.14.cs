@@ -770,12 +770,12 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                             else if (ModifierKeys == Keys.None)
                             {
                                 // The count is taken first because deselecting shrinks
-                                // SelectedIndices. Index 0 is read each pass, so the loop leaves
-                                // only the clicked row selected.
+                                // SelectedIndices. Index 0 is read each pass, or index 1 when the
+                                // clicked row is first, so the loop leaves only the clicked row selected.
                                 int iSelCount = SelectedIndices.Count;
                                 for (int i = 0; i < iSelCount; i++)
                                 {
-                                    int iRemainJunk = SelectedIndices[0];
+                                    int iRemainJunk = SelectedIndices[(SelectedIndices[0] == itemAt && SelectedIndices.Count > 1) ? 1 : 0];
                                     if (itemAt != iRemainJunk)
                                     {
                                         Items[iRemainJunk].Selected = false;
@@ -1023,6 +1023,11 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                     }
                                 }
                             }
+                        }
+                        else
+                        {
+                            ColumnClicked = -1;
+                            _RowClickedOn = -1;
                         }
 
                         // With ItemEntry enabled, a single click opens the cell's editor. This
