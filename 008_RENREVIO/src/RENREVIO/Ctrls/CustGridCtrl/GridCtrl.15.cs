@@ -886,8 +886,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					// Both paths climb one level at a time. They stop once they reach the same
 					// ancestor, because above that point nothing changed.
 					gchColumn = gchColumn.ParentColumn;
-					gchTopDrop = gchTopDrop.ParentColumn;
-					gchTopDropPrev = gchTopDropPrev.ParentColumn;
+					gchTopDrop = gchTopDrop != null ? gchTopDrop.ParentColumn : null;
+					gchTopDropPrev = gchTopDropPrev != null ? gchTopDropPrev.ParentColumn : null;
 					
 					if ((object)gchColumn == (object)gchTopDrop)
 						break;
@@ -907,7 +907,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					{
 						GridColumnHeader colCurrent = (GridColumnHeader)MultiHeaders[nRow][(int)arrayDisplayLocation[nHdr]];
 						GridColumnHeader colNext = null;
-						if (nHdr < MultiHeaders[nRow].Count - 2)
+						if (nHdr < MultiHeaders[nRow].Count - 1)
 							colNext = (GridColumnHeader)MultiHeaders[nRow][(int)arrayDisplayLocation[nHdr + 1]];
 
 						if (colNext == null)
@@ -929,9 +929,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
 								arrayDisplayLocation.RemoveAt(colNext.DisplayLocation);
 								colCurrent.Owner.Remove(colNext);
-								if (colCurrent.ParentColumn.Children.Contains(colNext))
+								if (colCurrent.ParentColumn != null && colCurrent.ParentColumn.Children.Contains(colNext))
 									colCurrent.ParentColumn.Children.Remove(colNext);
-								colCurrent.ParentColumn.NumberColumnsToSpan--;
+								if (colCurrent.ParentColumn != null)
+									colCurrent.ParentColumn.NumberColumnsToSpan--;
 
 								for (int nLoop = 0; nLoop < arrayDisplayLocation.Count; nLoop++)
 								{
