@@ -142,7 +142,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 							nCol++;
 					}
 
-					if (nOldHPos != HPosition)
+					if (nOldHPos != nCol || _FirstColWidth != nMaxWidth - HorzScrollBar.Value)
 					{
 						// This is the visible remainder of the column that holds the left edge. In
 						// the example above, 180 - 150 = 30.
@@ -241,7 +241,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
 				}
 
-				if (nOldHPos != HPosition)
+				if (nOldHPos != nCol || _FirstColWidth != nMaxWidth - HorzScrollBar.Value)
 				{
 					FirstColWidth = nMaxWidth - HorzScrollBar.Value;
 
