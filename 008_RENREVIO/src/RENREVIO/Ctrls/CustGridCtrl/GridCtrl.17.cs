@@ -95,7 +95,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                             if (dea.AllowedEffect != DragDropEffects.None)
                             {
-                                int nDestinationIndex = gviDestinationRow.Index;
+                                int nDestinationIndex = (gviDestinationRow != null) ? gviDestinationRow.Index : -1;
                                 bool bAddAfter = false;
                                 bool bItemAbove = false;
                                 // The half-row rule only applies when the drop arrow is shown.
@@ -140,7 +140,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                                     // A null parent means the row is top level. Both parents are
                                     // compared below to tell whether the copy changes groups.
-                                    if (gviDestination.ParentItem != null)
+                                    if (gviDestination != null && gviDestination.ParentItem != null)
                                         gviNewParent = gviDestination.ParentItem;
                                     if (this._gviDraggingItem.ParentItem != null)
                                         gviOrigParent = this._gviDraggingItem.ParentItem;
@@ -173,7 +173,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                                 // rebuilt to include the new child.
                                                 if (gviNewParent.IsExpanded)
                                                 {
-                                                    gviOrigParent.Collapse();
+                                                    gviNewParent.Collapse();
                                                     bExpandVal = true;
                                                 }
                                                 gviNewParent.EmbeddedItems.Insert(IndexInsert, gviNewRow);
@@ -281,7 +281,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                     {
                                         bool bOrigRowExpanded = this._gviDraggingItem.IsExpanded;
                                         bool bGdgItemIsEmbedded = this._gviDraggingItem.IsEmbedded;
-                                        bool bDestIsEmbedded = gviDestination.IsEmbedded;
+                                        bool bDestIsEmbedded = (gviDestination != null) && gviDestination.IsEmbedded;
 
                                         int IndexFrom = -1;
                                         int IndexTo = -1;
@@ -459,6 +459,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                                     if (bOrigRowExpanded) this._gviDraggingItem.Expand();
                                                     break;
                                             }
+                                            this._gviDraggingItem = null;
+                                            this._ptDragItem = new Point(-1, -1);
+                                            this.OnEndDragDrop(e1);
                                             return;
                                         }
                                         else
@@ -686,7 +689,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     if (this.EmbeddedDragDropEffects == DragDropEmbeddEffects.SameLevel)
                     {
                         //Check that placement is at the same embedded level  
-                        if (this._gviDraggingItem.LevelEmbedded != gviDestinationRow.LevelEmbedded || this._gviDraggingItem == gviDestinationRow)
+                        if (this._gviDraggingItem != null && gviDestinationRow != null && (this._gviDraggingItem.LevelEmbedded != gviDestinationRow.LevelEmbedded || this._gviDraggingItem == gviDestinationRow))
                         {
                             this._tmDragHoverTimer.Stop();
                             this._ptDragItem = new Point(-1, -50);
@@ -697,7 +700,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     else if (this.EmbeddedDragDropEffects == DragDropEmbeddEffects.WithinEmbeddedGrp)
                     {
                         //Check that placement is at the same embedded grp  
-                        GridViewItem parentDestination = gviDestinationRow.ParentItem;
+                        GridViewItem parentDestination = (gviDestinationRow != null) ? gviDestinationRow.ParentItem : null;
                         GridViewItem parentDragged = this._gviDraggingItem.ParentItem;
                         // In within-group mode the destination must share the dragged row's
                         // parent. Top-level rows both have a null parent and so match.
@@ -933,10 +936,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             {
                 // Subtracts border space: 4 pixels with locked columns and 2 otherwise.
                 iCalcWidth = (this.LockFirstColumn || this.MultipleHeaders) ? iCalcWidth - 4 : iCalcWidth - 2;
-                int iTotalWidth = 0, i;
-                if (this.LockFirstColumn)
-                    for (i = 0; i < GetColumnsLocked; i++)
-                        iCalcWidth -= Columns[i].Width;
+                int iTotalWidth = 0;
                 // Walks back from the last column, adding widths until the sum would reach the
                 // available width. iSetIndex ends on the column that is only partly visible.
                 int iSetIndex = nColOrder.Length - 1;
