@@ -1071,7 +1071,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         }
         /// <summary>
         /// Commits the spinner value as cell text. On cancel, both the cell and the spinner go back
-        /// to the original text; Convert.ToInt32 throws if that text is not an integer.
+        /// to the original text; the spinner keeps its value if that text is not a number.
         /// </summary>
         private void SpinLostFocus(object sender, System.EventArgs e)
         {
@@ -1089,7 +1089,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 if (e1.CancelEdit)
                 {
                     Items[EditingRow].SubItems.GetItem(EditingSubItem).Text = origLabel;
-                    this._SpinNum.Value = System.Convert.ToInt32(origLabel);
+                    decimal origValue;
+                    if (decimal.TryParse(origLabel, out origValue))
+                        this._SpinNum.Value = origValue;
                 }
                 this._SpinNum.Hide();
 

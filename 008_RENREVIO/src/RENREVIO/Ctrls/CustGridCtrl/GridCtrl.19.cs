@@ -251,18 +251,19 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 			else if(kea.KeyCode == Keys.Escape)
 			{
 				// Escape puts the cell's own text back into the spinner; thousands separators are
-				// stripped first because Convert cannot parse them, e.g. "1,250" becomes 1250.
+				// stripped first because Convert cannot parse them, e.g. "1,250" becomes 1250. An empty
+				// cell puts back 0, the value the spinner opened with.
 				if(this.Items[EditingRow].SubItems.GetItem(EditingSubItem).ColumnTypeOverride == ColumnTypes.Int )
 				{
 					string s = this.Items[EditingRow].SubItems.GetItem(EditingSubItem).Text;
 					s = s.Replace(",","");
-					_SpinNum.Value = Convert.ToInt32(s);
+					_SpinNum.Value = (s.Length != 0) ? Convert.ToInt32(s) : 0;
 				}
 				else if(this.Items[EditingRow].SubItems.GetItem(EditingSubItem).ColumnTypeOverride == ColumnTypes.Percentage)
 				{
 					string stVal = this.Items[EditingRow].SubItems.GetItem(EditingSubItem).Text;
 					stVal = stVal.Replace(",","");
-					_SpinNum.Value =  Convert.ToDecimal(stVal);
+					_SpinNum.Value = (stVal.Length != 0) ? Convert.ToDecimal(stVal) : 0;
 				}
 				_SpinNum.Hide();
 				_bEditing = false;
