@@ -19,9 +19,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// </summary>
 		private void _dtDatePicker_LostFocus(object sender, EventArgs e)
 		{
-			// The label passed to the after-edit handlers always starts empty here, so the cell
+			// The label passed to the after-edit handlers starts as the picker's text, so the cell
 			// text becomes whatever d.Label holds after OnAfterItemEdit.
-			string val = "";
+			string val = ((Control)sender).Text;
 			if(EditingRow != -1 || EditingSubItem != -1)
 			{
 				GridSubItem gsi = this.Items[EditingRow].SubItems.GetItem(EditingSubItem);
@@ -147,10 +147,11 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					{
 						this.ResetComboBox(this._GridCombo);
 					}
-					// This check uses strict greater-than, so a per-cell combo in row 0 or
-					// sub-item 0 is never hidden here.
-					if(EditingRow > 0 && EditingRow < Items.Count && 
-						EditingSubItem > 0 && EditingSubItem < this.Items[EditingRow].SubItems.SubItem_Count
+					// A visible per-cell combo in any valid row and sub-item is hidden here; a cell under a
+					// column-wide combo has no combo of its own.
+					if(EditingRow >= 0 && EditingRow < Items.Count && 
+						EditingSubItem >= 0 && EditingSubItem < this.Items[EditingRow].SubItems.SubItem_Count
+						&& this.Items[EditingRow].SubItems.GetItem(EditingSubItem).IsComboBox
 						&& this.Items[EditingRow].SubItems.GetItem(EditingSubItem).ItemCombo.Visible)
 					{
 						this.Items[EditingRow].SubItems.GetItem(EditingSubItem).ItemCombo.Hide();
@@ -582,7 +583,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 				// The tip is anchored below the cursor by the cursor height less 10 pixels, so it
 				// does not sit under the pointer.
 				ptCursor.Y += (this.Cursor.Size.Height - 10);
-				Point ptScreenLoc = PointToScreen(Location);
+				Point ptScreenLoc = PointToScreen(Point.Empty);
 				Rectangle rectTemp = new Rectangle(ptScreenLoc, this.Size);
 				if(rectTemp.Contains(ptCursor))
 				{
