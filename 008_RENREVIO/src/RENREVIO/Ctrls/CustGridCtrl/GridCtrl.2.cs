@@ -98,7 +98,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 if (LockFirstColumn || LockAllColumnsContainingEmbedd)
                 {
                     int nNumCols = GetColumnsLocked;
-                    if (value < nNumCols)
+                    if (HPosition < nNumCols)
                     {
                         HPosition = nNumCols;
                         _hNewPosition = HPosition;
