@@ -385,6 +385,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     else if (ast == AutoSizeType.AutoSizeByLargest)
                         pCols.Add(-3);
 
+                    if (pCols.Count > i)
+                        Columns[i].Width = Convert.ToInt32(pCols[i]);
+
                     Columns[i].IsColumnVisible = false;
                 }
 
@@ -531,7 +534,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                 for (; nCount < Items[i].SubItems.SubItem_Count; nCount++)
                 {
-                    if (nCount == nDropLocation)
+                    if ((nCount == nDropLocation) && (nDropLocation != 0))
                         nDstCount++;
 
                     // The moved column's subitem goes to the drop slot. All other subitems shift
@@ -1197,7 +1200,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     {
                         int newIndex = gvi.Index + 1;
                         nextItem = this.Items[newIndex++];
-                        while ((nextItem.LevelEmbedded > 0) && (newIndex < this.Items.Count - 1))
+                        while ((nextItem.LevelEmbedded > 0) && (newIndex < this.Items.Count))
                             nextItem = this.Items[newIndex++];
 
                         // When the scan stops on a nested row, there is no further top-level
