@@ -65,24 +65,27 @@ namespace RENREVIO.Ctrls.CustGridCtrl
       //Extra room is on spring column, let it spring
       if( nSum > nWidth )
       {
-        // Only one exact overshoot clears the last column's width before it is recomputed below.
-        // Any other overshoot leaves the width as it is.
+        // Only one exact overshoot takes 17 pixels off the last column's width before it is
+        // recomputed below. Any other overshoot leaves the width as it is.
         int nScrollBarDifferential = nSum - nWidth + 4;
         if( nScrollBarDifferential == 17 )
         {
           nSum -= 17;
-          Columns[nLastVisibleColumn].Width = 0;
+          Columns[nLastVisibleColumn].Width -= 17;
         }
       }
 
       if( DualHeaderControl == false )
       {
-        // The last visible column takes whatever is left over and can shrink if nSum is larger.
-        // With room 400 and columns 100, 150 and 120, the sum is 370, so the last column becomes
-        // 120 + 30 - 4 = 146.
-        Columns[nLastVisibleColumn].Width += nWidth - nSum;
-        // A 4 pixel margin is kept so the stretched column stops short of the edge.
-        Columns[nLastVisibleColumn].Width -= 4;
+        // The last visible column takes whatever is left over and keeps its set width if nSum is
+        // larger. With room 400 and columns 100, 150 and 120, the sum is 370, so the last column
+        // becomes 120 + 30 - 4 = 146.
+        if( nSum <= nWidth )
+        {
+          Columns[nLastVisibleColumn].Width += nWidth - nSum;
+          // A 4 pixel margin is kept so the stretched column stops short of the edge.
+          Columns[nLastVisibleColumn].Width -= 4;
+        }
       }
       else
       {
@@ -525,7 +528,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
             //Find edit-able subitem
             nSubItemHighLight = RetrieveSubItemHighLight();
-            if( nSubItemHighLight >= 0 && nSubItemHighLight < Items.Count &&
+            if( nSubItemHighLight >= 0 && nSubItemHighLight < Columns.Count &&
               LabelEdit )
             {
               if( Items[RetreiveHiglightedItem()].SubItems.GetItem(nSubItemHighLight).IsEditAble )
@@ -699,7 +702,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
             //Check to see if the next cell to be highlighted is not edit-able
             //set the boolean to true to prevent editable flags from being set
-            if( Columns[nSubItemHighLight].CheckBox )
+            if( nSubItemHighLight != -1 && Columns[nSubItemHighLight].CheckBox )
             {
               bDo = true;
             }
