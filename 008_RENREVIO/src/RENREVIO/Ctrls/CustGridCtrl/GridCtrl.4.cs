@@ -1054,7 +1054,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 {
                     if(this.Columns[nArray[i]] == gchSibling)
                     {
-                        return Columns[nArray[++i]];
+                        return (i + 1 < nArray.Length) ? Columns[nArray[i + 1]] : null;
                     }
                 }
             }
