@@ -446,7 +446,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		{
 			for (int i = 0; i < SelectedItems.Count; i ++)
 			{
-				GridViewItem thisItem = Items [i];
+				GridViewItem thisItem = Items [SelectedIndices [i]];
 				int cnt = thisItem.SubItems.SubItem_Count;
 				thisItem.SubItems.GetItem(0).HighlightSubItem = false;
 			}
