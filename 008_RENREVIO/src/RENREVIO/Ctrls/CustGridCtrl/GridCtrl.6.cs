@@ -74,6 +74,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 						// child is hidden as well.
 						if ( TopLevelColumns[DualHeaderOrder[n]].IsColumnVisible == false)
 						{
+							x = 0;
+							while (x < Columns.Count - 1 && Columns[x].ParentColumn != TopLevelColumns[DualHeaderOrder[n]]) x++;
+							headerCol = Columns[x];
 							//while subitem is child of parent
 							while(headerCol.ParentColumn == TopLevelColumns[DualHeaderOrder[n]])
 							{
@@ -271,10 +274,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 							int  nIndex4 = colArray.IndexOf( nColCounter );
 							if ( nIndex4 != -1 )
 							{
-								// Two characters are removed for each locked entry, covering one
-								// digit and its separator.
-								strColOrder = strColOrder.Remove( nIndex4, 2 );
+								// Each locked entry is removed and the order string is rebuilt
+								// from the remaining entries.
 								colArray.RemoveAt( nIndex4 );
+								strColOrder = string.Join( " ", Array.ConvertAll( colArray.ToArray(), o => o.ToString() ) );
 							}
 						}
 					}
@@ -300,7 +303,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 				SpringColumns( false );
 
 				int nSpace = 0;
-				while( nSpace != -1 )
+				// An empty order is left when only locked columns were listed; nothing scrolls then.
+				while( nSpace != -1 && strColOrder.Length > 0 )
 				{
 					if (HPosition == Columns.Count )
 					{
