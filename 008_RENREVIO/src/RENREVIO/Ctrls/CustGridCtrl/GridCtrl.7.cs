@@ -61,7 +61,6 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					// wrapped header heights.
 					nEndY +=17;
 					nStartY = this.GetColumnHeaderHeight(1) + 17;
-					nEndY = this.ColumnHeaderHeight * 3;
 				}
 				else if(this.DualHeaderControl || this.AllowTitle)
 				{
@@ -114,7 +113,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					{
 						nLeft = (int)_XColumnLocation[0];
 						position = HPosition;
-						while(nLeft <= this.Size.Width)
+						while(nLeft <= this.Size.Width && position < this.Columns.Count)
 						{
 							nLeft += Columns[position].Width;
 							if(e.X <= nLeft)
@@ -429,6 +428,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					else
 						pt.Y = 20;
 				}
+				else
+				{
+					pt.Y = this.GetTotalColumnHeight() + 2;
+				}
 			}
 			// Multi-level headers replace whatever header height was worked out above.
 			if(MultipleHeaders)
@@ -686,7 +689,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					}
 				}
 				
-				nHeight = nHeight + ColumnHeaderHeight;
+				nHeight = nHeight + (WrapColumnText ? this.GetTotalColumnHeight() : ColumnHeaderHeight*3);
 				if(!WrapColumnText)
 				{
 					if(e.Y <= ColumnHeaderHeight*3 || e.Y > nHeight)
@@ -815,6 +818,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 							if(savedSelectedItems == null)
 							{
 								this.Items[nClickedItem].Selected=true;
+								OnSelectedIndexChanged(eaArgs);
+								_bFireSelEvents = true;
 								return;
 							}
 							int saved = savedSelectedItems[0].Index;
@@ -828,6 +833,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 								this.Items[nClickedItem].Selected=true;
 								if(!Updating) 
 									Invalidate();
+								OnSelectedIndexChanged(eaArgs);
+								_bFireSelEvents = true;
 								return;
 							}
 							for(int i=0;i<this.Items.Count;i++)
@@ -889,6 +896,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 								if(savedSelectedItems == null)
 								{
 									this.Items[nClickedItem].Selected=true;
+									OnSelectedIndexChanged(eaArgs);
+									_bFireSelEvents = true;
 									return;
 								}
 								SelectedIndexCollection sic = this.SelectedIndices;
