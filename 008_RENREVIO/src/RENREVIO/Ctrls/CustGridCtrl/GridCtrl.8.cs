@@ -166,13 +166,11 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 if (HPosition == 0)
                 {
                     // When scrolled fully left with locked columns, column 0 is taken out of the
-                    // order string because the locked block paints it later. Remove(nStart, 2)
-                    // drops the digit and the space after it, which assumes a single-digit index
-                    // followed by a space. The search finds the first "0" character anywhere in
-                    // the string.
-                    int nStart = sColOrder.IndexOf("0", 0);
+                    // order string because the locked block paints it later. The search matches
+                    // the whole entry "0" only, and the spaces around it are tidied afterwards.
+                    int nStart = (" " + sColOrder + " ").IndexOf(" 0 ", 0);
                     if (nStart != -1)
-                        sColOrder = sColOrder.Remove(nStart, 2);
+                        sColOrder = (" " + sColOrder + " ").Remove(nStart, 2).Trim();
                 }
                 _XColumnLocation.Add(nStartX);
             }
@@ -238,8 +236,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 else
                 {
                     // A lone column that is also locked is painted by the locked block, so it is
-                    // not painted here.
-                    if (Columns.Count == 1 && LockFirstColumn)
+                    // not painted here. The order is empty when column 0 was its only entry.
+                    if (sColOrder.Length == 0 || Columns.Count == 1 && LockFirstColumn)
                         break;
                     nArrayCounter = Convert.ToInt32(sColOrder);
                 }
@@ -550,7 +548,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             String s = "";
             int i = 0;
             // Finds the text of DragTextColumn. If that column is not found, i is left at
-            // SubItem_Count and the GetItem call below receives that index.
+            // SubItem_Count, and the grid's default font is used for the empty text.
             for (; i < this._gviDraggingItem.SubItems.SubItem_Count; i++)
             {
                 if (i == DragTextColumn)
@@ -561,7 +559,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
 
             }
-            Font myFont = _gviDraggingItem.SubItems.GetItem(i).Font;
+            Font myFont = i < this._gviDraggingItem.SubItems.SubItem_Count ? _gviDraggingItem.SubItems.GetItem(i).Font : DefaultGridFont;
 
             SizeF textSize = pe.Graphics.MeasureString(s, myFont);
             // Section of Data Dragging up and down
@@ -872,14 +870,15 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         internal String RevealStartCol(String sColOrder)
         {
             // Skips HPosition entries of the order string. Past the locked columns, it reads the
-            // first character as the column index, which assumes single-digit indices. When that
+            // first entry of the string as the column index. When that
             // column's width minus _FirstColWidth is greater than the scroll value, HPosition is
             // reset to the current count and skipping stops.
             for (int j = 0; j < HPosition; j++)
             {
                 if (j >= GetColumnsLocked)
                 {
-                    int nArrayIndex = Convert.ToInt32(new string(sColOrder[0], 1));
+                    int nIndexEnd = sColOrder.IndexOf(" ", 0);
+                    int nArrayIndex = Convert.ToInt32(nIndexEnd == -1 ? sColOrder : sColOrder.Substring(0, nIndexEnd));
                     if (Columns[nArrayIndex].Width < 0)
                     {
                         ResizeColumnHeader(this.DefaultGraphics, Columns[nArrayIndex], nArrayIndex);
