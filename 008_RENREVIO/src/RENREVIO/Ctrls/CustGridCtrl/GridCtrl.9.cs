@@ -168,15 +168,15 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                         }
                         // Without full-row selection, only the first column in the list is filled,
                         // or the locked columns' total width when columns are locked.
-                        // Convert.ToInt32 throws if cstr is empty, so this path expects at least
-                        // one index. For example, cstr "3 4 5" gives tcol = 3.
+                        // An empty list, left when only the locked first column is listed, keeps
+                        // tcol at 0. For example, cstr "3 4 5" gives tcol = 3.
                         if (!_bFullRowSelect)
                         {
                             int inSpace = cstr.IndexOf(" ", 0);
                             int tcol = 0;
                             if (inSpace != -1)
                                 tcol = Convert.ToInt32(cstr.Substring(0, inSpace));
-                            else
+                            else if (cstr.Length > 0)
                                 tcol = Convert.ToInt32(cstr);
                             // In a multi-header grid with locked columns, only the first listed
                             // column's width is used. The locked section below fills the locked
@@ -604,9 +604,13 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                     }
                                     Paint_Bitmap(pe.Graphics, tmpItem, b1);
                                     // The edit-cell path ends with its own check-box and bitmap
-                                    // calls. continue skips the shared calls at the loop end and
-                                    // the break for rows that are not full-row selected, so one
-                                    // pass paints this cell and moves on.
+                                    // calls. continue skips the shared calls at the loop end, so
+                                    // one pass paints this cell and moves on. Without full-row
+                                    // selection, only this single column is painted.
+                                    if (!FullRowSelect)
+                                    {
+                                        break;
+                                    }
                                     continue;
                                 }
                                 else
