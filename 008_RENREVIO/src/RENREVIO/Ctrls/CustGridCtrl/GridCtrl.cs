@@ -970,6 +970,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					{
 						int j = value;
 						int tmp = sum;
+						j--;
 						tmp -= Items[j].ItemCellHeight;
 						while (tmp > VertScrollBar.Maximum + 1 - VertScrollBar.LargeChange)
 						{
@@ -977,11 +978,12 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 							tmp -= Items[j].ItemCellHeight;
 						}
 						value = j;
+						sum = tmp;
 					}
 					VPosition = value;
-				// The bar is only moved when the offset lies strictly inside its range; an offset
-				// of zero or at Maximum leaves Value where it is while VPosition still changes.
-				if (sum < VertScrollBar.Maximum && sum > VertScrollBar.Minimum)
+				// The bar is moved whenever the offset lies inside its range, so Value follows
+				// VPosition.
+				if (sum <= VertScrollBar.Maximum && sum >= VertScrollBar.Minimum)
 				{
 					VertScrollBar.Value = sum;
 				}
