@@ -41,7 +41,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl {
 
 			ButtonProperties bp = gsi.ButtonProps;
 			if( this.Controls.Contains(this._GridButton) ) {
-				if( this._GridButton.Item != nRow && this._GridButton.SubItem != nSubItem ) {
+				if( this._GridButton.Item != nRow || this._GridButton.SubItem != nSubItem ) {
 					this.HideButton(this._nEditingRow, this._nEditingSubItem, this._GridButton);
 					return;
 				}
@@ -76,8 +76,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl {
 			this._GridButton.LostFocus -= new EventHandler(_GridButton_LostFocus);
 			this._GridButton.Click -= new EventHandler(_GridButton_Click);
 
-			if( nRow < this.Items.Count ) {
-				if( nSubItem < this.Items[nRow].SubItems.SubItem_Count ) {
+			if( nRow >= 0 && nRow < this.Items.Count ) {
+				if( nSubItem >= 0 && nSubItem < this.Items[nRow].SubItems.SubItem_Count ) {
 					if( this.Items[nRow].SubItems.GetItem(nSubItem).IsButton ) {
 						this.Items[nRow].SubItems.GetItem(nSubItem).ButtonProps.ButtonDisplayed = false;
 					}
