@@ -380,7 +380,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             try
             {
                 NumberFormatInfo numberInfo = new NumberFormatInfo();
-                numberInfo.NumberDecimalDigits = iNumDecimals;
+                if (iNumDecimals != -1)
+                    numberInfo.NumberDecimalDigits = iNumDecimals;
 
                 cellText = string.Format(numberInfo, "{0:F}", dValue);
 
@@ -1321,7 +1322,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                             string val = Items[nRow].SubItems[nSubItem].Text;
                             val = val.Replace(",", "");
                             _SpinNum.Value = Convert.ToDecimal(val);
-                            _SpinNum.DecimalPlaces = Items[nRow].SubItems[nSubItem].ColumnDecimalOverride;
+                            if (Items[nRow].SubItems[nSubItem].ColumnDecimalOverride != -1)
+                                _SpinNum.DecimalPlaces = Items[nRow].SubItems[nSubItem].ColumnDecimalOverride;
                         }
                     }
                     else

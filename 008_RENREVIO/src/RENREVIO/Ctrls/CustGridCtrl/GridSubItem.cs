@@ -119,6 +119,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     if ((args != null) && (args[0] is string))
                     {
                         this._cmboBox = new MyComboBox();
+                        this._cmboBox.SelectedIndexChanged += new EventHandler(ComboSelChanged);
+                        this._cmboBox.SelectedValueChanged += new EventHandler(ComboValueChanged);
                         this._cmboBox.Items.AddRange(args);
                         this.Text = this._cmboBox.Items[0].ToString();
                     }
@@ -674,7 +676,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 // "$1,234.5" is read as 1234.5.
                 gsi.text = gsi.Text.Trim(new char[] { '$', '%', ' ' });
                 NumberFormatInfo nInfo = new NumberFormatInfo();
-                nInfo.NumberDecimalDigits = nNumberDecimals;
+                if (nNumberDecimals != -1)
+                    nInfo.NumberDecimalDigits = nNumberDecimals;
 
                 // With no stored value and no text, the result is an empty string rather than
                 // "$0.00" or "0".
@@ -690,13 +693,15 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                         if (UseSubItemValue)
                         {
                             nInfo.CurrencySymbol = "$";
-                            nInfo.CurrencyDecimalDigits = nNumberDecimals;
+                            if (nNumberDecimals != -1)
+                                nInfo.CurrencyDecimalDigits = nNumberDecimals;
                             sText = string.Format(nInfo, "{0:C}", gsi.Value);
                         }
                         else
                         {
                             nInfo.CurrencySymbol = "$";
-                            nInfo.CurrencyDecimalDigits = nNumberDecimals;
+                            if (nNumberDecimals != -1)
+                                nInfo.CurrencyDecimalDigits = nNumberDecimals;
                             try
                             {
                                 // The parsed number is cached in _dValue and reused while its
