@@ -78,9 +78,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         internal bool _bCalcTotals;
         private bool _bCalcTotalsOverride;
         /// <summary>
-        /// For each control kind, args[0] is only read when args is not null, so a non-null args
-        /// must hold at least one element. For ComboBox, every arg becomes a dropdown item and the
-        /// first one becomes the text.
+        /// For each control kind, args[0] is only read when args is not null; Button and
+        /// NumericUpDown also take an empty args, as the control-kind Add passes it on. For
+        /// ComboBox, every arg becomes a dropdown item and the first one becomes the text.
         /// </summary>
         public GridSubItem(GridViewItem owner, SubItemControl subControl, params object[] args)
         {
@@ -111,7 +111,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     this._bButton = new MyButton();
                     if (this.ButtonProps == null)
                         this.ButtonProps = new ButtonProperties(this);
-                    if ((args != null) && (args[0] is string))
+                    if ((args != null) && (args.Length > 0) && (args[0] is string))
                         this.Text = (string)args[0];
                     break;
                 case SubItemControl.ComboBox:
@@ -127,7 +127,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     break;
                 case SubItemControl.NumericUpDown:
                     this.IsSpin = true;
-                    if ((args != null) && (args[0] is string))
+                    if ((args != null) && (args.Length > 0) && (args[0] is string))
                         this.Text = (string)args[0];
                     break;
                 case SubItemControl.TextBox:

@@ -674,9 +674,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 case SubItemControl.CheckBox:
                     convert = new GridSubItem(this.owner, "") ;
                     convert.IsCheckBox = true;
-                    // Reads args[0] without checking the length, so an empty array throws
-                    // IndexOutOfRangeException here.
-                    if ((null != args) && args[0] is bool)
+                    // Reads args[0] only when at least one argument was given.
+                    if ((null != args) && (args.Length > 0) && args[0] is bool)
                     {
                         convert.IsChecked = (bool)args[0];
                     }
@@ -702,7 +701,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     break;
 
                 case SubItemControl.ComboBox:
-                    if ((null != args) && args[0] is string)
+                    if ((null != args) && (args.Length > 0) && args[0] is string)
                         convert = new GridSubItem(this.owner, args);
                     break;
 
@@ -711,27 +710,27 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     break;
 
                 case SubItemControl.TextBox:
-                    if ((null != args) && args[0] is string)
+                    if ((null != args) && (args.Length > 0) && args[0] is string)
                         convert = new GridSubItem(this.owner, (String)args[0]);
                     break;
                 case SubItemControl.DateTimePicker:
                     convert = new GridSubItem(this.owner, "");
                     convert.IsDateTimePicker = true;
 
-                    if ((null != args) && args[0] is DateTime)
+                    if ((null != args) && (args.Length > 0) && args[0] is DateTime)
                     {
                         // Uses the current culture's short date format, so the stored text is
                         // culture-dependent.
                         convert.Text = ((DateTime)args[0]).ToShortDateString();
                     }
-                    else if ((null != args) && args[0] is string)
+                    else if ((null != args) && (args.Length > 0) && args[0] is string)
                     {
                         convert.Text = (string)args[0];
                     }
                     break;
 
                 case SubItemControl.LinkLabel:
-                    if ((null != args) && args[0] is CustomLinkLabel)
+                    if ((null != args) && (args.Length > 0) && args[0] is CustomLinkLabel)
                     {
                         convert = new GridSubItem(this.owner, "");
                         convert.LinkLabel = (CustomLinkLabel)args[0];
@@ -828,16 +827,15 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
         /// <summary>
         /// Makes room for size more cells. With index != -1 it also opens a gap of size slots at
-        /// index, for Insert. Growth doubles from the raw count until the gap fits. Example: count
-        /// 4, size 3 → newCount 8, which leaves 4 free slots, enough for 3.
+        /// index, for Insert. Growth doubles from the array length (at least size) until the gap
+        /// fits. Example: count and length 4, size 3 → newCount 8, which leaves 4 free slots.
         /// </summary>
         private void EnsureSubItemSpace(int size, int index)
         {
-            if ((this.owner.SubItemCount + size) > this.owner.SubItems.SubItem_Count)
+            if ((this.owner.SubItemCount + size) > this.owner.subItems.Length)
             {
                 int num;
-                // Reached only after SubItem_Count has already been read through owner.SubItems
-                // above.
+                // Reached only after owner.subItems.Length has already been read above.
                 if (owner.SubItems == null)
                 {
                     num = size;
@@ -845,7 +843,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 }
                 else
                 {
-                    int newCount = this.owner.SubItems.SubItem_Count * 2;
+                    int newCount = Math.Max(this.owner.subItems.Length * 2, size);
                     while ((newCount - this.owner.SubItemCount) < size)
                     {
                         newCount *= 2;
@@ -872,7 +870,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 // Example: count 3, index 1, size 1 moves slot 2→3, then 1→2.
                 for (int i = this.owner.SubItemCount - 1; i >= index; i--)
                 {
-                    this.owner.SubItems[i + size] = this.owner.subItems[i];
+                    this.owner.subItems[i + size] = this.owner.subItems[i];
                 }
             }
         }
@@ -940,9 +938,12 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             {
                 if (null != this.owner.internalGrid)
                 {
-                    // Unlike Add, there is no bounds check against the grid's column count.
-                    item.ColumnTypeOverride = this.owner.internalGrid.Columns[index].ColumnDataType;
-                    item.TextAlignOverride = this.owner.internalGrid.Columns[index].TextAlignment;
+                    // As in Add, column settings apply only when the grid has a column at index.
+                    if (index < this.owner.internalGrid.Columns.Count)
+                    {
+                        item.ColumnTypeOverride = this.owner.internalGrid.Columns[index].ColumnDataType;
+                        item.TextAlignOverride = this.owner.internalGrid.Columns[index].TextAlignment;
+                    }
                 }
 
             }
@@ -1035,6 +1036,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     calcgroup.RemoveSubItem(item);
 
                 owner.SubItems[i - 1] = item;
+                item._nIndex = i - 1;
 
                 if (null != calcgroup)
                     calcgroup.AddSubItem(item);
@@ -1105,8 +1107,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                 }
                                 else
                                 {
-                                    Info.BorderPen = item.BorderSettings.RightInfo.BorderPen;
-                                    Info.BorderBrush = item.BorderSettings.RightInfo.BorderBrush;
+                                    Info.BorderPen = item.BorderSettings.LeftInfo.BorderPen;
+                                    Info.BorderBrush = item.BorderSettings.LeftInfo.BorderBrush;
                                 }
                             }
                         }
