@@ -209,8 +209,15 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 		/// </summary>
 		public GridViewItem(GridViewItem gvi, MyArrayListCollection alEmbeddedItems)
 		{
-			SetupGridViewItem(gvi);	
+			SetupGridViewItem(this);
+			this.Text = gvi.Text;
+			for(int c = 1; c < gvi.SubItems.SubItem_Count; c++)
+			{
+				this.SubItems.Add((GridSubItem)gvi.SubItems.GetItem(c).Clone());
+			}
+			this.Tag = gvi.Tag;
 			VerifyEmbeddedItems(alEmbeddedItems);
+			_EmbeddedItems = alEmbeddedItems;
 		}
 
         public GridViewItem(string text, MyArrayListCollection alEmbeddedItems)
@@ -219,10 +226,11 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             this.Text = text;
 
             VerifyEmbeddedItems(alEmbeddedItems);
+            _EmbeddedItems = alEmbeddedItems;
         }
 
         /// <summary>
-        /// Bitmap, CheckBox, Button and NumericUpDown read args[0] only when args is not null. The
+        /// Bitmap, CheckBox, Button and NumericUpDown read args[0] only when args holds one. The
         /// first argument sets the check state, the button text or the spinner text.
         /// </summary>
         public GridViewItem(SubItemControl subControl, params object[] args)
@@ -236,7 +244,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                 case SubItemControl.CheckBox:
                     IsCheckBox = true;
-                    if (args != null)
+                    if (args != null && args.Length > 0)
                         if (args[0] is bool)
                         {
                             IsChecked = (bool)args[0];
@@ -251,7 +259,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     if (ButtonProps == null)
                         ButtonProps = new ButtonProperties(SubItems.GetItem(0));
 
-                    if (args != null)
+                    if (args != null && args.Length > 0)
                         if (args[0] is string)
                         {
                             Text = (string)args[0];
@@ -261,7 +269,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                 case SubItemControl.ComboBox:
                     SetupGridViewItem(this);
-                    if (args != null)
+                    if (args != null && args.Length > 0)
                         if (args[0] is string)
                         {
                             SetupGridCombo(args, this);
@@ -272,7 +280,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 case SubItemControl.NumericUpDown:
                     IsSpin = true;
                   
-                    if (args != null)
+                    if (args != null && args.Length > 0)
                         if (args[0] is string)
                         {
                             Text = (string)args[0];
@@ -294,7 +302,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                     break;
 
                 case SubItemControl.TextBox:
-                    if (args != null)
+                    if (args != null && args.Length > 0)
                     if (args[0] is string)
                         Text = (string)args[0];
                         break;
@@ -1770,7 +1778,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             }
             set
             {
-                if (subItems[0] != null)
+                if (subItems != null && subItems[0] != null)
                 {
                     if (value)
                     {
