@@ -222,7 +222,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
     public GridViewItem Add(SubItemControl subControl, params object[] args)
     {
        // If the args do not match the case, the empty item made here is added as is. For ComboBox
-       // the args array itself is cast to string[], so every element must be a string.
+       // each element is cast to string, so every element must be a string.
        GridViewItem gvi = new GridViewItem();
 
       switch (subControl)
@@ -251,7 +251,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
           break;
         case SubItemControl.ComboBox:
           if (args != null && args.Length > 0 && args[0] is string)
-            gvi = new GridViewItem((string[])args, true);
+            gvi = new GridViewItem(Array.ConvertAll<object, string>(args, delegate(object o) { return (string)o; }), true);
           break;
         case SubItemControl.NumericUpDown:
           gvi = new GridViewItem(subControl, args);
@@ -527,13 +527,13 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         if (bInsertBeforeSummaryItems)
         {
           j = 0;
-          // j counts the bottom summary rows after the requested index; the index is capped at
+          // j counts the bottom summary rows in the grid; the index is capped at
           // Count - j so ordinary rows never land below them. Example: with 10 rows, 2 of them
           // bottom summaries at 8 and 9, index 10 gives j = 2 and a capped index of 8.
           for (i = 0; i < owner.BottomSummaryItems.Count; i++)
           {
             gvi = (GridViewItem)owner.BottomSummaryItems[i];
-            if (gvi.Index > index)
+            if (gvi.Index >= 0)
               j++;
           }
           if (index > owner.Items.Count - j)
