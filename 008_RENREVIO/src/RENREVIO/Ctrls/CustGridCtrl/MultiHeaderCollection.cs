@@ -39,7 +39,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         internal MultiHeaderCollection(bool bIsLastLevel, bool bIsChildCollection)
         {
             _bIsChildrenColl = bIsChildCollection;
-            _bIsLastLevel = false;
+            _bIsLastLevel = bIsLastLevel;
             _nLevel = 0;
         }
 
@@ -99,6 +99,13 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             }
 
             List.Remove(value);
+            // Only headers this collection owns take their index from it; a children list keeps
+            // the indexes the headers have on their own level.
+            for (int i = 0; i < this.Count; i++)
+            {
+                if (this[i].Owner == this)
+                    this[i].in_Index = i;
+            }
         }
 
         /// <summary>
