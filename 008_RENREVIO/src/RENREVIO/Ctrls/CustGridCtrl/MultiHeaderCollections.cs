@@ -99,7 +99,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             // and 3 put columns 0-1 under the first parent and 2-4 under the second.
             if (this.Count > 1 && value.Count > 0)
             {
-                mhChild = this[this.Count - 2];
+                mhChild = value.Level > 0 ? this[value.Level - 1] : value;
                 int nCol = 0;
                 for (int nParent = 0; nParent < mhChild.Count; nParent++)
                 {
@@ -179,6 +179,13 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         {
             value.Owner = null;
             base.List.Remove(value);
+            for (int i = 0; i < this.Count; i++)
+            {
+                this[i].int_Level = i;
+                this[i].IsLastLevel = false;
+            }
+            if (this.Count > 0)
+                this[this.Count - 1].IsLastLevel = true;
         }
 
         /// <summary>
