@@ -111,8 +111,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         /// <param name="index"></param>
         public override void RemoveAt(Int32 index)
         {
-            // Unlike Remove, this casts without a check and also unregisters summary items from
-            // the parent's top or bottom list.
+            // Unlike Remove, this casts without a check. ArrayList.Remove calls this override, so
+            // Remove also unregisters summary items from the parent's top or bottom list here.
             GridViewItem gviRemove = (GridViewItem)this[index];
 
             if (gviRemove.ParentItem.IsExpanded)
@@ -157,14 +157,17 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         /// <param name="count"></param>
         public override void RemoveRange(Int32 index, Int32 count)
         {
-            // Here the indent sub items are stripped whether or not the parent is expanded, which
-            // differs from Remove and RemoveAt.
+            // As in Remove and RemoveAt, the indent sub items are stripped only when the parent is
+            // expanded.
             for (Int32 i = index; i < index + count; i++)
             {
                 GridViewItem gviRemove = (GridViewItem)this[i];
 
-                for (Int32 j = 0; j < gviRemove.LevelEmbedded; j++)
-                    gviRemove.SubItems.RemoveAt(0);
+                if (gviRemove.ParentItem.IsExpanded)
+                {
+                    for (Int32 j = 0; j < gviRemove.LevelEmbedded; j++)
+                        gviRemove.SubItems.RemoveAt(0);
+                }
                 gviRemove.LevelEmbedded = 0;
 
                 // Remove item from main grid items collection
@@ -186,12 +189,23 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             {
                 return (GridViewItem)base[index];
             }
-            // Replacing an element runs SetupItem only, without refreshing the grid or its
-            // expansion.
+            // Replacing an element collapses an expanded parent, releases the old item, runs
+            // SetupItem and then expands the parent again.
             set
             {
+                Boolean b = false;
+                if ((_parent.GridCtrl != null) && (_parent.IsExpanded))
+                {
+                    _parent.Collapse();
+                    b = true;
+                }
+                GridViewItem gviOld = (GridViewItem)base[index];
+                gviOld.LevelEmbedded = 0;
+                gviOld.EParentItem = null;
                 SetupItem(value);
                 base[index] = value;
+                if (b)
+                    _parent.Expand();
             }
         }
 
@@ -302,12 +316,22 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 gvi.LevelEmbedded = gvi.LevelEmbedded;
             }
 
-            // Unlike Add, AddRange does not collapse and re-expand the parent, so an expanded
-            // parent does not show the new rows until it is refreshed.
-            base.AddRange(c);
+            // Like Add, AddRange collapses an expanded parent and expands it again, so the grid's
+            // flat list is rebuilt with the new rows in it.
+            Boolean b = false;
+            if ((_parent != null) && (_parent.GridCtrl != null) && (_parent.IsExpanded))
+            {
+                _parent.Collapse();
+                b = true;
+            }
+            // ArrayList.AddRange runs the InsertRange override, which would set the items up a
+            // second time and double their level, so the base InsertRange is called instead.
+            base.InsertRange(Count, c);
 
             if ((_parent != null) && (_parent.GridCtrl != null) && (!_parent.GridCtrl.Updating))
                 _parent.GridCtrl.Invalidate();
+            if (b)
+                _parent.Expand();
         }
 
         /// <summary>
@@ -361,11 +385,19 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 SetupItem(gvi);
                 gvi.LevelEmbedded = gvi.LevelEmbedded;
             }
-            // Like AddRange, this adds no indentation and does not re-expand the parent.
+            // Like AddRange, this collapses an expanded parent and expands it again.
+            Boolean b = false;
+            if ((_parent != null) && (_parent.GridCtrl != null) && (_parent.IsExpanded))
+            {
+                _parent.Collapse();
+                b = true;
+            }
             base.InsertRange(index, c);
 
             if ((_parent != null) && (_parent.GridCtrl != null) && (!_parent.GridCtrl.Updating))
                 _parent.GridCtrl.Invalidate();
+            if (b)
+                _parent.Expand();
         }
         /// <summary>
         /// Clears the list
