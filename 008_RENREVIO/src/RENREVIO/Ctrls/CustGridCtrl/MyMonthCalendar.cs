@@ -154,9 +154,8 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 			
 			if(_grid.EditingRow != -1 || _grid.EditingSubItem != -1)
 			{
-				// This is the text after DateChanged has already written the live selection, not
-				// necessarily the text from activation.
-				sOrigText = _gsiEditingItem.Text;
+				// This is the text captured on activation, before DateChanged wrote the live selection.
+				sOrigText = _sOrigText;
 				ge = new GridLabelEditEventArgs(sText, _grid.EditingRow, _grid.EditingSubItem);
 
 				if(_bEscapePressed == false)
@@ -177,12 +176,16 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					if(_grid.EditingRow >= 0 && _grid.EditingSubItem >= 0)
 					{
 						_gsiEditingItem.Text = sText;
-						// When cancelled, the cell gets its text from before the after-edit call;
-						// parsing it throws if it is not a valid date.
+						// When cancelled, the cell gets its text from activation; the calendar is
+						// only moved when that text is a valid date.
 						if(ge.CancelEdit == true)
 						{							
 							_gsiEditingItem.Text = sOrigText;
-							_monthCalendar.SetDate(DateTime.Parse(sOrigText));
+							DateTime dtOrig;
+							if(DateTime.TryParse(sOrigText, out dtOrig))
+							{
+								_monthCalendar.SetDate(dtOrig);
+							}
 						}	
 						// The grid may have changed inside OnAfterEdit, so the row and column are
 						// range-checked again before raising the hide notification.
