@@ -516,11 +516,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 						{
 							throw new ArgumentException("The Column Type is Invalid", "ColType");
 						}
-						// Every tie that reaches this point is reported as -1, never as 0. It is
-						// also returned after the first column handled by a non-Int type, so later
-						// columns are never consulted for those types.
-						if(nVal==0)
-							return -1;
+						// A tie moves on to the next column unless this is the last column. On
+						// the last column, 0 is returned as is.
+						if(nVal==0 && i<=_alSortColumn.Count-2)
+							continue;
 						else
 							return nVal;
 
