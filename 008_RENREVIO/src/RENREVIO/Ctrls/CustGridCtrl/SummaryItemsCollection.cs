@@ -194,7 +194,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 				{
 					int i=0;
 					int j=grid.Items.Count-1;
-					while (j > 0)
+					while (j >= 0)
 					{
 						if (!grid.Items[j].IsSummaryItem)
 						{
@@ -208,7 +208,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 						j--;
 					}
 
-					grid.Items.Insert(index + j, value);
+					grid.Items.Insert(index + Math.Max(j, 0), value);
 				}
 				else
 				{
@@ -223,7 +223,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 				{
 					int i=0;
 					int j=item.EmbeddedItems.Count-1;
-					while (j > 0)
+					while (j >= 0)
 					{
 						if (!item.EmbeddedItems[j].IsSummaryItem)
 						{
@@ -236,7 +236,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 						}
 						j--;
 					}
-					item.EmbeddedItems.Insert(index + j, value);
+					item.EmbeddedItems.Insert(index + Math.Max(j, 0), value);
 				}
 				else
 				{
@@ -298,20 +298,21 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 				if (item.IsExpanded)
 						item.Collapse();
 
-				for( int i=0, j = Count; i < j; )
+				for( int i=0, j = Count, currentIndex=0; i < j; i++ )
 				{
-					int sortGroup = this[0].SortGroup;
+					int sortGroup = this[currentIndex].SortGroup;
 					if (item.GridCtrl != null)
 					{
 						ArrayList group = (ArrayList) item.GridCtrl.SortGroup[sortGroup];
 						if (group != null)
-							group.Remove(this[0]);
+							group.Remove(this[currentIndex]);
 					}
-					if(item.EmbeddedItems.Contains(this[0]))
+					if(item.EmbeddedItems.Contains(this[currentIndex]))
 					{
-						item.EmbeddedItems.Remove(this[0]);
-						i++;
+						item.EmbeddedItems.Remove(this[currentIndex]);
 					}
+					else
+						currentIndex++;
 				}
 
 				if (expanded)
