@@ -1,6 +1,6 @@
 /* Stands in for the few functions of Windows' user32.dll that 008 (RENREVIO) calls and Mono on
    Linux lacks: GetWindowLong/SetWindowLong (MyDatePicker sets a window's extended style) and
-   CreateWindowEx/SendMessage (CustToolTip's tracking tooltip). Mono resolves the callers'
+   CreateWindowEx/SendMessage/DestroyWindow (CustToolTip's tooltip). Mono resolves the callers'
    "user32.dll" imports to this libuser32.so. Windows here are Mono's own, so the stand-in keeps
    each window's long values in a table (a value set is the value read back), makes tooltip
    windows as plain handles, and answers the tooltip messages as handled; it draws nothing. */
@@ -31,6 +31,8 @@ intptr_t CreateWindowEx(int exstyle, const void *cls, const void *name, int styl
     find(hwnd, -16, 1)->value = style;     /* GWL_STYLE */
     return hwnd;
 }
+/* A tooltip window is a plain handle here, so destroying it only reports success. */
+int DestroyWindow(intptr_t hwnd) { return 1; }
 /* TTM_ADDTOOL and TTM_TRACKACTIVATE report success; other messages return 0. */
 intptr_t SendMessage(intptr_t hwnd, int msg, intptr_t wparam, intptr_t lparam) {
     return (msg == 1024 + 50 || msg == 1024 + 17) ? 1 : 0;

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace RENREVIO.Ctrls.CustToolTips
@@ -24,6 +25,9 @@ namespace RENREVIO.Ctrls.CustToolTips
         private const int TTM_TRACKACTIVATE = 1041;
         private const int TTM_SETMAXTIPWIDTH = 1048;
         #endregion
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyWindow(IntPtr hWnd);
 
         #region Fields
         /// <summary>
@@ -68,7 +72,11 @@ namespace RENREVIO.Ctrls.CustToolTips
 			int defaultPos = int.MaxValue;
 
             // Extended style 8 keeps the tooltip above other windows, and style 3 is TTS_ALWAYSTIP
-            // | TTS_NOPREFIX (1 | 2). Each call creates a new window and keeps only its handle.
+            // | TTS_NOPREFIX (1 | 2). Each call destroys the previous window and creates a new one.
+            if (_hwndTT != IntPtr.Zero)
+            {
+                DestroyWindow(_hwndTT);
+            }
             _hwndTT = NativeMethods.CreateWindowEx(8, //WS_EX_TOPMOST
                                                 "tooltips_class32",
                                                 null,
