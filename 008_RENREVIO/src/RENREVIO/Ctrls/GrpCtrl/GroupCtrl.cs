@@ -328,7 +328,7 @@ namespace RENREVIO.Ctrls.GrpCtrl
 				if (_grpGrid.SelectedItems.Count>0)
 				{
 					// The bound is Items.Count-1, so the last row has nothing to swap with below.
-					if (_grpGrid.SelectedItems[0].Index < (_grpGrid.Items.Count-1))
+					if (_grpGrid.SelectedItems[0].LevelEmbedded == 0 ? _grpGrid.SelectedItems[0].Index < (_grpGrid.Items.Count-1) : _grpGrid.SelectedItems[0].ParentItem.EmbeddedItems.IndexOf(_grpGrid.SelectedItems[0]) < (_grpGrid.SelectedItems[0].ParentItem.EmbeddedItems.Count-1))
 					{
 						_btnDWN.Enabled = true;
 					}
@@ -336,7 +336,7 @@ namespace RENREVIO.Ctrls.GrpCtrl
 					{
 						_btnDWN.Enabled = false;
 					}
-					if (_grpGrid.SelectedItems[0].Index > 0)
+					if (_grpGrid.SelectedItems[0].LevelEmbedded == 0 ? _grpGrid.SelectedItems[0].Index > 0 : _grpGrid.SelectedItems[0].ParentItem.EmbeddedItems.IndexOf(_grpGrid.SelectedItems[0]) > 0)
 					{
 						_btnUP.Enabled = true;
 					}
@@ -408,7 +408,7 @@ namespace RENREVIO.Ctrls.GrpCtrl
 			{
 				// Width of the strip from the up button's left edge to this control's right edge.
 				// At the designer layout, 236 - 188 = 48.
-				int one = this.Right - _btnUP.Left;
+				int one = this.Width - _btnUP.Left;
 				_grpGrid.Width = _grpGrid.Width - one;
 				// The bottom buttons move by half the strip so they stay centred under the grid;
 				// with a strip of 48 each moves 24 pixels.
@@ -419,7 +419,7 @@ namespace RENREVIO.Ctrls.GrpCtrl
 			}
 			else
 			{
-				int one = this.Right - _btnUP.Left;
+				int one = this.Width - _btnUP.Left;
 				_grpGrid.Width = _grpGrid.Width + one;
 				int half = System.Convert.ToInt32((one/2));
 				_btnAdd.Left = _btnAdd.Left + half;
