@@ -25,15 +25,15 @@ namespace RENREVIO.Ctrls.PrintClasses
 	public enum Border
 	{
 		/// <summary>Left border is drawn.</summary> 
-		Left	= BorderWord.left,
+		Left	= (int)BorderWord.left,
 		/// <summary>Top border is drawn.</summary> 
-		Top		= BorderWord.top,
+		Top		= (int)BorderWord.top,
 		/// <summary>Right border is drawn.</summary> 
-		Right	= BorderWord.right,
+		Right	= (int)BorderWord.right,
 		/// <summary>Bottom border is drawn.</summary> 
-		Bottom	= BorderWord.bottom,
+		Bottom	= (int)BorderWord.bottom,
 		/// <summary>All borders are drawn.</summary> 
-		All		= BorderWord.all,
+		All		= (int)BorderWord.all,
 		/// <summary>No borders are drawn,</summary> 
 		None	= 0
 	}
