@@ -49,6 +49,7 @@ namespace RENREVIO.Ctrls.PrintClasses
             _printed = page.Printed;
             _margins = page.Margins;
             _landscape = page.Landscape;
+            _size = page._size;
             _logo = page.Logo;
 
             // Headings, footers and items are copied one by one, so edits to either page's lists
