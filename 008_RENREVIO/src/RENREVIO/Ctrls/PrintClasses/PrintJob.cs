@@ -328,12 +328,9 @@ namespace RENREVIO.Ctrls.PrintClasses
 								int totalItems = t.Items.Count;
 
 								int numItemsToPrint;
-								// Rows still to print assume a fixed 47 rows per earlier page, so
-								// _iPagesDone is counted in pages of the whole job, not of this
-								// table; with 100 rows on the third page (_iPagesDone 2) this
-								// gives 100 - 94 = 6. The result can go negative once _iPagesDone
-								// exceeds the row count divided by 47.
-								numItemsToPrint = totalItems - 47 * _iPagesDone;
+								// Rows still to print start at LastItemIndex, the first row not
+								// yet drawn by an earlier sheet of this table.
+								numItemsToPrint = totalItems - t.LastItemIndex;
 								if( t.MultilineHeadings )
 									numItemsToPrint++;
 
@@ -890,14 +887,17 @@ namespace RENREVIO.Ctrls.PrintClasses
 								}
 
 								// A graph that does not fit below the bottom ends the sheet and is
-								// drawn whole on the next one; it is never split.
-								if( drawArea.Bottom > printArea.Bottom )
+								// drawn whole on the next one, unless nothing was placed on this
+								// sheet yet; then it is cut at the bottom.
+								if( drawArea.Bottom > printArea.Bottom && _NextLocation.Y > printArea.Top )
 								{
 									args.HasMorePages = true;
 									_NextLocation.X = printArea.Left;
 									_NextLocation.Y = printArea.Top;
 									break;
 								}
+								if( drawArea.Bottom > printArea.Bottom )
+									drawArea.Height = printArea.Bottom - drawArea.Top;
 
 								if( drawArea.Right > printArea.Right )
 									drawArea.Width = printArea.Right - drawArea.Left;
@@ -999,21 +999,24 @@ namespace RENREVIO.Ctrls.PrintClasses
 									drawArea.Height = t.Height;
 								}
 
-								// Text that does not fit likewise moves whole to the next sheet.
-								if( drawArea.Bottom > printArea.Bottom )
+								// Text that does not fit likewise moves whole to the next sheet,
+								// or is cut at the bottom when nothing was placed on this sheet yet.
+								if( drawArea.Bottom > printArea.Bottom && _NextLocation.Y > printArea.Top )
 								{
 									args.HasMorePages = true;
 									_NextLocation.X = printArea.Left;
 									_NextLocation.Y = printArea.Top;
 									break;
 								}
+								if( drawArea.Bottom > printArea.Bottom )
+									drawArea.Height = printArea.Bottom - drawArea.Top;
 
 								if( drawArea.Right > printArea.Right )
 									drawArea.Width = printArea.Right - drawArea.Left;
 
-								// Text is drawn at _NextLocation even in Grid mode, where the fit
-								// check used the item's own location.
-								RectangleF customDrawArea = new RectangleF( _NextLocation.X, _NextLocation.Y, drawArea.Width, drawArea.Height );
+								// Text is drawn where the fit check placed it, at the item's own
+								// location in Grid mode.
+								RectangleF customDrawArea = new RectangleF( drawArea.X, drawArea.Y, drawArea.Width, drawArea.Height );
 								args.Graphics.DrawString( t.CustomText, t.CustomFont, brush, customDrawArea );
 
 								if( args.HasMorePages )
@@ -1115,6 +1118,11 @@ namespace RENREVIO.Ctrls.PrintClasses
 				foreach( PageItem c in p.Items )
 				{
 					c.Printed = false;
+					if( c.Type == PageItem.ItemType.Table )
+					{
+						((Table)c.Item).FirstItemIndex = 0;
+						((Table)c.Item).LastItemIndex = 0;
+					}
 				}
 			}
 			_iPagesDone = -1;
