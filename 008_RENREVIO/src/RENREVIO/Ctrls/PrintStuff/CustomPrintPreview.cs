@@ -595,6 +595,7 @@ namespace RENREVIO.Ctrls.PrintStuff
             _curPage.Increment = 1;
             _curPage.Value = 1;
             _curPage.Minimum = 1;
+            _curPage.Maximum = int.MaxValue;
             // The handler is attached after Value is set to 1, so the initial value does not move
             // the preview.
             _curPage.ValueChanged+=new EventHandler(_curPage_ValueChanged);
