@@ -260,11 +260,13 @@ namespace RENREVIO.Ctrls.PrintStuff
 
 			if(DialogResult.OK == dlg.ShowDialog())
 			{
-				// After OK, both sides are cleared in the settings and both pending tables are
-				// reset. Only the side just edited is applied at close.
-				_customPgSettings.ClearBothHdrFtr();
-				_htFooter = new Hashtable();
-				_htHeader = new Hashtable();
+				// After OK, the edited side is cleared in the settings and its pending table is
+				// reset. The side just edited is applied at close.
+				_customPgSettings.ClearHeaderFooters(bHeader);
+				if(bHeader)
+					_htHeader = new Hashtable();
+				else
+					_htFooter = new Hashtable();
 
 				if(bHeader)
 					_txtHeader.Font = dlg.CustomFont;
@@ -602,10 +604,11 @@ namespace RENREVIO.Ctrls.PrintStuff
 				_document.PrinterSettings = _customPgSettings.PrinterSettings;
 			
 			ArrayList keys = null;
-			// Pending sections from the custom dialog or a preset are copied into the settings on
-			// every close, Cancel included. Only the file save depends on OK.
-			if(_htHeader != null)
+			// Pending sections from the custom dialog or a preset replace that side in the settings
+			// on every close, Cancel included. Only the file save depends on OK.
+			if(_htHeader != null && _htHeader.Count > 0)
 			{
+				_customPgSettings.ClearHeaderFooters(true);
 				keys = new ArrayList(_htHeader.Keys);
 				for(int i=0; i<keys.Count; i++)
 				{
@@ -616,8 +619,9 @@ namespace RENREVIO.Ctrls.PrintStuff
 					}
 				}
 			}
-			if(_htFooter != null)
+			if(_htFooter != null && _htFooter.Count > 0)
 			{
+				_customPgSettings.ClearHeaderFooters(false);
 				keys = new ArrayList(_htFooter.Keys);
 				for(int i=0; i<keys.Count; i++)
 				{
@@ -727,8 +731,8 @@ namespace RENREVIO.Ctrls.PrintStuff
 		public CustomPageSettings PageSettings
 		{
 			get{return _customPgSettings;}
-			// Reloads the controls from the new settings. FillData appends list items without
-			// clearing, so each call adds another set.
+			// Reloads the controls from the new settings. FillData clears and refills the list
+			// items on each call.
 			set
 			{
 				_customPgSettings = value;
@@ -830,6 +834,8 @@ namespace RENREVIO.Ctrls.PrintStuff
 			set
 			{
                 _printerSettings = value;
+				if(_customPgSettings != null && value != null)
+					_customPgSettings.PrinterSettings = value;
 				FillData();
             }
         }
@@ -978,30 +984,45 @@ namespace RENREVIO.Ctrls.PrintStuff
             else
                 _radPortrait.Checked = true;
 
-			// Letter is selected if the printer offers it. With several Letter entries the last
-			// one wins; with none, nothing is selected here.
+			// The stored paper size is selected if the printer offers it, or Letter when none is
+			// stored. With several matching entries the last one wins; with none, nothing is
+			// selected here.
+			PaperSize current = _customPgSettings.PaperSize;
 			ArrayList names = new ArrayList(_customPgSettings.PrinterSettings.PaperSizes);
+			_cmbPaperSize.Items.Clear();
 			for(int i=0; i<names.Count; i++)
 			{
 				PaperSize size = (PaperSize)names[i];
 				_cmbPaperSize.Items.Add(new ComboBoxItem(size.PaperName, size));
-				if(size.Kind == PaperKind.Letter)
+				if(current != null ? (size.Kind == current.Kind && size.PaperName == current.PaperName) : size.Kind == PaperKind.Letter)
 					_cmbPaperSize.SelectedIndex = i;
 			}
 
+			PrinterResolution curRes = _customPgSettings.PrinterResolution;
+			_cmbPrintQuality.Items.Clear();
+			int nRes = 0;
 			for(int i = 0; i < _customPgSettings.PrinterSettings.PrinterResolutions.Count; i++)
 			{
 				PrinterResolution resolution = _customPgSettings.PrinterSettings.PrinterResolutions[i];
 				_cmbPrintQuality.Items.Add(new ComboBoxItem(resolution.Kind.ToString(), resolution));
+				if(curRes != null && resolution.Kind == curRes.Kind && resolution.X == curRes.X && resolution.Y == curRes.Y)
+					nRes = i;
 			}
-			// This throws if the printer reports no resolutions, since index 0 then does not
-			// exist.
-			_cmbPrintQuality.SelectedIndex = 0;
+			// The stored resolution is selected if offered, else the first. This throws if the
+			// printer reports no resolutions, since index 0 then does not exist.
+			_cmbPrintQuality.SelectedIndex = nRes;
 
-            _radAdjustTo.Checked = _customPgSettings.Scaling == Scaling.AdjustToFit;
-            _radFitTo.Checked = _customPgSettings.Scaling == Scaling.FitTo;
+            // Captured first, since the box handlers below select an option and store both
+            // page counts.
+            Scaling scaling = _customPgSettings.Scaling;
+            int nTall = _customPgSettings.PagesTall;
+            int nWide = _customPgSettings.PagesWide;
 						
 			_numPercentNorm.Value = (decimal)_customPgSettings.ScalePercentage;
+			_numTall.Value = nTall;
+			_numWide.Value = nWide;
+			_radAdjustTo.Checked = scaling == Scaling.AdjustToFit;
+			_radFitTo.Checked = scaling == Scaling.FitTo;
 			// A first page number of 0 or 1 is shown as "Auto".
 			_txtFirstPage.Text = (_customPgSettings.FirstPageNumber <= 1) ? "Auto" : _customPgSettings.FirstPageNumber.ToString();
 			// Hundredths of an inch become inches, so 100 shows as 1.00. Values above 200 exceed
@@ -1032,11 +1053,13 @@ namespace RENREVIO.Ctrls.PrintStuff
 
 			// Tags are templates expanded by BuildHeaderFooter, and "-1" marks "(none)". The "Page
 			// 1 of ?" captions are fixed preview text; the date caption is taken when this runs.
+			_cmbHeader.Items.Clear();
 			_cmbHeader.Items.Add(new ComboBoxItem("(none)" ,"-1"));
 			_cmbHeader.Items.Add(new ComboBoxItem("Page 1" ,"Page &[Page]"));
 			_cmbHeader.Items.Add(new ComboBoxItem("Page 1 of ?" ,"Page &[Page] of &[Pages]"));
 			_cmbHeader.Items.Add(new ComboBoxItem(String.Format("Page 1 of ?,{0}", DateTime.Now.ToShortDateString()) ,"Page &[Page] of &[Pages],&[Date]"));
 
+			_cmbFooter.Items.Clear();
 			_cmbFooter.Items.Add(new ComboBoxItem("(none)" ,"-1"));
 			_cmbFooter.Items.Add(new ComboBoxItem("Page 1" ,"Page &[Page]"));
 			_cmbFooter.Items.Add(new ComboBoxItem("Page 1 of ?" ,"Page &[Page] of &[Pages]"));
@@ -1188,7 +1211,7 @@ namespace RENREVIO.Ctrls.PrintStuff
 		/// </summary>
 		public void SaveSettings()
 		{
-			if(_sRestorePath == "")
+			if(String.IsNullOrEmpty(_sRestorePath))
 				return;
             Settings settings = new Settings(_sRestorePath, SerializationMethod.BinarySerializer, 60);
 			settings.SetEntry("Print_Section", "Orientation", (_customPgSettings.Landscape == true ? 1 : 0));
@@ -1274,11 +1297,12 @@ namespace RENREVIO.Ctrls.PrintStuff
 			}
 			else
 			{
-				// Tall is set before Wide. Each change raises _numTall_ValueChanged, which stores
-				// both counts from the boxes, so the second event leaves the restored pair.
+				// Each change raises _numTall_ValueChanged, which stores both counts from the boxes,
+				// so Wide is read before Tall is set and the second event leaves the restored pair.
+				int nWide = _customPgSettings.PagesWide;
 				_radFitTo.Checked = true;
 				_numTall.Value = (decimal)_customPgSettings.PagesTall;
-				_numWide.Value = (decimal)_customPgSettings.PagesWide;
+				_numWide.Value = (decimal)nWide;
 			}
 
 			// Margins are stored as "left,top,right,bottom" in hundredths of an inch, the order
@@ -1586,10 +1610,12 @@ namespace RENREVIO.Ctrls.PrintStuff
 				else
 				{
 					// Page counts are not clamped here. A value outside the box range throws, and
-					// the catch returns false with the earlier fields already applied.
+					// the catch returns false with the earlier fields already applied. Wide is read
+					// first, as setting Tall stores both counts from the boxes.
+					int nWide = _customPgSettings.PagesWide;
 					_radFitTo.Checked = true;
 					_numTall.Value = (decimal)_customPgSettings.PagesTall;
-					_numWide.Value = (decimal)_customPgSettings.PagesWide;
+					_numWide.Value = (decimal)nWide;
 				}
 				
 				_customPgSettings.Margins.Left = BitConverter.ToInt32(baData, offset);
