@@ -82,7 +82,7 @@ namespace RENREVIO.Ctrls.PrintStuff
 					// Column styles are kept when the new view has the same table name, so widths
 					// and fonts set by the user survive a rebind to the same schema. When no view
 					// is found, the paint engine and table style keep their previous source.
-					if((TableStyle.Table != null) && (TableStyle.Table.TableName != _dataView.Table.TableName))
+					if(!(value is GridCtrl) && (TableStyle.Table != null) && (TableStyle.Table.TableName != _dataView.Table.TableName))
 					{
 						// Only clear them if table schema changes
 						TableStyle.ColumnStyles.Clear();
@@ -403,6 +403,7 @@ namespace RENREVIO.Ctrls.PrintStuff
 			p.AllowSomePages = true;
 			if(DialogResult.OK ==p.ShowDialog())
 			{
+				PageSettings.PrinterSettings = _printEngine.PrinterSettings;
 				Print();
 				// Puts the range back to all pages after printing, so a page range picked in this
 				// dialog does not carry over to the next print.
@@ -554,7 +555,13 @@ namespace RENREVIO.Ctrls.PrintStuff
 							//	merge
 							if(gch.Text != "" && gch.Text == prevText && colStyle != null)
 							{
-								colStyle.NumColsToSpan += gch.NumberColumnsToSpan;
+								foreach(GridColumnHeader child in ctrl.GetDualHdrChildren(gch))
+								{
+									if(child.IsColumnVisible || cps == null || cps.PrintNonVisibleColumns)
+									{
+										colStyle.NumColsToSpan++;
+									}
+								}
 							}
 							//Create new ColStyle object
 							else
