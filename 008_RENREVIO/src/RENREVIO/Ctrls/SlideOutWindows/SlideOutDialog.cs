@@ -591,6 +591,7 @@ namespace RENREVIO.Ctrls.SlideOutWindows
                         }
                         else
                         {
+                            pt = new Point(_slideOwner.Right, _slideOwner.Top);
                             size = new Size(this.SizeInternal.Width + slideAmt, _slideOwner.Height);
                         }
 						
@@ -624,6 +625,7 @@ namespace RENREVIO.Ctrls.SlideOutWindows
                         }
                         else
                         {
+                            pt = new Point(_slideOwner.Left, _slideOwner.Bottom);
                             size = new Size(_slideOwner.Width, this.SizeInternal.Height + slideAmt);
                         }
 						
@@ -674,6 +676,7 @@ namespace RENREVIO.Ctrls.SlideOutWindows
                         else
                         {
                             size = new Size(this.SizeInternal.Width - slideAmt, _slideOwner.Height);
+                            pt = new Point(_slideOwner.Right, _slideOwner.Top);
                         }
 						
                         break;
@@ -707,6 +710,7 @@ namespace RENREVIO.Ctrls.SlideOutWindows
                         else
                         {
                             size = new Size(_slideOwner.Width, this.SizeInternal.Height - slideAmt);
+                            pt = new Point(_slideOwner.Left, _slideOwner.Bottom);
                         }
 						
                         break;
