@@ -325,7 +325,7 @@ namespace RENREVIO.Ctrls.SlideOutWindows
         /// </summary>
         private void OnMouseEnter(Object sender, EventArgs e)
         {
-            if (_bAutoSlide)
+            if (_bAutoSlide && this._slideDialog != null)
             {
                 // This keeps an already open dialog from sliding back in while the cursor is over
                 // the tab.
@@ -365,7 +365,7 @@ namespace RENREVIO.Ctrls.SlideOutWindows
         /// </summary>
         private void OnMouseLeave(Object sender, EventArgs e)
         {
-            if (this._bAutoSlide)
+            if (this._bAutoSlide && this._slideDialog != null)
             {
                 this._timSlideOut.Stop();
                 this._slideDialog.AllowSlideIn = true;
@@ -553,7 +553,7 @@ namespace RENREVIO.Ctrls.SlideOutWindows
         //Stop the Slide in when the user moves the mouse over the window.
         private void OnMouseMove(object sender, MouseEventArgs e)
         {
-            if (this._slideDialog.IsSlidOut)
+            if (this._slideDialog != null && this._slideDialog.IsSlidOut)
             {
                 this._slideDialog.AllowSlideIn = false;
             }
@@ -563,7 +563,7 @@ namespace RENREVIO.Ctrls.SlideOutWindows
         {
             // Only with AutoSlide does a left press force the dialog out and pin it. Without
             // AutoSlide, OnClick does the work.
-            if (this._bAutoSlide && e.Button == MouseButtons.Left)
+            if (this._bAutoSlide && this._slideDialog != null && e.Button == MouseButtons.Left)
             {
                 _slideDialog.AllowSlideIn = false;
                 this._slideDialog.SlideOut();
@@ -574,7 +574,7 @@ namespace RENREVIO.Ctrls.SlideOutWindows
         {
             // The IsSlidOut check means a click that follows OnMouseDown does not slide the dialog
             // out a second time.
-            if (!_slideDialog.IsSlidOut)
+            if (_slideDialog != null && !_slideDialog.IsSlidOut)
             {
                 _slideDialog.SlideOut();
             }
