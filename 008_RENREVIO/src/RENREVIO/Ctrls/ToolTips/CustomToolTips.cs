@@ -396,6 +396,7 @@ namespace RENREVIO.Ctrls.ToolTips
             if (!(Extendees.Contains(control))) return;     //2
             if (!(control.Focused) && !ShowAlways) return;  //3
 
+            bool bHadFocus = control.Focused;
             // The panel is disabled so it does not take input from the pointer it appears under.
             DisplayForm.Enabled = false;
 
@@ -442,9 +443,10 @@ namespace RENREVIO.Ctrls.ToolTips
 
                 DisplayForm.Show();
             }
-            // Focus goes back to the control, because a control that loses focus hides the tip
-            // through its LostFocus handler.
-            control.Focus();
+            // Focus goes back to the control if it had it, because a control that loses focus
+            // hides the tip through its LostFocus handler.
+            if (bHadFocus)
+                control.Focus();
             _bActive = true;
 
         }
