@@ -220,9 +220,13 @@ namespace RENREVIO.CustomCtrlLibCE.Collections
         /// </param>
         public void Remove(GridItem value)
         {
-            // Unlike RemoveAt, this does not adjust the grid's selected index, and the item stays
+            // Like RemoveAt, this clamps the grid's selected index, and the item stays
             // in NewItems.
             List.Remove(value);
+            if (_grid.SelectedItem >= List.Count)
+            {
+                _grid.SetSelectedItem = List.Count - 1;
+            }
             _grid.Invalidate();
         }
 
