@@ -46,7 +46,7 @@ namespace RENREVIO.CustomCtrlLibCE
         private static extern int DeleteDC(IntPtr hdc);
         
         [DllImport("coredll.dll")]
-        private static extern void ReleaseDC(IntPtr hDC);
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
         [DllImport("coredll")]
         public static extern IntPtr DeleteObject(IntPtr hObject);
@@ -200,9 +200,8 @@ namespace RENREVIO.CustomCtrlLibCE
           bmi.biHeight = nHeight;
           bmi.biWidth = nWidth;
           bmi.biPlanes = (ushort)1;
-          // Rows are not padded to a 4-byte boundary here, so widths whose byte count per row is
-          // not a multiple of 4 give a size smaller than the DIB section actually holds.
-          int nDibImageSize = bmi.biHeight * bmi.biWidth * bmi.biBitCount / 8;
+          // Rows are padded to a 4-byte boundary, matching the layout of the DIB section.
+          int nDibImageSize = bmi.biHeight * (((bmi.biWidth * bmi.biBitCount + 31) / 32) * 4);
           bmi.biSizeImage = (uint)nDibImageSize;
           bmi.biXPelsPerMeter = 2834;
           bmi.biYPelsPerMeter = 2834;
@@ -282,7 +281,7 @@ namespace RENREVIO.CustomCtrlLibCE
 
           // Clean up
           DeleteDC(hDest);
-          ReleaseDC(hSource);
+          ReleaseDC(hReal, hSource);
 
           return returnarray;
 

@@ -209,9 +209,10 @@ void *GetDC(intptr_t hWnd)
     return dc;
 }
 
-void ReleaseDC(void *hdc)
+int32_t ReleaseDC(intptr_t hWnd, void *hdc)
 {
     free(hdc);
+    return 1;
 }
 
 void *CreateCompatibleDC(void *hdc)
