@@ -415,10 +415,10 @@ namespace RENREVIO.CustomCtrlLibCE
         /// <param name="ast"><see cref="AutoSizeType" /></param>
         public void AutoSizeColumn(AutoSizeType ast)
         {
-            // Early exit when the column already has a positive width, no new items are pending,
-            // the user has not resized it and the sizing mode is unchanged. A width of 0 or less
-            // always re-measures.
-            if (_width > 0 && _grid.NewItems.Count == 0 && !_bUserResized && ast == _astType)
+            // Early exit when the column already has a positive width, no auto sizing is pending,
+            // no new items are pending, the user has not resized it and the sizing mode is
+            // unchanged. A width of 0 or less always re-measures.
+            if (_width > 0 && (!_bNeedToSize || ast == AutoSizeType.None) && _grid.NewItems.Count == 0 && !_bUserResized && ast == _astType)
                 return;
             // Cleared before measuring so a later Paint does not size again unless something sets
             // it again.
@@ -464,7 +464,11 @@ namespace RENREVIO.CustomCtrlLibCE
                     // When new items are pending only they are measured, so the width can grow but
                     // never shrink below the current one.
                     if(_grid.NewItems.Count > 0)
+                    {
                         items = _grid.NewItems;
+                        if(_width > iWidth)
+                            iWidth = _width;
+                    }
                     foreach(GridItem gi in items)
                     {
                         // Rows with fewer sub items than columns are skipped instead of throwing.
