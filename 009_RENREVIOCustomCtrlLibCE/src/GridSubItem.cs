@@ -685,7 +685,7 @@ namespace RENREVIO.CustomCtrlLibCE
                     {
                         // "$", "%" and spaces are stripped so formatted text reads back as a
                         // number; for example, "$1 200.50" gives 1200.5.
-                        string sValue = _text.Replace("$", "");
+                        string sValue = Text.Replace("$", "");
                         sValue = sValue.Replace("%", "");
                         sValue = sValue.Replace(" ", "");
                         try
@@ -899,7 +899,7 @@ namespace RENREVIO.CustomCtrlLibCE
 
                     // Painting permanently adds a "%" or "$" to the stored text when it is
                     // missing. Any later parse in the Text setter strips those marks again.
-                    if (_text.Trim().Length > 0)
+                    if (Text.Trim().Length > 0)
                     {
 
                         DataType dataType = (_grid.Columns[this.Index].DataType);
