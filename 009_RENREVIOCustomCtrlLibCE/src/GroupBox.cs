@@ -34,6 +34,7 @@ namespace RENREVIO.CustomCtrlLibCE
             // own handle. That handle is exposed through hWnd.
             this.Capture = true;
             m_hWnd = GetCapture();
+            this.Capture = false;
 
         }
 
