@@ -222,10 +222,10 @@ namespace RENREVIO.CustomCtrlLibCE
 		// arrow scroll events
 		private void OnLeftScrollBtnClick(object sender, EventArgs e)
 		{
-			if (ItemChanging != null)
+			if (ItemChanging != null && _iScrollPos < _hsItems.Count)
 			{
-                // ItemChanging is raised with the old item before the position moves; this
-                // indexing throws if the list is empty.
+                // ItemChanging is raised with the old item before the position moves; with an
+                // empty list neither event is raised.
                 ItemChanging(this, _hsItems[_iScrollPos]);
 			}
 
@@ -233,7 +233,7 @@ namespace RENREVIO.CustomCtrlLibCE
 			{
 				_iScrollPos = _iScrollPos - 1;
 			}
-			else if (_bContinuousScroll)
+			else if (_bContinuousScroll && _hsItems.Count > 0)
 			{
 				// Wraps from the first item to the last only in continuous mode; otherwise the
 				// position stays at 0 and ItemChanged still fires.
@@ -241,7 +241,7 @@ namespace RENREVIO.CustomCtrlLibCE
 			}
 			HidePopup();
 
-			if (ItemChanged != null)
+			if (ItemChanged != null && _iScrollPos < _hsItems.Count)
 			{
                 ItemChanged(this, _hsItems[_iScrollPos]);
 			}
@@ -250,7 +250,7 @@ namespace RENREVIO.CustomCtrlLibCE
 
 		private void OnRightScrollBtnClick(object sender, EventArgs e)
 		{
-			if (ItemChanging != null)
+			if (ItemChanging != null && _iScrollPos < _hsItems.Count)
 			{
                 ItemChanging(this, _hsItems[_iScrollPos]);
 			}
@@ -266,7 +266,7 @@ namespace RENREVIO.CustomCtrlLibCE
 			}
 			HidePopup();
 
-			if (ItemChanged != null)
+			if (ItemChanged != null && _iScrollPos < _hsItems.Count)
 			{
                 ItemChanged(this, _hsItems[_iScrollPos]);
 			}
@@ -276,7 +276,7 @@ namespace RENREVIO.CustomCtrlLibCE
 		// item selection popup screen
 		private void OnItemBtnClick(object sender, EventArgs e)
 		{
-			if (ItemClicked != null)
+			if (ItemClicked != null && _iScrollPos < _hsItems.Count)
 			{
                 ItemClicked(this, new HSpinItemClickEventArgs(_hsItems[_iScrollPos]));
 			}
