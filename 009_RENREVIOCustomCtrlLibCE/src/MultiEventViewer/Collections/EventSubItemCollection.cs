@@ -66,7 +66,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer.Collections
 			List.Insert(index, value);
 
 			// update the index on all the remaining items
-			for( int i=index+1; i<List.Count; i++ )
+			for( int i=index; i<List.Count; i++ )
 			{
 				EventSubItem item = (EventSubItem) List[i];
 				item._nIndex = i;
