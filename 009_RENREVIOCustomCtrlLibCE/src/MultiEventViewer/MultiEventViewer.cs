@@ -194,7 +194,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				{
 					this.DisplayEditBox(EsiHighlighted);							
 				}
-				else if (EsiHighlighted.ItemType == ItemType.CheckBox)
+				else if (EsiHighlighted.ItemType == ItemType.CheckBox && this.Editable && EsiHighlighted.IsEditable)
 				{
 					// A check box toggle runs as a veto in two steps. Before-edit can cancel the
 					// toggle outright. After-edit receives the new state and, if it cancels, the
@@ -218,7 +218,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 			}
 			else if (e.KeyCode == Keys.Space )
 			{
-				if (EsiHighlighted.ItemType == ItemType.CheckBox)
+				if (EsiHighlighted.ItemType == ItemType.CheckBox && this.Editable && EsiHighlighted.IsEditable)
 				{
 					MEventLabelEditEventArgs gl = new MEventLabelEditEventArgs(EsiHighlighted.Parent.Index,EsiHighlighted.Index, EsiHighlighted.IsChecked);
 					OnBeforeItemEdit (gl);
@@ -324,7 +324,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				this.EnsureVisible(EiSelected.Index,EsiHighlighted.Index);
 				this.Invalidate();
 			}
-			else if (e.KeyCode == Keys.Delete)
+			else if (e.KeyCode == Keys.Delete && this.Editable && EsiHighlighted.IsEditable)
 			{
 				// The text is cleared directly, without raising BeforeItemEdit or AfterItemEdit.
 				EsiHighlighted.Text = "";
@@ -360,7 +360,12 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 
 			if (esi != EsiHighlighted)
 			{
+				if (EsiHighlighted != null)
+				{
+					EsiHighlighted.Highlighted = false;
+				}
 				this.EsiHighlighted = esi;
+				esi.Highlighted = true;
 				this.Invalidate();
 			}
 
@@ -371,7 +376,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				// once per click sequence.
 				_dblClickTimer.Enabled = true;
 				_numClicks++;
-				if (esi.ItemType ==  ItemType.CheckBox)
+				if (esi.ItemType ==  ItemType.CheckBox && this.Editable && esi.IsEditable)
 				{
 					Rectangle onBox = esi.SpecialLocation;
 					if (onBox.Contains(e.X,e.Y))
@@ -421,14 +426,14 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 					}
 				}
 
-				// Moving to another row clears the highlight first, so the setters below close any
-				// editor that belongs to the old row.
+				// Moving to another row clears the highlight first. Any editor of the old row was
+				// committed when the highlight moved above, so an editor just opened stays open.
 				if (esi.Parent != EiSelected)
 				{
 					if (EsiHighlighted != null)
 					{
 						EsiHighlighted.Highlighted = false;
-						EsiHighlighted = null;
+						_esiHighlighted = null;
 					}
 					if (EiSelected != null)					
 					{
@@ -437,7 +442,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 
 					
 					esi.Parent.Selected = true;					
-					EiSelected = (EventItem)  esi.Parent ;
+					_eiSelected = (EventItem)  esi.Parent ;
 					this.Invalidate();
 				}				
 
@@ -448,7 +453,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 						EsiHighlighted.Highlighted = false;
 					}
 
-					EsiHighlighted = esi;
+					_esiHighlighted = esi;
 					esi.Highlighted = true;
 					this.Invalidate();
 				}		
@@ -948,10 +953,9 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				{
 					EsiHighlighted.Text = text;
 				}
-				else
+				else if (_nCmbSelIndex >= 0)
 				{
-					// Needs _nCmbSelIndex >= 0. If the combo opened with no selection, this
-					// indexing throws.
+					// If the combo opened with no selection, the text is left as it was.
 					EsiHighlighted.Text = this._gridCombo.Items[_nCmbSelIndex].ToString();
 				}
 
@@ -1002,7 +1006,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				}
 				Point loc = new Point(Width - _vScrollBar.Width, 0);
 				_vScrollBar.Location = loc;
-				_vScrollBar.LargeChange = this.Width;
+				_vScrollBar.LargeChange = this.Height;
 				// Uses the same integer division for the vertical step.
 				_vScrollBar.SmallChange = this._nVertScroll/Height;
 				_vScrollBar.Visible = true;
@@ -1419,6 +1423,12 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				// The setter commits the current editor. GetNextCell can return null for an
 				// unknown EnterResult, and the next line would then throw.
 				this.EsiHighlighted = esi as EventSubItem;
+				if (esi.Parent != EiSelected)
+				{
+					EiSelected = (EventItem) esi.Parent;
+				}
+				this.EnsureVisible(EiSelected.Index,esi.Index);
+				this.Invalidate();
 				if (esi.ItemType == ItemType.EditBox)
 				{
 					this.DisplayEditBox(esi);
