@@ -204,6 +204,7 @@ namespace RENREVIO.CustomCtrlLibCE
 				{
 					string sFilters = _sFilter;
 					string []arr = sFilters.Split('|');
+					_alFilterDesc.Clear();
 
 					// The filter string alternates description and pattern, so i moves two at a
 					// time; for "Text|*.txt|All|*.*" this gives two entries, and a trailing
@@ -216,8 +217,8 @@ namespace RENREVIO.CustomCtrlLibCE
                         {
                             sType = arr[i + 1];
                         }
-						// Entries are appended to _alFilterDesc, so setting Filter more than once
-						// adds the new entries after the old ones in the combo box.
+						// Entries are collected in _alFilterDesc, which is cleared first, so setting
+						// Filter more than once replaces the old entries in the combo box.
 						_alFilterDesc.Add(new FilterInfo(sDesc, sType) );												
 					}
 
@@ -234,6 +235,10 @@ namespace RENREVIO.CustomCtrlLibCE
 						_nFilterIndex = 0;
 						_cmbFilter.SelectedIndex = 0;
 					}
+					else
+					{
+						_cmbFilter.SelectedIndex = _nFilterIndex;
+					}
 				}
 			}
 			
@@ -248,9 +253,14 @@ namespace RENREVIO.CustomCtrlLibCE
                 if (_nFilterIndex != value)
                 {
 
-                    // Values at or above the item count fall back to 0; a negative value other
+                    // Before Filter is set the value is only stored; otherwise values at or above
+                    // the item count fall back to 0; a negative value other
                     // than -1 is passed to SelectedIndex as is.
-                    if (value < _cmbFilter.Items.Count)
+                    if (_cmbFilter.Items.Count == 0)
+                    {
+                        _nFilterIndex = value;
+                    }
+                    else if (value < _cmbFilter.Items.Count)
                     {
                         _nFilterIndex = value;
                         _cmbFilter.SelectedIndex = _nFilterIndex;
@@ -271,7 +281,12 @@ namespace RENREVIO.CustomCtrlLibCE
 			{ 
 				// if the path contains a trailing backslash the Directoryinfo fails
 				// removing the trailing backslash solves the problem
-				if(value[value.Length-1] == '\\')
+				if(value.Length == 0)
+				{
+					_sInitDir = "";
+					return;
+				}
+				if(value.Length > 1 && value[value.Length-1] == '\\')
 				{
 					value = value.Remove(value.Length-1, 1 );
 				}
@@ -579,7 +594,7 @@ namespace RENREVIO.CustomCtrlLibCE
 						sFilterType = (string)( (ComboboxItem)_cmbFilter.SelectedItem).Tag;
 
 						//handle the case where the part is *.
-						if(sFilterType[0] == '*')
+						if(sFilterType.Length > 0 && sFilterType[0] == '*')
 						{
 							sFilterType = sFilterType.Remove(0,1);
 						}
