@@ -26,6 +26,7 @@ namespace RENREVIO.CustomCtrlLibCE
             {
                 _path = value;
                 // The search starts below the "My Device" root. Matching ignores case.
+                _bContinueSrch = true;
                 SelectNode(_treeView.Nodes[0], _path);
                 _treeView.Focus();
             }
