@@ -143,12 +143,21 @@ namespace RENREVIO.Priretra
 
         void _port_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // The receive buffer is sized to the bytes waiting now. Parsing then indexes it, and
-            // the overflow check in rxHandlerB resets the frame once the count reaches this
-            // length.
-            _rxBuffer = new byte[_port.BytesToRead];
-            _port.Read(_rxBuffer, 0, _rxBuffer.Length);
-            rxHandler(_rxBuffer);
+            // Waiting bytes are read into a separate array and parsed into the receive buffer,
+            // which is enlarged when needed so a partial frame carries over between events. The
+            // overflow check in rxHandlerB resets the frame once the count reaches its length.
+            byte[] data = new byte[_port.BytesToRead];
+            if (_rxBuffer == null || _rxBuffer.Length < _nrxCount + data.Length)
+            {
+                byte[] grown = new byte[_nrxCount + data.Length];
+                if (_rxBuffer != null)
+                {
+                    Array.Copy(_rxBuffer, grown, _nrxCount);
+                }
+                _rxBuffer = grown;
+            }
+            _port.Read(data, 0, data.Length);
+            rxHandler(data);
         }
 
         /// <summary>
@@ -415,9 +424,20 @@ namespace RENREVIO.Priretra
                     {
                         // In this encoding the number is length - 1 ASCII characters starting at
                         // index 5. The tag type follows as two ASCII digits; if those are not
-                        // decimal digits, Convert.ToByte throws.
+                        // a valid byte value, the tag type is set to unknown.
                         _TagInfo.TagNumberString = GetAscii(dataLength - 1, 5);
-                        _TagInfo.TagType = Convert.ToByte(GetAscii(2, 4 + dataLength + 1));
+                        try
+                        {
+                            _TagInfo.TagType = Convert.ToByte(GetAscii(2, 4 + dataLength + 1));
+                        }
+                        catch (FormatException)
+                        {
+                            _TagInfo.TagType = (byte)(TransponderType.UNKNOWN);
+                        }
+                        catch (OverflowException)
+                        {
+                            _TagInfo.TagType = (byte)(TransponderType.UNKNOWN);
+                        }
                     }
                     break;
             }
