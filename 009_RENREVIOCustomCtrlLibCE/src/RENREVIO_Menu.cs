@@ -363,7 +363,14 @@ namespace RENREVIO.CustomCtrlLibCE
 
         protected override void OnLostFocus(EventArgs e)
         {
-            // Losing focus drops the selection, and the next paint closes any pop-up.
+            // Losing focus drops the selection; an open pop-up's bar shrinks back, so the next
+            // paint closes it.
+            if (_selectedMenuItem != null)
+            {
+                _bAllowSizeChg = true;
+                this.Size = this._sSmallMenuSize;
+                _bAllowSizeChg = false;
+            }
             _selectedMenuItem = null;
             Invalidate();
             base.OnLostFocus(e);
