@@ -56,7 +56,7 @@ namespace RENREVIO.CustomCtrlLibCE.Registry
 				{
 					// Decodes the raw bytes as UTF-16; a missing value or any failure gives an
 					// empty string.
-					sValue = System.Text.UnicodeEncoding.Unicode.GetString(b, 0, b.Length);
+					sValue = System.Text.UnicodeEncoding.Unicode.GetString(b, 0, b.Length).TrimEnd('\0');
 				}
 			}
 			catch {}
@@ -67,9 +67,9 @@ namespace RENREVIO.CustomCtrlLibCE.Registry
 		{
 			try
 			{
-				byte[] b = System.Text.UnicodeEncoding.Unicode.GetBytes(data);
-				// Strings are written with the MultiString type, and no extra terminator is added.
-				SetValue(rootKey, keyName, valueName, b, RegValType.MultiString);
+				byte[] b = System.Text.UnicodeEncoding.Unicode.GetBytes(data + "\0");
+				// Strings are written with the String type, including the null terminator.
+				SetValue(rootKey, keyName, valueName, b, RegValType.String);
 			}
 			catch {}
 		}
