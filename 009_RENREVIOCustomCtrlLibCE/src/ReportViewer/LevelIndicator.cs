@@ -101,7 +101,7 @@ namespace RENREVIO.CustomCtrlLibCE.ReportViewer
                 // each level's bounds.
                 SizeF size = CustomPaint(CreateGraphics());
                 int height = Convert.ToInt32(size.Height);
-                if (Height != height)
+                if (Height != height || (_bitmap == null ? Width > 0 : _bitmap.Width != Width))
                 {
                     Height = height;
                     if (_bitmap != null)
@@ -131,6 +131,12 @@ namespace RENREVIO.CustomCtrlLibCE.ReportViewer
             }
             if (bChange)
                 Invalidate();
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            AutoSizeHeight();
         }
 
         protected override void  OnMouseDown(MouseEventArgs e)
