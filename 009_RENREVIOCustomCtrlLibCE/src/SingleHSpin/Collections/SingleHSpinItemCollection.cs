@@ -86,8 +86,8 @@ namespace RENREVIO.CustomCtrlLibCE.SingleHSpin.Collections
         /// </param>
         public void Insert(int index, SingleHSpinItem value)
         {
-            // Insert does not set Owner, so an item inserted here keeps whatever owner it had
-            // before.
+            // Insert sets Owner, so an item inserted here can reach the control like an added one.
+            value.Owner = _owner;
             List.Insert(index , value);
 
             if (_owner != null)
