@@ -360,12 +360,13 @@ namespace RENREVIO.Common
 				RecordReadIndicator.Clear();
 
 				bool NeedToCheckPQAProtocolStatus = false;
+				bool skipCow = false;
 
 				List<Mne2> dataRequestKeys = new List<Mne2>(dataRequest.Keys);
 				int getcowCnt = 0;
 				DB4RC SearchState = 0;
 
-				for (int i = 0; i < dataRequestKeys.Count; i++)
+				for (int i = 0; i < dataRequestKeys.Count && !skipCow; i++)
 				{
 					Mne2 key = dataRequestKeys[i];
 
@@ -429,7 +430,10 @@ namespace RENREVIO.Common
 									// is more than MinDateAdjustment days before currDate is
 									// skipped for this pass.
 									if (MinDateAdjustment != 99999 && cow.lfthdte < (currDate - MinDateAdjustment))
+									{
+										skipCow = true;
 										continue;
+									}
 								}
 							}
 
@@ -807,7 +811,7 @@ namespace RENREVIO.Common
 					}
 				}
 
-				if (GetMoreRecs)
+				if (GetMoreRecs && !skipCow)
 				{
 					cowviews.Add(cv);
 				}
