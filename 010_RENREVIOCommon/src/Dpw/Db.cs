@@ -31,23 +31,22 @@ namespace RENREVIO.Common.Dpw
 
         #region PublicFunctions
         /// <summary>
-        /// Returns the code of the last Open call, or NOFIND as soon as an element gives no Path
-        /// and Herd.
+        /// Returns the code of the Open call, or NOFIND when the elements give no Path and Herd.
         /// </summary>
         public int Connect(string ConnectionString)
         {
             int RetCode = (int)DB4RC.OK;
 
             // Each ';'-separated element is split on '=' into a name and a value. Path, Machine
-            // and Herd are reset for every element, so Open is reached only when one element sets
-            // both Path and Herd.
+            // and Herd are gathered over all elements, and Open is reached only when both Path
+            // and Herd are set.
             string[] elements = ConnectionString.Split(';');
+            string Path = "";
+            string Machine = "";
+            string Herd = "";
             foreach (string element in elements)
             {
                 string[] terms = element.Split('=');
-                string Path = "";
-                string Machine = "";
-                string Herd = "";
                 switch (terms[0])
                 {
                     case "Path":
@@ -60,14 +59,14 @@ namespace RENREVIO.Common.Dpw
                         Herd = terms[1];
                         break;
                 }
-                if (Path != "" && Herd != "")
-                {
-                    RetCode = Open(Path, Machine, Herd);
-                }
-                else
-                {
-                    return (int)DB4RC.NOFIND;
-                }
+            }
+            if (Path != "" && Herd != "")
+            {
+                RetCode = Open(Path, Machine, Herd);
+            }
+            else
+            {
+                return (int)DB4RC.NOFIND;
             }
 
             return RetCode;
@@ -586,8 +585,8 @@ namespace RENREVIO.Common.Dpw
             List<RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1> Prod1s = new List<RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1>();
 
             IDB4Record[] dprSet = new IDB4Record[3];
-            dprSet[0] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1();
-            dprSet[1] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
+            dprSet[0] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
+            dprSet[1] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1();
             dprSet[2] = new RENREVIO.Common.Dpw.Cow.DB4Recs.ProdByMilking();
 
             RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0 prod = (RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)dprSet[0];
@@ -613,21 +612,21 @@ namespace RENREVIO.Common.Dpw
                         {
                             //in order to save read activity comparing ctl # for all types' record in and out of while... 
 
-                            if (((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)dprSet[1]).ctl != Cow.Ctl)
+                            if (((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)dprSet[0]).ctl != Cow.Ctl)
                                 break;
 
                             // After an add, the slot gets a new record so the next SetByteArray
                             // does not overwrite the object already in the list.
                             Prod0s.Add((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)dprSet[0]);
-                            dprSet[1] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Health(); // save memory...
+                            dprSet[0] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0(); // save memory...
                         }
                         else if (strType == "Prod1")
                         {
-                            if (((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)dprSet[0]).ctl != Cow.Ctl)
+                            if (((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)dprSet[1]).ctl != Cow.Ctl)
                                 break;
 
                            Prod1s.Add((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)dprSet[1]);
-                            dprSet[0] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Breeding();
+                            dprSet[1] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1();
                         }
                     }
                     catch (DB4Exception dbe)
@@ -1559,6 +1558,12 @@ namespace RENREVIO.Common.Dpw
             int SortCount = 0;
 
             var RetCode = DB4RC.OK;
+            char[] Numbers = {'0', '1', '2', '3', '4', '5', '6', '7', '8', '9'};
+            // Take the sort count from the record count given with the request.
+            int NumStart = strType.IndexOfAny(Numbers);
+            int NumEnd = strType.LastIndexOfAny(Numbers);
+            if (NumStart != -1)
+                SortCount = System.Convert.ToInt32(strType.Substring(NumStart,NumEnd - NumStart + 1));
             // Keyed positioning happens only when strType is empty or starts with "Start".
             // Otherwise the scan continues from the current file position, so a caller can page
             // through the file.
@@ -1566,12 +1571,6 @@ namespace RENREVIO.Common.Dpw
             {
                 RetCode = GetUdef(ref _dbUDEF, ref dprSet, 0, false, ref strType, 0);
             }
-            char[] Numbers = {'0', '1', '2', '3', '4', '5', '6', '7', '8', '9'};
-            // Take the sort count from the record count given with the request.
-            int NumStart = strType.IndexOfAny(Numbers);
-            int NumEnd = strType.LastIndexOfAny(Numbers);
-            if (NumStart != -1)
-                SortCount = System.Convert.ToInt32(strType.Substring(NumStart,NumEnd - NumStart + 1));
             do
             {
                 RetCode = GetUdef(ref _dbUDEF, ref dprSet, -1, false, ref strType, 0);
