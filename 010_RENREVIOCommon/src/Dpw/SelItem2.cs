@@ -28,9 +28,9 @@ namespace RENREVIO.Common.Dpw
                 TypeOfSel = 1;
                 return;
             }
-            // This branch is taken only when the second field is exactly "1", so Start is always 1
-            // here; End and Length must parse as integers or Convert throws.
-            if (p.GetLength(0) == 4 && p[1] == "1")
+            // This branch is taken when the second field is an integer; End and Length must parse
+            // as integers or Convert throws. A negative Start switches TypeOfSel to 2.
+            if (p.GetLength(0) == 4 && int.TryParse(p[1], out Start))
             {
                 Arg = p[0];
                 Start = Convert.ToInt32(p[1]);
