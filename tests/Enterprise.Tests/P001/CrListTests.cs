@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LANNOLOR.DB4CLR;
 using RENREVIO.Common.CrList;
@@ -89,6 +90,25 @@ namespace Enterprise.Tests
                 tree.SelectedNode = tree.Nodes[1].Nodes[0];
                 Find<Button>(ctl, "Assign").PerformClick();
                 Assert.Equal("205 Mastitis|Herd Health", picked);
+            }
+        }
+
+        [Fact]
+        public void DoubleClickPicksAReportButNotACategory()
+        {
+            using (var host = new Form())
+            {
+                UserControl1 ctl = Open(host);
+                TreeView tree = Find<TreeView>(ctl);
+                string picked = null;
+                ctl.CloseUserCtrl += (s, e) => picked = ctl._ReportName;
+                MethodInfo dbl = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                tree.SelectedNode = tree.Nodes[1];
+                dbl.Invoke(tree, new object[] { EventArgs.Empty });
+                Assert.Null(picked);
+                tree.SelectedNode = tree.Nodes[1].Nodes[0];
+                dbl.Invoke(tree, new object[] { EventArgs.Empty });
+                Assert.Equal("205 Mastitis", picked);
             }
         }
     }

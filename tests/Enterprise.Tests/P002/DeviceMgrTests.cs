@@ -214,6 +214,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void QuickMacrosAreAssignedAndSavedAfterAllOfATasksWereDeleted()
+        {
+            SetQM("Dev1", "Preg_x0020_Check,A~Open;");
+            WithQM((qm, tree, grid) =>
+            {
+                tree.SelectedNode = tree.Nodes[0];
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Answer(() => Call(qm, "deleteAllQuickMacrosToolStripMenuItem1_Click", null, EventArgs.Empty));
+                Assert.Equal("Preg_x0020_Check;", QM("Dev1"));
+                Pick(qm, grid, 1, "B");
+                F<Button>(qm, "_btnSave").PerformClick();
+                Assert.Equal("Preg_x0020_Check,B~Bred;", QM("Dev1"));
+            });
+        }
+
+        [Fact]
         public void QuickMacrosAreCopiedPerTaskAndPerDevice()
         {
             SetQM("Dev1", "Preg_x0020_Check,A~Open;Vacc,1~Shot;");

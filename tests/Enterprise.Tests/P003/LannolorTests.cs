@@ -116,6 +116,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void LogonEventHandlerChecksSecurityWhenToldOfTheLogon()
+        {
+            using (var host = StartHost())
+            {
+                bool? allowed = null;
+                var logon = LogOn("jsmith", "secret", (o, e) => { if (e.Response == LogonResponse.LogonOk) allowed = ((Logon)o).CheckSecurity("APP1", 1, false); });
+                Assert.True(logon.LoggedOn);
+                Assert.True(allowed);
+            }
+        }
+
+        [Fact]
         public void RefusedLogonReportsNotFoundAndLeavesNoSession()
         {
             using (var host = StartHost())
@@ -181,6 +193,39 @@ namespace Enterprise.Tests
             Assert.Throws<CoreRecordException>(() => r.SetString(0, 0, "x"));
         }
 
+        // Qty, Code and Note repeat twice more; Born is a date repeated twice more
+        class RepRec : CoreRecord
+        {
+            static readonly MetaInfo[] Layout = {
+                new MetaInfo("Qty", FieldType.Binary, 4, 0), new MetaInfo("Code", FieldType.Binary, 4, 4),
+                new MetaInfo("Note", FieldType.Character, 4, 8), new MetaInfo("Reps", FieldType.Repeat, 0, 2) };
+            public RepRec() { SetLayout("RREC", Layout); }
+        }
+
+        class BornRec : CoreRecord
+        {
+            static readonly MetaInfo[] Layout = { new MetaInfo("Born", FieldType.Date, 4, 0), new MetaInfo("Reps", FieldType.Repeat, 0, 2) };
+            public BornRec() { SetLayout("BREC", Layout); }
+        }
+
+        [Fact]
+        public void CoreRecordWritesFilledRepetitionsAndStartsRepeatedDatesUnset()
+        {
+            var r = new RepRec();
+            for (int rep = 0; rep <= 2; rep++)
+            {
+                r.SetInt(0, rep, 100000 + rep);
+                r.SetInt(1, rep, 200000 + rep);
+                r.SetString(2, rep, "AB" + rep + "Z");
+            }
+            var back = new RepRec();
+            back.Read(r.Write());
+            Assert.Equal(0, back.CompareTo(r));
+            Assert.Equal("AB2Z", back.GetString(2, 2));
+            var born = new BornRec();
+            Assert.Equal(new[] { DateTime.MinValue, DateTime.MinValue, DateTime.MinValue }, new[] { born.GetDate(0, 0), born.GetDate(0, 1), born.GetDate(0, 2) });
+        }
+
         [Fact]
         public void FileRetryWaitsForALockedFileUntilItsTimeout()
         {
@@ -226,6 +271,23 @@ namespace Enterprise.Tests
             // plain text mode has no formatter for them
             back.SetEntry("Grid", "Widths", new[] { 1 });
             Assert.Throws<SettingsBadEntryException>(() => back.Save());
+        }
+
+        [Fact]
+        public void SettingsReadACharBackAndKeepTheFileWhenAnEntryCannotBeSaved()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p003_" + Guid.NewGuid().ToString("N") + ".xml");
+            var st = new Settings(path, SerializationMethod.Xml, 60);
+            st.SetEntry("Print", "Separator", ';');
+            st.SetEntry("Print", "Pages", 3);
+            st.Save();
+            var back = new Settings(path, SerializationMethod.Xml, 0);
+            Assert.Equal(';', back.GetEntry("Print", "Separator"));
+            back.SetEntry("Print", "Factor", 1.5f);
+            Assert.Throws<SettingsBadEntryException>(() => back.Save());
+            var again = new Settings(path, SerializationMethod.Xml, 0);
+            Assert.Equal(3, again.GetEntry("Print", "Pages", 0));
+            Assert.Equal(';', again.GetEntry("Print", "Separator"));
         }
 
         [Fact]
