@@ -60,5 +60,17 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { Day, Day.AddDays(1) }, new List<DateTime>(recs.Keys).ToArray());
             Assert.StartsWith("\\\\MAST:P1.R1{10cc,IM", recs[Day][0]);
         }
+
+        [Fact]
+        public void DryTreatmentWithoutMilkWithholdingIsReadBackAsWritten()
+        {
+            var dry = Stage("DRY", "S", 1, 0, 0, Day);
+            dry.Protocol = "P1"; dry.RxName = "R1"; dry.DryLeadTime = 30;
+            System.Text.StringBuilder sb;
+            dry.FormatDefinitionRecord2(out sb, Day);
+            Assert.Contains(",30C,", sb.ToString());
+            var back = new DrugStage(sb.ToString(), Day);
+            Assert.Equal(new[] { 30, 0, 0 }, new[] { back.DryLeadTime, back.whMilk, back.DrugWitholding.DrugWMilk });
+        }
     }
 }

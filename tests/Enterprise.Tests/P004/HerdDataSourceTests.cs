@@ -207,6 +207,36 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 11, 13 }, Ctls(dest + "lannolor200m.mw"));
         }
 
+        [Fact]
+        public void HerdFileIsCopiedKeepingSeveralHerds()
+        {
+            // herds 100 to 400: 200 lies between kept herds, and of herd 400 the cows are asked for
+            MasterFile(_dir, "lannolor200m.mw", 0, 11, 12, 21, 22, 31, 41, 42);
+            var proto = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
+            var prod = new DB4 { DatabaseName = _dir + "lannolor200p.pw", KeyLth = proto.KeyLth, MaxRecLth = proto.RecordLth + proto.ExtraBytes };
+            Assert.Equal(DB4RC.OK, prod.Create());
+            Assert.Equal(DB4RC.OK, prod.Open());
+            foreach (int ctl in new[] { 11, 21, 41 })
+            {
+                var p = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
+                p.Initialize();
+                p.herd = ctl / 10 * 100; p.ctl = ctl; p.date = 80000;
+                Assert.Equal(DB4RC.OK, prod.Add(p));
+            }
+            prod.Close();
+            string dest = Path.Combine(_dir, "out") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dest);
+            string herds = "herd=100^C^H|300|400^C";
+            Assert.True(DpwDataFilter.FilterFiles(_dir, "", dest, "", new List<FilterCriteria> { new FilterCriteria("lannolor200m.mw", herds), new FilterCriteria("lannolor200p.pw", herds) }));
+            Assert.Equal(new[] { 11, 12, 31, 41 }, Ctls(dest + "lannolor200m.mw"));
+            prod = new DB4 { DatabaseName = dest + "lannolor200p.pw" };
+            prod.Open();
+            var left = new List<int>();
+            while (prod.Next(proto) == DB4RC.OK) left.Add(proto.ctl);
+            prod.Close();
+            Assert.Equal(new[] { 11, 41 }, left.ToArray());   // production keys have no hfr: herd 400 is kept whole
+        }
+
         static int[] Ctls(string file)
         {
             var db = new DB4 { DatabaseName = file };

@@ -55,5 +55,13 @@ namespace Enterprise.Tests
             var pagesOnly = new DReport("RPT1", ref rdb, 5, ref dsh, ref ob, false);
             Assert.Empty(((DImageBase)pagesOnly._ObList[0])._ObList);
         }
+
+        [Fact]
+        public void DatePhraseWithoutACountIsLeftUnresolved()
+        {
+            Assert.Equal(1, new ResolveDate { _sBeg = "This Month", _sEnd = "Current" }.ResolveBothDates());
+            Assert.Equal(1, new ResolveDate { _sBeg = "3 Prior Months", _sEnd = "Last Week" }.ResolveBothDates());
+            Assert.Equal(0, new ResolveDate { _sBeg = "3 Prior Months", _sEnd = "1 Prior Days" }.ResolveBothDates());
+        }
     }
 }

@@ -49,5 +49,17 @@ namespace Enterprise.Tests
             Assert.Equal(0, SelTable.LoadSelTable(_path, ref list, false, "31415926"));
             Assert.Equal(new object[] { "NOTE", 70000 }, new object[] { list[0].sData, list[0].Date });
         }
+
+        [Fact]
+        public void EntryBytesWithTheHighBitSetAreReadAsSingleBytes()
+        {
+            Write(false, 12, ' ', '\0', 7, 'H', '\0');
+            byte[] b = File.ReadAllBytes(_path);
+            b[46] = 0xC9;                                   // status byte of the first entry
+            File.WriteAllBytes(_path, b);
+            var list = new SelGuEntryCollection();
+            Assert.Equal(0, SelTable.LoadSelTable(_path, ref list, false, "31415926"));
+            Assert.Equal(new object[] { 2, (char)0xC9, 7, 'H', 'A' }, new object[] { list.Count, list[0].Status, list[1].ctl, list[1].hfr, list[1].Status });
+        }
     }
 }
