@@ -18,6 +18,7 @@ namespace Enterprise.Tests
             Assert.Equal("7HO12345", c.DecompressId(new byte[] { 0, 7, (byte)'H', (byte)'O', 0x00, 0x30, 0x39, 0 }, out country, out id));
             Assert.Equal("7HO01234", c.DecompressId(new byte[] { 0, 7, 0xC8, 0xD6, 0, 0x04, 0xD2, 0 }, out country, out id, PlatformMode.HOST));
             Assert.Equal("7HO01234", id);
+            Assert.Equal("7HO00042", c.DecompressId(new byte[] { 0, 7, (byte)'H', (byte)'O', 0, 0, 42, 0 }, out country, out id));
             Assert.Equal("US123456", c.DecompressId(Encoding.ASCII.GetBytes("US123456"), out country, out id));
         }
 
@@ -50,6 +51,7 @@ namespace Enterprise.Tests
             Assert.Equal("HO", bc.CowBreedCodeConverter((byte)0x08, out rg));
             Assert.Equal(' ', rg);
             Assert.Equal("DL", bc.CowBreedCodeConverter((byte)0x50, out rg));
+            Assert.Equal("MI", bc.CowBreedCodeConverter((byte)0x5B, out rg));   // EBCDIC '$'
             Assert.Equal("AI", bc.BreedCodeConverter((byte)0xC1, (byte)0xC7, out rg));   // 'A' of species 'G'
             Assert.Equal('R', rg);
             Assert.Equal('&', bc.TwoToOneBreedCodeConverter("DL", 'C'));

@@ -67,8 +67,22 @@ namespace Enterprise.Tests
             Assert.Equal(day, Dates.ConvertTextToInt((int)Dates.DATE_FMT.MMDDYY, "03/01/20"));
             Assert.Equal(day, Dates.ConvertTextToInt((int)Dates.DATE_FMT.MMDDYY, "030120"));
             Assert.Equal(day, Dates.ConvertTextToInt((int)Dates.DATE_FMT.YYMMDD, "200301"));
+            Assert.Equal(day, Dates.ConvertTextToInt((int)Dates.DATE_FMT.YYMMDD, "20/03/01"));
+            Assert.Equal(new DateTime(1970, 1, 2, 12, 0, 0), Dates.ConvertToDateTime(61731.5));
             Assert.Equal("03/01/2020", Dates.ConvertIntToText((int)Dates.DATE_FMT.MMslashDDslashYYYY, day));
             Assert.Equal("2020-03-01", Dates.ConvertIntToText((int)Dates.DATE_FMT.YYYYdashMMdashDD, day));
+        }
+
+        [Fact]
+        public void DateRulesRunFromTheEarlierDate()
+        {
+            var d = new Dates();
+            DateTime r = new DateTime(2020, 7, 15), from = DateTime.MinValue, to = DateTime.MinValue;
+            d.PerformRule("1 Year Prior", r, ref from, ref to);
+            Assert.Equal(new[] { r.AddYears(-1), r }, new[] { from, to });
+            d.PerformRule("FOQ1P", r, ref from, ref to);
+            Assert.Equal(new[] { new DateTime(2020, 4, 1), r }, new[] { from, to });
+            Assert.Equal(new DateTime(2020, 4, 1), d.SetReference("FOQ1P", r));
         }
     }
 }

@@ -30,6 +30,9 @@ namespace Enterprise.Tests
             Assert.Equal("METR", agg.DrugWithLongestMilkWH);
             Assert.Equal(Day.AddDays(3 + 10), agg.MeatOkToShip);
             Assert.Equal("MAST", agg.DrugWithLongestMeatWH);
+            // worked out again, e.g. with new calving data
+            agg.DetermineAggregateWithholding("", "", DateTime.MaxValue, DateTime.MaxValue, 0);
+            Assert.Equal(new object[] { Day.AddDays(11), "METR" }, new object[] { agg.MilkOkToShip, agg.DrugWithLongestMilkWH });
         }
 
         [Fact]
@@ -49,6 +52,16 @@ namespace Enterprise.Tests
             agg.DetermineAggregateWithholding("", "", Day.AddDays(45), DateTime.MaxValue, 60);
             Assert.Equal(Day.AddDays(45 + 4), agg.MilkOkToShip);
             Assert.Equal("Dry Treat. Normal", agg.MilkOkToShipNote);
+        }
+
+        [Fact]
+        public void DryTreatmentAfterCalvingWithNoDueDateIsNoted()
+        {
+            var dry = Stage("DRY", "S", 1, 4, 0, Day);
+            dry.DryLeadTime = 30;
+            var agg = new DrugStageAggregate(new List<DrugStage> { dry });
+            agg.DetermineAggregateWithholding("", "", Day.AddDays(-10), DateTime.MaxValue, 60);
+            Assert.Equal("No Due Date", agg.MilkOkToShipNote);
         }
 
         [Fact]
