@@ -70,6 +70,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void BuildxWritesEachCowOnceIntoTheOutputFolder()
+        {
+            string dir = NewFolder(), outDir = NewFolder();
+            var day = new DateTime(2024, 3, 5);
+            var db = new DB4 { DatabaseName = Path.Combine(dir, "lannolor300p.px"), KeyLth = 30, MaxRecLth = 400 };
+            Assert.Equal(DB4RC.OK, db.Create());
+            Assert.Equal(DB4RC.OK, db.Open());
+            var p = new Prod1();
+            p.Initialize();
+            p.Herd = 1234567; p.Hfr = new char[4]; p.Ctl = 12; p.date = Dates.DateTimeToInt(day); p.mno = 1; p.kspare = new byte[] { 0, 1 };
+            p.mlk1 = 345; p.mlk2 = 301; p.mlk3 = 0; p.smpl = 7; p.tcar = "A"; p.tstr = 3;
+            Assert.Equal(DB4RC.OK, db.Add(p));
+            AddProd(db, 1234567, 70000, day, 250, 0, 8, "B", 12);   // not read as Prod1: no line
+            db.Close();
+
+            string msg;
+            Assert.Equal(0, new Reportx().Buildx("1234567", Dates.DateTimeToInt(day), dir, "", outDir, out msg));
+            Assert.False(File.Exists(Path.Combine(dir, "cr164.dat")));
+            string[] cows = File.ReadAllLines(Path.Combine(outDir, "cr164.dat")).SkipWhile(l => !l.StartsWith("  MILK")).Skip(1).Where(l => l != "").ToArray();
+            Assert.Equal(new[] { "  34.5   30.1    0.0      7 A     12  3" }, cows);
+        }
+
+        [Fact]
         public void MissingProductionFileGivesMinusOneAndBadArgumentWritesNothing()
         {
             string dir = NewFolder();
