@@ -42,6 +42,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ReportPathRecordsAreWrittenAndReadInOrder()
+        {
+            var db = NewDb(9);
+            try
+            {
+                var p = new Paths();
+                p.Initialize();
+                p.RecNo = 4; p.Herd = 123456; p.RptNo = 17; p.SeqNo = 1; p.Active = "Y"; p.Path = @"\Reports\Herd";
+                Assert.Equal(DB4RC.OK, db.Add(p));
+                p.SeqNo = 2; p.Path = @"\Reports\Pens";
+                Assert.Equal(DB4RC.OK, db.Add(p));
+
+                var r = new Paths();
+                r.Initialize();
+                r.RecNo = 4; r.Herd = 123456; r.RptNo = 17; r.SeqNo = 1;
+                Assert.Equal(DB4RC.OK, db.Read(r));
+                Assert.Equal(@"\Reports\Herd", r.Path.TrimEnd('\0', ' '));
+                Assert.Equal(DB4RC.OK, db.Next(r));
+                Assert.Equal(@"\Reports\Pens", r.Path.TrimEnd('\0', ' '));
+            }
+            finally { db.Close(); db.Destroy(); }
+        }
+
+        [Fact]
         public void PremiseRecordIsWrittenAndReadBack()
         {
             var db = NewDb(27);
