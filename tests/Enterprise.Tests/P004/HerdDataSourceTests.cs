@@ -162,6 +162,65 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ArchiveCowsThatLeftBeforeTheDateLimitAreSkipped()
+        {
+            var db = new DB4 { DatabaseName = _dir + "arc200m.mw", KeyLth = new DpwMaster().KeyLth, MaxRecLth = 400 };
+            Assert.Equal(DB4RC.OK, db.Create());
+            Assert.Equal(DB4RC.OK, db.Open());
+            foreach (int ctl in new[] { 11, 12 })
+            {
+                var m = new DpwMaster();
+                m.Initialize();
+                m.herd = 7001; m.hfr = (byte)' '; m.ctl = ctl; m.lfthdte = ctl == 11 ? 500 : 950;
+                Assert.Equal(DB4RC.OK, db.Add(m));
+            }
+            db.Close();
+            foreach (string name in new[] { "arc200r.rw", "arc200p.pw", "arc200f.fw" })
+                Assert.Equal(DB4RC.OK, new DB4 { DatabaseName = _dir + name, KeyLth = 16, MaxRecLth = 400 }.Create());
+            var cds = new CowDataSourceDb4 { MinDateAdjustment = 100 };
+            Assert.Equal(0, cds.Connect("DATABASENAME=" + _dir + ";DATABASEMACHINE="));
+            List<CowVw> cows;
+            string state = "Next";
+            int currDate = 1000;
+            cds.GetNextCowSet(out cows, 0, 7001, " ", 10, new Dictionary<Mne2, object> { { Mne2.Ctl, null } }, ref state, ref currDate);
+            Assert.Equal(new[] { 12 }, cows.ConvertAll(c => c.Ctl).ToArray());
+            cds.Disconnect();
+        }
+
+        [Fact]
+        public void ConnectOpensTheHerdAndACowsProductionRecordsAreCollected()
+        {
+            MasterFile("lannolor200m.mw", 12);
+            foreach (string name in new[] { "lannolor200r.rw", "lannolor200f.fw" })
+                Assert.Equal(DB4RC.OK, new DB4 { DatabaseName = _dir + name, KeyLth = 16, MaxRecLth = 400 }.Create());
+            var prod = new DB4 { DatabaseName = _dir + "lannolor200p.pw", KeyLth = 15, MaxRecLth = 400 };
+            Assert.Equal(DB4RC.OK, prod.Create());
+            Assert.Equal(DB4RC.OK, prod.Open());
+            var p0 = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
+            p0.Initialize();
+            p0.herd = 7001; p0.ctl = 12; p0.date = 100; p0.milk = 250;
+            Assert.Equal(DB4RC.OK, prod.Add(p0));
+            foreach (int day in new[] { 100, 130, 160 })
+            {
+                var p1 = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1();
+                p1.Initialize();
+                p1.herd = 7001; p1.ctl = day == 160 ? 13 : 12; p1.date = day; p1.mlk1 = (short)day;
+                Assert.Equal(DB4RC.OK, prod.Add(p1));
+            }
+            prod.Close();
+
+            var d = new Db();
+            Assert.Equal(0, d.Connect("Path=" + _dir + ";Machine=;Herd=7001"));
+            var cow = new RENREVIO.Common.Dpx.Cow.DB4Recs.Master();
+            cow.Herd = 7001; cow.Ctl = 12;
+            IDB4Record[] prod0s = null, prod1s = null;
+            d.GetProdArray(ref d._dbProd, ref cow, ref prod0s, ref prod1s, 0, 999, "");
+            d.Close();
+            Assert.Equal(new short[] { 250 }, Array.ConvertAll(prod0s, r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)r).milk));
+            Assert.Equal(new short[] { 100, 130 }, Array.ConvertAll(prod1s, r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)r).mlk1));
+        }
+
+        [Fact]
         public void ArchiveHerdIsOpenedWhenThereIsNoLiveOne()
         {
             Assert.Equal(-1, new Db().Open(_dir, "", "7001"));
