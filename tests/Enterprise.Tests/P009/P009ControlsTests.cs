@@ -100,6 +100,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void HSpinCtrl_TapsOnAnEmptyContinuousListRaiseNoItem()
+        {
+            var hs = new HSpinCtrl { Size = new Size(180, 24), Location = new Point(20, 200), ContinuousScroll = true };
+            var raised = new List<string>();
+            hs.ItemChanging += (s, i) => raised.Add(i.Text);
+            hs.ItemChanged += (s, i) => raised.Add(i.Text);
+            hs.ItemClicked += (s, e) => raised.Add("clicked");
+            using (P009Ui.Host(hs))
+            {
+                foreach (Control c in hs.Controls.Cast<Control>().ToArray())
+                    P009Ui.Raise(c, "OnClick", EventArgs.Empty);
+                Assert.Equal(0, hs.ScrollPos);
+                Assert.Empty(raised);
+            }
+        }
+
+        [Fact]
         public void ComboBoxEx_KeysTapsAndClear()
         {
             var cb = new ComboBoxEx { Location = new Point(10, 10), Width = 120 };

@@ -75,6 +75,9 @@ namespace Enterprise.Tests
                     Assert.Equal(new Size(20, 10), bmp.Size);
                     Assert.Equal(panel.BackColor.ToArgb(), bmp.GetPixel(5, 5).ToArgb());
                 }
+                // 7 pixels of 24 bits take 21 bytes a row, padded to 24
+                using (Bitmap bmp = RENREVIO.CustomCtrlLibCE.Drawing.ScreenCapture(panel.Handle, new Rectangle(0, 0, 7, 5)))
+                    Assert.Equal(panel.BackColor.ToArgb(), bmp.GetPixel(6, 0).ToArgb());
                 string file = Path.GetTempFileName();
                 Assert.True(RENREVIO.CustomCtrlLibCE.Drawing.ScreenCapture(panel.Handle, file, new Rectangle(0, 0, 8, 4)));
                 using (var fromFile = new Bitmap(file))
