@@ -213,5 +213,86 @@ namespace Enterprise.Tests
             Assert.True(grid.RestoreTempGridState(true));
             Assert.True(grid.Items[3].Selected);
         }
+
+        [Fact]
+        public void AddRowsAndCellsByControlKind()
+        {
+            GridCtrl grid = MakeGrid();
+            GridViewItem combo = grid.Items.Add(SubItemControl.ComboBox, "Dry", "Fresh");
+            Assert.Equal("Dry", combo.Text);
+            Assert.Equal(2, combo.ComboBox.Items.Count);
+            // no extra arguments: an unchecked check box and a button without text
+            Assert.True(grid.Items[0].SubItems.Add(SubItemControl.CheckBox).IsCheckBox);
+            Assert.True(grid.Items[0].SubItems.Add(SubItemControl.Button).IsButton);
+            Assert.Equal(4, grid.Items[0].SubItems.Count);
+        }
+
+        [Fact]
+        public void NoFixedDecimalsFormatsValues()
+        {
+            GridCtrl grid = NewGrid();
+            grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            grid.Columns.Add("Milk", 80, HorizontalAlignment.Right, ColumnTypes.Double);
+            grid.Columns.Add("Price", 80, HorizontalAlignment.Right, ColumnTypes.Currency);
+            for (int c = 1; c < 3; c++)
+            {
+                grid.Columns[c].UseAutoFormatting = true;
+                grid.Columns[c].NumberDecimals = -1;   // no fixed decimals
+            }
+            GridViewItem gvi = grid.Items.Add("12");
+            gvi.SubItems.Add("").Value = 30.25;
+            gvi.SubItems.Add("").Value = 1234.5;
+            Assert.Equal("30.25", gvi.SubItems[1].Text);
+            Assert.Equal("$1,234.50", gvi.SubItems[2].Text);
+        }
+
+        [Fact]
+        public void EnterOnRowSelectedInCode()
+        {
+            KeyGrid grid = new KeyGrid();
+            grid.Size = new Size(400, 200);
+            grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            for (int i = 0; i < 3; i++)
+                grid.Items.Add(new string[] { "c" + i });
+            grid.FullRowSelect = true;
+            grid.EnterResult = EnterKeyAction.MoveDown;
+            using (Form f = new Form())
+            {
+                f.Controls.Add(grid);
+                f.Show();
+                Application.DoEvents();
+                grid.Items[0].Selected = true;   // no cell highlighted yet
+                grid.Key(Keys.Return);
+                grid.Key(Keys.Return);
+                Assert.True(grid.Items[1].Selected);
+            }
+        }
+
+        [Fact]
+        public void FirstVisibleItemMovesScrollBar()
+        {
+            GridCtrl grid = NewGrid();
+            grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            for (int i = 0; i < 30; i++)
+                grid.Items.Add("c" + i);
+            using (Form f = new Form())
+            {
+                f.Controls.Add(grid);
+                f.Show();
+                Application.DoEvents();
+                VScrollBar bar = null;
+                foreach (Control c in grid.Controls)
+                    if (c is VScrollBar) bar = (VScrollBar)c;
+                int h = grid.Items[0].ItemCellHeight;
+                // past the last reachable offset: the last row that can start the view
+                grid.FirstVisibleItemIndex = 29;
+                int last = grid.FirstVisibleItemIndex;
+                Assert.True(last * h <= bar.Maximum + 1 - bar.LargeChange);
+                Assert.True((last + 1) * h > bar.Maximum + 1 - bar.LargeChange);
+                Assert.Equal(last * h, bar.Value);
+                grid.FirstVisibleItemIndex = 0;
+                Assert.Equal(0, bar.Value);
+            }
+        }
     }
 }
