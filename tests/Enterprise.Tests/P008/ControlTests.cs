@@ -188,5 +188,32 @@ namespace Enterprise.Tests
             Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(8, 8).ToArgb());
             anim.CleanUp();
         }
+
+        [Fact]
+        public void GroupCtrlMovesOnlyWithinAPen()
+        {
+            // as 015's selection and filter lists: a tree of pens, the first pen open
+            GroupCtrl grp = new GroupCtrl();
+            GridCtrl grid = grp.GroupGrid;
+            grid.EmbeddedTreeView = true;
+            grid.Columns.Add("Field", 60, HorizontalAlignment.Left);
+            GridViewItem pen = grid.Items.Add("Pen");
+            GridViewItem c0 = pen.EmbeddedItems.Add(new GridViewItem("c0"));
+            GridViewItem c1 = pen.EmbeddedItems.Add(new GridViewItem("c1"));
+            grid.Items.Add("Herd");
+            using (Form f = new Form())
+            {
+                f.Controls.Add(grp);
+                f.Show();
+                pen.Expand();
+                c0.Selected = true;         // first in its pen: nothing above to swap with
+                grp.UpButton.PerformClick();
+                c0.Selected = false;
+                c1.Selected = true;         // last in its pen, though rows follow
+                grp.DownButton.PerformClick();
+                Assert.Same(c0, pen.EmbeddedItems[0]);
+                Assert.Same(c1, pen.EmbeddedItems[1]);
+            }
+        }
     }
 }

@@ -294,5 +294,89 @@ namespace Enterprise.Tests
                 Assert.Equal(0, bar.Value);
             }
         }
+
+        [Fact]
+        public void MultiColumnSortBreaksTiesOnTheNextColumn()
+        {
+            GridCtrl grid = NewGrid();
+            grid.Columns.Add("Pen", 80, HorizontalAlignment.Left);
+            grid.Columns.Add("Milk", 80, HorizontalAlignment.Right, ColumnTypes.Double);
+            string[,] rows = { { "B", "30" }, { "A", "41" }, { "B", "28" }, { "A", "29" }, { "B", "35" } };
+            for (int i = 0; i < rows.GetLength(0); i++)
+                grid.Items.Add(rows[i, 0]).SubItems.Add(rows[i, 1]);
+            grid.Sort_Column_Items(new DynamicSortClass[] {
+                new DynamicSortClass(0, ColumnTypes.String, SortOrder.Ascending),
+                new DynamicSortClass(1, ColumnTypes.Double, SortOrder.Ascending) });
+            Assert.Equal("A;A;B;B;B;", Col(grid, 0));
+            Assert.Equal("29;41;28;30;35;", Col(grid, 1));
+        }
+
+        static GridCtrl TreeGrid(out GridViewItem pen)
+        {
+            GridCtrl grid = NewGrid();
+            grid.EmbeddedTreeView = true;
+            grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            grid.Columns.Add("Milk", 80, HorizontalAlignment.Right);
+            pen = grid.Items.Add("Pen 1");
+            pen.SubItems.Add("");
+            for (int i = 0; i < 3; i++)
+            {
+                GridViewItem cow = new GridViewItem("c" + i);
+                cow.SubItems.Add("3" + i);
+                pen.EmbeddedItems.Add(cow);
+            }
+            return grid;
+        }
+
+        [Fact]
+        public void EmbeddedRangesKeepRowsAndCellData()
+        {
+            // rows added as a range to an open pen show up, indented as their siblings
+            GridViewItem pen;
+            GridCtrl grid = TreeGrid(out pen);
+            pen.Expand();
+            GridViewItem added = new GridViewItem("c3");
+            added.SubItems.Add("33");
+            pen.EmbeddedItems.AddRange(new GridViewItem[] { added });
+            Assert.Equal(5, grid.Items.Count);
+            Assert.Same(added, grid.Items[4]);
+            Assert.Equal(pen.EmbeddedItems[0].LevelEmbedded, added.LevelEmbedded);
+
+            // rows removed as a range from a closed pen keep their cells
+            grid = TreeGrid(out pen);
+            GridViewItem first = pen.EmbeddedItems[0];
+            pen.EmbeddedItems.RemoveRange(0, 2);
+            Assert.Equal("c0", first.SubItems[0].Text);
+            Assert.Equal("30", first.SubItems[1].Text);
+            Assert.Single(pen.EmbeddedItems);
+        }
+
+        [Fact]
+        public void SummaryRowsInsertAndClear()
+        {
+            // a bottom summary goes below the only data row, and into an empty grid
+            GridCtrl grid = NewGrid();
+            grid.UseSummaryItems = true;
+            grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            grid.Items.Add("12");
+            grid.BottomSummaryItems.Insert(0, new GridViewItem("Total"));
+            Assert.Equal("Total", grid.Items[1].Text);
+            GridCtrl empty = NewGrid();
+            empty.UseSummaryItems = true;
+            empty.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            empty.BottomSummaryItems.Insert(0, new GridViewItem("Total"));
+            Assert.Equal("Total", empty.Items[0].Text);
+
+            // clearing a pen's summaries after its rows were cleared comes back
+            GridViewItem pen;
+            TreeGrid(out pen);
+            pen.TopSummaryItems.Add(new GridViewItem("Average"));
+            pen.EmbeddedItems.Clear();
+            System.Threading.Thread t = new System.Threading.Thread(() => pen.TopSummaryItems.Clear());
+            t.IsBackground = true;
+            t.Start();
+            Assert.True(t.Join(5000));
+            Assert.Empty(pen.TopSummaryItems);
+        }
     }
 }

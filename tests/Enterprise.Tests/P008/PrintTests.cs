@@ -106,5 +106,21 @@ namespace Enterprise.Tests
             Assert.Equal(40, back.PageSettings.Margins.Bottom);
             Assert.Null(PageSetupCustom.GetSavedSettings(file + ".none"));
         }
+
+        [Fact]
+        public void PageSetupKeepsFitToPagesOfAssignedSettings()
+        {
+            // as 015 stores a report's page setup: settings assigned, then written as bytes
+            CustomPageSettings cps = new CustomPageSettings();
+            cps.Scaling = Scaling.FitTo;
+            cps.PagesWide = 2;
+            cps.PagesTall = 3;
+            PageSetupCustom psc = new PageSetupCustom();
+            psc.PageSettings = cps;
+            CustomPageSettings back = new PageSetupCustom(psc.SeralizeToByteArray(false)).PageSettings;
+            Assert.Equal(Scaling.FitTo, back.Scaling);
+            Assert.Equal(2, back.PagesWide);
+            Assert.Equal(3, back.PagesTall);
+        }
     }
 }
