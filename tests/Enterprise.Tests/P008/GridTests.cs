@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using RENREVIO.Ctrls.CustGridCtrl;
@@ -377,6 +378,104 @@ namespace Enterprise.Tests
             t.Start();
             Assert.True(t.Join(5000));
             Assert.Empty(pen.TopSummaryItems);
+        }
+
+        class DropGrid : GridCtrl
+        {
+            // a row of this grid dragged in and dropped at a client point
+            public void Drop(GridViewItem row, Point client, DragDropEffects effect)
+            {
+                DataObject data = new DataObject(row);
+                Point s = PointToScreen(client);
+                OnDragEnter(new DragEventArgs(data, 0, s.X, s.Y, effect, effect));
+                OnDragDrop(new DragEventArgs(data, 0, s.X, s.Y, effect, effect));
+            }
+        }
+
+        [Fact]
+        public void RowDroppedBelowTheLastRowGoesToTheEnd()
+        {
+            foreach (DragDropEffects effect in new DragDropEffects[] { DragDropEffects.Move, DragDropEffects.Copy })
+            {
+                DropGrid grid = new DropGrid();
+                grid.Size = new Size(400, 200);
+                grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+                foreach (string s in new string[] { "12", "7", "3" })
+                    grid.Items.Add(s);
+                grid.AllowDrop = true;
+                using (Form f = new Form())
+                {
+                    f.Controls.Add(grid);
+                    f.Show();
+                    Application.DoEvents();
+                    grid.Drop(grid.Items[0], new Point(20, 180), effect);
+                }
+                Assert.Equal(effect == DragDropEffects.Move ? "7;3;12;" : "12;7;3;12;", Col(grid, 0));
+            }
+        }
+
+        static void Raise(Control c, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+        }
+
+        [Fact]
+        public void SpinEditOfEmptyOrDecimalCellEnds()
+        {
+            // a throw in a focus handler goes to the message loop, whose error dialog would wait
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = delegate(object s, System.Threading.ThreadExceptionEventArgs e) { thrown = e.Exception; };
+            Application.ThreadException += caught;
+            try
+            {
+                foreach (string text in new string[] { "", "12.5" })
+                {
+                    GridCtrl grid = MakeGrid();
+                    grid.LabelEdit = true;
+                    GridSubItem cell = grid.Items[0].SubItems[1];
+                    cell.Text = text;
+                    cell.ColumnTypeOverride = text == "" ? ColumnTypes.Int : ColumnTypes.Percentage;
+                    // a handler that refuses the change of "12.5" puts the cell's text back
+                    grid.AfterItemEdit += delegate(object s, GridLabelEditEventArgs e) { e.CancelEdit = text != ""; };
+                    using (Form f = new Form())
+                    {
+                        f.Controls.Add(grid);
+                        f.Show();
+                        Application.DoEvents();
+                        grid.DisplaySpinControl(0, 1);
+                        MyNumericUpDown spin = null;
+                        foreach (Control c in grid.Controls)
+                            if (c is MyNumericUpDown) spin = (MyNumericUpDown)c;
+                        if (text == "")
+                            Raise(spin, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                        else
+                            spin.Value = 13;
+                        Raise(spin, "OnLostFocus", EventArgs.Empty);    // the edit ends
+                        Assert.False(spin.Visible);
+                        Assert.Equal(text == "" ? "0" : "12.5", cell.Text);
+                    }
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+            }
+            Assert.Null(thrown);
+        }
+
+        [Fact]
+        public void NextSiblingOfAnOpenGroupIsTheLastRow()
+        {
+            GridCtrl grid = NewGrid();
+            grid.EmbeddedTreeView = true;
+            grid.Columns.Add("Pen", 80, HorizontalAlignment.Left);
+            GridViewItem pen1 = grid.Items.Add("Pen 1");
+            pen1.EmbeddedItems.Add(new GridViewItem("12"));
+            pen1.EmbeddedItems.Add(new GridViewItem("7"));
+            GridViewItem pen2 = grid.Items.Add("Pen 2");
+            pen1.Expand();
+            Assert.Equal(4, grid.Items.Count);
+            Assert.Same(pen2, grid.GetNextSiblingItem(pen1));
         }
     }
 }

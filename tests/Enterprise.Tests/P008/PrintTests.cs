@@ -1,11 +1,13 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using CustomControls.ApplicationBlocks;
+using CustomControls.BaseClasses;
 using RENREVIO.Ctrls.CustGridCtrl;
 using RENREVIO.Ctrls.PrintClasses;
 using RENREVIO.Ctrls.PrintStuff;
@@ -121,6 +123,60 @@ namespace Enterprise.Tests
             Assert.Equal(Scaling.FitTo, back.Scaling);
             Assert.Equal(2, back.PagesWide);
             Assert.Equal(3, back.PagesTall);
+        }
+
+        [Fact]
+        public void MultiHeaderRowsEachStartAtTheFirstColumn()
+        {
+            // three header rows: Herd over AM and PM, over one Milk column each
+            GridCtrl grid = P008GridTests.NewGrid();
+            grid.MultipleHeaders = true;
+            string[][] rows = { new string[] { "Herd" }, new string[] { "AM", "PM" }, new string[] { "Milk", "Milk" } };
+            foreach (string[] row in rows)
+            {
+                MultiHeaderCollection mhc = new MultiHeaderCollection();
+                foreach (string text in row)
+                {
+                    GridColumnHeader gch = new GridColumnHeader(text, 80, HorizontalAlignment.Center, false);
+                    gch.NumberColumnsToSpan = row.Length == 1 ? 2 : 1;
+                    mhc.Add(gch);
+                }
+                grid.MultiHeaders.Add(mhc);
+            }
+            grid.Items.Add("30").SubItems.Add("28");
+            Page page = new Page();
+            GenericPrint.AddGrid(page, grid, "Herd");
+            string spans = "";
+            foreach (THeading th in ((Table)((PageItem)page.Items[0]).Item).ColumnHeadings)
+                spans += th.Text + " " + th.BeginningColumnIndex + "-" + th.EndingColumnIndex + ";";
+            Assert.Equal("Herd 0-1;AM 0-0;PM 1-1;", spans);
+        }
+
+        [Fact]
+        public void PagesLeaveRoomForMultiHeaderRows()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Cow");
+            for (int i = 0; i < 200; i++)
+                table.Rows.Add(i.ToString());
+            PaintEngine paint = new PaintEngine();
+            paint.DataSource = table.DefaultView;
+            paint.TableStyle.Table = table;
+            paint.ResetInitialization();
+            CustomControls.ApplicationBlocks.ColumnStyle herd = new CustomControls.ApplicationBlocks.ColumnStyle(paint.TableStyle);
+            herd.HeaderText = "Herd";
+            herd.Width = 100;
+            paint.TableStyle.MultiHeaders.Add(1, new ArrayList(new object[] { herd }));
+            PrintEngine pe = new PrintEngine();
+            pe.Client = paint;
+            // the column headings, 20 high, and one multi-header row above them
+            pe.PageHeader.Add(new ColumnsHeaderCommand(Color.LightGray, Color.Black, Color.Black, new Font("Arial", 10), 20, DataGridLineStyle.Solid));
+            pe.PrintController = new PreviewPrintController();
+            pe.Print();
+            Margins m = pe.DefaultPageSettings.Margins;
+            int printable = pe.DefaultPageSettings.Bounds.Height - m.Top - m.Bottom;
+            int body = ((PaginationPage)pe.PagEngine.Pages[0]).ClientRectangle.Height;
+            Assert.True(40 + body <= printable, (40 + body) + " > " + printable);
         }
     }
 }
