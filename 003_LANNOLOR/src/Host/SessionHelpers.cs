@@ -534,7 +534,7 @@ namespace LANNOLOR.Host
                     throw new SessionBadTerminalInfoException();
                 }
                 temp.Append(val);
-                if (term.InitProgram.PadRight(3, ' ').Length != 3) {
+                if (term.InitProgram.Length > 3) {
                     throw new SessionBadTerminalInfoException();
                 }
                 temp.Append(term.InitProgram.PadRight(3, ' '));
@@ -750,7 +750,7 @@ namespace LANNOLOR.Host
                     throw new SessionBadTerminalInfoException();
                 }
                 temp.Append(val);
-                if (term.InitProgram.PadRight(3, ' ').Length != 3)
+                if (term.InitProgram.Length > 3)
                 {
                     throw new SessionBadTerminalInfoException();
                 }

@@ -36,8 +36,5 @@ namespace LANNOLOR.Internal
 
 		[DllImport("kernel32.dll", SetLastError = true)]
 		public static extern bool CloseHandle(IntPtr hObject);
-
-		[DllImport("kernel32.dll", EntryPoint = "CopyMemory")]
-		public static extern void CopyMemory(int dest, int src, int len);
 	}
 }

@@ -512,13 +512,7 @@ namespace LANNOLOR.Trace
 
 				byte[] bytes = new byte[entryLen - 4];
 
-				fixed ( byte *f1 = &bytes[0] )
-				{
-					IntPtr source = new IntPtr( f1 );
-					IntPtr target = new IntPtr( ((byte *) p1) + 8 );
-					
-					Marshal.Copy( target, bytes, 0, entryLen-4 );
-				}
+				Marshal.Copy( new IntPtr( ((byte *) p1) + 8 ), bytes, 0, entryLen-4 );
 
 				MemoryStream s = new MemoryStream( bytes );
 				TraceData td = ReadTraceData( s, false, entryLen-4 );

@@ -33,7 +33,6 @@ namespace RENREVIO.Common.Dpw
             if (p.GetLength(0) == 4 && int.TryParse(p[1], out Start))
             {
                 Arg = p[0];
-                Start = Convert.ToInt32(p[1]);
                 End = Convert.ToInt32(p[2]);
                 Length = Convert.ToInt32(p[3]);
                 TypeOfSel = 1;

@@ -466,15 +466,11 @@ namespace Enterprise.Tests
         [Fact]
         public void NextSiblingOfAnOpenGroupIsTheLastRow()
         {
-            GridCtrl grid = NewGrid();
-            grid.EmbeddedTreeView = true;
-            grid.Columns.Add("Pen", 80, HorizontalAlignment.Left);
-            GridViewItem pen1 = grid.Items.Add("Pen 1");
-            pen1.EmbeddedItems.Add(new GridViewItem("12"));
-            pen1.EmbeddedItems.Add(new GridViewItem("7"));
+            GridViewItem pen1;
+            GridCtrl grid = TreeGrid(out pen1);
             GridViewItem pen2 = grid.Items.Add("Pen 2");
             pen1.Expand();
-            Assert.Equal(4, grid.Items.Count);
+            Assert.Equal(5, grid.Items.Count);
             Assert.Same(pen2, grid.GetNextSiblingItem(pen1));
         }
     }

@@ -228,17 +228,7 @@ namespace RENREVIO.PqaData
                                     if (currProtocol != null)
                                     {
                                         if (rec.Name.Trim() != currProtocol.Name)
-                                        {
-                                            // Each EA code of the finished protocol is looked up
-                                            // by routine name. GetDrugRoutine opens its own
-                                            // connection for every code, and a null result is
-                                            // still added to DrugRoutines.
-                                            foreach (string ea in currProtocol.EACodes)
-                                            {
-                                                DrugRoutine routine = this.GetDrugRoutine(ea);
-                                                currProtocol.DrugRoutines.Add(routine);
-                                            }
-                                        }
+                                            this.AddDrugRoutines(currProtocol);
                                         currProtocol = null;
                                     }
 
@@ -282,13 +272,7 @@ namespace RENREVIO.PqaData
                         }
                     } while (rtnCode == DB4RC.SUCCESS);
                     if (currProtocol != null)
-                    {
-                        foreach (string ea in currProtocol.EACodes)
-                        {
-                            DrugRoutine routine = this.GetDrugRoutine(ea);
-                            currProtocol.DrugRoutines.Add(routine);
-                        }
-                    }
+                        this.AddDrugRoutines(currProtocol);
                 }
             }
             catch (Exception)
@@ -1167,6 +1151,16 @@ namespace RENREVIO.PqaData
             {
             }
             return null;
+        }
+
+        /// <summary>
+        /// Each EA code of the protocol is looked up by routine name. GetDrugRoutine opens its own
+        /// connection for every code, and a null result is still added to DrugRoutines.
+        /// </summary>
+        private void AddDrugRoutines(Protocol protocol)
+        {
+            foreach (string ea in protocol.EACodes)
+                protocol.DrugRoutines.Add(this.GetDrugRoutine(ea));
         }
 
         /// <summary>

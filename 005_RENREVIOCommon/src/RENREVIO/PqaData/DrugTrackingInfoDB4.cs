@@ -219,16 +219,7 @@ namespace RENREVIO.PqaData
                                     if (protCollector != null)
                                     {
                                         if (protRec.Name.Trim() != protCollector.Name)
-                                        {
-                                            foreach (string ec in protCollector.EACodes)
-                                            {
-                                                // GetDrugRoutine opens its own connection per EACode
-                                                // and fills stage Condition and Protocol from the
-                                                // _Condition and _Protocol fields.
-                                                RENREVIO.Common.Dpw.DrugTrack.Hlpr.DrugRoutine dr = GetDrugRoutine(ec);
-                                                protCollector.DrugRoutines.Add(dr);
-                                            }
-                                        }
+                                            AddDrugRoutines(protCollector);
                                         protCollector = null;
                                     }
 
@@ -271,13 +262,7 @@ namespace RENREVIO.PqaData
                     }
                     while (returnCode == DB4RC.SUCCESS);
                     if (protCollector != null)
-                    {
-                        foreach (string ec in protCollector.EACodes)
-                        {
-                            RENREVIO.Common.Dpw.DrugTrack.Hlpr.DrugRoutine dr = GetDrugRoutine(ec);
-                            protCollector.DrugRoutines.Add(dr);
-                        }
-                    }
+                        AddDrugRoutines(protCollector);
                 }
             }
             catch (Exception ex)
@@ -1124,6 +1109,17 @@ namespace RENREVIO.PqaData
             {
             }
             return null;
+        }
+
+        /// <summary>
+        /// Gives the protocol one routine per EACode it collected. GetDrugRoutine opens its own
+        /// connection per EACode and fills stage Condition and Protocol from the _Condition and
+        /// _Protocol fields.
+        /// </summary>
+        private void AddDrugRoutines(RENREVIO.Common.Dpw.DrugTrack.Hlpr.Protocol protocol)
+        {
+            foreach (string ec in protocol.EACodes)
+                protocol.DrugRoutines.Add(GetDrugRoutine(ec));
         }
 
         private RENREVIO.Common.Dpw.DrugTrack.Hlpr.DrugRoutine GetDrugRoutine(string DrugRoutine)

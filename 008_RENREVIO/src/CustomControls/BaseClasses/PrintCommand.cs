@@ -495,15 +495,13 @@ namespace CustomControls.BaseClasses
             if (pe != null && pe.Client is CustomControls.ApplicationBlocks.PaintEngine)
             {
                 CustomControls.ApplicationBlocks.PaintEngine pec = (CustomControls.ApplicationBlocks.PaintEngine)pe.Client;
-                if (pec.TableStyle.MultiHeaders.Count > 0)
-                    totHeight += pec.TableStyle.MultiHeaders.Count * this.Height;
+                totHeight += pec.TableStyle.MultiHeaders.Count * this.Height;
             }
             return totHeight;
         }
 
         public override int Draw(Graphics g, CustomControls.ApplicationBlocks.PrintEngine pe, Point startPoint, int maxWidth)
         {
-            int extraWidth = 0;
             int totHeight = this.Height;
             // With a live page the real grid header is drawn; without one (e.g. a design preview)
             // a placeholder box is drawn instead.
@@ -513,25 +511,9 @@ namespace CustomControls.BaseClasses
                 // create the bitmap from a converted clientrectangle data
                 Rectangle clientRectangle = new Rectangle(r1.Left, 0, pe.CurrentPage.ClientRectangle.Width, this.Height);
                 Bitmap bmp = pe.Client.GetColumnsHeaderBitmap(clientRectangle, this.BackColor, this.ForeColor, this.LineColor, this.Font, this.Height, this.LineStyle);
-                // return value is total height, including header height
-                totHeight = this.Height;
-
-                // Each multi-header row adds another header height, e.g. Height 20 with 2
-                // multi-headers gives 60.
-                if (pe.Client is CustomControls.ApplicationBlocks.PaintEngine)
-                {
-                    CustomControls.ApplicationBlocks.PaintEngine pec = (CustomControls.ApplicationBlocks.PaintEngine)pe.Client;
-
-                    // get a clientrectangle that is corresponding sceen coordinates
-                    clientRectangle = new Rectangle(clientRectangle.X, clientRectangle.Y, clientRectangle.Width, clientRectangle.Height);
-
-                    //count the number of multi headers and adjunst the total height
-                    if (pec.TableStyle.MultiHeaders.Count > 0)
-                    {
-                        extraWidth = pec.TableStyle.MultiHeaders.Count * this.Height;
-                        totHeight += extraWidth;
-                    }
-                }
+                // return value is total height, including header height. Each multi-header row
+                // adds another header height, e.g. Height 20 with 2 multi-headers gives 60.
+                totHeight = GetHeight(g, pe, maxWidth);
                 //draw the image in stretch mode
                 g.DrawImage(bmp, startPoint.X, startPoint.Y, clientRectangle.Width, totHeight);
                 // The header bitmap is made for each draw, so it is released after it is copied.
@@ -562,7 +544,7 @@ namespace CustomControls.BaseClasses
                     }
                 }
             }
-            // GetHeight counts the same multi-header rows, so layout matches the space drawn here.
+            // A live page takes GetHeight's rows, so layout matches the space drawn here.
             return totHeight;
         }
         #endregion

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace RENREVIO.Ctrls.CustToolTips
@@ -25,9 +24,6 @@ namespace RENREVIO.Ctrls.CustToolTips
         private const int TTM_TRACKACTIVATE = 1041;
         private const int TTM_SETMAXTIPWIDTH = 1048;
         #endregion
-
-        [DllImport("user32.dll")]
-        private static extern bool DestroyWindow(IntPtr hWnd);
 
         #region Fields
         /// <summary>
@@ -75,7 +71,7 @@ namespace RENREVIO.Ctrls.CustToolTips
             // | TTS_NOPREFIX (1 | 2). Each call destroys the previous window and creates a new one.
             if (_hwndTT != IntPtr.Zero)
             {
-                DestroyWindow(_hwndTT);
+                NativeMethods.DestroyWindow(_hwndTT);
             }
             _hwndTT = NativeMethods.CreateWindowEx(8, //WS_EX_TOPMOST
                                                 "tooltips_class32",
