@@ -125,9 +125,12 @@ namespace RENREVIO.Common
         /// <returns>Normally returns a zero indicating actual success.</returns>
         public int Disconnect()
         {
-            // Disconnect neither lowers hdDBRefCounter nor checks Db, so it needs Connect or
-            // VerifyDbT to have run first.
+            // Disconnect closes the T file that Connect opened and clears hdDBRefCounter, but does
+            // not check Db, so it needs Connect or VerifyDbT to have run first.
             int ret = Db.Close();
+            if (Db._dbT.Connected)
+                ret = Db.CloseT();
+            hdDBRefCounter = 0;
             return ret;
         }
 
@@ -170,6 +173,7 @@ namespace RENREVIO.Common
                 if (Db._dbT.BlkSize < 32000)
                 {
                     DB4RC retVal = DB4RC.DB4_OK;
+                    bool copyStillNeeded = false;
                     try
                     {
                         try
@@ -197,6 +201,7 @@ namespace RENREVIO.Common
                             ret = Db.CloseT(); 
 
                             //Reset the database to no records for easy refill
+                            copyStillNeeded = true;
                             retVal = Db._dbT.Destroy(); 
                             // Destroy leaves the database empty, and reopening it here makes Add
                             // write records with the larger block size.
@@ -217,14 +222,15 @@ namespace RENREVIO.Common
                                 {
                                     // The copy is read in order with Next into a 32000-byte
                                     // buffer. Records are re-added while Next returns DB4_OK;
-                                    // DB4_LASTRECORD also enters the loop so that a single-record
-                                    // database still gets that record written.
+                                    // DB4_LASTRECORD with a record also enters the loop so that
+                                    // record gets written, and with no record it ends the copy.
                                     retVal = tmpDb.Next(buffer, out bufferleng, false);
                                     if (retVal == DB4RC.DB4_OK ||
-                                        retVal == DB4RC.DB4_LASTRECORD)
+                                        (retVal == DB4RC.DB4_LASTRECORD && bufferleng > 0))
                                     {
                                         do
                                         {
+                                            DB4RC readRc = retVal;
                                             // The stream wraps only the bufferleng bytes actually
                                             // read, so every offset below must fall inside the
                                             // record.
@@ -276,11 +282,16 @@ namespace RENREVIO.Common
                                             }
 
                                             // The first Add that fails stops the copy loop.
-                                            // Records already added stay in the rebuilt database
-                                            // and the temporary copy is still destroyed below.
+                                            // Records already added stay in the rebuilt database,
+                                            // the temporary copy is kept and VerifyDbT fails.
                                             retVal = Db._dbT.Add(buffer, bufferleng);
                                             if (retVal != DB4RC.DB4_OK)
                                             {
+                                                break;
+                                            }
+                                            if (readRc == DB4RC.DB4_LASTRECORD)
+                                            {
+                                                copyStillNeeded = false;
                                                 break;
                                             }
 
@@ -293,33 +304,36 @@ namespace RENREVIO.Common
 
                                             bufferleng = 0;
                                             retVal = tmpDb.Next(buffer, out bufferleng, false);
-                                        } while (retVal == DB4RC.DB4_OK);
+                                        } while (retVal == DB4RC.DB4_OK ||
+                                                 (retVal == DB4RC.DB4_LASTRECORD && bufferleng > 0));
                                     }
+                                    // Last-record status with no record: the whole copy is re-added.
+                                    if (retVal == DB4RC.DB4_LASTRECORD)
+                                        copyStillNeeded = false;
                                 }
                                 catch (LANNOLOR.DB4CLR.DB4Exception readEx)
                                 {
-                                    // A DB4 exception thrown while reading is ignored when the
-                                    // last status was OK or last-record, which covers Next
-                                    // throwing at the end of the data.
-                                    if (retVal != DB4RC.DB4_OK &&
-                                        retVal != DB4RC.DB4_LASTRECORD)
+                                    // A DB4 exception thrown before the last record has been
+                                    // re-added is passed on, since the copy is still needed.
+                                    if (copyStillNeeded)
                                         throw new LANNOLOR.DB4CLR.DB4Exception(readEx.Message, readEx);
                                 }
                             }
                             finally
                             {
-                                // The temporary copy is always closed and destroyed, even after a
-                                // failure. If the refill failed, the records not yet copied are
-                                // gone with it.
+                                // The temporary copy is always closed, and destroyed only once
+                                // every record has been re-added, so a failed refill leaves it
+                                // in place.
                                 retVal = tmpDb.Close(); 
-                                retVal = tmpDb.Destroy(); 
+                                if (!copyStillNeeded)
+                                    retVal = tmpDb.Destroy(); 
                             }
 
                             #endregion
                         }
                         catch (LANNOLOR.DB4CLR.DB4Exception ex)
                         {
-                            if (retVal != DB4RC.DB4_OK)
+                            if (retVal != DB4RC.DB4_OK || copyStillNeeded)
                                 throw new LANNOLOR.DB4CLR.DB4Exception(ex.Message, ex);
                         }
                     }
@@ -330,6 +344,9 @@ namespace RENREVIO.Common
                         if (Db._dbT.Connected)
                             ret = Db.CloseT();
                     }
+                    // A refill that stopped before the end of the copy fails the rebuild.
+                    if (copyStillNeeded)
+                        ret = (int)DB4RC.Error;
                 } // End if
                 else
                 {
@@ -437,13 +454,16 @@ namespace RENREVIO.Common
                         ms.SetLength(0);
                     }
                 }
-                // The remainder is always stored, so an item with no animals, or one whose count
+                // After the chunks succeed the remainder is stored, so an item with no animals, or one whose count
                 // is an exact multiple of 5000, still produces a record with empty Elements.
                 recBADP2.Elements = ms.ToArray();
                 bwr.Close();
                 ms.Close();
 
-                ret = Db.StoreBA(recBADP2);
+                if (ret == 0)
+                {
+                    ret = Db.StoreBA(recBADP2);
+                }
                 if (ret != 0)
                 {
                     // A non-zero store result stops the loop, and that code is what
@@ -497,8 +517,8 @@ namespace RENREVIO.Common
                 recBADP2.RECNO = 13;
                 recBADP2.lHerd = Herd;
                 recBADP2.dDate = item.dDate;
-                // Days-in-milk results use fields 30030 plus Interval. This method ignores StoreBA
-                // failures and always returns 0.
+                // Days-in-milk results use fields 30030 plus Interval. This method stops at the
+                // first StoreBA failure and returns its code.
                 recBADP2.shFldNo = (Int16)(30030 + Interval);
                 recBADP2.bSeq = uSeq;
                 recBADP2.vers = 0;
@@ -536,6 +556,10 @@ namespace RENREVIO.Common
                     {
                         recBADP2.Elements = ms.ToArray();
                         ret = Db.StoreBA(recBADP2);
+                        if (ret != 0)
+                        {
+                            break;
+                        }
 
                         recBADP2.bSeq++;
                         recBADP2.Elements = new byte[30000];
@@ -547,12 +571,19 @@ namespace RENREVIO.Common
                 bwr.Close();
                 ms.Close();
 
-                ret = Db.StoreBA(recBADP2);
+                if (ret == 0)
+                {
+                    ret = Db.StoreBA(recBADP2);
+                }
+                if (ret != 0)
+                {
+                    break;
+                }
 
                 dpwIndicator++;
                 uSeq = (byte)(dpwIndicator * 20);
             }
-            return 0;
+            return ret;
         }
 
         /// <summary>
@@ -592,8 +623,8 @@ namespace RENREVIO.Common
                 recBADP2.RECNO = 13;
                 recBADP2.lHerd = Herd;
                 recBADP2.dDate = item.Date;
-                // Days-open results use fields 30060 plus Interval, and the method always returns
-                // 0 whatever StoreBA reports.
+                // Days-open results use fields 30060 plus Interval, and the method returns the
+                // first non-zero StoreBA result.
                 recBADP2.shFldNo = (Int16)(30060 + Interval);
                 recBADP2.bSeq = uSeq;
                 recBADP2.vers = 0;
@@ -624,6 +655,10 @@ namespace RENREVIO.Common
                     {
                         recBADP2.Elements = ms.ToArray();
                         ret = Db.StoreBA(recBADP2);
+                        if (ret != 0)
+                        {
+                            break;
+                        }
 
                         recBADP2.bSeq++;
                         recBADP2.Elements = new byte[30000];
@@ -635,12 +670,19 @@ namespace RENREVIO.Common
                 bwr.Close();
                 ms.Close();
 
-                ret = Db.StoreBA(recBADP2);
+                if (ret == 0)
+                {
+                    ret = Db.StoreBA(recBADP2);
+                }
+                if (ret != 0)
+                {
+                    break;
+                }
 
                 dpwIndicator++;
                 uSeq = (byte)(dpwIndicator * 20);
             }
-            return 0;
+            return ret;
             
         }
 
@@ -713,6 +755,10 @@ namespace RENREVIO.Common
                     {
                         recBANP.Elements = ms.ToArray();
                         ret = Db.StoreBA(recBANP);
+                        if (ret != 0)
+                        {
+                            break;
+                        }
 
                         recBANP.bSeq++;
                         recBANP.Elements = new byte[30000];
@@ -724,12 +770,19 @@ namespace RENREVIO.Common
                 bwr.Close();
                 ms.Close();
 
-                ret = Db.StoreBA(recBANP);
+                if (ret == 0)
+                {
+                    ret = Db.StoreBA(recBANP);
+                }
+                if (ret != 0)
+                {
+                    break;
+                }
 
                 dpwIndicator++;
                 uSeq = (byte)(dpwIndicator * 20);
             }
-            return 0;
+            return ret;
 
         }
 
@@ -812,6 +865,10 @@ namespace RENREVIO.Common
                     {
                         recBAS1.Elements = ms.ToArray();
                         ret = Db.StoreBA(recBAS1);
+                        if (ret != 0)
+                        {
+                            break;
+                        }
 
                         recBAS1.bSeq++;
                         recBAS1.Elements = new byte[1000];
@@ -823,12 +880,19 @@ namespace RENREVIO.Common
                 bwr.Close();
                 ms.Close();
 
-                ret = Db.StoreBA(recBAS1);
+                if (ret == 0)
+                {
+                    ret = Db.StoreBA(recBAS1);
+                }
+                if (ret != 0)
+                {
+                    break;
+                }
 
                 dpwIndicator++;
                 uSeq = (byte)(dpwIndicator * 20);
             }
-            return 0;
+            return ret;
         }
 
         /// <summary>
@@ -888,11 +952,15 @@ namespace RENREVIO.Common
                 recBAS2.LactNum = (Int16) item.nLactNum;
 
                 ret = Db.StoreBA(recBAS2);
+                if (ret != 0)
+                {
+                    break;
+                }
 
                 dpwIndicator++;
                 uSeq = (byte)(dpwIndicator * 20);
             }
-            return 0;
+            return ret;
 
         }
 
