@@ -181,12 +181,16 @@ namespace RENREVIO.Create164
             key.Ctl = Cow.ctl;
             key.date = BegDate;
 
-            // The keyed read only positions the cursor; the loop's first Next returns the record
-            // that follows it.
+            // The keyed read positions the cursor; a record found by the keyed read is collected
+            // before any Next.
             DB4RC rc = GetProd(ref dbProd, ref records, 0, false, ref recordType);
+            bool bFirst = (rc == DB4RC.OK);
             do
             {
-                rc = GetProd(ref dbProd, ref records, -1, false, ref recordType);
+                if (bFirst)
+                    bFirst = false;
+                else
+                    rc = GetProd(ref dbProd, ref records, -1, false, ref recordType);
                 if (rc == DB4RC.OK)
                 {
                     try

@@ -563,24 +563,28 @@ namespace RENREVIO.Common.Dpw
 			List<RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1> lstProd1 = new List<RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1>();
 
 			DB4.IDB4Record[] db4Rec = new DB4.IDB4Record[3];
-			db4Rec[0] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1();
-			db4Rec[1] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
+			db4Rec[0] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
+			db4Rec[1] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1();
 			db4Rec[2] = new RENREVIO.Common.Dpw.Cow.DB4Recs.ProdByMilking();
 			RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0 BreedProd = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
-			BreedProd = (RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)db4Rec[1];
+			BreedProd = (RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)db4Rec[0];
 			BreedProd.herd = Cow.Herd;
 			BreedProd.ctl = Cow.Ctl;
 			BreedProd.date = BegDate;
-			// Positions the cursor at the first record at or after (herd, ctl, BegDate). The loop
-			// starts with Next, so the record found by this positioning read is not collected.
+			// Positions the cursor at the first record at or after (herd, ctl, BegDate). A record
+			// found by this positioning read is handled before any Next.
 			DB4.DB4RC rc = GetProd(ref dbProd, ref db4Rec, 0, false, ref strType);
+			bool bFirst = (rc == 0);
 
 			// Ends on the first nonzero code, including end of file, or when a record belongs to
 			// another cow. This relies on records being sorted by cow. EndDate and Types do not
 			// limit the scan.
 			do
 			{
-				rc = GetProd(ref dbProd, ref db4Rec, -1, false, ref strType);
+				if (bFirst)
+					bFirst = false;
+				else
+					rc = GetProd(ref dbProd, ref db4Rec, -1, false, ref strType);
 
 				if (rc == (DB4.DB4RC)0)
 				{
@@ -588,21 +592,21 @@ namespace RENREVIO.Common.Dpw
 					{
 						if (strType == "Prod0")
 						{
-							if (((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)db4Rec[1]).ctl != Cow.Ctl)
+							if (((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)db4Rec[0]).ctl != Cow.Ctl)
 								break;
 
-							lstProd0.Add((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)db4Rec[1]);
+							lstProd0.Add((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)db4Rec[0]);
 							// The collected object now sits in the list, so the slot gets a fresh
 							// instance before the next read overwrites it.
-							db4Rec[0] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Health();
+							db4Rec[0] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
 						}
 						else if(strType == "Prod1")
 						{
-							if (((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)(db4Rec[0])).ctl != Cow.Ctl)
+							if (((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)(db4Rec[1])).ctl != Cow.Ctl)
 								break;
                           
-							lstProd1.Add((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)(db4Rec[0]));
-							db4Rec[1] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Breeding();
+							lstProd1.Add((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)(db4Rec[1]));
+							db4Rec[1] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1();
 						}
 						else if(strType == "ProdByMilking")	
 						{
@@ -642,10 +646,16 @@ namespace RENREVIO.Common.Dpw
 			BreedProd.ctl = Cow.ctl;
 			BreedProd.date = BegDate;
 			DB4.DB4RC rc = GetProd(ref dbProd, ref db4Rec, 0, false, ref strType);
+			// A successful positioning read already holds the first record, so it is handled
+			// before any Next.
+			bool bFirst = (rc == 0);
 
 			do
 			{
-				rc = GetProd(ref dbProd, ref db4Rec, -1, false, ref strType);
+				if (bFirst)
+					bFirst = false;
+				else
+					rc = GetProd(ref dbProd, ref db4Rec, -1, false, ref strType);
 				if (rc == 0)
 				{
 					try
@@ -703,10 +713,14 @@ namespace RENREVIO.Common.Dpw
 			BreedProd.ctl = Cow.ctl;
 			BreedProd.date = BegDate;
 			DB4.DB4RC rc = GetProd(ref dbProd, ref db4Rec, 0, false, ref strType);
+			bool bFirst = (rc == 0);
 
 			do
 			{
-				rc = GetProd(ref dbProd, ref db4Rec, -1, false, ref strType);
+				if (bFirst)
+					bFirst = false;
+				else
+					rc = GetProd(ref dbProd, ref db4Rec, -1, false, ref strType);
 				if (rc == 0)
 				{
 					try

@@ -594,16 +594,20 @@ namespace RENREVIO.Common.Dpw
             prod.ctl = Cow.Ctl;
             prod.date = BegDate;
 
-            // The keyed read only positions the file. The loop starts with Next, so the record
-            // found by the keyed read is not collected.
+            // The keyed read positions the file. A record found by the keyed read is collected
+            // before any Next.
             var RetCode = GetProd(ref dbProd, ref dprSet, 0, false, ref strType);
+            bool bFirst = (RetCode == DB4RC.OK);
 
             // Scanning stops at the first record with another control number. This relies on all
             // records of one cow lying next to each other in key order. EndDate and Types do not
             // bound this scan.
             do
             {
-                RetCode = GetProd(ref dbProd, ref dprSet, -1, false, ref strType);
+                if (bFirst)
+                    bFirst = false;
+                else
+                    RetCode = GetProd(ref dbProd, ref dprSet, -1, false, ref strType);
                 if (RetCode == DB4RC.OK)
                 {
                     try
@@ -658,13 +662,17 @@ namespace RENREVIO.Common.Dpw
             prod.ctl = Cow.ctl;
             prod.date = BegDate;
 
-            // The keyed read only positions the file; the loop starts with Next, so the record
-            // found by the keyed read is not added.
+            // The keyed read positions the file; a record found by the keyed read is added
+            // before any Next.
             var RetCode = GetProd(ref dbProd, ref dprSet, 0, false, ref strType);
+            bool bFirst = (RetCode == DB4RC.OK);
 
             do
             {
-                RetCode = GetProd(ref dbProd, ref dprSet, -1, false, ref strType);
+                if (bFirst)
+                    bFirst = false;
+                else
+                    RetCode = GetProd(ref dbProd, ref dprSet, -1, false, ref strType);
                 if (RetCode == DB4RC.OK)
                 {
                     try
@@ -724,10 +732,14 @@ namespace RENREVIO.Common.Dpw
             // Same scan as above, with ProdByMilking records collected as well. These are matched
             // on lCtl, not ctl.
             var RetCode = GetProd(ref dbProd, ref dprSet, 0, false, ref strType);
+            bool bFirst = (RetCode == DB4RC.OK);
 
             do
             {
-                RetCode = GetProd(ref dbProd, ref dprSet, -1, false, ref strType);
+                if (bFirst)
+                    bFirst = false;
+                else
+                    RetCode = GetProd(ref dbProd, ref dprSet, -1, false, ref strType);
 
                 if (RetCode == DB4RC.OK)
                 {
