@@ -486,8 +486,8 @@ namespace CountryCodes
                 // Clean up dUDF if created
                 try
                 {
-                    // The RFID database is closed before the master files. The output Close result
-                    // decides the final success message.
+                    // The RFID database is closed before the master files. A failed output Close
+                    // also makes the final message unsuccessful.
                     if (dbUDF != null && dbUDF.Connected)
                         dbUDF.Close();
 
@@ -496,11 +496,12 @@ namespace CountryCodes
 
                     if (dbDpx != null && dbDpx.Connected)
                     {
-                        _masterRC = dbDpx.Close();
-                        if (_masterRC != DB4RC.SUCCESS)
+                        DB4RC closeRC = dbDpx.Close();
+                        if (closeRC != DB4RC.SUCCESS)
                         {
-                            EventLog(string.Format("closing the x file was unsuccessful\nRC == {0}", _masterRC.ToString()),
+                            EventLog(string.Format("closing the x file was unsuccessful\nRC == {0}", closeRC.ToString()),
                                     EventLogEntryType.Information);
+                            _masterRC = closeRC;
                         }
                     }
 
