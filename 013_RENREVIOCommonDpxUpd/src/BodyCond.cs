@@ -69,7 +69,7 @@ namespace RENREVIO.Common.DpxUpd
 
 
 			LogUpd.Add(199, "U"); 
-			LogUpd.Add(8, n);
+			LogUpd.Add(8, n == "" ? n : (System.Convert.ToInt32(n) / 100.0).ToString("0.00"));
 
 
 
@@ -85,7 +85,7 @@ namespace RENREVIO.Common.DpxUpd
 
 				// The score is stored times 100 as a short, so "2.75" becomes 275. A score that
 				// isn't numeric throws here, after the counter has already been raised.
-				master.dayscc = (short)(Convert.ToDouble(bcs) * 100);
+				master.dayscc = (short)Math.Round(Convert.ToDouble(bcs) * 100);
 
 				//Set last upd counter
 				if (ConIncremented) 

@@ -54,8 +54,8 @@ namespace RENREVIO.Common.DpxUpd
 			Copy(restore);
 
 			restore.Add(199, "U");
-			// Holds the stored value as it was read, not as a score, so it may be in hundredths.
-			restore.Add(8, oldBCS);
+			// The stored value is in hundredths, so it is written back as a score, such as "3.00".
+			restore.Add(8, oldBCS == "" ? oldBCS : (System.Convert.ToInt32(oldBCS) / 100.0).ToString("0.00"));
 
 			if (cow._Type == Upd.DBObjType.DpxMaster)
 			{
@@ -66,7 +66,7 @@ namespace RENREVIO.Common.DpxUpd
 				if (rc != DB4RC.OK) return;
 				// Stored as hundredths: a score of "3.25" becomes 325. A non-numeric score throws
 				// a FormatException here.
-				cowRec.dayscc = (short)(System.Convert.ToDouble(BCS) * 100);
+				cowRec.dayscc = (short)Math.Round(System.Convert.ToDouble(BCS) * 100);
 				if (bSetLastUpd) cowRec.lastupd = (byte)oldLastUpd;
 				if (dbCow._Type == Upd.DBObjType.DpxDB)
 				{
