@@ -268,6 +268,7 @@ namespace RENREVIO.Common.DpxUpd
 
 			Serialize();
 			drec.Serialize();
+			pRec.Serialize();
 
 			return returnResult;
 		}
@@ -374,6 +375,7 @@ namespace RENREVIO.Common.DpxUpd
 			}
 			catch ( Exception )
 			{
+				return 1;
 			}
 			return 0;
 		}
@@ -571,9 +573,9 @@ namespace RENREVIO.Common.DpxUpd
 							for ( kRec = 0 ; kRec < breeding_records.GetLength ( 0 ) ; kRec ++ )
 							{
 								cur = ( RENREVIO.Common.Dpw.Cow.DB4Recs.Breeding ) breeding_records [ kRec ];
-								// sVal is trimmed, so this matches only events stored without
-								// trailing blanks.
-								if ( cur.sEvent == sVal )
+								// sVal is trimmed, so the stored event is trimmed at the end
+								// before comparing.
+								if ( cur.sEvent.TrimEnd ( new char[0] ) == sVal )
 								{
 									IDB4Record [] T = new IDB4Record []{ cur, new RENREVIO.Common.Dpw.Cow.DB4Recs.Health () };
 									processResult = db.GetRepro ( ref dbrp, ref T, 2, true, ref str1 );

@@ -268,6 +268,7 @@ namespace RENREVIO.Common.DpxUpd
 
 			Serialize();
 			undoRec.Serialize();
+			pregOpen.Serialize();
 			return rc;
 
 		}	// <<<--- END of Apply --->>>
@@ -366,8 +367,8 @@ namespace RENREVIO.Common.DpxUpd
 			}
 			catch (Exception)
 			{
+				return 1;
 			}
-			// Errors raised by the database inside either block end here with 0.
 			return 0;
 
 		}	// <<<--- END of PutBreeding --->>>
@@ -552,7 +553,7 @@ namespace RENREVIO.Common.DpxUpd
 								DpwBreeding brd = (DpwBreeding)breedings[i];
 								// Every breeding on that date with the same event text is deleted,
 								// not only the first.
-								if (brd.sEvent == evt)
+								if (brd.sEvent.TrimEnd() == evt)
 								{
 									IDB4Record[] recs = new IDB4Record[] { brd, new DpwHealth() };
 									rc = dpwDb.GetRepro(ref reproDb, ref recs, 2, true, ref recType);
