@@ -724,6 +724,7 @@ namespace RENREVIO.Common.DpxUpd
 
                         }
                     } while (dB4RC == 0);
+                    dB4RC = (DB4RC)0;
 
                     // Deletion happens only after the scan, so the index walk is not disturbed.
                     // Each record is re-read with a lock before it is deleted.

@@ -627,6 +627,7 @@ namespace RENREVIO.Common.DpxUpd
                         }
                     }
                     while (rc == 0);
+                    rc = 0;
 
                     foreach (var rDel in udfToKillArray)
                     {
