@@ -51,8 +51,8 @@ namespace RENREVIO.Common.DpxUpd
             bool VerCon
         )
         {
-            // sPgDate stays empty up to the early-return test, so that test's comparison with
-            // field 21 matches only when field 21 is also empty.
+            // sPgDate holds the master's current check date, when it has one, for the early-return
+            // test and the restore record.
             string sPgDate = "";
             string sStatus = "";
             string sOldCode = "";
@@ -70,6 +70,7 @@ namespace RENREVIO.Common.DpxUpd
                 // nothing.
                 if ((sOldCode != "P") && (sOldCode != "p") && (sOldCode != "O")) return;
                 sStatus = mast.vckcde; //  Current Status
+                if (mast.vckpgdt > 0) sPgDate = Dates.ConvertToText(Dates.jDate, (long)mast.vckpgdt);
                 // The update is skipped when the cow already holds the same status with a nonzero
                 // check date. " " counts as no status, so a blank current code always goes on.
                 if ((sStatus != " ")
@@ -94,10 +95,9 @@ namespace RENREVIO.Common.DpxUpd
             //  Set PG Test Date
             dtPgDte = DateTime.Now;
             // The check date defaults to now and is replaced by the date parsed from field 21.
-            // Because this condition is true for any string, the conversion is attempted even when
-            // field 21 is empty.
+            // An empty or blank field 21 keeps the default.
             string sPgtestDate = GetField(21);
-            if (sPgtestDate != null || sPgtestDate != ""){
+            if (sPgtestDate != null && sPgtestDate.Trim() != ""){
                 dtPgDte = Dates.ConvertToDateTime((long)Dates.ConvertTextToInt(Dates.jDate, sPgtestDate));
             }
             // The restore record is given the check date in yyMMdd form. For example, a check on 2
@@ -407,7 +407,7 @@ namespace RENREVIO.Common.DpxUpd
             }
         }
         /// <summary>
-        /// Restores the OKB code and date from a fixed-position restore line, using column 43 for
+        /// Restores the preg/open code and check date from a fixed-position restore line, using column 43 for
         /// the code and columns 44–49 for the date. The line must be at least 50 characters long,
         /// or Substring throws.
         /// </summary>
@@ -419,14 +419,14 @@ namespace RENREVIO.Common.DpxUpd
                 Master mast = (Master)cow._Obj;
 
                 string sUndoCurrent = sRestore.Substring(43,1);
-                mast.vckokb = sUndoCurrent;
+                mast.vckcde = sUndoCurrent;
 
                 string sUndoDate = sRestore.Substring(44, 6);
                 // A blank code clears the date regardless of the date text.
                 if (sUndoCurrent.Trim() == "")
-                    mast.vckokdt = 0;
+                    mast.vckpgdt = 0;
                 else
-                    mast.vckokdt = Dates.ConvertTextToInt(Dates.jDate, sUndoDate);
+                    mast.vckpgdt = Dates.ConvertTextToInt(Dates.jDate, sUndoDate);
 
                 if (dbCow._Type == Upd.DBObjType.eDB )
                 {
@@ -839,6 +839,7 @@ namespace RENREVIO.Common.DpxUpd
 
                 //  determine whether we have a previous date
                 if (mast.vckokdt == 0) sDate = " ";
+                else sDate = Dates.ConvertToText(Dates.jDate, (long)mast.vckokdt);
 
                 if ((sDate == sStatus)
                     && (sOKB == sOKBCode)) return;

@@ -38,10 +38,11 @@ namespace RENREVIO.Common.DpxUpd
             {
                 Master cowMaster = (Master)cow._Obj;
                 sRestoreOKBc = cowMaster.vckokb;
-                // The restore date stays empty unless the stored date is 0, in which case it is a
-                // single blank. The early return for an unchanged code therefore fires only when
-                // both compare equal as text.
+                // The restore date is the stored date as yyMMdd, or a single blank when it is 0.
+                // The early return for an unchanged code fires only when both compare equal as
+                // text.
                 if (cowMaster.vckokdt == 0) sRestoreOKBDt = " ";
+                else sRestoreOKBDt = Dates.ConvertIntToText(1, cowMaster.vckokdt);
 
                 if (sRestoreOKBDt == sOKBdt)
                     if (sRestoreOKBc == sOKBc) return;

@@ -51,14 +51,15 @@ namespace RENREVIO.Common.DpxUpd
             Master MRec;
 
             // Anything other than "P", "p" or "O" leaves the record unchanged and writes no
-            // output. sPgDt is still empty at this point, so the early return for a repeated
-            // result only fires when field 21 is also empty.
+            // output. sPgDt holds the cow's current check date, when she has one, for the early
+            // return for a repeated result and for the restore record.
             if (cow._Type == Upd.DBObjType.DpxMaster)
             {
                 MRec = (Master)cow._Obj;
                 sStatus = GetField(22); //PG CHECK CODE
                 if (sStatus != "P" && sStatus != "p" && sStatus != "O") return;
                 sPG = MRec.vckcde;
+                if (MRec.vckpgdt > 0) sPgDt = Dates.ConvertIntToText(1, MRec.vckpgdt);
                 if (sPG != " " && MRec.vckpgdt > 0)
                 {
                     if (sPG == GetField(22))
@@ -83,7 +84,7 @@ namespace RENREVIO.Common.DpxUpd
             // parsed as yyMMdd text.
             DateTime EventDate = DateTime.Now;
             String podt = GetField(21);
-            if (podt != null && podt != "")
+            if (podt != null && podt.Trim() != "")
             {
                 int itm = Dates.ConvertTextToInt(1, podt);
                 DateTime dtPo = Dates.ConvertToDateTime((long)itm);
