@@ -501,7 +501,7 @@ namespace RENREVIO.Common.DpxUpd
                         master.Ctl = ctl;
 
                         // SC.Code must be numeric. A blank or non-numeric code makes Convert
-                        // throw, and the catch blocks below leave rc unchanged.
+                        // throw, and the catch blocks below return DB4_CFGERROR.
                         CowStatus = (Cow_Status)Convert.ToInt32(GetField((int)Upd.Fld.SC_Code));
                         if (CowStatus == Cow_Status.PurchasedDry)
                         {
@@ -540,12 +540,12 @@ namespace RENREVIO.Common.DpxUpd
             catch (DB4Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             catch (Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             return rc;
         }
@@ -676,12 +676,12 @@ namespace RENREVIO.Common.DpxUpd
             catch (DB4Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             catch (Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             return rc;
         }
@@ -812,12 +812,12 @@ namespace RENREVIO.Common.DpxUpd
             catch (DB4Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             catch (Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             return rc;
         }
@@ -927,12 +927,12 @@ namespace RENREVIO.Common.DpxUpd
             catch (DB4Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             catch (Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             return rc;
         }
@@ -1095,12 +1095,12 @@ namespace RENREVIO.Common.DpxUpd
             catch (DB4Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             catch (Exception e)
             {
                 string s = e.Message;
-
+                rc = DB4RC.DB4_CFGERROR;
             }
             return rc;
         }
@@ -1501,7 +1501,7 @@ namespace RENREVIO.Common.DpxUpd
                                 else
                                     return rc;
                             }
-                            catch { }
+                            catch { rc = DB4RC.DB4_CFGERROR; }
                             break;
                         }
                     case "2":
@@ -1547,12 +1547,12 @@ namespace RENREVIO.Common.DpxUpd
                                             switch (EventType)
                                             {
                                                 case "A":	//Cow
-                                                    // The cow, dam and sire cases restore the same
-                                                    // columns, offsets 64 and 47, into the matching
-                                                    // member.
+                                                    // The cow, dam and sire cases restore the name
+                                                    // from offset 64 and the ID from offset 47 into
+                                                    // the matching member.
                                                     master.cowbn = sRestore.Substring(64, 9);
                                                     SetExpandedField(master, Upd.ExpandedFieldType.CowId, sRestore.Substring(47, 5));
-                                                    master.cowbrd = sRestore.Substring(64, 9);
+                                                    master.cowbrd = sRestore.Substring(45, 2);
                                                     break;
                                                 case "D":	//Dam
                                                     master.dambn = sRestore.Substring(64, 9);
@@ -1574,7 +1574,7 @@ namespace RENREVIO.Common.DpxUpd
                                 else
                                     return rc;
                             }
-                            catch { }
+                            catch { rc = DB4RC.DB4_CFGERROR; }
 
                             break;
                         }

@@ -619,11 +619,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             catch (Exception Ex)
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             return reply;
         }
@@ -722,11 +724,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             catch (Exception Ex)
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             return reply;
         }
@@ -831,11 +835,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             catch (Exception Ex)
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             return reply;
         }
@@ -921,11 +927,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             catch (Exception Ex)
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             return reply;
         }
@@ -1049,11 +1057,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             catch (Exception Ex)
             {
                 string msg = Ex.Message;
                 msg = Ex.Message;
+                reply = (DB4RC)8;
             }
             return reply;
         }
@@ -1521,7 +1531,7 @@ namespace RENREVIO.Common.DpxUpd
                             else
                                 return rc;
                         }
-                        catch (Exception Ex) { }
+                        catch (Exception Ex) { rc = (DB4RC)8; }
                         #endregion
                         break;
                     case "2":       //Only the id has been fixed, so just refix it.
@@ -1556,7 +1566,7 @@ namespace RENREVIO.Common.DpxUpd
                                             case "A":
                                                 m.cowbn = sRestore.Substring(64, 9);
                                                 SetExpandedField(m, Upd.ExpandedFieldType.CowId, sRestore.Substring(47, 5));
-                                                m.cowbrd = sRestore.Substring(64, 9);
+                                                m.cowbrd = sRestore.Substring(45, 2);
                                                 break;
                                             case "D":
                                                 m.dambn = sRestore.Substring(64, 9);
@@ -1586,7 +1596,7 @@ namespace RENREVIO.Common.DpxUpd
                             else
                                 return rc;
                         }
-                        catch (Exception Ex) { }
+                        catch (Exception Ex) { rc = (DB4RC)8; }
                         #endregion
                         break;
                     default:
