@@ -75,7 +75,7 @@ namespace RENREVIO.Common.DpxUpd
 				// Field 2 must hold a valid yyMMdd date, or ParseExact throws before anything is
 				// stored.
 				DateTime hDate = DateTime.ParseExact(GetField(2),"yyMMdd", System.Globalization.CultureInfo.CurrentCulture); 
-				PutHealthEvent(ref hRec,ref dbOBJ, ref hDate);
+				if (PutHealthEvent(ref hRec,ref dbOBJ, ref hDate) != 0) return 1;
 			}
 			Serialize();
 			return 0;

@@ -94,7 +94,7 @@ namespace RENREVIO.Common.DpxUpd
 				string dt=GetField(2);
 				// Field 2 must be exactly six digits in yyMMdd form, or ParseExact throws.
 				DateTime EvDate= DateTime.ParseExact(dt,"yyMMdd",System.Globalization.CultureInfo.CurrentCulture);
-				PutHealthEvent(ref DHealth, ref db4Health, ref EvDate);
+				if (PutHealthEvent(ref DHealth, ref db4Health, ref EvDate) != 0) return 1;
 			}
 
 			Serialize();
