@@ -244,7 +244,7 @@ namespace RENREVIO.Common.DpxUpd
             Fields.Add(new Field(7, loadpos, "RecCode", codepos, 1, 0, 0, "", 0, ""));
             Fields.Add(new Field(7, loadpos, "SubCode", subpos, 1, 0, 0, "", 0, ""));
 
-            Fields.Add(new Field(7, 17, "SS.Date", 21, 6, 6, 12, "", 0, ""));
+            Fields.Add(new Field(7, 17, "SS.Date", 21, 6, 6, 13, "", 0, ""));
             Fields.Add(new Field(7, 17, "SS.Code", 27, 1, 6, 14, "", 0, ""));
             Fields.Add(new Field(7, 17, "SS.Pcar", 28, 2, 6, 15, "", 0, ""));
             foreach (Field f in Fields)

@@ -221,7 +221,7 @@ namespace RENREVIO.Common.DpxUpd
             Fields.Add(new Field(7, iRecCode, "Ctl_Instance", 14, 5,0, 0, "", 0, ""));
             Fields.Add(new Field(7, iRecCode, "RecCode", 19, 1, 0, 0, "", 0, ""));
             Fields.Add(new Field(7, iRecCode, "SubCode", 20, 1 , 0, 0, "", 0, ""));
-            Fields.Add(new Field(7, 17, "SS.Date", 21, 6, 6, 12, "", 0, ""));
+            Fields.Add(new Field(7, 17, "SS.Date", 21, 6, 6, 13, "", 0, ""));
             Fields.Add(new Field(7, 17, "SS.Code", 27, 1, 6, 14, "", 0, ""));
             Fields.Add(new Field(7, 17, "SS.Pcar", 28, 2, 6, 15, "", 0, ""));
                 
