@@ -197,7 +197,7 @@ namespace RENREVIO.Common.DpxUpd
 
                     ApplyFields(PStruct);
 
-                    Put(Flag_Prod, PStruct, dbProd);
+                    if(!Put(Flag_Prod, PStruct, dbProd)) return 1;
                             
                 }
                 Serialize();
@@ -332,9 +332,9 @@ namespace RENREVIO.Common.DpxUpd
                 if(dbtype == Common.DpxUpd.Upd.DBType.Character)
                 {
                     string c = Input.ToString();
-                    // A field is read only when the line extends past its end, so a trailing field
-                    // that ends exactly at the line end is left empty.
-                    if (c.Length > f._Displ + f._Len)
+                    // A field is read only when the line reaches its end, so a trailing field
+                    // that ends exactly at the line end is read too.
+                    if (c.Length >= f._Displ + f._Len)
                     {
                         string tmp = c.Substring(f._Displ, f._Len);
                         f._Data = tmp;

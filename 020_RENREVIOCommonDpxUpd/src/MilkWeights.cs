@@ -113,7 +113,7 @@ namespace RENREVIO.Common.DpxUpd
 				// instead of updating.
 				bool Update=Get1(Key, out rec, dbProd) ;
 				int rtn=ApplyFields(rec);
-				bool reqUpdate=Put(Update,rec,dbProd);
+				if(!Put(Update,rec,dbProd)) return 1;
 
 			}
 			Serialize();
@@ -237,7 +237,7 @@ namespace RENREVIO.Common.DpxUpd
 				if(dbtype==Upd.DBType.TXT)
 				{
 					string Txt=Input.ToString();
-					if(Txt.Length>fld._Displ + fld._Len)
+					if(Txt.Length>=fld._Displ + fld._Len)
 					{
 						string Data=Txt.Substring(fld._Displ, fld._Len);
 						fld._Data=Data;
