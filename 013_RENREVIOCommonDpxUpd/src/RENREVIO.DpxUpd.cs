@@ -206,9 +206,10 @@ namespace RENREVIO.Common.DpxUpd
 
 		public void LoadTxtFile(string Herd, string Ctl, string UpdNo, DateTime beginDateTime, DateTime endDateTime, string Mode, ref ArrayList UpdateList)
 		{
-			// An exception from any line (short line, unparseable date) leaves this try, so the
-			// catch reports the message and every later line in the file is skipped; entries
-			// already added stay in UpdateList.
+			// An exception from any line (short line, unparseable date) is reported and only that
+			// line is skipped; reading goes on with the next line. A failure to open or read the
+			// file leaves this try, so the catch reports the message; entries already added stay
+			// in UpdateList.
 			try
 			{
 				using (StreamReader reader = new StreamReader(_sInputFilePath))
@@ -216,6 +217,8 @@ namespace RENREVIO.Common.DpxUpd
 					string line;
 					while ((line = reader.ReadLine()) != null)
 					{
+						try
+						{
 						// Each record is fixed-width: characters 0-7 hold the record date, 19 the
 						// record type and 20 the subtype, so any line shorter than 21 characters
 						// makes Substring throw.
@@ -231,6 +234,12 @@ namespace RENREVIO.Common.DpxUpd
 						if (recDate.Ticks >= beginDateTime.Ticks && recDate.Ticks <= endDateTime.Ticks && Mode == "PEND")
 						{
 							CreateUpd(sType, sSubType, line, ref UpdateList);
+						}
+						}
+						catch (Exception lineEx)
+						{
+							Console.WriteLine("A line could not be read:");
+							Console.WriteLine(lineEx.Message);
 						}
 					}
 				}

@@ -253,9 +253,9 @@ namespace RENREVIO.Common.DpxUpd
 			ref ArrayList UpdateList
 			)
 		{
-			// Any exception, including a missing file, is written to the console and swallowed.
-			// The caller cannot tell a failed read from an empty one, and entries added before the
-			// failure stay in UpdateList.
+			// A line that cannot be read (too short, unparsable date) is reported on the console and
+			// skipped. Any other exception, including a missing file, is written to the console and
+			// swallowed; entries added before the failure stay in UpdateList.
 			try
 			{
 				// The using block closes the reader even when a line throws partway through the
@@ -265,15 +265,17 @@ namespace RENREVIO.Common.DpxUpd
 					string sIn;
 					while((sIn = objFile.ReadLine()) != null)
 					{		 
+						try
+						{
 						// Positions are fixed columns: the date is the first 8 characters, the
 						// type is column 19 and the subtype is column 20. A line shorter than 21
-						// characters throws here, and the catch below then stops the whole read.
+						// characters throws here, and only that line is skipped.
 						string ssTypeF = sIn.Substring(19, 1);
 						string ssSubtypeF = sIn.Substring(20, 1);
 						string ssDateTime = sIn.Substring(0, 8);
 						// DateTime.Parse follows the device culture, so the 8-character date must
-						// be in a form that culture accepts. One unparsable date ends the read of
-						// every later line.
+						// be in a form that culture accepts. A line with an unparsable date is
+						// skipped.
 						DateTime dtDateTime = DateTime.Parse(ssDateTime);
 
 						// Both bounds are inclusive. A line dated exactly at beginDateTime or
@@ -283,13 +285,19 @@ namespace RENREVIO.Common.DpxUpd
 							continue;
 
 						// Only "PEND" mode yields anything. Any other Mode reads and parses every
-						// line but never adds one, though a bad line can still end the read early.
+						// line but never adds one.
 						if (Mode != "PEND")
 							continue;
 
 						// UpdateList gets one entry for each line whose handler's LoadUpd returns
 						// 0. Lines with an unknown type or subtype are skipped silently.
 						CreateUpd(ssTypeF, ssSubtypeF, sIn, ref UpdateList);
+						}
+						catch(Exception lineEx)
+						{
+							System.Console.WriteLine("A line could not be read:");
+							System.Console.WriteLine(lineEx.Message);
+						}
 
 
 					}
@@ -328,10 +336,18 @@ namespace RENREVIO.Common.DpxUpd
 				while (objFile.Next(rec, out len, false) == LANNOLOR.DB4CLR.DB4RC.OK)
 				{
 					string sIn = System.Text.Encoding.ASCII.GetString(rec, 0, len).TrimEnd('\0');
+					try
+					{
 					DateTime dtDateTime = DateTime.Parse(sIn.Substring(0, 8));
 					if (dtDateTime.Ticks < beginDateTime.Ticks || dtDateTime.Ticks > endDateTime.Ticks || Mode != "PEND")
 						continue;
 					CreateUpd(sIn.Substring(19, 1), sIn.Substring(20, 1), sIn, ref UpdateList);
+					}
+					catch(Exception lineEx)
+					{
+						System.Console.WriteLine("A record could not be read:");
+						System.Console.WriteLine(lineEx.Message);
+					}
 				}
 			}
 			catch(Exception ex)

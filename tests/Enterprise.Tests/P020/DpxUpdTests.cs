@@ -305,12 +305,12 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void MalformedLineEndsTheRead()
+        public void MalformedLineIsSkipped()
         {
             var u = new Upd(UpdFile(Hlth, "03/14/26 0", Hlth), outFile, "PC1", Upd.DBType.TXT);
             var list = new ArrayList();
             u.LoadTxtFile("", "", "", DateTime.MinValue, DateTime.MaxValue, "PEND", ref list);
-            Assert.Single(list);
+            Assert.Equal(2, list.Count);
         }
 
         [Fact]
