@@ -17,9 +17,9 @@ namespace RENREVIO.Common.DpxUpd
     {
         private int _iField;
         private int _Seq;
-        private string _oldEvent;
-        private string _oldEvent2;
-        private string _oldEventDate;
+        private string _oldEvent = String.Empty;
+        private string _oldEvent2 = String.Empty;
+        private string _oldEventDate = String.Empty;
         private Upd.userDefined _udfType = Upd.userDefined.DATA21;
 
         public int Seq { get { return _Seq; } set { _Seq = value; } }
@@ -55,9 +55,9 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.FlatFileCOW)
                 {
                     string rec = Input.ToString();
-                    // A field is read only when the record extends past its end, so short records
+                    // A field is read only when the record reaches its end, so short records
                     // leave the field's data unset.
-                    if (rec.Length > fld._Displ + fld._Len)
+                    if (rec.Length >= fld._Displ + fld._Len)
                     {
                         string val = rec.Substring(fld._Displ, fld._Len);
                         fld._Data = val;
@@ -422,7 +422,7 @@ namespace RENREVIO.Common.DpxUpd
                 else if (iField < 11)
                 {
                     if (bFound)
-                        _oldEvent = ((UDef11)defs[1]).Data;
+                        _oldEvent = ((UDef1)defs[0]).Data.ToString();
                     UDef1 = new UDef1();
                     UDef1.herd = theHerdID;
                     UDef1.hfr = theHfrID;

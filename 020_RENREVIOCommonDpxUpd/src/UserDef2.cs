@@ -40,9 +40,9 @@ namespace RENREVIO.Common.DpxUpd
             set { _iField = value; }
         }
 
-        private string _oldEvent;
-        private string _oldEvent2;	//when event has 2 fields, then this updd is same old value of other field 2
-        private string _oldEventDate;
+        private string _oldEvent = string.Empty;
+        private string _oldEvent2 = string.Empty;	//when event has 2 fields, then this updd is same old value of other field 2
+        private string _oldEventDate = string.Empty;
 
         private Upd.userDefined _udfType = Upd.userDefined.DATA21;
         /// <summary>
@@ -91,10 +91,10 @@ namespace RENREVIO.Common.DpxUpd
                 {
                     //-- Need To Validate string length before processing.
                     String strInput = Input.ToString();
-                    // A field is filled only when the input is strictly longer than the field's
-                    // end. For example, UU.Data2 (87 + 50) needs at least 138 characters, or it
-                    // keeps its previous data.
-                    if (strInput.Length > (f._Displ + f._Len))
+                    // A field is filled only when the input reaches the field's end. For example,
+                    // UU.Data2 (87 + 50) needs at least 137 characters, or it keeps its previous
+                    // data.
+                    if (strInput.Length >= (f._Displ + f._Len))
                     {
                         String strData = strInput.Substring(f._Displ,f._Len);
                         f._Data = strData;
@@ -578,9 +578,8 @@ namespace RENREVIO.Common.DpxUpd
                 {
                     if(bProcessed)
                     {	
-                        // Events also take their old value from KeyBuffer[1], which is the data
-                        // buffer, not the event buffer.
-                        _oldEvent = ((RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]).Data;	//create a seq, inorder to 
+                        // Events take their old value from KeyBuffer[0], the event buffer.
+                        _oldEvent = ((RENREVIO.Common.Dpx.Cow.DB4Recs.UDef1)KeyBuffer[0]).Data.ToString();	//create a seq, inorder to 
                     }
                     UdfRec1 = new RENREVIO.Common.Dpx.Cow.DB4Recs.UDef1();
                     UdfRec1.herd = HERD;			
