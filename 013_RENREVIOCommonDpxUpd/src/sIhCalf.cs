@@ -47,9 +47,9 @@ namespace RENREVIO.Common.DpxUpd
 				if(dbtype == Upd.DBType.System)
 				{
 					string ssInputString = Input.ToString();
-					// Because the test is strict, the last field, CC.Multib at offset 64, is
-					// loaded only when the input is longer than 65 characters.
-					if (ssInputString.Length > (fld._Displ + fld._Len))
+					// The last field, CC.Multib at offset 64, is
+					// loaded only when the input is at least 65 characters long.
+					if (ssInputString.Length >= (fld._Displ + fld._Len))
 					{
 						string temp;
 						temp = ssInputString.Substring(fld._Displ, fld._Len);

@@ -50,9 +50,9 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.TXT)
                 {
                     string buff = Input.ToString();
-                    // A field is only read when the line is strictly longer than the field's end,
-                    // so Multib at 64 needs a line of at least 66 characters.
-                    if (buff.Length > (fld._Displ + fld._Len))
+                    // A field is only read when the line reaches the field's end, so Multib at 64
+                    // needs a line of at least 65 characters.
+                    if (buff.Length >= (fld._Displ + fld._Len))
                     {
                         string sField = buff.Substring(fld._Displ, fld._Len);
                         fld._Data = sField;
