@@ -45,9 +45,9 @@ namespace RENREVIO.Common.DpxUpd
 				if(dbtype == Upd.DBType.System)
 				{
 					string ssInputString = Input.ToString();
-					// Because the test is strict, CS.BarnName, which ends at offset 68, is loaded
-					// only when the input is longer than 68 characters.
-					if (ssInputString.Length > (fld._Displ + fld._Len))
+					// CS.BarnName, which ends at offset 68, is loaded
+					// when the input is at least 68 characters long.
+					if (ssInputString.Length >= (fld._Displ + fld._Len))
 					{
 						string temp;
 						temp = ssInputString.Substring(fld._Displ, fld._Len);

@@ -97,9 +97,8 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.TXT)
                 {
                     string buff = Input.ToString();
-                    // The strict length test also applies here: BarnName, which ends at 68, is
-                    // only read from lines of 69 or more characters.
-                    if (buff.Length > (fld._Displ + fld._Len))
+                    // BarnName, which ends at 68, is read from lines of 68 or more characters.
+                    if (buff.Length >= (fld._Displ + fld._Len))
                     {
                         string sField = buff.Substring(fld._Displ, fld._Len);
                         fld._Data = sField;
