@@ -45,9 +45,9 @@ namespace RENREVIO.Common.DpxUpd
 				if(dbtype == Upd.DBType.System)
 				{
 					string ssInputString = Input.ToString();
-					// Because the test is strict, CD.Ctl is loaded only when the input is longer
-					// than 63 characters, and a shorter line leaves it unset.
-					if (ssInputString.Length > (fld._Displ + fld._Len))
+					// CD.Ctl is loaded only when the input is at least 63 characters
+					// long, and a shorter line leaves it unset.
+					if (ssInputString.Length >= (fld._Displ + fld._Len))
 					{
 						string temp;
 						temp = ssInputString.Substring(fld._Displ, fld._Len);

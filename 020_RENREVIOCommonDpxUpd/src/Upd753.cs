@@ -143,9 +143,9 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.TXT)
                 {
                     string buff = Input.ToString();
-                    // Fields that end at or beyond the line length keep their previous data rather
-                    // than being cleared.
-                    if (buff.Length > (fld._Displ + fld._Len))
+                    // Fields that end beyond the line length keep their previous data rather than
+                    // being cleared.
+                    if (buff.Length >= (fld._Displ + fld._Len))
                     {
                         string sField = buff.Substring(fld._Displ, fld._Len);
                         fld._Data = sField;
