@@ -25,6 +25,7 @@ namespace RENREVIO.EzFeed.EzRecs
     /** recType Doc start
      * Doc descrition:  <descrip>Record type - used as key</descrip>
      * Doc end **/
+    [DB4RecFldAttribute(DB4RecFldType.Int16, KeyFieldNumber = 3, ConstValue = 7)]
     private DB4RF _recType;
     /** fdngScnrID Doc start
      * Doc descrition:  <descrip>Scenario the footing is part of</descrip>
