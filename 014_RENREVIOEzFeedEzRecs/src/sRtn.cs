@@ -360,7 +360,7 @@ namespace RENREVIO.EzFeed.EzRecs
 			if(aRec[7] == 1){
 				// Byte 120 is the saprDay5Comp offset. It is only read when byte 7 matched, so the
 				// array then needs at least 121 bytes.
-				if(aRec[120] != 4 || aRec[120] != 5 || aRec[120] != 6){
+				if(aRec[120] != 4 && aRec[120] != 5 && aRec[120] != 6){
 					return true;
 				}
 			}
