@@ -1522,6 +1522,7 @@ namespace RENREVIO.EzFeed.EzRecs
 		[DB4RecordPersistFldInfo(4, 2, 0, "LANNOLOR.DB4CLR.DB4.InitConstInt16BE", DB4RecFldType.ShortBE, 0, "extraID1", "extraID1", "System.Int16", "extraID1", false, 2, false, false, 1, "", "", "", "", "", "", 1)]
 		[DB4RecordPersistFldInfo(6, 2, 0, "LANNOLOR.DB4CLR.DB4.InitConstInt16BE", DB4RecFldType.ShortBE, 54, "recType", "recType", "System.Int16", "recType", false, 3, false, false, 2, "", "", "", "", "", "", 1)]
 		[DB4RecordPersistFldInfo(8, 8, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.LongBE, typeof(DB4RecordNullPlaceHolder), "date", "date", "System.Int64", "date", false, 4, false, false, 3, "", "", "", "", "", "", 1)]
+		[DB4RecordPersistFldInfo(16, 4, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.IntBE, typeof(DB4RecordNullPlaceHolder), "rtnID", "rtnID", "System.Int32", "rtnID", false, 5, false, false, 4, "", "", "", "", "", "", 1)]
 		[DB4RecordPersistFldInfo(20, 4, 0, "LANNOLOR.DB4CLR.DB4.InitConstInt32BE", DB4RecFldType.IntBE, 0, "extraID2", "extraID2", "System.Int32", "extraID2", false, 6, false, false, 5, "", "", "", "", "", "", 1)]
 		[DB4RecordPersistFldInfo(24, 8, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.LongBE, typeof(DB4RecordNullPlaceHolder), "dateTime", "dateTime", "System.Int64", "dateTime", false, 7, false, false, 6, "", "", "", "", "", "", 1)]
 		[DB4RecordPersistFldInfo(32, 4, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.IntBE, typeof(DB4RecordNullPlaceHolder), "scaleEffectID", "scaleEffectID", "System.Int32", "scaleEffectID", false, 8, false, false, 7, "", "", "", "", "", "", 1)]
@@ -1537,6 +1538,10 @@ namespace RENREVIO.EzFeed.EzRecs
 		[DB4RecordPersistFldInfo(80, 4, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.Int, typeof(DB4RecordNullPlaceHolder), "endGross", "endGross", "System.Int32", "endGross", false, 0, false, false, 17, "", "", "", "", "", "", 1)]
 		[DB4RecordPersistFldInfo(84, 4, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.Int, typeof(DB4RecordNullPlaceHolder), "mixerID", "mixerID", "System.Int32", "mixerID", false, 0, false, false, 18, "", "", "", "", "", "", 1)]
 		[DB4RecordPersistFldInfo(88, 4, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.Int, typeof(DB4RecordNullPlaceHolder), "notUsedID", "notUsedID", "System.Int32", "notUsedID", false, 0, false, false, 19, "", "", "", "", "", "", 1)]
+		[DB4RecordPersistFldInfo(92, 2, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.Short, typeof(DB4RecordNullPlaceHolder), "version", "version", "System.Int16", "version", false, 0, false, false, 20, "", "", "", "", "", "", 1)]
+		[DB4RecordPersistFldInfo(94, 2, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.Short, typeof(DB4RecordNullPlaceHolder), "devicID", "devicID", "System.Int16", "devicID", false, 0, false, false, 21, "", "", "", "", "", "", 1)]
+		[DB4RecordPersistFldInfo(96, 1, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.Byte, typeof(DB4RecordNullPlaceHolder), "type", "type", "System.Byte", "type", false, 0, false, false, 22, "", "", "", "", "", "", 1)]
+		[DB4RecordPersistFldInfo(97, 1, 0, "LANNOLOR.DB4CLR.DB4.InitZero", DB4RecFldType.Byte, typeof(DB4RecordNullPlaceHolder), "deletedFlag", "deletedFlag", "System.Byte", "deletedFlag", false, 0, false, false, 23, "", "", "", "", "", "", 1)]
 		private static DB4Fld[] _DB4Rec_Flds;
 
 	}
