@@ -74,6 +74,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         return EZRC.RequestNotSuccessful;
                     }
                     brokerData = new BrokerData(ezDB, dt, sBroker);
+                    _allBrokerDatasHT[brokerID] = brokerData;
                 }
             }
             catch (Exception ex)
@@ -111,6 +112,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 else
                 {
                     brokerData = new BrokerData(ezDB, dt, broker);
+                    _allBrokerDatasHT[broker.brokerID] = brokerData;
                 }
             }
             catch (Exception ex)
@@ -548,9 +550,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
 
                     // The new baseline for later conflict checks is the saved record, with its
-                    // stamp reset to dt.Ticks.
+                    // stamp set to the stamp just saved.
                     _sBrokerOrig = (sBroker)_sBroker.Clone();
-                    _sBrokerOrig.dateTime = dt.Ticks;
+                    _sBrokerOrig.dateTime = _sBroker.dateTime;
 
                     // Cleared only after a successful write. A failed save keeps the pending edits
                     // so it can be retried.

@@ -324,10 +324,10 @@ namespace RENREVIO.EzFeed.EzUtility
 					// 1000, it is written as 1001.
 					ezrc = _ezDB.PutBunkProfile(ref _sBunkProfile);
 					if(ezrc != EZRC.Successful) { ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical); return(EZRC.RequestNotSuccessful); }
-					// Orig is set back to dt.Ticks, not to the bumped value. The check at the next
-					// save then compares against the stamp of the row read for that date.
+					// Orig takes the stamp just saved, bumped or not, so the check at the next save
+					// compares against the stamp of the row written here.
 					_sBunkProfileOrig = (sBunkProfile)_sBunkProfile.Clone();
-					_sBunkProfileOrig.dateTime = dt.Ticks;
+					_sBunkProfileOrig.dateTime = _sBunkProfile.dateTime;
 					// Cleared only after a successful write, so a failed save leaves the pending
 					// edits to be retried.
 					_updateSBunkProfile = false;
