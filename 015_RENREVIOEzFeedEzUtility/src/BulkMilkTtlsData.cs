@@ -707,9 +707,9 @@ namespace RENREVIO.EzFeed.EzUtility {
     //Value of Energy to correct for CF Loss when temp<41F for all Holsteins ADD TO BBDECM: LCFHOL =  (CFCHOL / (FAT * EFATHOL) +( PROT * EPROTHOL) + 0.192)
     public double? ZnEcmLossForColdStressKgPerDay {
       get {
-        // The divisor is target ECM NEl, but the null checks test the herd's fat and protein. A
-        // null regional target therefore throws when cast.
-        return (ZnIncreaseInNelRequirementsDueToColdStress != null && ZnButterfatPerc != null && ZnProteinPerc != null)
+        // The divisor is target ECM NEl, so the null checks test the regional targets as well as
+        // the herd's fat and protein.
+        return (ZnIncreaseInNelRequirementsDueToColdStress != null && ZnButterfatPerc != null && ZnProteinPerc != null && ZnRegECM_TgtButterfatPerc != null && ZnRegECM_TgtProtienPerc != null)
                  ? (double)ZnIncreaseInNelRequirementsDueToColdStress / ((EnergyConstantForMilkFat_0d0929 * (double)ZnRegECM_TgtButterfatPerc) + (EnergyConstantForMilkProtein_0d0563 * (double)ZnRegECM_TgtProtienPerc) + EnergyConstantForMilk_0d192)
                  : (double?)null;
       }
@@ -831,7 +831,7 @@ namespace RENREVIO.EzFeed.EzUtility {
     public double? ZnTHIaz {
       get {
         return (ZnRelativeHumidity != null && AvgTemp != null)
-                 ? (double)AvgTemp - (ThiConstantA_0d55 - ((ThiConstantA_0d55 * ZnRelativeHumidity / 100) * (AvgTemp - ThiConstantB_58d0)))
+                 ? (double)AvgTemp - ((ThiConstantA_0d55 - (ThiConstantA_0d55 * ZnRelativeHumidity / 100)) * (AvgTemp - ThiConstantB_58d0))
                  : (double?)null;
       }
     }
