@@ -232,13 +232,12 @@ namespace RENREVIO.EzFeed.EzUtility {
 		}
 
 		public double MilkValuePerHd {
-			// The per-head value multiplies pounds by price, while the per-pen value multiplies
-			// gallons by price, so the two use different units.
+			// Both the per-head and per-pen values multiply pounds by price, so the two use the same unit.
 			get { return MilkWeightPerHd * MilkPricePerUnit; }
 		}
 
 		public double MilkValuePerPen {
-			get { return MilkGallonsPerPen * MilkPricePerUnit; }
+			get { return MilkWeightPerPen * MilkPricePerUnit; }
 		}
 
 		public DateTime pickupDateTime {
@@ -1089,9 +1088,8 @@ namespace RENREVIO.EzFeed.EzUtility {
 					return EZRC.RequestNotSuccessful;
 				}
 
-				// Dates are stepped by whole days from start, but the milk-weight cache lookup
-				// uses the date as passed. A start with a time part finds pen group data through
-				// date.Date yet misses cached weights, which are keyed by date only.
+				// Dates are stepped by whole days from start, and both the pen group and the
+				// milk-weight cache lookups use date.Date, since cached weights are keyed by date only.
 				for (DateTime date = start; date <= end; date = date.AddDays(1)) {
 
 					HistPenGroupData histPenGroupData = null;
@@ -1107,8 +1105,8 @@ namespace RENREVIO.EzFeed.EzUtility {
 						Hashtable dateHT = null;
 
 						// get the cached milk wts
-						if (_allBulkMilkWtDatasHT.ContainsKey(date)) {
-							dateHT = (Hashtable)_allBulkMilkWtDatasHT[date];
+						if (_allBulkMilkWtDatasHT.ContainsKey(date.Date)) {
+							dateHT = (Hashtable)_allBulkMilkWtDatasHT[date.Date];
 							if (dateHT.ContainsKey(penGroupID)) {
 
 								Hashtable bulkMilkHT = (Hashtable)dateHT[penGroupID];
