@@ -99,9 +99,9 @@ namespace RENREVIO.EzFeed.EzUtility
 
 		public static DateTime DATEToDateTime(double dateTime)
 		{
-			// Convert.ToInt64 rounds to the nearest whole day, with halves going to the even
-			// number, so 43831.75 lands on day 43832 and the time of day is lost.
-			long l = Convert.ToInt64(dateTime);
+			// The cast drops the fractional part, so 43831.75 lands on day 43831
+			// and the time of day is lost.
+			long l = (long)dateTime;
 			DateTime origin = new DateTime(year:1899, month:12, day:30, hour:0, minute:0, second:0);
 			origin = origin.AddDays(l);
 			return origin;
