@@ -858,6 +858,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					return EZRC.RequestNotSuccessful;
 				}
 
+				_sContractOrig = (sContract)_sContract.Clone();
+
 				// Saving for a different day first clears the cache so it holds only that day's
 				// contracts.
 				if (_dateTime.Date != _hashDateTime.Date)
