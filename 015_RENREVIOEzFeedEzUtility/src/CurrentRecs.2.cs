@@ -123,6 +123,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception ex)
             {
+                ezDB.Errors.SupressErrors = false;
                 // Any exception, including a bad cast of an ArrayList element to sLoadTgt, ends
                 // the build with Failed and leaves the have-data flag false.
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
@@ -207,6 +208,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception ex)
             {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -288,6 +290,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception ex)
             {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -367,6 +370,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception ex)
             {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -446,6 +450,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception ex)
             {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -525,6 +530,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception ex)
             {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -604,6 +610,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception ex)
             {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -683,6 +690,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception ex)
             {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -762,6 +770,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception ex)
             {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }

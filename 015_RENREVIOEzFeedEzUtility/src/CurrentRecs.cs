@@ -232,6 +232,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
             } 
             catch(Exception e) {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
                 return(EZRC.Failed);
             }
@@ -305,6 +306,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
             } 
             catch(Exception e) {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
                 return(EZRC.Failed);
             }
@@ -377,6 +379,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
             } 
             catch(Exception e) {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
                 return(EZRC.Failed);
             }
@@ -445,6 +448,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
             } 
             catch(Exception e) {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
                 return(EZRC.Failed);
             }
@@ -513,6 +517,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
             } 
             catch(Exception e) {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
                 return(EZRC.Failed);
             }
@@ -581,6 +586,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
             } 
             catch(Exception e) {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
                 return(EZRC.Failed);
             }
@@ -649,6 +655,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
             } 
             catch(Exception e) {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
                 return(EZRC.Failed);
             }
@@ -739,6 +746,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
             } 
             catch(Exception e) {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
                 return(EZRC.Failed);
             }
@@ -859,6 +867,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
             } 
             catch(Exception e) {
+                ezDB.Errors.SupressErrors = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
                 return(EZRC.Failed);
             }
