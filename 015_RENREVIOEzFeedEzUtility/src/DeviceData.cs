@@ -43,7 +43,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				sDevice.deviceID = deviceID;
 				sDevice.dateTime = DateTime.Now.Ticks;
 				sDevice.name = deviceName;
-				sDevice.type = (byte) DeviceType.Imported;
+				sDevice.type = (byte) type;
 				sDevice.autoSync = (byte)DeviceAutoSync.On;
 
 				// The returned code decides success. On failure deviceID still holds the ID that
