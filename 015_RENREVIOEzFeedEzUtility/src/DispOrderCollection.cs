@@ -175,8 +175,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						num = ((IDispOrder)_alObjects[insertPos - 1]).DispOrderTmp;
 						num2 = ((IDispOrder)_alObjects[insertPos]).DispOrderTmp;
-						// Equal neighbours leave no room for a midpoint.
-						if (num2 - num < 1)
+						// Neighbours less than two apart leave no room for a midpoint.
+						if (num2 - num < 2)
 						{
 							flag = true;
 						}
