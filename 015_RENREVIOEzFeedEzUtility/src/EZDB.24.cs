@@ -56,8 +56,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 break;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -144,8 +146,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -299,8 +303,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             rc2 = (DB4RC) _database.Next(globalAdjRec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -357,6 +363,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                         string.Format("Date: {0}", dateTime.ToString("G")), db4RC,
                                         EZErrorLevel.cCritical);
+                            globalAdjRec.dateTime = globalAdjRec.dateTime*-1;
                             return EZRC.RequestNotSuccessful;
                         }
                         // Restores the caller's copy to positive ticks, matching what the Get
@@ -367,6 +374,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}", dateTime.ToString("G")), ex,
                                     EZErrorLevel.bException);
+                        globalAdjRec.dateTime = dateTime.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -514,8 +522,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -567,6 +577,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                         string.Format("PenGroupID:{0}, Date: {1}", milkPrice.penGroupID,
                                             dateTime.ToString("G")), db4RC, EZErrorLevel.cCritical);
+                            milkPrice.date = milkPrice.date*-1;
                             return EZRC.RequestNotSuccessful;
                         }
                         // On success the caller's record holds positive midnight ticks, not the
@@ -578,6 +589,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         Errors.Add(MethodBase.GetCurrentMethod(),
                                     string.Format("PenGroupID:{0}, Date: {1}", milkPrice.penGroupID,
                                         dateTime.ToString("G")), ex, EZErrorLevel.bException);
+                        milkPrice.date = dateTime.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -719,8 +731,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             results.Add(tempRec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -765,9 +779,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (db4RC != DB4RC.Successful)
                         {
                             // On failure the edit time is still negated, so it is flipped back for
-                            // the log message. The caller's record keeps the negated date.
+                            // the log message. The date is flipped back as well.
                             if (milkPrice.editDateTime < 0)
                                 milkPrice.editDateTime *= -1;
+                            milkPrice.date *= -1;
                             DateTime dt = new DateTime(milkPrice.editDateTime);
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                         string.Format("Date: {0}, EditDate: {1}", dateTime.ToString("G"), dt.ToString("G")),
@@ -781,6 +796,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         if (milkPrice.editDateTime < 0)
                             milkPrice.editDateTime *= -1;
+                        milkPrice.date = dateTime.Ticks;
                         DateTime dt = new DateTime(milkPrice.editDateTime);
                         Errors.Add(MethodBase.GetCurrentMethod(),
                                     string.Format("Date: {0}, EditDate: {1}", dateTime.ToString("G"), dt.ToString("G")), ex,
@@ -808,7 +824,7 @@ namespace RENREVIO.EzFeed.EzUtility
         #region bulkMilkWt records (strongly-typed)
         /// <summary>
         /// Returns the next subID for a pen group on a day: one above the highest stored, or 0 when
-        /// the day has none or on any DB4 error. Example: stored subIDs 0, 1 and 2 give 3.
+        /// the day has none; a DB4 error gives Failed. Example: stored subIDs 0, 1 and 2 give 3.
         /// </summary>
         [EZMethodInfo("Retrieving next available database ID for bulkMilkWt record")]
         public EZRC GetNextAvailableBulkMilkWt_SubID(DateTime dt, int penGroupID, out int subID)
@@ -839,8 +855,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 subID = bulkMilkWt.subID + 1;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -928,8 +946,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         bulkMilkWt.date = date.Date.Ticks*-1;
                         bulkMilkWt.penGroupID = penGroupID;
                         bulkMilkWt.subID = subID;
-                        // The deleted filter below applies only on the NotFound path. An exact hit
-                        // from Read is returned even when it is marked deleted.
+                        // The deleted filter below applies on both paths. An exact hit from Read
+                        // that is marked deleted is dropped unless returnDeletedRecords is true.
                         var db4Rc = (DB4RC) _database.Read(bulkMilkWt, true);
                         if (db4Rc == DB4RC.NotFound)
                         {
@@ -951,6 +969,12 @@ namespace RENREVIO.EzFeed.EzUtility
                                 else
                                     bEndOfRecType = true;
                             }
+                        }
+                        else if ((db4Rc == DB4RC.Successful) && !returnDeletedRecords &&
+                                 (bulkMilkWt.deletedFlag != (byte) eDeleted.No))
+                        {
+                            bulkMilkWt = null;
+                            db4Rc = DB4RC.NotFound;
                         }
                         if (db4Rc != DB4RC.Successful)
                         {
