@@ -130,7 +130,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                             }
                         } while (rc == DB4RC.Successful && grpRec.penGroupID == penGrpId);
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e) { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); reply = EZRC.Failed; }
 
                     sBulkMilkWt rec = new sBulkMilkWt();
                     rec.date = DateTime.Now.Ticks * -1;
@@ -190,13 +190,15 @@ namespace RENREVIO.EzFeed.EzUtility {
                     rec.date = endDate;
                     rec.subID = 0;
                     sBulkMilkWt temp = (sBulkMilkWt)rec.Clone();
-                    DB4RC rc = _database.Read(temp, true);
+                    int maxSubId = -1;
+                    bool rsltNotUpdated = true;
+                    DB4RC rc;
+                    try {
+                    rc = _database.Read(temp, true);
                     // An exact hit on the window end is unlikely, so a failed Read falls through
                     // to the next key.
                     if (rc != DB4RC.Successful) { rc = _database.Next(temp, true); };
 
-                    int maxSubId = -1;
-                    bool rsltNotUpdated = true;
                     while (rc == DB4RC.Successful && temp.date >= endDate && temp.date <= startDate) {
                         if (temp.penGroupID == rec.penGroupID) {
                             int tmpBol = -1;
@@ -271,6 +273,10 @@ namespace RENREVIO.EzFeed.EzUtility {
                         }
                         rc = _database.Next(temp, true);
                     }
+                    }
+                    catch (DB4Exception e) {
+                        if (e.ReturnCode != DB4RETCODES.EOF && e.ReturnCode != DB4RETCODES.KeyNotFound) { throw; }
+                    }
                     if (rsltNotUpdated) {
                         // New records are keyed at midnight of the report's day, not at its time
                         // stamp.
@@ -325,7 +331,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e) { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); reply = EZRC.Failed; }
                 }
                 else { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Not connected to an open database.", EZErrorLevel.aFatal); reply = EZRC.Failed; }
             }
@@ -352,7 +358,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                         if (rc != DB4RC.Successful || rec.deletedFlag != 0) { reply = EZRC.RequestNotSuccessful; }
                         rec.date *= -1;
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception) { rec.date *= -1; reply = EZRC.RequestNotSuccessful; }
                 }
                 else { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Not connected to an open database.", EZErrorLevel.aFatal); reply = EZRC.Failed; }
             }
@@ -391,7 +397,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e) { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); reply = EZRC.Failed; }
                 }
                 else { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Not connected to an open database.", EZErrorLevel.aFatal); reply = EZRC.Failed; }
             }
@@ -426,7 +432,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e) { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); reply = EZRC.Failed; }
                 }
                 else { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Not connected to an open database.", EZErrorLevel.aFatal); reply = EZRC.Failed; }
             }
@@ -526,7 +532,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                             if (rec.deletedFlag != 1) { results.Add((sExternalSystem)rec.Clone()); }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e) { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); reply = EZRC.Failed; }
                 }
                 else { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Not connected to an open database.", EZErrorLevel.aFatal); reply = EZRC.Failed; }
             }
@@ -549,7 +555,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                             results.Add((sMicroSystem)rec.Clone());
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e) { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); reply = EZRC.Failed; }
                 }
                 else { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Not connected to an open database.", EZErrorLevel.aFatal); reply = EZRC.Failed; }
             }
