@@ -217,8 +217,14 @@ namespace RENREVIO.EzFeed.EzUtility
                                             // defines. The constant-result adjustments below
                                             // overwrite the running amounts, so the order changes
                                             // the result.
-                                            invActions.AddRange((ArrayList)loadingActions.Clone());
-                                            invActions.AddRange((ArrayList)actions.Clone());
+                                            if (loadingActions != null)
+                                            {
+                                                invActions.AddRange((ArrayList)loadingActions.Clone());
+                                            }
+                                            if (actions != null)
+                                            {
+                                                invActions.AddRange((ArrayList)actions.Clone());
+                                            }
                                             try
                                             {
                                                 invActions.Sort(_invActionSorter);
@@ -690,6 +696,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (Exception e)
                     {
+                        Errors.SupressErrors = false;
                         Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}", date.ToString("G")), e, EZErrorLevel.bException);
                         return EZRC.Failed;
                     }
@@ -1184,10 +1191,9 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                                 else
                                 {
-                                    // A nested premix that is not listed in _htPremixesChanged is
-                                    // skipped, so it adds neither weight nor cost to the sums
-                                    // below.
-                                    if(ing.preID != 0)
+                                    // A nested premix listed in _htPremixesChanged is recalculated
+                                    // first; an unlisted one is summed below with its stored cost.
+                                    if(ing.preID != 0 && _htPremixesChanged.ContainsKey(ing.preID))
                                     {
                                         if(!_htPremixesChanged.ContainsKey(ing.preID))
                                         {
