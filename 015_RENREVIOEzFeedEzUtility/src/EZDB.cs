@@ -22,8 +22,8 @@ namespace RENREVIO.EzFeed.EzUtility
 
         /// <summary>
         /// Turns every old milk price record into a new one under one fixed pen group, then deletes
-        /// all old records. The old records are deleted even when some new records could not be
-        /// written, so failed conversions are logged and not retried.
+        /// all old records. Any write failure returns at once, before the old records are deleted,
+        /// so the old data stays in place for another run.
         /// </summary>
         [EZMethodInfo("Converting old milk price records to a new milk price record.")]
         public EZRC ConvertMilkPriceRecords()
@@ -61,12 +61,12 @@ namespace RENREVIO.EzFeed.EzUtility
                     sMilkPrice.unitCost = sOldMilkPrice.unitCost;
 
                     rc = PutMilkPrice(ref sMilkPrice);
-                    // A failed write is logged and skipped. rc is reset so a single failure does
-                    // not set the return value, and the delete pass below still runs.
+                    // A failed write is logged and returns at once, so the delete pass below does
+                    // not run and the old records are kept.
                     if (rc != EZRC.Successful)
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), "Unable to add new milkPrice records", EZErrorLevel.cCritical);
-                        rc = EZRC.Successful;
+                        return EZRC.RequestNotSuccessful;
                     }
                 }
 
@@ -93,9 +93,10 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
 
                 }
-                catch (DB4Exception)
+                catch (DB4Exception e)
                 {
-                    // end of sOldMilkPrice records
+                    Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                    rc = EZRC.Failed;
                 }
 
                 // At this point rc holds the result of the last DeleteRecord call, or Successful
@@ -271,9 +272,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         r = this._database.Next(sOldPenMilk);
                     }
                 }
-                catch (DB4Exception)
+                catch (DB4Exception e)
                 {
-                    // end of sOldPenMilk records
+                    Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                    rc = EZRC.Failed;
                 }
 
                 return rc;
