@@ -32,14 +32,14 @@ namespace RENREVIO.EzFeed.EzUtility
                         DB4RC rcDB4 = _database.Read((IDB4Record)herdProg);
                         rcDB4 = _database.Prev((IDB4Record)herdProg);
                         // The result is the highest stored ID plus one; with no records it stays
-                        // 0, the exception from an empty file being swallowed.
+                        // 0.
                         if (rcDB4 == DB4RC.Success)
                             herdProgID = herdProg.herdProgID + 1;
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
-                        // will fail if no recs monitored - used to determine next available database ID
-                        // must catch exception so processing can continue
+                        Errors.Add(MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -151,9 +151,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                         bEndOfRecType = true;
                                 }
                             }
+                            else if (rcDB4 == DB4RC.Success)
+                                rcDB4 = DB4RC.KeyNotFound;
                         }
-                        // Unlike the other record types, dateTime is never turned back here, so a
-                        // successful read leaves herdProg.dateTime holding negated ticks.
+                        // A successful read has herdProg.dateTime turned back to real ticks below.
                         if (rcDB4 != DB4RC.Success)
                         {
                             Errors.Add(MethodInfo.GetCurrentMethod(),
@@ -162,6 +163,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 dt.ToString("G"), herdProg.herdProgID), rcDB4, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
+                        herdProg.dateTime *= -1;
                     }
                     catch (DB4Exception ex)
                     {
@@ -223,8 +225,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC GetHerdPrograms(DateTime dt, ref ArrayList results, bool returnDeletedRecords)
         {
             EZRC rc = EZRC.Successful;
-            // Errors stay suppressed for the whole listing; when an exception is caught the method
-            // returns before suppression is switched off again.
+            // Errors stay suppressed for the whole listing and are switched back on before returning.
             Errors.SupressErrors = true;
             try
             {
@@ -256,6 +257,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception exc)
             {
+                Errors.SupressErrors = false;
                 Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -304,7 +306,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace,
                                 string.Format("Date: {0}, HerdProgID: {1}",
                                 dt.ToString("G"), herdProg.herdProgID), rcDB4, EZErrorLevel.cCritical);
-                            // On failure the record is returned with dateTime still negated.
+                            herdProg.dateTime *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
                         // restore to real time
@@ -314,6 +316,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         Errors.Add(MethodInfo.GetCurrentMethod(), string.Format("Date: {0}, HerdProgID: {1}",
                                 dt.ToString("G"), herdProg.herdProgID), ex, EZErrorLevel.bException);
+                        herdProg.dateTime *= -1;
                         return EZRC.Failed;
                     }
                 }

@@ -926,6 +926,7 @@ EndGetRation:
       }
       catch (Exception ex)
       {
+        Errors.SupressErrors = false;
         Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
         return EZRC.Failed;
       }
