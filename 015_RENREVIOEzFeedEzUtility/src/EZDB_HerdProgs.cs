@@ -153,6 +153,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                             else if (rcDB4 == DB4RC.Success)
                                 rcDB4 = DB4RC.KeyNotFound;
+                            else
+                                bEndOfRecType = true;
                         }
                         // A successful read has herdProg.dateTime turned back to real ticks below.
                         if (rcDB4 != DB4RC.Success)
@@ -187,6 +189,7 @@ namespace RENREVIO.EzFeed.EzUtility
             catch (Exception exc)
             {
                 Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
+                bEndOfRecType = true;
                 return EZRC.Failed;
             }
             return rc;

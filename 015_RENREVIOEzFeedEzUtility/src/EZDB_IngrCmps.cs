@@ -114,6 +114,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                         bEndOfRecType = true;
                                 }
                             }
+                            else if (rcDB4 == DB4RC.Success)
+                                rcDB4 = DB4RC.KeyNotFound;
+                            else
+                                bEndOfRecType = true;
                         }
                         // On success the stored negated ticks are turned back into real ticks; on
                         // failure dateTime is left negated in the caller's record.
@@ -153,6 +157,7 @@ namespace RENREVIO.EzFeed.EzUtility
             catch (Exception exc)
             {
                 Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
+                bEndOfRecType = true;
                 return EZRC.Failed;
             }
             return rc;
@@ -229,6 +234,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception exc)
             {
+                Errors.SupressErrors = false;
                 Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -266,7 +272,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace,
                                 string.Format("ComponentID: {0}",
                                 ingrCmp.compID), rcDB4, EZErrorLevel.bException);
-                            // On a failed add dateTime is returned still negated.
+                            ingrCmp.dateTime *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
                         // restore to real time
@@ -276,6 +282,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         Errors.Add(MethodInfo.GetCurrentMethod(), string.Format("ComponentID: {0}",
                                 ingrCmp.compID), ex, EZErrorLevel.bException);
+                        ingrCmp.dateTime *= -1;
                         return EZRC.Failed;
                     }
                 }

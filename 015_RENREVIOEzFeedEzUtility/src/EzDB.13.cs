@@ -815,6 +815,10 @@ namespace RENREVIO.EzFeed.EzUtility
                 bEndOfRecType = true;
               }
             }
+            else
+            {
+              bEndOfRecType = true;
+            }
 EndGetRation:
             if (dbRC != 0)
             {
@@ -845,6 +849,7 @@ EndGetRation:
       catch (Exception ex)
       {
         Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+        bEndOfRecType = true;
         return EZRC.Failed;
       }
       return retVal;
