@@ -32,14 +32,14 @@ namespace RENREVIO.EzFeed.EzUtility
                         DB4RC rcDB4 = _database.Read((IDB4Record)ingrGrp);
                         rcDB4 = _database.Prev((IDB4Record)ingrGrp);
                         // The next ID is one above the highest ID stored; with no records Prev
-                        // fails or throws and grpID stays 0.
+                        // fails and grpID stays 0.
                         if (rcDB4 == DB4RC.Success)
                             grpID = ingrGrp.ingrGroupID + 1;
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
-                        // will fail if no recs monitored - used to determine next available database ID
-                        // must catch exception so processing can continue
+                        Errors.Add(MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -162,6 +162,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                         bEndOfRecType = true;
                                 }
                             }
+                            else if (rcDB4 == DB4RC.Success)
+                                rcDB4 = DB4RC.KeyNotFound;
+                            else
+                                bEndOfRecType = true;
                         }
                         if (rcDB4 != DB4RC.Success)
                         {
@@ -194,6 +198,7 @@ namespace RENREVIO.EzFeed.EzUtility
             catch (Exception exc)
             {
                 Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
+                bEndOfRecType = true;
                 return EZRC.Failed;
             }
             return rc;
@@ -265,6 +270,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception exc)
             {
+                Errors.SupressErrors = false;
                 Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -354,7 +360,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         int id = 0;
                         DB4RC rcDB4 = DB4RC.Success;
                         // The walk stops on the first read that fails; a DB4Exception also ends
-                        // it, leaving whatever was collected.
+                        // it and gives Failed.
                         while (rcDB4 == DB4RC.Success)
                         {
                             sIngrGroup ingrGrp = new sIngrGroup();
@@ -407,8 +413,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                     }
 
-                    catch (DB4Exception)
-                    { }
+                    catch (DB4Exception ex)
+                    {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -474,9 +483,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             ++id;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
-                        // must catch exception so processing can continue
+                        Errors.Add(MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
