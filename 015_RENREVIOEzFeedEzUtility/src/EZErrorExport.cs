@@ -5,8 +5,8 @@ using System.Drawing;
 namespace RENREVIO.EzFeed.EzUtility
 {
    /// <summary>
-   /// Modal export dialog. Callers read Filename after OK; it joins _sPath and _sFile and never
-   /// reads the textbox, so edits typed there are ignored.
+   /// Modal export dialog. Callers read Filename after OK; it returns the textbox text, or joins
+   /// _sPath and _sFile when the box is empty.
    /// </summary>
    public class EZErrorExport : System.Windows.Forms.Form
    {
@@ -190,6 +190,6 @@ namespace RENREVIO.EzFeed.EzUtility
          }
       }
 
-      public string Filename { get { return string.Format("{0}{1}", _sPath, _sFile); } }
+      public string Filename { get { return _txtPathFileName.Text.Trim().Length > 0 ? _txtPathFileName.Text.Trim() : string.Format("{0}{1}", _sPath, _sFile); } }
    }
 }
