@@ -76,8 +76,10 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                 }
             }
-            catch (DB4Exception)
+            catch (DB4Exception dbe)
             {
+                Errors.Add(MethodInfo.GetCurrentMethod(), dbe, EZErrorLevel.bException);
+                rc = EZRC.Failed;
             }
             catch (Exception e)
             {
@@ -535,13 +537,13 @@ namespace RENREVIO.EzFeed.EzUtility
                     while (_database.Next(tagert) == DB4RC.Success)
                     {
                         // The record is negated in place, so tagert now holds positive ticks. It
-                        // is negated again, back to a key, only by the next Next call, which
-                        // refreshes it from the database.
+                        // is negated back to a key at the end of the loop body, before the next
+                        // Next call.
                         tagert.date *= -1;
                         lookdate = new DateTime(tagert.date);
                         // Records come newest first, so the first one older than start ends the
                         // scan. The start day is inclusive.
-                        if (lookdate < start)
+                        if (lookdate < start.Date)
                             break;
 
                         if (tagert.deletedFlag != (byte)RecItemFlag.invRecSeedDeleted || returnDeletedRecords)
@@ -554,10 +556,16 @@ namespace RENREVIO.EzFeed.EzUtility
                             // lands in the general handler and the method returns Failed.
                             ingrInvRecs[tagert.ingrID].Add(lookdate, (sIngrInv)tagert.Clone());
                         }
+
+                        tagert.date *= -1;
                     }
                 }
             }
-            catch (DB4Exception) { }
+            catch (DB4Exception dbe)
+            {
+                Errors.Add(MethodInfo.GetCurrentMethod(), dbe, EZErrorLevel.bException);
+                rc = EZRC.Failed;
+            }
             catch (Exception e)
             {
                 Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
@@ -680,6 +688,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (ret != DB4RC.Success)
                         {
                             Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, IngrID: {1}", dt.ToString("G"), ingrInv.ingrID), ret, EZErrorLevel.cCritical);
+                            ingrInv.date *= -1;
                             return (EZRC.RequestNotSuccessful);
                         }
 
@@ -693,6 +702,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     catch (DB4Exception dbe)
                     {
                         Errors.Add(MethodInfo.GetCurrentMethod(), string.Format("Date: {0}, IngrID: {1}", dt.ToString("G"), ingrInv.ingrID), dbe, EZErrorLevel.cCritical);
+                        ingrInv.date = dt.Ticks;
                         return (EZRC.RequestNotSuccessful);
                     }
 
@@ -798,15 +808,16 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 ((ArrayList)inventories[ii.ingrID]).Add(ii.Clone());
                             }
+                            ii.date *= -1;
                         }
 
-                        // Next is called with ii holding the positive date it was just converted
-                        // to. If Read succeeded, that changes the key the cursor moves on from.
+                        // After a successful Read the date is negated back to the stored key, so
+                        // Next moves on from the record's true position.
                         ret = _database.Next(ii);
                         
                         // The condition continues while the negated date is at or below negated
-                        // start ticks, that is, while the record is on or after start.
-                        while(ret == DB4RC.Success && ii.date <= start.Ticks*-1)
+                        // start day ticks, that is, while the record is on or after the start day.
+                        while(ret == DB4RC.Success && ii.date <= start.Date.Ticks*-1)
                         {
                             ii.date *= -1;
                             if (inventories.ContainsKey(ii.ingrID))
@@ -823,6 +834,8 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     catch (DB4Exception dbe)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), dbe, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                     catch (Exception e)
                     {
@@ -900,6 +913,8 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     catch (DB4Exception dbe)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), dbe, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
