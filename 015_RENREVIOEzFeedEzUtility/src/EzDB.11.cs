@@ -239,8 +239,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                   }
                   while (dm.dateTime >= start.Ticks);
                }
-               catch (DB4Exception) {
-                  //do nothing.
+               catch (DB4Exception e) {
+                  Errors.Add( MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException );
+                  rc = EZRC.Failed;
                }
             }
             else {
@@ -341,8 +342,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                      }
                   }
                }
-               catch (DB4Exception) {
-                  //do nothing.
+               catch (DB4Exception e) {
+                  Errors.Add( MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException );
+                  rc = EZRC.Failed;
                }
             }
             else {
@@ -400,8 +402,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                      dbRC = _database.Next( rec );
                   }
                }
-               catch (DB4Exception) {
-                  //do nothing.
+               catch (DB4Exception e) {
+                  Errors.Add( MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException );
+                  rc = EZRC.Failed;
                }
             }
             else {
@@ -466,11 +469,11 @@ namespace RENREVIO.EzFeed.EzUtility {
                   if(externalSystemTypeIds.TryGetValue(rec.externalSystemId, out externalSystemType) && externalSystemType == ExternalSystemType.Micro2) {
 
                      // A deleted Micro2 record that is in effect at dt means this mixer has no
-                     // active target. A Micro2 record newer than dt also returns true.
+                     // active target. A Micro2 record newer than dt is skipped.
                      if(dt2 <= dt && rec.deletedFlag == (byte)1) {
                         break;
                      }
-                     else {
+                     else if(dt2 <= dt) {
                         return true;
                      }
                   }
@@ -518,7 +521,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                         if(dt2 <= dt && rec.deletedFlag == (byte)1) {
                            break;
                         }
-                        else {
+                        else if(dt2 <= dt) {
                            return true;
                         }
                      }
@@ -590,11 +593,11 @@ namespace RENREVIO.EzFeed.EzUtility {
                   // older record.
                   ingrSE.dateTime = dtCurrent.Ticks * -1;
                   DB4RC dbRC = _database.Read(ingrSE);
-                  if(dbRC == DB4RC.notFound) {
-                     dbRC = _database.Next(ingrSE);
+                  if(dbRC == DB4RC.notFound || dbRC == DB4RC.Success) {
+                     if(dbRC == DB4RC.notFound) dbRC = _database.Next(ingrSE);
                      // The record is used only if it matches the same ingredient, mixer and
                      // effect. Otherwise ingrSE is reset and the lookup reports notFound. An exact
-                     // match from Read keeps its negated dateTime.
+                     // match from Read goes through the same checks.
                      if(dbRC == DB4RC.Success && ingrSE.ingrID == ingrID && ingrSE.mixerID == mixerID && ingrSE.scaleEffectID == (int)type) {
                         if(returnDeletedRecords || ingrSE.deletedFlag == 0) {
                            ingrSE.dateTime *= -1;
