@@ -172,9 +172,9 @@ namespace RENREVIO.EzFeed.EzUtility
               }
               if (findIngrGrpItem.deletedFlag != ingrGrpItem.deletedFlag)
               {
-                if (findDate <= 0)
+                if (findDate >= 0)
                 {
-                  if ((findIngrGrpItem.dateTime * -1) < findDate)
+                  if (findDate == 0 || (findIngrGrpItem.dateTime * -1) < findDate)
                   {
                     dbRC = _database.Read(findIngrGrpItem, true);
                     if (dbRC == DB4RC.Success)
@@ -310,8 +310,10 @@ namespace RENREVIO.EzFeed.EzUtility
               }
             }
           }
-          catch (DB4Exception)
+          catch (DB4Exception ex)
           {
+            Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+            retVal = EZRC.Failed;
           }
         }
         else
@@ -441,6 +443,15 @@ namespace RENREVIO.EzFeed.EzUtility
               }
               ingrTolItem.dateTime *= -1;
             }
+            else if (dbRC == DB4RC.Success)
+            {
+              if (!returnDeletedRecords && ingrTolItem.deletedFlag != 0)
+              {
+                ingrTolItem.Initialize();
+                dbRC = DB4RC.ErrorRecordNotFound;
+              }
+              ingrTolItem.dateTime *= -1;
+            }
 
             // Any Read code other than Success or not-found also ends up here.
             if (dbRC != 0)
@@ -539,6 +550,8 @@ namespace RENREVIO.EzFeed.EzUtility
                   results.Add(ingrTolItem.Clone());
                 }
                 foundRecord = true;
+                tolID = ingrTolItem.tolID + 1;
+                continue;
               }
               dbRC = _database.Next(ingrTolItem);
               if (dbRC == DB4RC.Success)
@@ -572,8 +585,10 @@ namespace RENREVIO.EzFeed.EzUtility
               }
             }
           }
-          catch (DB4Exception)
+          catch (DB4Exception ex)
           {
+            Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+            retVal = EZRC.Failed;
           }
         }
         else
@@ -617,6 +632,7 @@ namespace RENREVIO.EzFeed.EzUtility
             if (dbRC != 0)
             {
               Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, IngrID: {1}, TolID: {2}", updatedDate.ToString("G"), ingrTolItem.ingrID, ingrTolItem.tolID), dbRC, EZErrorLevel.cCritical);
+              ingrTolItem.dateTime *= -1;
               return EZRC.RequestNotSuccessful;
             }
             ingrTolItem.dateTime *= -1;
@@ -624,6 +640,7 @@ namespace RENREVIO.EzFeed.EzUtility
           catch (DB4Exception ex)
           {
             Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, IngrID: {1}, TolID: {2}", updatedDate.ToString("G"), ingrTolItem.ingrID, ingrTolItem.tolID), ex, EZErrorLevel.bException);
+            ingrTolItem.dateTime = updatedDate.Ticks;
             return EZRC.Failed;
           }
         }
@@ -675,8 +692,10 @@ namespace RENREVIO.EzFeed.EzUtility
               rtnID = ++findRtn.rtnID;
             }
           }
-          catch (DB4Exception)
+          catch (DB4Exception ex)
           {
+            Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+            return EZRC.Failed;
           }
         }
         else
@@ -784,6 +803,9 @@ namespace RENREVIO.EzFeed.EzUtility
                   goto EndGetRation;
                 }
               }
+              rtn.Initialize();
+              dbRC = DB4RC.ErrorRecordNotFound;
+              goto EndGetRation;
             }
 
             // On an exact miss, Next gives the latest record dated before dt, which is used only
