@@ -39,7 +39,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         // The scan ends when a Read fails with anything but Not_Found, or when
                         // Next finds no further key. A DB4Exception also ends it; what was
-                        // collected is returned and rc stays Successful.
+                        // collected is returned and rc is Failed.
                         while (rdRC == DB4RC.Successful)
                         {
                             rtn.rtnID = rtnID;
@@ -63,22 +63,28 @@ namespace RENREVIO.EzFeed.EzUtility
                                 
                                 if (rdRC == DB4RC.Successful)
                                 {
-                                    // Resync to the ID actually found so the increment below moves
-                                    // past it. Without this, a gap in the IDs would make the next
-                                    // seek land on the same record and add it twice.
-                                    rtnID = rtn.rtnID;
-
-                                    rtn.dateTime *= -1;
-                                    rtns.Add(rtn.Clone());
+                                    if (rtn.rtnID != rtnID)
+                                    {
+                                        // Next landed on a higher ID, whose first key may be dated
+                                        // later than now. Resync so the increment below seeks that
+                                        // ID at now on the next pass.
+                                        rtnID = rtn.rtnID - 1;
+                                    }
+                                    else
+                                    {
+                                        rtn.dateTime *= -1;
+                                        rtns.Add(rtn.Clone());
+                                    }
                                 }
                             }
 
                             rtnID++;
                         }
                     }
-                    catch (LANNOLOR.DB4CLR.DB4Exception) 
+                    catch (LANNOLOR.DB4CLR.DB4Exception e2)
                     {
-
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -270,8 +276,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         DB4RC rdRC = _database.Read(rtn);
                         if (rdRC == DB4RC.Successful)
                         {
-                            rtn.dateTime *= -1;
-                            rtnRecs.Add(rtn.Clone());
+                            sRtn rdRec = (sRtn)rtn.Clone();
+                            rdRec.dateTime *= -1;
+                            rtnRecs.Add(rdRec);
                         }
 
                         do
@@ -281,16 +288,19 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (rdRC != DB4RC.Successful || rtnID != rtn.rtnID)
                                 break;
 
-                            rtn.dateTime *= -1;
+                            sRtn rdRec = (sRtn)rtn.Clone();
+                            rdRec.dateTime *= -1;
                             // The record that falls before start is still added before the while
                             // test ends the loop. The list therefore ends with the record in
                             // effect at start.
-                            rtnRecs.Add(rtn.Clone());
+                            rtnRecs.Add(rdRec);
 
-                        } while (rtn.dateTime >= start.Ticks);
+                        } while ((rtn.dateTime * -1) >= start.Ticks);
                     }
-                    catch (DB4Exception) 
+                    catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -411,7 +421,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -434,8 +448,8 @@ namespace RENREVIO.EzFeed.EzUtility
 
         /// <summary>
         /// Sets crudeProteinPerc on every record of iRtnID dated dtStart or later, newest first.
-        /// Failed is returned only when there is no open connection or a non-DB4 exception escapes;
-        /// a DB4Exception just ends the walk.
+        /// Failed is returned when there is no open connection or an exception is thrown;
+        /// a DB4Exception ends the walk.
         /// </summary>
         [EZMethodInfo("Updating xxx value in rtn records to current date")]
         public EZRC UpdateCrudeProtienValue(DateTime dtStart, int iRtnID, Double dValue)
@@ -480,7 +494,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -538,7 +556,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -596,7 +618,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -654,7 +680,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -712,7 +742,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -770,7 +804,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -828,7 +866,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -886,7 +928,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -944,7 +990,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -1002,7 +1052,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -1060,7 +1114,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -1118,7 +1176,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e2)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
