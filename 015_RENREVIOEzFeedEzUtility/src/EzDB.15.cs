@@ -47,8 +47,14 @@ namespace RENREVIO.EzFeed.EzUtility
                   for details see DB4CLR.DB4.Mode property and DB4CLR.Read method */
                   DB4RC db4rc = _database.Read(rtnMaxLdSize);
 
+                  // a record at the filter date that is deleted and not wanted is not found
+                  if (db4rc == DB4RC.Successful && !(returnDeletedRecords || rtnMaxLdSize.deletedFlag == 0))
+                  {
+                     db4rc = DB4RC.RecordOn;
+                  }
+
                   // if a filter record isn't found, retrieve the record having closest date
-                  if (db4rc == DB4RC.RecordOn)
+                  else if (db4rc == DB4RC.RecordOn)
                   {
                      // sets the record pointer after the last record returned by the Read method.
                      db4rc = _database.Next(rtnMaxLdSize);
@@ -151,8 +157,8 @@ namespace RENREVIO.EzFeed.EzUtility
             // check if EzFeed database is open and valid
             if (_database != null && _database.Connected)
             {
-               // A DB4Exception anywhere in the scan ends it silently; results gathered so far are
-               // kept and Successful is returned.
+               // A DB4Exception anywhere in the scan ends it; results gathered so far are
+               // kept and Failed is returned.
                try
                {
                   // The scan starts at mixer ID 0 and each pass jumps to the mixer of the record
@@ -240,9 +246,10 @@ namespace RENREVIO.EzFeed.EzUtility
                      }
                   }
                }
-                  /* trap exception if now ration/premix max load record found - no need to log error in log file */
-               catch (DB4Exception)
+               catch (DB4Exception e)
                {
+                  Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                  ezrc = EZRC.Failed;
                }
             }
             else
@@ -299,6 +306,7 @@ namespace RENREVIO.EzFeed.EzUtility
                      Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                 "Date: " + dt.ToString("G") + ", RtnID: " + rtnMaxLdSize.rtnID + ", MixerID: " +
                                 rtnMaxLdSize.mixerID, db4rc, EZErrorLevel.cCritical);
+                     rtnMaxLdSize.dateTime *= -1;
                      return EZRC.RequestNotSuccessful;
                   }
 
@@ -319,6 +327,7 @@ namespace RENREVIO.EzFeed.EzUtility
                {
                   Errors.Add(MethodBase.GetCurrentMethod(), "Date: " + dt.ToString("G") + ", RtnID: " + rtnMaxLdSize.rtnID + ", MixerID: " +
                                 rtnMaxLdSize.mixerID, e, EZErrorLevel.bException);
+                  rtnMaxLdSize.dateTime = dt.Ticks;
                   return EZRC.Failed;
                }
             }
@@ -426,8 +435,17 @@ namespace RENREVIO.EzFeed.EzUtility
                   for details see DB4CLR.DB4.Mode property and DB4CLR.Read method */
                   DB4RC db4rc = _database.Read(rtnSe);
 
+                  // if the ration/premix scale effect record exists for the filter date
+                  if (db4rc == DB4RC.Successful)
+                  {
+                     if (returnDeletedRecords || rtnSe.deletedFlag == 0)
+                        rtnSe.dateTime *= -1;
+                     else
+                        db4rc = DB4RC.RecordOn;
+                  }
+
                   // if a filter record isn't found, retrieve the record having closest date
-                  if (db4rc == DB4RC.RecordOn)
+                  else if (db4rc == DB4RC.RecordOn)
                   {
                      // sets the record pointer after the last record returned by the Read method.
                      db4rc = _database.Next(rtnSe);
@@ -444,6 +462,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                            bEndOfRecType = true;
                         }
+                     }
+                     else
+                     {
+                        /* converte date from 'Long' format to 'DateTime structure */
+                        rtnSe.dateTime *= -1;
                      }
                   }
 
@@ -562,8 +585,20 @@ namespace RENREVIO.EzFeed.EzUtility
                   for details see DB4CLR.DB4.Mode property and DB4CLR.Read method */
                   DB4RC db4rc = _database.Read(rtnSE);
 
+                  // if the ration/premix scale effect record exists for the filter date
+                  if (db4rc == DB4RC.Successful)
+                  {
+                     if (returnDeletedRecords || rtnSE.deletedFlag == 0)
+                        rtnSE.dateTime *= -1;
+                     else
+                     {
+                        rtnSE.Initialize();
+                        db4rc = DB4RC.RecordOn;
+                     }
+                  }
+
                   // if a filter record isn't found, retrieve the record having closest date
-                  if (db4rc == DB4RC.RecordOn)
+                  else if (db4rc == DB4RC.RecordOn)
                   {
                      // sets the record pointer after the last record returned by the Read method.
                      db4rc = _database.Next(rtnSE);
@@ -666,7 +701,7 @@ namespace RENREVIO.EzFeed.EzUtility
             // check if EzFeed database is open and valid
             if (_database != null && _database.Connected)
             {
-               // A DB4Exception ends the scan silently, keeping the results gathered so far.
+               // A DB4Exception ends the scan, keeping the results gathered so far, and gives Failed.
                try
                {
                   int iMixer = 0;
@@ -690,8 +725,19 @@ namespace RENREVIO.EzFeed.EzUtility
                     for details see DB4CLR.DB4.Mode property and DB4CLR.Read method */
                      db4rc = _database.Read(rtnSE);
 
+                     // if ration/premix scale effect record found
+                     if (db4rc == DB4RC.Successful)
+                     {
+                        if (returnDeletedRecords || rtnSE.deletedFlag == 0)
+                        {
+                           rtnSE.dateTime *= -1;
+                           results.Add(rtnSE.Clone());
+                        }
+                        bResultAdded = true;
+                     }
+
                      // if an exact filter record isn't found, retrieve the closest record
-                     if (db4rc == DB4RC.RecordOn)
+                     else if (db4rc == DB4RC.RecordOn)
                      {
                         /* sets the record pointer after the last record returned by the Read method.
                        DB4.NEXT - sets the record pointer to the record after the one returned by the last read */
@@ -730,9 +776,10 @@ namespace RENREVIO.EzFeed.EzUtility
                      }
                   }
                }
-                  /* trap exception if now ration/premix scale effect record found - no need to log error in log file */
-               catch (DB4Exception)
+               catch (DB4Exception e)
                {
+                  Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                  ezrc = EZRC.Failed;
                }
             }
             else
@@ -949,7 +996,7 @@ namespace RENREVIO.EzFeed.EzUtility
       {
          // assume successful 
          var ezrc = EZRC.Successful; 
-         // Stays 0 when no record exists, when not connected, and when a DB4Exception is swallowed
+         // Stays 0 when no record exists, when not connected, and when a DB4Exception is thrown
          // below; only the return code tells these cases apart.
          subRtnIngrID = 0;
          try
@@ -957,8 +1004,7 @@ namespace RENREVIO.EzFeed.EzUtility
             // check if EzFeed database is open and valid
             if (_database != null && _database.Connected)
             {
-               // A DB4Exception is swallowed, leaving the sub-ID at 0 and the return code
-               // Successful.
+               // A DB4Exception leaves the sub-ID at 0 and the return code Failed.
                try
                {
                   sRtnIngr rtnIngr = new sRtnIngr();
@@ -985,9 +1031,10 @@ namespace RENREVIO.EzFeed.EzUtility
                      subRtnIngrID = rtnIngr.subRtnIngrID + 1;
                   }
                }
-                  /* trap exception if no ration/premix ingredient record found - no need to log error in log file */
-               catch (DB4Exception)
+               catch (DB4Exception e)
                {
+                  Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                  ezrc = EZRC.Failed;
                }
             }
             else
@@ -1101,10 +1148,14 @@ namespace RENREVIO.EzFeed.EzUtility
                         // when the record is one the caller may receive.
                         rtnIngr.dateTime *= -1;
                      }
+                     else
+                     {
+                        db4rc = DB4RC.RecordOn;
+                     }
                   }
 
                   // if a filter record isn't found, retrieve the record having closest date
-                  if (db4rc == DB4RC.RecordOn)
+                  else if (db4rc == DB4RC.RecordOn)
                   {
                      // sets the record pointer after the last record returned by the Read method.
                      db4rc = _database.Next(rtnIngr);

@@ -909,10 +909,15 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 rtnIngrTolItem.dateTime *= -1;
                             }
+                            else
+                            {
+                                rtnIngrTolItem.Initialize();
+                                lastRC = DB4RC.NotFound;
+                            }
                         }
 
-                        // Checked after the exact-hit branch, so only a miss moves on with Next.
-                        if (lastRC == DB4RC.NotFound)
+                        // Only a miss of the exact read moves on with Next.
+                        else if (lastRC == DB4RC.NotFound)
                         {
                             lastRC = _database.Next(rtnIngrTolItem);
                             // All four key fields must match, because the record Next reaches may
