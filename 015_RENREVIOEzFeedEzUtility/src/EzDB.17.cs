@@ -66,6 +66,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             rtnIngrTolItem.rtnID = rtnID;
                             rtnIngrTolItem.ingrID = ingrID;
                             rtnIngrTolItem.subRtnIngrID = subRtnIngrID;
+                            rtnIngrTolItem.tolID = index;
                             // The key is reset before each read so the lookup is as of dt: exact
                             // date first, otherwise the nearest earlier version.
                             rtnIngrTolItem.dateTime = dt.Ticks * -1;
@@ -118,8 +119,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 index++;
                             }
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception dbEx)
                         {
+                            this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                            rc = EZRC.Failed;
                             break;
                         }
                     }
@@ -251,16 +254,17 @@ namespace RENREVIO.EzFeed.EzUtility
                         readRc = _database.Prev((IDB4Record)pen);
                         if (readRc == DB4RC.Successful)
                         {
-                            // With no pen records, or on a database exception, penID stays 0 and
-                            // the call still returns Successful. If the highest ID is
+                            // With no pen records, penID stays 0 and the call still returns
+                            // Successful. A database exception returns Failed. If the highest ID is
                             // Int32.MaxValue, adding 1 wraps to a negative value in an unchecked
                             // context.
                             penID = pen.penID + 1;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception e)
                     {
-                        //Ignore pen not found error;
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -356,6 +360,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (returnDeletedRecords || pen.deletedFlag == 0)
                             {
                                 pen.dateTime *= -1;
+                            }
+                            else
+                            {
+                                readRc = DB4RC.NotFound;
                             }
                         }
                         else if (readRc == DB4RC.NotFound)
@@ -503,6 +511,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (System.Exception e)
             {
+                Errors.SupressErrors = false;
                 this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -646,14 +655,15 @@ namespace RENREVIO.EzFeed.EzUtility
                                     pens.Add(pen.Clone());
                                 }
                             }
-                            // The loop ends when Next fails. A database exception is swallowed,
-                            // and the pens gathered so far are returned as Successful.
+                            // The loop ends when Next fails. A database exception is logged and
+                            // Failed is returned.
                             index++;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
-                        //Ignore pen not found error;
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -852,9 +862,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         while (pen.dateTime >= start.Ticks);
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
-                        //Ignore pen not found error;
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -963,9 +974,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
-                        //Ignore pen not found error;
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -1020,9 +1032,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
-                        //Ignore pen not found error;
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -1078,9 +1091,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
-                        //Ignore pen not found error;
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -1136,9 +1150,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
-                        //Ignore pen not found error;
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
