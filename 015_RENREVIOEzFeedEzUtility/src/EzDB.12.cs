@@ -157,8 +157,8 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected)
                 {
-                    // A DB4Exception anywhere in the scan is swallowed. results keeps what was
-                    // already gathered and rc stays Successful.
+                    // A DB4Exception anywhere in the scan is logged. results keeps what was
+                    // already gathered and rc is Failed.
                     try
                     {
                         Int32 compID = 0;
@@ -238,7 +238,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -545,8 +549,8 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected)
                 {
-                    // A DB4Exception ends the walk silently. results keeps what was collected and
-                    // rc stays Successful.
+                    // A DB4Exception ends the walk and is logged. results keeps what was collected and
+                    // rc is Failed.
                     try
                     {
                         Int32 compID = 0;
@@ -606,7 +610,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -897,8 +905,8 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected)
                 {
-                    // A DB4Exception ends the walk silently. results keeps what was collected and
-                    // rc stays Successful.
+                    // A DB4Exception ends the walk and is logged. results keeps what was collected and
+                    // rc is Failed.
                     try
                     {
                         Int32 grpID = 0;
@@ -957,7 +965,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -1022,7 +1034,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     while (ret == DB4RC.SUCCESS)
                     {
                         // A DB4Exception ends the walk. What was already collected stays in
-                        // results and rc stays Successful.
+                        // results and rc is Failed.
                         try
                         {
                             grpItm.ingrGroupID = ingrGroupID;
@@ -1076,7 +1088,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 ingrID = grpItm.ingrID;
                             }
                         }
-                        catch (DB4Exception) { break; }
+                        catch (DB4Exception e) { Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); rc = EZRC.Failed; break; }
                     }
                 }
                 else
@@ -1120,7 +1132,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     while (ret == DB4RC.SUCCESS)
                     {
                         // A DB4Exception ends the walk. What was already collected stays in
-                        // results and rc stays Successful.
+                        // results and rc is Failed.
                         try
                         {
                             grpItm.ingrGroupID = ingrGrpID;
@@ -1176,7 +1188,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 ingrID = grpItm.ingrID;
                             }
                         }
-                        catch (DB4Exception) { break; }
+                        catch (DB4Exception e) { Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); rc = EZRC.Failed; break; }
                     }
                 }
                 else

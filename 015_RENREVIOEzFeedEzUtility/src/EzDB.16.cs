@@ -120,10 +120,12 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (bFoundRec == true)
                                 subRtnIngrID++;
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception e)
                         {
                             // A database exception ends the scan. Records gathered so far are
-                            // still sorted, and the call reports success.
+                            // still sorted, and the call reports Failed.
+                            Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                            ret = EZRC.Failed;
                             break;
                         }
                     }
@@ -379,8 +381,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (rtnIngr.rtnID != rtnID)
                                 break;
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception e)
                         {
+                            Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                            ret = EZRC.Failed;
                             break;
                         }
                     }
@@ -417,8 +421,8 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected == true)
                 {
-                    // A database exception ends the scan silently. Whatever was gathered is
-                    // returned with success.
+                    // A database exception ends the scan. Whatever was gathered is
+                    // returned with Failed.
                     try
                     {
                         int ingrID = 0;
@@ -504,8 +508,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception e)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        ret = EZRC.Failed;
                     }
                 }
                 else
@@ -699,8 +705,8 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected == true)
                 {
-                    // A database exception ends the scan silently. Results gathered so far are
-                    // kept, and success is returned.
+                    // A database exception ends the scan. Results gathered so far are
+                    // kept, and Failed is returned.
                     try
                     {
                         int mixerID = 0;
@@ -750,8 +756,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 itemID++;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception e)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        ret = EZRC.Failed;
                     }
                 }
                 else

@@ -22,16 +22,16 @@ namespace RENREVIO.EzFeed.EzUtility
         [EZMethodInfo("Updating pen distanceToParlor in pen records to current date")]
         public EZRC UpdatePenDistanceToParlor(DateTime dtStart, int iPenID, int distanceToParlor)
         {
-            // Stays Successful unless the database is not connected or an exception other than
-            // DB4Exception escapes. A failed Update inside the loop is logged but does not change
+            // Stays Successful unless the database is not connected or an exception is thrown.
+            // A failed Update inside the loop is logged but does not change
             // it.
             EZRC ezrc = EZRC.Successful;
             try
             {
                 if (_database != null && _database.Connected)
                 {
-                    // A DB4Exception ends the walk at that point and the method still returns
-                    // Successful. Records already written keep the new value.
+                    // A DB4Exception ends the walk at that point, is logged and the method returns
+                    // Failed. Records already written keep the new value.
                     try
                     {
                         // Get all the sPen records for a penID
@@ -80,6 +80,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -109,8 +111,8 @@ namespace RENREVIO.EzFeed.EzUtility
         [EZMethodInfo("Updating pen hoursInSun in pen records to current date")]
         public EZRC UpdatePenHoursInSun(DateTime dtStart, int iPenID, double hoursInSun)
         {
-            // As in UpdatePenDistanceToParlor, only a missing connection or an escaping
-            // non-DB4Exception turns this into Failed.
+            // As in UpdatePenDistanceToParlor, only a missing connection or an
+            // exception turns this into Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -151,6 +153,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -178,7 +182,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdatePenYardage(DateTime dtStart, int iPenID, double dYardagePerHd)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -216,6 +220,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -243,7 +249,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdateAllowPenMilkWtEntry(DateTime dtStart, int iPenID, byte bDisAllowPenMilkWtEntry)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -282,6 +288,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -348,6 +356,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -375,7 +385,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdateIngrSurchargeType(DateTime dtStart, int iIngrID, byte bIngrSurchargeFlag)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -414,6 +424,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -440,7 +452,7 @@ namespace RENREVIO.EzFeed.EzUtility
         [EZMethodInfo("Updating ingredient classification in ingredient records to current date")]
         public EZRC UpdateIngrTransferIngrID(int index, DateTime dtStart, int iIngrID, int iTransferIngrID)
         {
-            // Only a missing connection or an escaping non-DB4Exception reports Failed, whatever
+            // Only a missing connection or an exception reports Failed, whatever
             // index is passed.
             EZRC ezrc = EZRC.Successful;
             try
@@ -486,6 +498,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -513,7 +527,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdateIngrDisAllowDelivery(DateTime dtStart, int iIngrID, byte bDisallowDelivery)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -552,6 +566,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -579,7 +595,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdateIngrDisAllowSold(DateTime dtStart, int iIngrID, byte bDisAllowSold)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -616,6 +632,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -643,7 +661,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdateIngrDisAllowTransfer(DateTime dtStart, int iIngrID, byte bDisAllowTransfer)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -680,6 +698,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -707,7 +727,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdateLdingAlertMaxLoadingRate(DateTime dtStart, int iIngrID, int iLdingAlertMaxLoadingRateAllowed)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -746,6 +766,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -773,7 +795,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdateLdingAlertMinTransitionTime(DateTime dtStart, int iIngrID, int iLdingAlertMinTransitionTime)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -811,6 +833,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -886,6 +910,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -908,7 +934,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdatePenGroupBulkTankFlag(DateTime dtStart, int iPenGroupID, byte newFlag)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -951,6 +977,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -973,7 +1001,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdatePenGroupHousingGroupFlag(DateTime dtStart, int iPenGroupID, byte newValue)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -1015,6 +1043,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -1037,7 +1067,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdatePenGroupHousingType(DateTime dtStart, int iPenGroupID, byte newValue)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -1079,6 +1109,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -1101,7 +1133,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC UpdatePenGroupHasShade(DateTime dtStart, int iPenGroupID, byte newValue)
         {
             // Stays Successful when individual writes fail; only the connection check and the
-            // outer catch report Failed.
+            // exception handlers report Failed.
             EZRC ezrc = EZRC.Successful;
             try
             {
@@ -1143,6 +1175,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else

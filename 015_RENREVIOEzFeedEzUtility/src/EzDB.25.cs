@@ -205,8 +205,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             savedRC = this._database.Next(keyRec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
+                        this.Errors.Add(MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -282,8 +284,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             savedRC = this._database.Next(keyRec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
+                        this.Errors.Add(MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -356,8 +360,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             savedRC = this._database.Next(keyRec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
+                        this.Errors.Add(MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -833,8 +839,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             savedRC = this._database.Next(keyRec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
+                        this.Errors.Add(MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else

@@ -69,9 +69,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
 
-                        // Next can signal end of file by throwing a DB4Exception, as PutInvAction
-                        // checks for. The empty catch then ends the walk, and the records gathered
-                        // so far are returned with Successful.
+                        // A DB4Exception ends the walk; it is logged, the records gathered so far
+                        // are kept and Failed is returned.
                         drc = _database.Next(isAction);
                         while (drc == DB4RC.OK)
                         {
@@ -126,7 +125,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             drc = _database.Next(isAction);
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -209,7 +212,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             drc = _database.Next(isAction);
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -629,6 +636,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 bEndOfRecType = true;
                             }
                         }
+                        else if (drc == DB4RC.OK && !(returnDeletedRecords || sUsr.deletedFlag == 0))
+                        {
+                            drc = DB4RC.NotFound;
+                        }
 
                     _translateRC:
                         if (drc != DB4RC.OK)
@@ -806,10 +817,12 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (lastkey == 0)
                                 break;
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception dbEx)
                         {
-                            // A DB4Exception ends the walk, and the users gathered so far are
-                            // returned with Successful.
+                            Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                            rc = EZRC.Failed;
+                            // A DB4Exception ends the walk and is logged; the users gathered so far
+                            // are kept and Failed is returned.
                             break;
                         }
                     }

@@ -65,8 +65,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             bEndOfRecType = true;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception d4x)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), d4x, EZErrorLevel.bException);
+                        sReturn = EZRC.Failed;
                         bEndOfRecType = true;
                     }
                 }
@@ -229,8 +231,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             bEndOfRecType = true;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception d4x)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), d4x, EZErrorLevel.bException);
+                        sReturn = EZRC.Failed;
                         bEndOfRecType = true;
                     }
                 }

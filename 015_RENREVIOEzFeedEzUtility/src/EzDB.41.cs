@@ -87,9 +87,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             rc = db.Next(spec);
 
                         // A DB4Exception while walking the records ends the walk, keeps what was
-                        // collected, and still returns Successful. One raised by the first read is
-                        // logged and returns Failed. An empty database gives an empty list with
-                        // Successful.
+                        // collected, is logged and returns Failed, as one raised by the first read
+                        // does. An empty database gives an empty list with Successful.
                         try
                         {
                             while (rc == DB4RC.Success)
@@ -101,7 +100,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 rc = db.Next(spec);
                             }
                         }
-                        catch (DB4Exception) { }
+                        catch (DB4Exception exc) { Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException); retCode = EZRC.Failed; }
                     }
                     catch (DB4Exception exc)
                     {
