@@ -55,6 +55,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch (DB4Exception e2)
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -108,6 +110,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch (DB4Exception e2)
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -161,6 +165,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch (DB4Exception e2)
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -214,6 +220,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch (DB4Exception e2)
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -312,6 +320,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch (DB4Exception e2)
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -365,6 +375,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch (DB4Exception e2)
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -498,6 +510,7 @@ namespace RENREVIO.EzFeed.EzUtility
 									else bEndOfRecType = true; // need to terminate loop when rec type read is differnt
 								}
 							}
+							else if (drc == DB4RC.SUCCESS) drc = DB4RC.RECORD_KEY_GREATER;
 						}
 						// the pen count record was not found
 						if (drc != DB4RC.SUCCESS)
@@ -774,8 +787,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				if (_database != null && _database.Connected)
 				{
-					// A DB4Exception is swallowed here, which leaves a partial list and returns
-					// Successful.
+					// A DB4Exception is logged here, and Failed is returned.
 					try
 					{
 						// Read pencounts 
@@ -806,6 +818,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch (DB4Exception e2)
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -885,6 +899,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch (DB4Exception e2)
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -932,6 +948,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch (DB4Exception e2)
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
