@@ -357,6 +357,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 ezrc = CurrentRecs.GetCurrentIngrRecs(this, out htIngrRecs);
                 if (ezrc != EZRC.Successful)
                 {
+                    _htAllPreIDs = null;
                     Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                     return EZRC.RequestNotSuccessful;
                 }
@@ -376,6 +377,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception ex)
             {
+                _htAllPreIDs = null;
                 Errors.Add(MethodInfo.GetCurrentMethod(), String.Format(""), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
