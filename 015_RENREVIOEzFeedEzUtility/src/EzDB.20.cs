@@ -133,6 +133,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                             }
                         }
+                        else if (rc == DB4RC.Success && !(returnDeletedRecords || penMilk.deletedFlag == (int)RecordStatus.Regular))
+                        {
+                            rc = DB4RC.NotFound;
+                        }
 
                         // Check to see if the data was retrieved
                         if (rc != DB4RC.Success)
@@ -292,9 +296,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             } // else
                         } // while
                     } // try
-                    catch (DB4Exception)
+                    catch (DB4Exception e)
                     {
-
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        returnStatus = EZRC.Failed;
                     } // catch
                 } // if
                 else
@@ -488,9 +493,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             } // else
                         } // while
                     } // try
-                    catch (DB4Exception)
+                    catch (DB4Exception e)
                     {
-
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        returnStatus = EZRC.Failed;
                     } // catch
                 } // if
                 else
@@ -780,6 +786,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                             } // if
                         } // if
+                        else if (rc == DB4RC.Success && !(returnDeletedRecords || penSe.deletedFlag == (int)RecordStatus.Regular))
+                        {
+                            rc = DB4RC.NotFound;
+                        }
 
                         // Check to see if the data was retrieved
                         if (rc != DB4RC.Success)
@@ -924,8 +934,25 @@ namespace RENREVIO.EzFeed.EzUtility
                             // Try to find an existing rec
                             rc = _database.Read(rec);
 
+                            // Check to see if the record was found exactly
+                            if (rc == DB4RC.Success)
+                            {
+                                // Check to see if the record was available
+                                if (returnDeletedRecords ||
+                                    rec.deletedFlag == (int)RecordStatus.Regular)
+                                {
+                                    // DB4Win stores all z-code/date fields as negative 
+                                    // numbers when used as an index.
+                                    rec.dateTime *= -1;
+
+                                    // Add the record to the results
+                                    results.Add(rec.Clone());
+                                } // if
+
+                                bFoundRec = true;
+                            } // if
                             // Check to see if the record wasn't found
-                            if (rc == DB4RC.NotFound)
+                            else if (rc == DB4RC.NotFound)
                             {
                                 // Go to the next record 
                                 rc = _database.Next(rec);
@@ -976,9 +1003,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             } // if
                         } // while
                     } // try
-                    catch (DB4Exception)
+                    catch (DB4Exception e)
                     {
-
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        returnStatus = EZRC.Failed;
                     } // catch
                 } // if
                 else
@@ -1304,6 +1332,17 @@ namespace RENREVIO.EzFeed.EzUtility
                                 } // if
                             } // if
                         } // if
+                        else if (rc == DB4RC.Success && !(returnDeletedRecords || penSE.deletedFlag == (int)RecordStatus.Regular))
+                        {
+                            penSE.Initialize();
+                            rc = DB4RC.NotFound;
+                        }
+                        else if (rc == DB4RC.Success)
+                        {
+                            // DB4 stores values in index+1 values as negative numbers -- so we must convert
+                            // them back to their positive Zcode date/time value.
+                            penSE.dateTime = penSE.dateTime * -1;
+                        } // else if
 
                         // Check to see if the data was retrieved
                         if (rc != DB4RC.Success)
