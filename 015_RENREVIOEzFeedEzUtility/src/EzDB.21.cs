@@ -51,11 +51,15 @@ namespace RENREVIO.EzFeed.EzUtility
 							else
 								bEndOfRecType = true;
 						}
+						else if (iDB4RC == DB4RC.DB4RC_SUCCESS && !(returnDeletedRecords || penTolItem.deletedFlag == 0))
+							iDB4RC = DB4RC.DB4RC_NOT_FOUND;
 						if (iDB4RC != DB4RC.DB4RC_SUCCESS)
 						{
 							Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, PenID: {1}, TolID: {2}", dt.ToString("G"), nPenID, nTolID), iDB4RC, EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
 						}
+						// The sign is restored so callers get positive ticks in dateTime.
+						penTolItem.dateTime = penTolItem.dateTime * -1;
 					}
 					catch (DB4Exception dbEx)
 					{
@@ -149,8 +153,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
 							// Negating the stored key gives positive ticks again. A record dated
 							// at or before dt counts as the one in effect for its tolerance.
+							if (pti.tolID != currentTolID)
+								recRead = false;
 							DateTime recDT = new DateTime(pti.dateTime * -1);
-							if (recDT <= dt)
+							if (!recRead && recDT <= dt)
 							{
 								if (returnDeletedRecords || pti.deletedFlag == 0)
 								{
@@ -170,9 +176,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
-						//DB4 Exception raised; return what we already have...
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 
 				}
@@ -378,6 +385,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception e)
 			{
+				Errors.SupressErrors = false;
 				Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
@@ -406,14 +414,15 @@ namespace RENREVIO.EzFeed.EzUtility
 						pg.penGroupID = int.MaxValue;
 						DB4RC iDb4Rc = _database.Read(pg);
 						iDb4Rc = _database.Prev(pg);
-						// With no pen group records, or on an engine exception, the result stays
-						// 0.
+						// With no pen group records the result stays 0. An engine exception
+						// returns Failed.
 						if (iDb4Rc == DB4RC.DB4RC_SUCCESS)
 							penGroupID = pg.penGroupID + 1;
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
-						//DB4 Exception raised, no RecordTypes read...
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 
 				}
@@ -609,6 +618,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception e)
 			{
+				Errors.SupressErrors = false;
 				Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
@@ -726,6 +736,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception e)
 			{
+				Errors.SupressErrors = false;
 				Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
@@ -809,9 +820,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							}//While...iDB4RC...
 						}//while (iDB4RC == DB4RC.DB4RC_SUCCESS)
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
-						//DB4 Exception raised; return what we already have...
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 
 				}
@@ -874,9 +886,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							nGroupID++;
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
-						//DB4 Exception raised; return what we already have...
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 				}
 				else
@@ -990,9 +1003,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							iDB4RC = _database.Next(pg);
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
-						//DB4 Exception raised; return what we already have...
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 				}
 				else
