@@ -604,7 +604,19 @@ namespace RENREVIO.EzFeed.EzUtility
                         rtnIngrSE.dateTime = dt.Ticks * -1;
 
                         DB4RC lastRC = _database.Read(rtnIngrSE);
-                        if (lastRC == DB4RC.NotFound)
+                        if (lastRC == DB4RC.cOK)
+                        {
+                            if (returnDeletedRecords == true || rtnIngrSE.deletedFlag == 0)
+                            {
+                                rtnIngrSE.dateTime *= -1;
+                            }
+                            else
+                            {
+                                rtnIngrSE.Initialize();
+                                lastRC = DB4RC.NotFound;
+                            }
+                        }
+                        else if (lastRC == DB4RC.NotFound)
                         {
                             lastRC = _database.Next(rtnIngrSE);
                             // All five key fields must match, because the record Next reaches may

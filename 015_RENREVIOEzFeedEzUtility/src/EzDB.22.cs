@@ -71,6 +71,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 penGrpItem.dateTime *= -1;
                             }
+                            else
+                            {
+                                penGrpItem.Initialize();
+                                dB4RC = DB4RC.RecNotFound;
+                            }
                         }
                         else if (dB4RC == DB4RC.RecNotFound)
                         {
@@ -198,7 +203,14 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         penGrpItem.dateTime = dt.Ticks * -1;
                         var dB4RC = _database.Read(penGrpItem);
-                        if (dB4RC == DB4RC.RecNotFound)
+                        if (dB4RC == DB4RC.Successful)
+                        {
+                            if (!(returnDeletedRecords || penGrpItem.deletedFlag == 0))
+                            {
+                                dB4RC = DB4RC.RecNotFound;
+                            }
+                        }
+                        else if (dB4RC == DB4RC.RecNotFound)
                         {
                             dB4RC = _database.Next(penGrpItem);
                             if (dB4RC != DB4RC.Successful || penGrpItem.penGroupID != num || penGrpItem.penID != num2 ||
@@ -220,6 +232,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dt.ToString("G")}, PenGrpID: {num}, PenID: {num2}", dB4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
+
+                        penGrpItem.dateTime *= -1;
                     }
                     catch (DB4Exception exception)
                     {
@@ -294,6 +308,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             recItm.penID = penID;
                             recItm.dateTime = dt.Ticks * -1;
                             dB4RC = _database.Read(recItm);
+                            var readFound = dB4RC == DB4RC.Successful;
                             if (dB4RC == DB4RC.Successful)
                             {
                                 if (returnDeletedRecords || recItm.deletedFlag == 0)
@@ -306,7 +321,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             dB4RC = _database.Next(recItm);
                             if (dB4RC == DB4RC.Successful)
                             {
-                                if (recItm.penID == penID)
+                                var afterDt = recItm.penID == penID && new DateTime(recItm.dateTime * -1) > dt;
+                                if (recItm.penID == penID && !(readFound && recItm.penGroupID == num))
                                 {
                                     var dateTime = new DateTime(recItm.dateTime * -1);
                                     if (dateTime <= dt)
@@ -319,10 +335,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                     }
                                 }
 
-                                // If Next landed on a lower pen ID in the same group, that group
-                                // is sought again with this pen. Otherwise the group is finished
-                                // and the seek moves to the next group ID.
-                                if (recItm.penID < penID)
+                                // If Next landed on a lower pen ID, or on this pen dated after dt,
+                                // that group is sought again with this pen. Otherwise the group is
+                                // finished and the seek moves to the next group ID.
+                                if (recItm.penID < penID || afterDt)
                                 {
                                     num = recItm.penGroupID;
                                 }
@@ -332,8 +348,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                             }
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception dbEx)
                         {
+                            Errors.Add(MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                            rc = EZRC.Failed;
                             break;
                         }
                     }
@@ -445,8 +463,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 num++;
                             }
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception dbEx)
                         {
+                            Errors.Add(MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                            rc = EZRC.Failed;
                             break;
                         }
                     }
@@ -537,8 +557,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 num2 = recItm.penID;
                             }
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception dbEx)
                         {
+                            Errors.Add(MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                            rc = EZRC.Failed;
                             break;
                         }
                     }
@@ -845,8 +867,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 break;
                             }
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception dbEx)
                         {
+                            Errors.Add(MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                            rc = EZRC.Failed;
                             break;
                         }
                     }
@@ -957,6 +981,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                         bEndOfRecType = true;
                                     }
                                 }
+                            }
+                            else if (dB4RC == DB4RC.Successful)
+                            {
+                                dB4RC = DB4RC.RecNotFound;
                             }
                         }
 

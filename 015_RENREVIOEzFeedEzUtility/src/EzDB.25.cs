@@ -121,6 +121,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                             }
                         }
+                        else if (savedRC == DB4RC.Success && !returnDeletedRecords && bulkMilkWt.deletedFlag != 0)
+                        {
+                            savedRC = DB4RC.RE_REC_NO_KEY;
+                        }
                         if (savedRC != DB4RC.Success)
                         {
                             var error = string.Format("Date: {0}, PenID: {1}", date.ToString("G"), penGroupID);
@@ -625,6 +629,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                             }
                         }
+                        else if (savedRC == DB4RC.Success && !returnDeletedRecords && penMilkWt.deletedFlag != 0)
+                        {
+                            savedRC = DB4RC.RE_REC_NO_KEY;
+                        }
                         if (savedRC != DB4RC.Success)
                         {
                             var error = string.Format("Date: {0}, PenID: {1}", date.ToString("G"), penID);
@@ -747,6 +755,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                     bEndOfRecType = true;
                                 }
                             }
+                        }
+                        else if (savedRC == DB4RC.Success && !returnDeletedRecords && penMilkWt.deletedFlag != 0)
+                        {
+                            savedRC = DB4RC.RE_REC_NO_KEY;
                         }
                         if (savedRC != DB4RC.Success)
                         {

@@ -1029,7 +1029,11 @@ namespace RENREVIO.EzFeed.EzUtility
                                 break;
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
