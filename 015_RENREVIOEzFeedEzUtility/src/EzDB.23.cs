@@ -306,8 +306,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception er)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), er, EZErrorLevel.bException);
+                        rc = EZRC.RequestNotSuccessful;
                     }
                 }
                 else
@@ -575,8 +577,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception er)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), er, EZErrorLevel.bException);
+                        rc = EZRC.RequestNotSuccessful;
                     }
                 }
                 else
@@ -822,6 +826,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                         bEndOfRecType = true;
                                     }
                                 }
+                            }
+                            else if (dbrc == DB4RC.Successful)
+                            {
+                                dbrc = DB4RC.NotFound;
                             }
                         }
 
