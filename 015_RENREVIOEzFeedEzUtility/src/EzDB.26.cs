@@ -212,6 +212,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
+                    else if (db4Rc == DB4RC.Success && !returnDeletedRecords && penInfo.deletedFlag != 0)
+                    {
+                        db4Rc = DB4RC.NotFound;
+                    }
 
                     if (db4Rc != DB4RC.Success)
                     {
@@ -357,6 +361,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
+                    else if (db4Rc == DB4RC.Success && !returnDeletedRecords && penInfo.deletedFlag != 0)
+                    {
+                        db4Rc = DB4RC.NotFound;
+                    }
 
                     if (db4Rc != DB4RC.Success)
                     {
@@ -449,9 +457,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         db4Rc = _database.Next(penInfo);
                     }
                 }
-                catch (DB4Exception)
+                catch (DB4Exception dbEx)
                 {
-                    // ignored
+                    Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                    ezRc = EZRC.Failed;
                 }
             }
             catch (Exception e)
@@ -632,9 +641,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         subFdngID = pftAmt.subFdngID + 1;
                     }
                 }
-                catch (DB4Exception)
+                catch (DB4Exception e)
                 {
-                    // ignored
+                    Errors.Add(MethodBase.GetCurrentMethod(), $"PenID: {penID}, FdngID: {fdngID}", e, EZErrorLevel.bException);
+                    ezRc = EZRC.Failed;
                 }
             }
             catch (Exception e)
@@ -844,9 +854,12 @@ namespace RENREVIO.EzFeed.EzUtility
                     if ((db4Rc != DB4RC.Success) || ((!returnDeletedRecords) && (penFdngTgtAmt.deletedFlag != 0)))
                     {
                         // Only NotFound leads to a look at the next record. A deleted record that
-                        // matched exactly, with deleted records excluded, keeps its Success code
-                        // and falls through to the date flip below.
-                        if (db4Rc == DB4RC.NotFound) 
+                        // matched exactly, with deleted records excluded, is reported as NotFound.
+                        if (db4Rc == DB4RC.Success)
+                        {
+                            db4Rc = DB4RC.NotFound;
+                        }
+                        else if (db4Rc == DB4RC.NotFound) 
                         {
                             /* Not found but DB4CLR puts the current record into
                              * penFdngTgtAmt.  So just do next in hopes of positioning at 
@@ -1012,9 +1025,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                     }
                 }
-                catch (DB4Exception)
+                catch (DB4Exception dbEx)
                 {
-                    // ignored
+                    Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                    ezRc = EZRC.Failed;
                 }
             }
             catch (Exception e)
