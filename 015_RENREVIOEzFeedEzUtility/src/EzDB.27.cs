@@ -57,6 +57,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception e)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        return EZRC.Failed;
                     }
                 }
                 else
@@ -351,7 +353,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
         /// <summary>
         /// results is appended to and never cleared here. A DB4Exception ends the walk, keeps what
-        /// was already added and still returns Successful.
+        /// was already added, is logged and returns Failed.
         /// </summary>
         [EZMethodInfo("Retrieving target load records")]
         public EZRC GetLoadTgts(DateTime dt, ref ArrayList results, bool returnDeletedRecords)
@@ -433,8 +435,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 break;
                             }
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception dbEx)
                         {
+                            Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                            retVal = EZRC.Failed;
                             break;
                         }
                     }
@@ -506,19 +510,21 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         while (lastRC == DB4RC.eSuccess)
                         {
-                            // Versions of one pen feeding arrive newest first. Once a version is
-                            // accepted, the remaining versions of that pen feeding fail this key
-                            // comparison and are skipped.
+                            // Versions of one pen feeding arrive newest first. Once a version dated
+                            // on or before dt is reached, the remaining versions of that pen feeding
+                            // fail this key comparison and are skipped.
                             if (pftRtn.penID != lastPenID || pftRtn.fdngID != lastFdngID ||
                                 pftRtn.subFdngID != lastSubFdngID)
                             {
-                                if (pftRtn.rtnID == rtnId &&
-                                    pftRtn.deletedFlag == 0 && pftRtn.dateTime >= dtLong)
+                                if (pftRtn.dateTime >= dtLong)
                                 {
-                                    sPenFdngTgtRtn pftRtnClone = (sPenFdngTgtRtn)pftRtn.Clone();
-                                    pftRtnClone.dateTime = pftRtnClone.dateTime * -1;
+                                    if (pftRtn.rtnID == rtnId && pftRtn.deletedFlag == 0)
+                                    {
+                                        sPenFdngTgtRtn pftRtnClone = (sPenFdngTgtRtn)pftRtn.Clone();
+                                        pftRtnClone.dateTime = pftRtnClone.dateTime * -1;
 
-                                    pftRtns.Add(pftRtnClone);
+                                        pftRtns.Add(pftRtnClone);
+                                    }
 
                                     {
                                         lastPenID = pftRtn.penID;
@@ -531,8 +537,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             lastRC = _database.Next(pftRtn);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        retVal = EZRC.Failed;
                     }
 
                     // Looks up an amount for every entry in pftRtns, including entries the caller
@@ -586,8 +594,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                             }
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception dbEx)
                         {
+                            Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                            retVal = EZRC.Failed;
                         }
                     }
                 }
@@ -686,8 +696,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 lastSubFdngID++;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        retVal = EZRC.Failed;
                     }
 
                     // Each amount is found with a fresh Read, so the save below moving the
@@ -753,8 +765,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                             }
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception dbEx)
                         {
+                            Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                            retVal = EZRC.Failed;
                         }
                     }
                 }
@@ -931,7 +945,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         DB4RC rcVal = _database.Read(penFdngTolItem);
                         // Only a miss on the exact date falls back to Next; an exact hit is
-                        // returned as read.
+                        // returned as read unless it is an unwanted deleted record.
                         if (rcVal == DB4RC.eNotFound)
                         {
                             rcVal = _database.Next(penFdngTolItem);
@@ -956,6 +970,11 @@ namespace RENREVIO.EzFeed.EzUtility
                                     bEndOfRecType = true;
                                 }
                             }
+                        }
+                        else if (rcVal == DB4RC.eSuccess && !(returnDeletedRecords || penFdngTolItem.deletedFlag == 0))
+                        {
+                            penFdngTolItem.Initialize();
+                            rcVal = DB4RC.eNotFound;
                         }
 
                         if (rcVal != DB4RC.eSuccess)
@@ -1019,8 +1038,8 @@ namespace RENREVIO.EzFeed.EzUtility
         }
 
         /// <summary>
-        /// results is appended to. A DB4Exception ends the walk, keeps what was already added and
-        /// still returns Successful.
+        /// results is appended to. A DB4Exception ends the walk, keeps what was already added, is
+        /// logged and returns Failed.
         /// </summary>
         [EZMethodInfo("Retrieving pen feeding tolerance item records for a specific pen feeding")]
         public EZRC GetPenFdngTolItems(DateTime dt, int penID, int fdngID, int subFdngID, ref ArrayList results,
@@ -1091,8 +1110,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 lastTolID++;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dbEx)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        retVal = EZRC.Failed;
                     }
                 }
                 else
