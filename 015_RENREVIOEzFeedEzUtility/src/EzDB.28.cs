@@ -68,8 +68,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					sUnldingTgt unldingTgt = new sUnldingTgt();
 					DB4RC recRC = DB4RC.Successful;
 					// The scan ends when neither Read nor Next yields a record, or when the
-					// database throws DB4Exception. Records gathered so far are kept, and the call
-					// still reports success.
+					// database throws DB4Exception. Records gathered so far are kept; an
+					// exception is logged and the call reports Failed.
 					while (recRC == DB4RC.Successful)
 					{
 						try
@@ -151,8 +151,10 @@ namespace RENREVIO.EzFeed.EzUtility
 									subFdngID++;
 							}
 						}
-						catch (DB4Exception)
+						catch (DB4Exception dbEx)
 						{
+							Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+							rc = EZRC.Failed;
 							break;
 						}
 					}
@@ -279,8 +281,10 @@ namespace RENREVIO.EzFeed.EzUtility
 								subFdngID++;
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -532,6 +536,8 @@ namespace RENREVIO.EzFeed.EzUtility
 								loadAct.dateTime *= -1L;
 								loadAct.date *= -1L;
 							}
+							else
+								recRC = DB4RC.NotFound;
 						}
 						if (recRC != DB4RC.Successful)
 						{
@@ -622,7 +628,11 @@ namespace RENREVIO.EzFeed.EzUtility
 							recRC = _database.Next(loadAct);
 						}
 					}
-					catch (DB4Exception) {}
+					catch (DB4Exception dbEx)
+					{
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						rc = EZRC.Failed;
+					}
 				}
 				else
 				{
@@ -684,7 +694,11 @@ namespace RENREVIO.EzFeed.EzUtility
 							recRC = _database.Next(loadAct);
 						}
 					}
-					catch (DB4Exception) {}
+					catch (DB4Exception dbEx)
+					{
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						rc = EZRC.Failed;
+					}
 				}
 				else
 				{
@@ -829,6 +843,8 @@ namespace RENREVIO.EzFeed.EzUtility
 								loadSeAct.dateTime *= -1;
 								loadSeAct.date *= -1;
 							}
+							else
+								recRC = DB4RC.NotFound;
 						}
 						if (recRC != DB4RC.Successful)
 						{
@@ -977,8 +993,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							recRC = _database.Next(loadSeAct);
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
