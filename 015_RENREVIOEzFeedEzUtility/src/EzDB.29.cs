@@ -201,6 +201,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 							if ( returnDeletedRecords || ldAct.deletedFlag == 0 ) {
 								ldAct.date *= -1;
 								ldAct.dateTime *= -1;
+							} else {
+								ldAct.date *= -1;
+								ldAct.dateTime *= -1;
+								return EZRC.RequestNotSuccessful;
 							}
 						}
 						//check DB4RC
@@ -287,11 +291,12 @@ namespace RENREVIO.EzFeed.EzUtility {
 						// empty list with Successful.
 						while ( db4rc == DB4RC.Successful && ldAct.date == tmpdt && ldAct.loadID == loadID ) {
 							if ( returnDeletedRecords || ldAct.deletedFlag == 0 ) {
-								ldAct.date *= -1;
-								ldAct.dateTime *= -1;
+								var ldAct2 = (sLdingAct)ldAct.Clone();
+								ldAct2.date *= -1;
+								ldAct2.dateTime *= -1;
 								// ldAct is reused for every Next call, so each result must be a
 								// clone and not the same instance.
-								results.Add(ldAct.Clone());
+								results.Add(ldAct2);
 							}
 							db4rc = _database.Next( ldAct );
 						}
@@ -347,9 +352,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 							// Records of the same load with another dateTime are skipped, not
 							// treated as the end of the walk.
 							if ( ( returnDeletedRecords || ldAct.deletedFlag == 0 ) && ldAct.dateTime == tmpLoadDateTime ) {
-								ldAct.date *= -1;
-								ldAct.dateTime *= -1;
-								results.Add(ldAct.Clone());
+								var ldAct2 = (sLdingAct)ldAct.Clone();
+								ldAct2.date *= -1;
+								ldAct2.dateTime *= -1;
+								results.Add(ldAct2);
 							}
 							db4rc = _database.Next( ldAct );
 						}
@@ -553,6 +559,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 							if ( returnDeletedRecords || ldingSeAct.deletedFlag == 0 ) {
 								ldingSeAct.date *= -1;
 								ldingSeAct.dateTime *= -1;
+							} else {
+								ldingSeAct.date *= -1;
+								ldingSeAct.dateTime *= -1;
+								return EZRC.RequestNotSuccessful;
 							}
 						}
 						//check DB4RC
@@ -634,9 +644,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 						}
 						while ( db4rc == DB4RC.Successful && ldSeAct.date == tmpdt && ldSeAct.loadID == loadID ) {
 							if ( returnDeletedRecords || ldSeAct.deletedFlag == 0 ) {
-								ldSeAct.date *= -1;
-								ldSeAct.dateTime *= -1;
-								results.Add(ldSeAct.Clone());
+								var ldSeAct2 = (sLdingSeAct)ldSeAct.Clone();
+								ldSeAct2.date *= -1;
+								ldSeAct2.dateTime *= -1;
+								results.Add(ldSeAct2);
 							}
 							db4rc = _database.Next( ldSeAct );
 						}
