@@ -812,9 +812,9 @@ namespace RENREVIO.EzFeed.EzUtility
             try
             {
                 //see if the date has any changed premixes.
-                if (_htPreIngrs.ContainsKey(dt))
+                if (_htPreIngrs.ContainsKey(dt.Date))
                 {
-                    Hashtable htPreIngrs = (Hashtable)_htPreIngrs[dt];
+                    Hashtable htPreIngrs = (Hashtable)_htPreIngrs[dt.Date];
 
                     //go through and find the ingrs.
                     ArrayList alPreIDs = new ArrayList(htPreIngrs.Keys);
@@ -1060,8 +1060,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         record.ingrID = 0;
                         record.subRtnIngrID = 0;
 
-                        // A DB4Exception during the read is swallowed, and whatever was gathered
-                        // so far is returned with Successful.
+                        // A DB4Exception during the read is logged, and whatever was gathered so
+                        // far is returned with Failed.
                         DB4RC db4RC = _database.Read(record);
                         //if no record was found at the passed in key move on to the next key.
                         if (db4RC != DB4RC.Success)
@@ -1088,7 +1088,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
 
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        ezRC = EZRC.Failed;
+                    }
 
                 }
                 else
