@@ -220,16 +220,16 @@ namespace RENREVIO.EzFeed.EzUtility
                         DB4RC dbrc = _database.Read(unldAct);
                         // Dates are turned back to positive form only when the record qualifies. A
                         // record found with deletedFlag set, when deleted records are not wanted,
-                        // keeps its stored negated dates while the return code stays Successful.
+                        // keeps its stored negated dates and is returned as RequestNotSuccessful.
                         if (dbrc == DB4RC.Success && (returnDeletedRecords || unldAct.deletedFlag == 0))
                         {
                             unldAct.date *= -1;
                             unldAct.dateTime *= -1;
                         }
 
-                        // A missing record is logged as critical and returned as
+                        // A missing or unwanted deleted record is logged as critical and returned as
                         // RequestNotSuccessful. No list or default record is produced.
-                        if (dbrc != DB4RC.Success)
+                        if (dbrc != DB4RC.Success || (!returnDeletedRecords && unldAct.deletedFlag != 0))
                         {
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                     string.Format("Date: {0}, LoadID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, DateTime: {5}",
@@ -303,7 +303,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC GetUnldingActs(DateTime dt, int loadID, out ArrayList results, bool returnDeletedRecords)
         {
             // results is an empty list, never null, on every path after this line, including a
-            // failed connection or a swallowed DB4Exception.
+            // failed connection or a DB4Exception.
             results = new ArrayList();
             EZRC rc = EZRC.Successful;
             try
@@ -347,7 +347,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             dbrc = _database.Next(unldAct);
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -420,7 +424,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             dbrc = _database.Next(unldAct);
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -488,7 +496,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             dbrc = _database.Next(unldAct);
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -553,7 +565,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         #endregion
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -726,9 +742,9 @@ namespace RENREVIO.EzFeed.EzUtility
                             unldSeAct.dateTime *= -1;
                         }
 
-                        // Only a failed read is reported. A filtered-out deleted record is not
+                        // A failed read is reported. A filtered-out deleted record is also
                         // treated as an error here.
-                        if (dbrc != DB4RC.Success)
+                        if (dbrc != DB4RC.Success || (!returnDeletedRecords && unldSeAct.deletedFlag != 0))
                         {
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                     string.Format("Date: {0}, LoadID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, DateTime: {5}, ScaleEffectID: {6}",
@@ -839,7 +855,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             dbrc = _database.Next(unldSeAct);
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -904,7 +924,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             dbrc = _database.Next(unldSeAct);
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -969,7 +993,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         #endregion
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbEx)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -995,8 +1023,8 @@ namespace RENREVIO.EzFeed.EzUtility
         [EZMethodInfo("Retrieving next available database ID for feeding scenario record")]
         public EZRC GetNextAvailableFdngScenID(out int fsID)
         {
-            // fsID stays 0 when no scenario exists, when the database throws, or when the
-            // connection is closed. Callers must treat 0 as "none found".
+            // fsID stays 0 when no scenario exists. A database exception or a closed
+            // connection returns Failed.
             EZRC rc = EZRC.Successful;
 
             fsID = 0;
@@ -1022,7 +1050,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             fsID = fdngScn.fdngScnrID + 1;
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception dbe)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), dbe, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
