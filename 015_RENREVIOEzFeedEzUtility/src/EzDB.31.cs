@@ -117,6 +117,15 @@ namespace RENREVIO.EzFeed.EzUtility
 							fdngScen.dateTime = fdngScen.dateTime * -1;
 							goto _Return;
 						}
+						if (ezDB == DB4RC.Successful)
+						{
+							ezDB = DB4RC.NotFoundForInsert;
+							goto _Return;
+						}
+						if (ezDB != DB4RC.NotFoundForInsert)
+						{
+							bEndOfRecType = true;
+						}
 						if (ezDB == DB4RC.NotFoundForInsert)
 						{
 							ezDB = (DB4RC) this._database.Next((IDB4Record)fdngScen);
@@ -245,6 +254,10 @@ namespace RENREVIO.EzFeed.EzUtility
 						{
 							// Drops the error entry that the missed probe logged.
 							this.Errors.ClearLastStackTraceError();
+							if (eRC == EZRC.Failed)
+							{
+								bEndOfRecType = true;
+							}
 						}
 						iFdngScnrID++;
 					} // while
@@ -263,6 +276,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), e,
 					EZErrorLevel.bException);  
+				this.Errors.SupressErrors = false;
 				return EZRC.Failed;
 			}
 			this.Errors.SupressErrors = false;
@@ -351,8 +365,8 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				if (this._database != null && this._database.Connected)
 				{
-					// A store exception ends the walk silently. The records found so far are
-					// returned with Successful.
+					// A store exception ends the walk and is logged. The records found so far
+					// are kept and Failed is returned.
 					try
 					{
 						sFdngScen fdngScen = new sFdngScen();
@@ -391,8 +405,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							++iFdngScenID;
 						} // while
 					}
-					catch(DB4Exception)
+					catch (DB4Exception dbEx)
 					{
+						this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						eRC = EZRC.Failed;
 					}
 				}
 				else
@@ -510,6 +526,11 @@ namespace RENREVIO.EzFeed.EzUtility
 						if ((ezDB == DB4RC.Successful) && ((returnDeletedRecords == true) || (fsPenFdng.deletedFlag == (short) 0)))
 						{
 							fsPenFdng.dateTime = fsPenFdng.dateTime * -1;
+							goto _Return;
+						}
+						if (ezDB == DB4RC.Successful)
+						{
+							ezDB = DB4RC.NotFoundForInsert;
 							goto _Return;
 						}
 						if (ezDB == DB4RC.NotFoundForInsert)
@@ -678,10 +699,12 @@ namespace RENREVIO.EzFeed.EzUtility
 								penID = fsPenFdng.penID;
 							}
 						}
-						catch(DB4Exception)
+						catch (DB4Exception dbEx)
 						{
-							// A store exception ends the walk. Records found so far are still
-							// returned, with Successful.
+							this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+							eRC = EZRC.Failed;
+							// A store exception ends the walk and is logged. Records found so far
+							// are kept, and Failed is returned.
 							ezDB = DB4RC.NotFoundForInsert;
 						}
 					} // while
@@ -721,6 +744,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		{
 			EZRC eRC = EZRC.Successful;
 			seqNum = 0;
+			bool bReopened = false;
 			try
 			{
 				while(true)
@@ -736,11 +760,12 @@ namespace RENREVIO.EzFeed.EzUtility
 							// just past this device's last update record.
 							update.seqNum = int.MaxValue;
 							ezDB = (DB4RC) this._updateDB.Read((IDB4Record)update);
-							if (ezDB == DB4RC.EndOfFile)
+							if ((ezDB == DB4RC.EndOfFile) && (bReopened == false))
 							{
-								// An EndOfFile on the probe makes the code reopen the updates
-								// store for this machine and retry the whole lookup. If reopening
-								// fails, Prev is still tried.
+								// The first EndOfFile on the probe makes the code reopen the updates
+								// store for this machine and retry the whole lookup once. If reopening
+								// fails, or the retry hits EndOfFile again, Prev is still tried.
+								bReopened = true;
 								ezDB = OpenUpdatesDB(Path.GetDirectoryName(this._sDBPath),this._sMachineName);
 								if(ezDB == DB4RC.Successful)
 								{
@@ -758,8 +783,11 @@ namespace RENREVIO.EzFeed.EzUtility
 								seqNum = update.seqNum + 1;
 							}
 						}
-						catch(DB4Exception)
+						catch(DB4Exception e)
 						{
+							this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), e,
+								EZErrorLevel.bException);
+							eRC = EZRC.Failed;
 						}
 					}
 					else
@@ -775,8 +803,8 @@ namespace RENREVIO.EzFeed.EzUtility
 							Environment.StackTrace, "GetUpdateSeqNum: Not connected to an open database.", EZErrorLevel.aFatal);
 						eRC = EZRC.Failed;
 					}
-					// Every path except a successful reopen leaves the loop here. A swallowed
-					// store exception leaves seqNum at 0.
+					// Every path except a successful reopen leaves the loop here. A store
+					// exception leaves seqNum at 0 and fails the lookup.
 					break;
 				}
 			}
@@ -885,8 +913,11 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 
 					}
-					catch(DB4Exception)
+					catch(DB4Exception e)
 					{
+						this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), e,
+							EZErrorLevel.bException);
+						eRC = EZRC.Failed;
 					}
 				}
 				else
@@ -997,9 +1028,17 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						broker.dateTime = (long) dt.Ticks * -1;
 						ezDB = (DB4RC) this._database.Read((IDB4Record)broker);
-						// An exact-date hit is returned as read. The deleted check applies only to
-						// a record reached through Next.
-						if (ezDB == DB4RC.NotFoundForInsert)
+						// An exact-date hit counts only if it is not deleted or deleted records
+						// were asked for.
+						if ((ezDB == DB4RC.Successful) && (returnDeletedRecords == false) && (broker.deletedFlag != (short) 0))
+						{
+							ezDB = DB4RC.NotFoundForInsert;
+						}
+						else if (ezDB != DB4RC.Successful && ezDB != DB4RC.NotFoundForInsert)
+						{
+							bEndOfRecType = true;
+						}
+						else if (ezDB == DB4RC.NotFoundForInsert)
 						{
 							ezDB = (DB4RC) this._database.Next((IDB4Record)broker);
 							if (!((ezDB == DB4RC.Successful) && (broker.brokerID == brokerID)
@@ -1121,6 +1160,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							{
 								// Drops the error entry logged for the unused broker ID.
 								Errors.ClearLastStackTraceError();
+								if (eRC == EZRC.Failed)
+								{
+									bEndOfRecType = true;
+								}
 							}
 							iBrokerID++;
 						}
@@ -1144,6 +1187,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), e,
 					EZErrorLevel.bException);  
+				this.Errors.SupressErrors = false;
 				return EZRC.Failed;
 			}
 			this.Errors.SupressErrors = false;
@@ -1197,8 +1241,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							++iBrokerID;
 						} // while
 					}
-					catch(DB4Exception)
+					catch (DB4Exception dbEx)
 					{
+						this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						eRC = EZRC.Failed;
 					}
 				}
 				else

@@ -1102,6 +1102,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			catch(Exception e)
 			{
 				Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);	
+				Errors.SupressErrors = false;
 				return EZRC.Failed;
 			}
 			Errors.SupressErrors = false;

@@ -998,6 +998,7 @@ namespace RENREVIO.EzFeed.EzUtility
             catch (Exception ex)
             {
                 Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                Errors.SupressErrors = false;
                 return EZRC.Failed;
             }
             Errors.SupressErrors = false;

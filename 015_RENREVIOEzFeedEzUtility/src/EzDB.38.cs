@@ -324,6 +324,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 				returnRC = EZRC.Successful;
 			} catch (Exception e) {
 				Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+				Errors.SupressErrors = false;
 				return EZRC.Failed;
 			}
 			Errors.SupressErrors = false;

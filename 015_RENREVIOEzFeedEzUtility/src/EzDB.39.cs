@@ -309,8 +309,8 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception generalEx)
 			{
-				// When this path returns early, SupressErrors stays true.
 				Errors.Add(MethodBase.GetCurrentMethod(), generalEx, EZErrorLevel.bException);
+				Errors.SupressErrors = false;
 				return EZRC.Failed;
 			}
 			Errors.SupressErrors = false;
@@ -599,6 +599,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			catch (Exception generalEx)
 			{
 				Errors.Add(MethodBase.GetCurrentMethod(), generalEx, EZErrorLevel.bException);
+				Errors.SupressErrors = false;
 				return EZRC.Failed;
 			}
 			Errors.SupressErrors = false;
@@ -1021,6 +1022,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			catch (Exception generalEx)
 			{
 				Errors.Add(MethodBase.GetCurrentMethod(), generalEx, EZErrorLevel.bException);
+				Errors.SupressErrors = false;
 				return EZRC.Failed;
 			}
 			Errors.SupressErrors = false;
