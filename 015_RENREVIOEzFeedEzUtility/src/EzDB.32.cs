@@ -76,9 +76,9 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						sContract rec = new sContract();
 						// Reading at int.MaxValue and stepping back with Prev lands on the highest
-						// stored contract ID, so a highest ID of 41 gives 42. If Prev fails or a
-						// DB4Exception is thrown, ContractID stays 0 and the result is still
-						// Successful.
+						// stored contract ID, so a highest ID of 41 gives 42. If Prev fails,
+						// ContractID stays 0 and the result is still Successful. A DB4Exception
+						// gives Failed.
 						rec.contractID = int.MaxValue;
 						DB4RC myRC = _database.Read(rec);
 						myRC = _database.Prev(rec);
@@ -87,8 +87,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							ContractID = rec.contractID + 1;
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception ex)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 				}
 				else
@@ -188,6 +190,10 @@ namespace RENREVIO.EzFeed.EzUtility
 										bEndOfRecType = true;
 									}
 								}
+							}
+							else if (myRC == DB4RC.Success)
+							{
+								myRC = DB4RC.EndOfReqType;
 							}
 						}
 						if (myRC != DB4RC.Success)
@@ -299,8 +305,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 				}
 				else
@@ -361,8 +369,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							contractID++;
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 				}
 				else
@@ -469,8 +479,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 				}
 				else
@@ -599,6 +611,11 @@ namespace RENREVIO.EzFeed.EzUtility
 											invAction.Initialize();
 										}
 									}
+									else
+									{
+										myRC = DB4RC.EndOfReqType;
+										invAction.Initialize();
+									}
 								}
 								else
 								{
@@ -612,6 +629,11 @@ namespace RENREVIO.EzFeed.EzUtility
 									}
 									invAction.Initialize();
 								}
+							}
+							else if (myRC == DB4RC.Success)
+							{
+								myRC = DB4RC.EndOfReqType;
+								invAction.Initialize();
 							}
 						}
 						if (myRC != DB4RC.Success)
@@ -785,8 +807,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							myRC = _database.Next(rec);
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 				}
 				else
@@ -865,8 +889,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							myRC = _database.Next(rec);
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception dbEx)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), dbEx, EZErrorLevel.bException);
+						retVal = EZRC.Failed;
 					}
 				}
 				else
