@@ -71,8 +71,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					try
 					{
 						// Stored records carry negated ticks, which the Next calls in the readers
-						// rely on. The caller's value is negated in place here and only turned
-						// back further down, so any return before that point leaves it negated.
+						// rely on. The caller's value is negated in place here and turned back
+						// before every return below.
 						device.dateTime *= -1;
 
 						device.userID = bInternal ? 0 : this.UserID;
@@ -169,6 +169,7 @@ namespace RENREVIO.EzFeed.EzUtility
 								System.Environment.StackTrace, 
 								String.Format("Date: {0}, DeviceID: {1}",
 								updDate.ToString("G"), device.deviceID), dbrc, EZErrorLevel.cCritical);
+							device.dateTime = updDate.Ticks;
 							return EZRC.RequestNotSuccessful;
 						}
 						else
@@ -189,6 +190,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						Errors.Add(MethodBase.GetCurrentMethod(), String.Format("Date: {0}, DeviceID: {1}",
 							updDate.ToString("G"), device.deviceID), dbe, EZErrorLevel.bException);
+						device.dateTime = updDate.Ticks;
 						return EZRC.Failed;
 					}
 				}
@@ -264,6 +266,7 @@ namespace RENREVIO.EzFeed.EzUtility
 								System.Environment.StackTrace, 
 								String.Format("Date: {0}, DeviceID: {1}",
 								updDate.ToString("G"), device.deviceID), dbrc, EZErrorLevel.cCritical);
+							device.dateTime = updDate.Ticks;
 							return EZRC.RequestNotSuccessful;
 						}
 						else if (createUpdateForDevice)
@@ -282,6 +285,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						Errors.Add(MethodBase.GetCurrentMethod(), String.Format("Date: {0}, DeviceID: {1}",
 							updDate.ToString("G"), device.deviceID), dbe, EZErrorLevel.bException);
+						device.dateTime = updDate.Ticks;
 						return EZRC.Failed;
 					}
 				}
@@ -322,7 +326,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						// The Read result is ignored; it only positions the cursor so that Prev
 						// returns the highest record below ID 32766. This keeps the Mobile record
 						// at 32767 out of the count. For example, a highest ID of 12 gives 13,
-						// while an empty table or a DB4Exception leaves 0 with Successful.
+						// while an empty table leaves 0 with Successful.
 						DB4RC dbrc = _database.Read(device);
 						dbrc = _database.Prev(device);
 						if(dbrc == DB4RC.Success)
@@ -332,7 +336,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch(DB4Exception)
 					{
-						//do nothing
+						rc = EZRC.RequestNotSuccessful;
 					}
 				}
 				else
@@ -484,6 +488,12 @@ namespace RENREVIO.EzFeed.EzUtility
 									dbrc = DB4RC.NotFound;
 								}
 							}
+							else if(dbrc == DB4RC.Success)
+							{
+								// The exact match is deleted and deleted records are excluded.
+								bEndOfRecType = true;
+								dbrc = DB4RC.NotFound;
+							}
 						}
 
 						if(dbrc != DB4RC.Success)
@@ -551,6 +561,15 @@ namespace RENREVIO.EzFeed.EzUtility
 								dbrc = _database.Next(device);	// we want the next record, since reading 
                                                                 //  for T04:00, when we have T03:30 and 
                                                                 //  T04:30, we want to return T03:30 values.
+								if(dbrc == DB4RC.Success && device.deviceID != deviceID)
+								{
+									dbrc = DB4RC.NotFound;
+								}
+							}
+							else if(dbrc == DB4RC.Success)
+							{
+								// The exact match is deleted and deleted records are excluded.
+								dbrc = DB4RC.NotFound;
 							}
 						}
 
@@ -609,8 +628,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					// separate from it.
 					var device = new sDevice();
 					// The scan ends when a read or Next returns anything but Success. A
-					// DB4Exception also ends it, and the records gathered so far are returned with
-					// Successful.
+					// DB4Exception also ends it; it is logged and the records gathered so far are
+					// returned with Failed.
 					while(dbrc == DB4RC.Success && dbrc != DB4RC.EOJ)
 					{
 						try
@@ -663,8 +682,10 @@ namespace RENREVIO.EzFeed.EzUtility
 								curDeviceID = device.deviceID;
 							}
 						}
-						catch(DB4Exception)
+						catch(DB4Exception dbe)
 						{
+							Errors.Add(MethodBase.GetCurrentMethod(), dbe, EZErrorLevel.bException);
+							rc = EZRC.Failed;
 							break;
 						}
 					}
@@ -703,8 +724,8 @@ namespace RENREVIO.EzFeed.EzUtility
 						int deviceID = 0;
 						DB4RC dbrc = DB4RC.Success;
 						sDevice device = new sDevice();
-						// A DB4Exception ends the scan without logging, returning the records read
-						// so far with Successful.
+						// A DB4Exception ends the scan; it is logged and the records read so far are
+						// returned with Failed.
 						while(dbrc == DB4RC.Success)
 						{
 							device.deviceID = deviceID;
@@ -734,9 +755,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							deviceID++;
 						}
 					}
-					catch(DB4Exception)
+					catch(DB4Exception dbe)
 					{
-						//do nothing
+						Errors.Add(MethodBase.GetCurrentMethod(), dbe, EZErrorLevel.bException);
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -776,7 +798,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						sLoadList ldList = new sLoadList();
 						ldList.loadListID = Int32.MaxValue;
 						// Same positioning as for devices, counting down from Int32.MaxValue; no
-						// records or a DB4Exception leaves 0.
+						// records leaves 0.
 						DB4RC dbrc = _database.Read(ldList);
 						dbrc = _database.Prev(ldList);
 						if(dbrc == DB4RC.Success)
@@ -786,7 +808,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					catch(DB4Exception)
 					{
-						//do nothing
+						rc = EZRC.RequestNotSuccessful;
 					}
 				}
 				else
@@ -890,7 +912,14 @@ namespace RENREVIO.EzFeed.EzUtility
 						ldList.dateTime = dt.Ticks * -1;
 						DB4RC dbrc = _database.Read(ldList);
 
-						if(dbrc == DB4RC.NotFound)
+						if(dbrc == DB4RC.Success)
+						{
+							if (returnDeletedRecords || ldList.deletedFlag == 0)
+								ldList.dateTime *= -1;
+							else
+								dbrc = DB4RC.NotFound;
+						}
+						else if(dbrc == DB4RC.NotFound)
 						{
 							// We did not find the exact match -- move to the closest record
 							dbrc = _database.Next(ldList);	// we want the next record, since reading 
@@ -899,7 +928,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							if(dbrc == DB4RC.Success && ldList.loadListID == LoadListID)
 							{
 								// Deleted versions count as not found unless requested. Ticks are
-								// turned positive only for the record returned on this path.
+								// turned positive for the record returned.
 								if (returnDeletedRecords || ldList.deletedFlag == 0)
 								{
 									ldList.dateTime *= -1;
@@ -922,6 +951,11 @@ namespace RENREVIO.EzFeed.EzUtility
 									bEndOfRecType = true;
 								}
 							}
+						}
+						else
+						{
+							// A read error other than a miss also ends a caller's scan.
+							bEndOfRecType = true;
 						}
 
 						if(dbrc != DB4RC.Success)
@@ -949,6 +983,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			catch(Exception e)
 			{
 				Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);	
+				bEndOfRecType = true;
 				return EZRC.Failed;
 			}
 
@@ -1131,8 +1166,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						ldList.userID = this.UserID;
 						ldList.devicID = this.DeviceID;
-						// Negated in place as in PutDevice and restored only when the method
-						// reaches the end of this block.
+						// Negated in place as in PutDevice and restored before every return.
 						ldList.dateTime *= -1;
 
 						// Only Add is tried. Any result other than Success, RecExists included,
@@ -1143,6 +1177,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							Errors.Add(MethodBase.GetCurrentMethod(), System.Environment.StackTrace, 
 								String.Format("Date: {0}, LoadListID: {1}",
 								updDate.ToString("G"), ldList.loadListID), dbrc, EZErrorLevel.cCritical);
+							ldList.dateTime = updDate.Ticks;
 							return EZRC.RequestNotSuccessful;
 						}
 						else
@@ -1161,6 +1196,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						Errors.Add(MethodBase.GetCurrentMethod(), String.Format("Date: {0}, LoadListID: {1}",
 							updDate.ToString("G"), ldList.loadListID), dbe, EZErrorLevel.bException);
+						ldList.dateTime = updDate.Ticks;
 						return EZRC.Failed;
 					}
 				}
