@@ -43,8 +43,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         // i is the ID searched. For each ID the loop yields the newest version not
                         // later than now, whatever its deletedFlag. The loop ends at the first
                         // Read that is neither a hit nor KeyNotFoundErr, or at the first failed
-                        // Next, which means past the last ID. After a DB4Exception the records
-                        // gathered so far are returned with Successful.
+                        // Next, which means past the last ID. A DB4Exception is logged, and the
+                        // records gathered so far are returned with Failed.
                         while (rc == DB4RC.Successful)
                         {
                             ldList.loadListID = i;
@@ -73,9 +73,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             i++;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exp)
                     {
-                        // Clear error stack if no records on file
+                        Errors.Add(MethodBase.GetCurrentMethod(), exp, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -136,9 +137,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             i++;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exp)
                     {
-                        // Clear error stack if no records on file
+                        Errors.Add(MethodBase.GetCurrentMethod(), exp, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -193,8 +195,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         // existing key. The group IDs are checked because, with no item in the
                         // group, Prev lands in a preceding group. Example: subitems 0, 1 and 4
                         // exist, so Prev lands on 4 and the result is 5; gaps are not reused. The
-                        // result stays 0 when the group is empty, when Prev fails, or when a
-                        // DB4Exception is thrown.
+                        // result stays 0 when the group is empty or when Prev fails. A
+                        // DB4Exception also leaves 0, but returns Failed.
                         rc = _database.Prev(loadListItem);
                         if (loadListItem.loadListID == loadListID && loadListItem.defType == (short)defType
                             && loadListItem.itemID == itemID && rc == DB4RC.Successful)
@@ -202,9 +204,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             subItemID = loadListItem.subItemID + 1;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exp)
                     {
-                        // Clear error stack if no records on file
+                        Errors.Add(MethodBase.GetCurrentMethod(), exp, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -242,16 +245,17 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         DB4RC rc = _database.Read(rtnList);
                         // The highest ration list ID plus one. Example: highest 17 gives 18. The
-                        // result stays 0 on an empty file or when a DB4Exception is thrown.
+                        // result stays 0 on an empty file. A DB4Exception returns Failed.
                         rc = _database.Prev(rtnList);
                         if (rc == DB4RC.Successful)
                         {
                             rtnListID = rtnList.rtnListID + 1;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exp)
                     {
-                        // Clear error stack if no records on file
+                        Errors.Add(MethodBase.GetCurrentMethod(), exp, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -370,6 +374,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                             // Convert back to positive
                             ldListItem.dateTime = ldListItem.dateTime * -1;
+                        }
+                        else if (rc == DB4RC.Successful)
+                        {
+                            rc = DB4RC.KeyNotFoundErr;
                         }
                         else
                         {
@@ -557,9 +565,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 subitemID++;
                             }
                         }
-                        catch (DB4Exception)
+                        catch (DB4Exception exp)
                         {
-                            // Nothing to do - exit while loop
+                            Errors.Add(MethodBase.GetCurrentMethod(), exp, EZErrorLevel.bException);
+                            ezrc = EZRC.Failed;
                             break;
                         }
                     }
@@ -628,9 +637,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             rc = _database.Next(ldListItem);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exp)
                     {
-                        // Clear error stack if no records on file
+                        Errors.Add(MethodBase.GetCurrentMethod(), exp, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
@@ -684,6 +694,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                 string.Format("Date: {0}, LoadListID: {1}, DefType: {2}, ItemID: {3}, SubItemID: {4}", dt.ToString("G"),
                                     ldListItem.loadListID, ldListItem.defType, ldListItem.itemID, ldListItem.subItemID), rc, EZErrorLevel.cCritical);
+                            ldListItem.dateTime = dt.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }
                         // Create synchronization update components
@@ -695,8 +706,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                         }
                         // Restored only after CreateSyncUpdates has seen the record in its stored,
-                        // negated form. On a failed Add the caller's record keeps the negated
-                        // dateTime.
+                        // negated form.
                         ldListItem.dateTime = ldListItem.dateTime * -1;
                     }
                     catch (DB4Exception exp)
@@ -704,6 +714,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         Errors.Add(MethodBase.GetCurrentMethod(),
                             string.Format("Date: {0}, LoadListID: {1}, DefType: {2}, ItemID: {3}, SubItemID: {4}", dt.ToString("G"),
                                 ldListItem.loadListID, ldListItem.defType, ldListItem.itemID, ldListItem.subItemID), exp, EZErrorLevel.bException);
+                        ldListItem.dateTime = dt.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -809,7 +820,16 @@ namespace RENREVIO.EzFeed.EzUtility
                         rtnList.dateTime = dt.Ticks * -1;
 
                         DB4RC rc = _database.Read(rtnList);
-                        if (rc == DB4RC.KeyNotFoundErr)
+                        if (rc == DB4RC.Successful && (returnDeletedRecords || rtnList.deletedFlag == 0))
+                        {
+                            // Convert back to positive
+                            rtnList.dateTime = rtnList.dateTime * -1;
+                        }
+                        else if (rc == DB4RC.Successful)
+                        {
+                            rc = DB4RC.KeyNotFoundErr;
+                        }
+                        else if (rc == DB4RC.KeyNotFoundErr)
                         {
                             rc = _database.Next(rtnList);
                             // Next lands on a later ID when this one has no version as of dt. A
@@ -1034,6 +1054,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                 string.Format("Date: {0}, RtnListID: {1}", dt.ToString("G"), rtnList.rtnListID), rc, EZErrorLevel.cCritical);
+                            rtnList.dateTime = dt.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }
                         // Create synchronization update components
@@ -1051,6 +1072,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     catch (DB4Exception exp)
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, RtnListID: {1}", dt.ToString("G"), rtnList.rtnListID), exp, EZErrorLevel.bException);
+                        rtnList.dateTime = dt.Ticks;
                         return EZRC.Failed;
                     }
                     
@@ -1166,9 +1188,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exp)
                     {
-                        // Clear error stack if no records on file
+                        Errors.Add(MethodBase.GetCurrentMethod(), exp, EZErrorLevel.bException);
+                        ezrc = EZRC.Failed;
                     }
                 }
                 else
