@@ -42,8 +42,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         dB4RC = _database.Prev(rtnListItem);
 
                         // Prev can land on a record with another prefix when this one has none. In
-                        // that case, and on a database exception, the result is 0 and the method
-                        // still returns Successful.
+                        // that case the result is 0 and the method still returns Successful. A
+                        // database exception also gives 0, but returns Failed.
                         if (rtnListItem.rtnListID == rtnListID && rtnListItem.defType == (short)defType && rtnListItem.itemID == itemID && dB4RC == DB4RC.Successful)
                         {
                             subItemID = rtnListItem.subItemID + 1;
@@ -53,9 +53,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             subItemID = 0;
                         }
                     }
-                    catch (DB4Exception /*e4*/)
+                    catch (DB4Exception e4)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), e4, EZErrorLevel.bException);
                         subItemID = 0;
+                        ezRC = EZRC.Failed;
                     }
                 }
                 else
@@ -171,6 +173,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 bEndOfRecType = true;
                             }
+                        }
+                        else if (dB4RC == DB4RC.Successful)
+                        {
+                            // A deleted record that was not requested is reported as not found.
+                            dB4RC = DB4RC.RecordNotInPhysicalOrder;
                         }
 
                         if (dB4RC != DB4RC.Successful)
@@ -305,10 +312,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 subItemID++;
                             }
                         }
-                        catch (DB4Exception /*e4*/)
+                        catch (DB4Exception e4)
                         {
-                            // A database exception ends the walk. Items read so far are kept, and
-                            // the method still returns Successful.
+                            Errors.Add(MethodInfo.GetCurrentMethod(), e4, EZErrorLevel.bException);
+                            ezRC = EZRC.Failed;
                             break;
                         }
                     }
@@ -364,6 +371,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (dB4RC != DB4RC.Successful)
                         {
                             Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, "Date: " + dt.ToString("G") + ", LoadListID: " + rtnListItem.rtnListID + ", DefType: " + rtnListItem.defType + ", ItemID: " + rtnListItem.itemID + ", SubItemID: " + rtnListItem.subItemID, dB4RC, EZErrorLevel.cCritical);
+                            rtnListItem.dateTime = dt.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -382,6 +390,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     catch (DB4Exception e4)
                     {
                         Errors.Add(MethodInfo.GetCurrentMethod(), "Date: " + dt.ToString("G") + ", RtnListID: " + rtnListItem.rtnListID + ", DefType: " + rtnListItem.defType + ", ItemID: " + rtnListItem.itemID + ", SubItemID: " + rtnListItem.subItemID, e4, EZErrorLevel.bException);
+                        rtnListItem.dateTime = dt.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -603,6 +612,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (DB4Exception e)
             {
+                Errors.SupressErrors = false;
                 // A locked table skips the check without logging, and false is returned.
                 if (e.ReturnCode != DB4RETCODES.DatafileTableAlreadyLocked)
                 {
@@ -611,6 +621,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                Errors.SupressErrors = false;
                 Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
             }
 
@@ -926,11 +937,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             results.Add(sodClone);
                         }
                     }
-                    catch (DB4Exception /*e4*/)
+                    catch (DB4Exception e4)
                     {
-                        // A database exception ends the scan. The records collected so far are
-                        // returned with Successful.
-                        ;
+                        Errors.Add(MethodInfo.GetCurrentMethod(), e4, EZErrorLevel.bException);
+                        ezRC = EZRC.Failed;
                     }
                 }
                 else
@@ -985,6 +995,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (dB4RC != DB4RC.Successful)
                         {
                             Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, "DateTime: " + dt.ToString("G"), dB4RC, EZErrorLevel.cCritical);
+                            startOfDay.dateTime = dt.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -1001,6 +1012,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     catch (DB4Exception e4)
                     {
                         Errors.Add(MethodInfo.GetCurrentMethod(), "DateTime: " + dt.ToString("G"), e4, EZErrorLevel.cCritical);
+                        startOfDay.dateTime = dt.Ticks;
                         return EZRC.RequestNotSuccessful;
                     }
                 }
