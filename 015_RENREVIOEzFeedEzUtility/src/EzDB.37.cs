@@ -114,10 +114,13 @@ namespace RENREVIO.EzFeed.EzUtility
                         if(bSaveToMainDB)
                         {
                             retVal = _database.Add(tempRec);
-                            // An existing record with the same key counts as a successful save.
+                            // An existing record with the same key is overwritten with this one.
                             if (retVal == DB4RC.DuplicateID)
                             {
-                                retVal = DB4RC.Successful;              // allow updates (i.e., duplicate dateTime values
+                                sContResponse readRec = (sContResponse)contResponseRec.Clone();
+
+                                retVal = _database.Read(readRec, true);
+                                retVal = _database.Update(tempRec, false);              // allow updates (i.e., duplicate dateTime values
                             }
 
                             if (retVal != DB4RC.Successful)
@@ -125,6 +128,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, String.Format("Date: {0}, DeviceID: {1}, MixerID: {2}, LoadID: {3}",
                                     dtTemp.ToString("G"), contResponseRec.deviceID, contResponseRec.mixerID, contResponseRec.loadID), retVal, EZErrorLevel.cCritical);
 
+                                contResponseRec.dateTime = dtTemp.Ticks;
                                 return EZRC.RequestNotSuccessful;
                             }
                         }
@@ -148,6 +152,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, String.Format("Date: {0}, DeviceID: {1}, MixerID: {2}",
                             dtTemp.ToString("G"), contResponseRec.deviceID, contResponseRec.mixerID), retVal, EZErrorLevel.cCritical);
 
+                        contResponseRec.dateTime = dtTemp.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -191,8 +196,8 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected)
                 {
-                    // A DB4Exception during the scan ends it quietly, and the method still returns
-                    // Successful with whatever was collected so far.
+                    // A DB4Exception during the scan ends it; it is logged and the method returns
+                    // Failed with whatever was collected so far.
                     try
                     {
                         sContResponse rec = new sContResponse();
@@ -240,8 +245,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         // first.
                         results.Reverse();
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        sendBack = EZRC.Failed;
                     }
                 }
                 else
@@ -451,8 +458,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             retVal = _database.Next(rec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        sendBack = EZRC.Failed;
                     }
                 }
                 else
@@ -513,6 +522,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(),
                                                     Environment.StackTrace, String.Format("Date: {0}", dtTemp.ToString("G")), retVal, EZErrorLevel.cCritical);
 
+                            noteRec.dateTime = dtTemp.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }
                         else
@@ -525,6 +535,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), String.Format("Date: {0}", dtTemp.ToString("G")), ex, EZErrorLevel.bException);
 
+                        noteRec.dateTime = dtTemp.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -583,6 +594,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(),
                                            Environment.StackTrace, String.Format("Date: {0}", dtTemp.ToString("G")), retVal, EZErrorLevel.cCritical);
 
+                            ezSmryRec.date = dtTemp.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }
                         else
@@ -594,6 +606,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), String.Format("Date: {0}", dtTemp.ToString("G")), ex, EZErrorLevel.bException);
 
+                        ezSmryRec.date = dtTemp.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -662,8 +675,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             retVal = _database.Next(rec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        sendBack = EZRC.Failed;
                     }
                 }
                 else
@@ -770,9 +785,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         rec.obj2Type = (byte)obj2Type;
                         rec.obj2ID = obj2ID;
                         rec.dateRangeType = (byte)dateType;
-                        // The seek starts at midnight after end. For example, end = 10 March 15:00
-                        // seeks from 11 March 00:00, so records dated 10 March are reached first.
-                        rec.date = end.Date.AddDays(1).Ticks * -1;   // stored dateTimes are negative. Go back in time it gets more positive
+                        // The seek starts at midnight of end. For example, end = 10 March 15:00
+                        // seeks from 10 March 00:00, so records dated 10 March are reached first.
+                        rec.date = end.Date.Ticks * -1;   // stored dateTimes are negative. Go back in time it gets more positive
 
                         DB4RC retVal = _database.Read(rec);
                         if (retVal != DB4RC.Successful)
@@ -802,8 +817,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             retVal = _database.Next(rec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        sendBack = EZRC.Failed;
                     }
                 }
                 else
@@ -888,8 +905,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             retVal = _database.Next(rec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        sendBack = EZRC.Failed;
                     }
                 }
                 else
@@ -1008,8 +1027,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             retVal = _database.Next(rec);
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception ex)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        sendBack = EZRC.Failed;
                     }
                 }
                 else
