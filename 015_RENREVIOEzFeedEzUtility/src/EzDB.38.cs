@@ -49,8 +49,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 				        }
 				        returnCode = _database.Next(descriptor);
 			        }
-			    } catch (DB4Exception) {
-					// End of recs returns a 3. Do not consider that an exception.
+			    } catch (DB4Exception e) {
+					Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+					returnRC = EZRC.Failed;
 				}
 			} catch (Exception e) {
 				Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
@@ -149,14 +150,16 @@ namespace RENREVIO.EzFeed.EzUtility {
 				}
 				try {
 				    // Read at Int32.MaxValue, then Prev, to land on the highest existing ID. With
-				    // no records Prev does not succeed and the ID stays 0.
+				    // no records Prev does not succeed and the ID stays 0. A DB4Exception returns
+				    // Failed.
 				    var rec = new sBunkProfile {bunkProfileID = Int32.MaxValue};
 				    DB4RC db4RC = _database.Read(rec);
 				    db4RC = _database.Prev(rec);
                     if (db4RC == DB4RC.RC_Success)
 						BunkProfileID = rec.bunkProfileID + 1;
-				} catch (DB4Exception) {
-					// End of recs returns a 3. Do not consider that an exception.
+				} catch (DB4Exception e) {
+					Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+					returnRC = EZRC.Failed;
 				}
 			} catch (Exception e) {
 				Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
@@ -234,6 +237,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 							else
 								bEndOfRecType = true;
 						}
+					} else if (returnCode != DB4RC.RC_Success) {
+						bEndOfRecType = true;
+					} else if (!(returnDeletedRecords || bunkProfile.deletedFlag == 0)) {
+						returnCode = DB4RC.RC_NotFound;
 					}
 					if (returnCode != DB4RC.RC_Success) {
 						// On any failure the caller's struct is reset, so partial key fields from
@@ -307,7 +314,6 @@ namespace RENREVIO.EzFeed.EzUtility {
 						var bunkProfile = new sBunkProfile { bunkProfileID = bunkProfileId };
 						returnRC = GetBunkProfile(dt, ref bunkProfile, returnDeletedRecords, out bEndOfRecType);
 						if (returnRC == EZRC.Successful) {
-							bunkProfile.dateTime = bunkProfile.dateTime*-1;
 							results.Add(bunkProfile);
 						} else {
 							// A miss on one ID is not an error for the list as a whole, so its
@@ -376,12 +382,13 @@ namespace RENREVIO.EzFeed.EzUtility {
                                 bunkProfiles.Add(bunkProfile.Clone());
                             }
                         }
-                        // The loop ends on the first non-success from Read or Next; a thrown
-                        // end-of-records is caught below.
+                        // The loop ends on the first non-success from Read or Next; a
+                        // DB4Exception is logged below and returns Failed.
                         bunkProfileID = bunkProfileID + 1;
 			    }
-				} catch (DB4Exception) {
-					// End of recs returns a 3. Do not consider that an exception.
+				} catch (DB4Exception e) {
+					Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+					returnRC = EZRC.Failed;
 				}
 			} catch (Exception e) {
 				Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
@@ -416,14 +423,15 @@ namespace RENREVIO.EzFeed.EzUtility {
 						Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
 							string.Format("Date: {0}, BunkProfileID: {1}", origDt.ToString("G"), bunkProfile.bunkProfileID), returnCode,
 							EZErrorLevel.cCritical);
+						bunkProfile.dateTime = origDt.Ticks;
 						return EZRC.RequestNotSuccessful;	
 						}
-					// Left negated on the error return above, since that path returns first.
 					bunkProfile.dateTime = bunkProfile.dateTime * -1;
 				} catch (DB4Exception e) {
 					Errors.Add(MethodBase.GetCurrentMethod(),
 						string.Format("Date: {0}, BunkProfileID: {1}", origDt.ToString("G"), bunkProfile.bunkProfileID), e,
 						EZErrorLevel.bException);
+					bunkProfile.dateTime = origDt.Ticks;
 					returnRC = EZRC.Failed;
 				}
 			} catch (Exception e) {
@@ -475,8 +483,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 			            data[dbKey] = temp;
 			            returnCode = _updateDB.Next(update);
 			        }
-				} catch (DB4Exception) {
-					// End of recs returns a 3. Do not consider that an exception.
+				} catch (DB4Exception e) {
+					Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+					returnRC = EZRC.Failed;
 				}
 
 				// Clean up old updates
