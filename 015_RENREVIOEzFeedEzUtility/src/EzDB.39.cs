@@ -131,8 +131,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception db4Ex)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), db4Ex, EZErrorLevel.bException);
+						result = EZRC.Failed;
 					}
 				}
 				else
@@ -234,8 +236,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception db4Ex)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), db4Ex, EZErrorLevel.bException);
+						result = EZRC.Failed;
 					}
 				}
 				else
@@ -534,8 +538,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							bEndOfRecType = true;
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception db4Ex)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), db4Ex, EZErrorLevel.bException);
+						result = EZRC.Failed;
 						bEndOfRecType = true;
 					}
 				}
@@ -633,8 +639,10 @@ namespace RENREVIO.EzFeed.EzUtility
 									
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception db4Ex)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), db4Ex, EZErrorLevel.bException);
+						return EZRC.Failed;
 					}
 				}
 				else
@@ -782,8 +790,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							iSeqNum = ++sFilter.SeqNum;					
 						}
 					}
-					catch (DB4Exception)
+					catch (DB4Exception db4Ex)
 					{
+						Errors.Add(MethodBase.GetCurrentMethod(), db4Ex, EZErrorLevel.bException);
+						return EZRC.Failed;
 					}
 				}
 				else
