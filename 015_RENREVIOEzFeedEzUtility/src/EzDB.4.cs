@@ -430,12 +430,14 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         while (db4RC == DB4RC.Success);
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception e2)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), e2, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
 
-                    // A DB4Exception ends the scan without an error entry, and the log is still
-                    // closed.
+                    // A DB4Exception ends the scan, is logged and returns Failed, and the log is
+                    // still closed.
                     log.Close();
                 }
                 else
@@ -569,7 +571,8 @@ namespace RENREVIO.EzFeed.EzUtility
 		public EZRC GetNextAvailableLocationID(out int locID)
         {
             EZRC rc = EZRC.Successful;
-            // Stays 0 with a Successful return when no location exists or the database throws.
+            // Stays 0 with a Successful return when no location exists. A database exception
+            // also leaves it 0, but returns Failed.
             locID = 0;
 
 			try
@@ -592,7 +595,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             locID = ++loc.locationID;
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception e)
+                    {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -700,6 +707,12 @@ namespace RENREVIO.EzFeed.EzUtility
                                     bEndOfRecType = true;
                                 }
                             }
+                        }
+                        else if ((db4RC == DB4RC.Success)
+                        && (!returnDeletedRecords)
+                        && (location.deletedFlag == 1))
+                        {
+                            db4RC = DB4RC.KeyNotFound;
                         }
 
                         if (db4RC != DB4RC.Success)
@@ -825,9 +838,21 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                             }
                         }
+                        else if ((db4RC == DB4RC.Success)
+                        && ((returnDeletedRecords)
+                        || (loc.deletedFlag == 0)))
+                        {
+                            loc.dateTime *= -1;
+                        }
+                        else if (db4RC == DB4RC.Success)
+                        {
+                            loc.Initialize();
+                            db4RC = DB4RC.KeyNotFound;
+                        }
                         if (db4RC != DB4RC.Success)
                         {
                             Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, string.Format("IngredientID: {0}, LocationID: {1}", ingr.ingrID, ingr.locationID), db4RC, EZErrorLevel.cCritical);
+                            return EZRC.RequestNotSuccessful;
                         }
                     }
 
@@ -999,6 +1024,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         catch (DB4Exception)
                         {
+                            Errors.SupressErrors = false;
                             break;
                         }
                     }
@@ -1012,6 +1038,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                Errors.SupressErrors = false;
                 Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
