@@ -59,6 +59,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						//Log error and do not continue.
 						this.Errors.Add(MethodInfo.GetCurrentMethod(),
 							String.Format("LocationID: {0}",loc.locationID),dbe,EZErrorLevel.bException);
+						loc.dateTime = loc.dateTime*-1;
 						result = EZRC.Failed;
 					}
 				}
@@ -97,7 +98,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						DB4RC dbRslt = DB4RC.Success;
 						// The loop stops at the first Read or Next result other than Success, and
 						// that is how the end of the table is detected. A DB4Exception also ends
-						// it, keeps whatever was collected and still reports Successful.
+						// it, keeps whatever was collected, is logged and reports Failed.
 						while(dbRslt==DB4RC.Success)
 						{
 							//Retrieve the last record for the indicated location ID.
@@ -133,8 +134,11 @@ namespace RENREVIO.EzFeed.EzUtility
 							locID++;
 						}
 					}
-					catch(DB4Exception)
-					{}
+					catch(DB4Exception dbe)
+					{
+						this.Errors.Add(MethodInfo.GetCurrentMethod(),dbe,EZErrorLevel.bException);
+						result = EZRC.Failed;
+					}
 				}
 				else
 				{
@@ -164,8 +168,8 @@ namespace RENREVIO.EzFeed.EzUtility
 		public EZRC GetNextAvailableMixerID(out int mixerID)
 		{
 			EZRC result = EZRC.Successful;
-			// mixerID stays 0 when the table is empty (Prev fails) or when a DB4Exception is
-			// swallowed, and in both cases the method still returns Successful.
+			// mixerID stays 0 when the table is empty (Prev fails), and the method still returns
+			// Successful. A DB4Exception also leaves it 0, but the method then returns Failed.
 			mixerID=0;
 			
 			try
@@ -185,8 +189,11 @@ namespace RENREVIO.EzFeed.EzUtility
 						if(rslt == DB4RC.Success)
 							mixerID = ++mixer.mixerID;
 					}
-					catch(DB4Exception)
+					catch(DB4Exception dbe)
 					{
+						this.Errors.Add(MethodInfo.GetCurrentMethod(),
+							"Highest mixer ID lookup",dbe,EZErrorLevel.bException);
+						result = EZRC.Failed;
 					}
 				}
 				else
@@ -313,6 +320,8 @@ namespace RENREVIO.EzFeed.EzUtility
 									endOfRecType = true;
 							}
 						}
+						else if(rslt == DB4RC.Success && !(returnDeletedRecords || mixer.deletedFlag==0))
+							rslt = DB4RC.KeyNotFound;
 
 						if(rslt != DB4RC.Success)
 						{
@@ -494,6 +503,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch(Exception e)
 			{
+				this.Errors.SupressErrors = false;
 				this.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
@@ -529,6 +539,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							//Failure.
 							this.Errors.Add(MethodInfo.GetCurrentMethod(),Environment.StackTrace,
 								String.Format("MixerID: {0}",mixer.mixerID),sqlQueryResult,EZErrorLevel.cCritical);
+							mixer.dateTime = mixer.dateTime*-1;
 							return EZRC.RequestNotSuccessful;
 						}
 					}
@@ -537,6 +548,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						//Log error and do not continue.
 						this.Errors.Add(MethodInfo.GetCurrentMethod(),
 							String.Format("MixerID: {0}",mixer.mixerID),dbe,EZErrorLevel.bException);
+						mixer.dateTime = mixer.dateTime*-1;
 						return EZRC.Failed;
 					}
 					
@@ -612,8 +624,11 @@ namespace RENREVIO.EzFeed.EzUtility
 							mixID++;
 						}
 					}
-					catch(DB4Exception)
-					{}
+					catch(DB4Exception dbe)
+					{
+						this.Errors.Add(MethodInfo.GetCurrentMethod(),dbe,EZErrorLevel.bException);
+						result = EZRC.Failed;
+					}
 				}
 				else
 				{
@@ -653,15 +668,18 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						sFdng fdng = new sFdng();
 						// This uses the same highest-ID-plus-one scheme as mixers, and gives 0
-						// when the table is empty or a database exception is swallowed.
+						// when the table is empty. A database exception makes the method fail.
 						fdng.fdngID = Int32.MaxValue;
 						DB4RC rslt = _database.Read(fdng);
 						rslt = _database.Prev(fdng);
 						if(rslt == DB4RC.Success)
 							fdngID = ++fdng.fdngID;
 					}
-					catch(DB4Exception)
+					catch(DB4Exception dbe)
 					{
+						this.Errors.Add(MethodInfo.GetCurrentMethod(),
+							"Highest feeding ID lookup",dbe,EZErrorLevel.bException);
+						result = EZRC.Failed;
 					}
 				}
 				else
@@ -760,6 +778,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch(Exception e)
 			{
+				this.Errors.SupressErrors = false;
 				this.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
@@ -853,8 +872,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							//only restore the date, if we are allowing this type of record to be returned
 							if(returnDeletedRecords || fdng.deletedFlag==0)
 								fdng.dateTime = fdng.dateTime*-1;
+							else
+								rslt = DB4RC.KeyNotFound;
 						}
-						if(rslt==DB4RC.KeyNotFound)  //query was approximate, either we stopped on a later item or an earlier item
+						else if(rslt==DB4RC.KeyNotFound)  //query was approximate, either we stopped on a later item or an earlier item
 						{
 							// As with mixers, after an inexact read the next record may still be
 							// the newest version of the requested feeding ID.
@@ -933,6 +954,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							//Failure.
 							this.Errors.Add(MethodInfo.GetCurrentMethod(),Environment.StackTrace,
 								String.Format("FeedingID: {0}",fdng.fdngID),sqlQueryResult,EZErrorLevel.cCritical);
+							fdng.dateTime = fdng.dateTime*-1;
 							return EZRC.RequestNotSuccessful;
 						}
 						
@@ -950,6 +972,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						//Log error and do not continue.
 						this.Errors.Add(MethodInfo.GetCurrentMethod(),
 							String.Format("FeedingID: {0}",fdng.fdngID),dbe,EZErrorLevel.bException);
+						fdng.dateTime = fdng.dateTime*-1;
 						return EZRC.Failed;
 					}
 				}
@@ -1016,8 +1039,11 @@ namespace RENREVIO.EzFeed.EzUtility
 							fdngID++;
 						}
 					}
-					catch(DB4Exception)
-					{}
+					catch(DB4Exception dbe)
+					{
+						this.Errors.Add(MethodInfo.GetCurrentMethod(),dbe,EZErrorLevel.bException);
+						result = EZRC.Failed;
+					}
 				}
 				else
 				{
@@ -1109,7 +1135,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					try
 					{
 						//Get the first record for feeding with ID = 0.
-						int fdngID = 0;
+						int fdngID = -1;
 						sFdng rec = new sFdng();
 						// The walk starts at feeding ID 0 with the current negated time. If that
 						// exact key is absent, Next moves to the first record after it.
@@ -1122,6 +1148,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						{
 							if(rec.fdngID != fdngID)
 							{
+								fdngID = rec.fdngID;
 								// rec.dateTime is still negated here, so it is flipped before the
 								// comparison with start. A deleted record is kept only if its time
 								// is at or after start.
@@ -1140,8 +1167,11 @@ namespace RENREVIO.EzFeed.EzUtility
 							dbRslt = _database.Next(rec);
 						}
 					}
-					catch(DB4Exception)
-					{}
+					catch(DB4Exception dbe)
+					{
+						this.Errors.Add(MethodInfo.GetCurrentMethod(),dbe,EZErrorLevel.bException);
+						result = EZRC.Failed;
+					}
 				}
 				else
 				{
@@ -1181,15 +1211,18 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						sIngrComponent ingr = new sIngrComponent();
 						// This uses the same highest-ID-plus-one scheme as mixers, and gives 0
-						// when the table is empty or a database exception is swallowed.
+						// when the table is empty. A database exception makes the method fail.
 						ingr.compID = Int32.MaxValue;
 						DB4RC rslt = _database.Read(ingr);
 						rslt = _database.Prev(ingr);
 						if(rslt == DB4RC.Success)
 							ingrCompID = ingr.compID + 1;
 					}
-					catch(DB4Exception)
+					catch(DB4Exception dbe)
 					{
+						this.Errors.Add(MethodInfo.GetCurrentMethod(),
+							"Highest ingredient component ID lookup",dbe,EZErrorLevel.bException);
+						result = EZRC.Failed;
 					}
 				}
 				else

@@ -413,6 +413,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     if (r != 0)
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, EzDataValueID: {1}, TolIdentID: {2}", dt.ToString("G"), tol.ezDataValueID, tol.tolIdentID), r, EZErrorLevel.cCritical);
+                        tol.dateTime = dt.Ticks;
                         return EZRC.RequestNotSuccessful;
                     }
 
@@ -422,6 +423,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 catch (DB4Exception e)
                 {
                     Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, EzDataValueID: {1}, TolIdentID: {2}", dt.ToString("G"), tol.ezDataValueID, tol.tolIdentID), e, EZErrorLevel.bException);
+                    tol.dateTime = dt.Ticks;
                     return EZRC.Failed;
                 }
             }
@@ -447,8 +449,8 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC GetNextAvailableTolIdentID(out int tolIdentID)
         {
             EZRC rc = EZRC.Successful;
-            // Zero is also the answer when the table is empty or the database throws, and rc stays
-            // Successful in both cases.
+            // Zero is also the answer when the table is empty, and rc stays Successful. A database
+            // exception also leaves it 0, but rc is then Failed.
             tolIdentID = 0; //avoid compiler error
 
             try
@@ -480,7 +482,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         //ID is that last record + 1
                         tolIdentID = ++tolIdent.tolIdentID;
                 }
-                catch (DB4Exception) { } //ignore
+                catch (DB4Exception e)
+                {
+                    Errors.Add(MethodBase.GetCurrentMethod(), "Highest TolIdent ID lookup", e, EZErrorLevel.bException);
+                    rc = EZRC.Failed;
+                }
             }
             catch (Exception x) //critical error
             {
@@ -940,6 +946,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
                 catch (DB4Exception e)
                 {
+                    tolIdent.dateTime *= -1L;
                     Errors.Add(MethodBase.GetCurrentMethod(), string.Format("TolIdentID: {0}", tolIdent.tolIdentID), e, EZErrorLevel.bException);
                     rc = EZRC.Failed;
                 }

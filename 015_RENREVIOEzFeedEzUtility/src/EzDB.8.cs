@@ -176,7 +176,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (dRC != DB4RC.Successful)
                         {
                             this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Date: " + dt.ToString("G") + ", EzDataValueID: " + tolItem.ezDataValueID + ", TolIdentID: " + tolItem.tolIdentID, dRC, EZErrorLevel.cCritical);
-                            // On this path the caller's record keeps the negated dateTime.
+                            tolItem.dateTime = dt.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }
                         //Return in correct format
@@ -186,6 +186,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     catch (DB4Exception dex)
                     {
                         this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), "Date: " + dt.ToString("G") + ", EzDataValueID: " + tolItem.ezDataValueID + ", TolIdentID: " + tolItem.tolIdentID, dex, EZErrorLevel.bException);
+                        tolItem.dateTime = dt.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -694,7 +695,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (dRC != DB4RC.Successful)
                         {
                             this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Date: " + dt.ToString("G") + ", IngrID: " + ingr.ingrID, dRC, EZErrorLevel.cCritical);
-                            // On this path the caller's record keeps the negated dateTime.
+                            ingr.dateTime = dt.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -716,6 +717,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     catch (DB4Exception dex)
                     {
                         this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), "Date: " + dt.ToString("G") + ", IngrID: " + ingr.ingrID, dex, EZErrorLevel.bException);
+                        ingr.dateTime = dt.Ticks;
                         return EZRC.Failed;
                     }
                 }

@@ -703,6 +703,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							if( errCode != DB4RC.Success )
 							{
 								Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, LoadID: {1}, ScaleEffectID: {2}, MixerID: {3}", dt.ToString("G"), loadSE.loadID, loadSE.scaleEffectID, loadSE.mixerID ), errCode, EZErrorLevel.cCritical );
+								loadSE.dateTime = dt.Ticks;
 								return EZRC.RequestNotSuccessful;
 							}
 						}
@@ -720,6 +721,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					catch( DB4Exception e )
 					{
 						Errors.Add(MethodInfo.GetCurrentMethod(), string.Format("Date: {0}, LoadID: {1}, ScaleEffectID: {2}, MixerID: {3}", dt.ToString("G"), loadSE.loadID, loadSE.scaleEffectID, loadSE.mixerID ), e, EZErrorLevel.bException );
+						loadSE.dateTime = dt.Ticks;
 						return EZRC.Failed;
 					}
 				}
