@@ -175,6 +175,11 @@ namespace RENREVIO.EzFeed.EzUtility
                                 bEndOfRecType = true;
                             }
                         }
+                        else if (r == DB4RC.SUCCESS)
+                        {
+                            //exact hit on a deleted record
+                            r = DB4RC.ENDOFRECTYPE;
+                        }
                     }
 
                 // Arriving here with ENDOFRECTYPE after a successful Next means only that this
@@ -188,6 +193,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, EzDataValueID: {1}, TolIdentID:{2}", dt.ToString("G"), tol.ezDataValueID, tol.tolIdentID), r, EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
                     }
+
+                    tol.dateTime *= -1L;		// make the dt correct
                 }
                 catch (DB4Exception e)
                 {
@@ -348,10 +355,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             nextIdent++;
                     }
                 }
-                catch (DB4Exception)
+                catch (DB4Exception e)
                 {
-                    // A DB4Exception ends the scan with Successful and whatever was already
-                    // collected.
+                    Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                    rc = EZRC.Failed;
                     goto Exit;
                 }
             }
@@ -632,6 +639,11 @@ namespace RENREVIO.EzFeed.EzUtility
                                 bEndOfRecType = true;
                         }
                     }
+                    else if (r == DB4RC.SUCCESS && !returnDeletedRecords && tolIdent.deletedFlag != 0)
+                    {
+                        //exact hit on a deleted record
+                        r = DB4RC.ENDOFRECTYPE;
+                    }
 
                 GotIt:
                     if (r != 0)
@@ -754,12 +766,14 @@ namespace RENREVIO.EzFeed.EzUtility
                     tolIdent.dateTime = toler.dateTime * -1L;
 
                     DB4RC r = _database.Read(tolIdent);	// if this record does not exist,
+                    if (r == DB4RC.SUCCESS)
+                        tolIdent.dateTime *= -1L;		// make the dt correct
                     if (r == DB4RC.ENDOFRECTYPE) 						// then you are set for Next
                     {
                         r = _database.Next(tolIdent);
                         if (r == DB4RC.SUCCESS && 
                             tolIdent.tolIdentID == toler.tolIdentID &&
-                            (returnDeletedRecords || toler.deletedFlag == 0))
+                            (returnDeletedRecords || tolIdent.deletedFlag == 0))
                         {
                             //deleted or not deleted record
                             tolIdent.dateTime *= -1L;		// make the dt correct
@@ -773,11 +787,18 @@ namespace RENREVIO.EzFeed.EzUtility
                         else
                             bEndOfRecType = true;
                     }
+                    else if (r == DB4RC.SUCCESS && !returnDeletedRecords && tolIdent.deletedFlag != 0)
+                    {
+                        //exact hit on a deleted record
+                        tolIdent.Initialize();
+                        r = DB4RC.ENDOFRECTYPE;
+                    }
 
                 GotIt:
                     if (r != 0)
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("EzDataValueID: {0}, TolIdentID: {1}", toler.ezDataValueID, toler.tolIdentID), r, EZErrorLevel.cCritical);
+                        rc = EZRC.RequestNotSuccessful;
                     }
                 }
                 catch (DB4Exception e)
@@ -892,6 +913,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception x)
             {
+                Errors.SupressErrors = false;
                 Errors.Add(MethodBase.GetCurrentMethod(), x, EZErrorLevel.bException);
                 return EZRC.Failed;
             }            
@@ -1024,7 +1046,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         countTolIdent++;
                     }
                 }
-                catch (DB4Exception) { }
+                catch (DB4Exception e)
+                {
+                    Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                    rc = EZRC.Failed;
+                }
             }
             catch (Exception x)
             {
@@ -1154,6 +1180,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     //reverse the date time for quickest search (db4 indexes items in a binary tree)
                     tolItem.dateTime = dt.Ticks * -1L;
                     DB4RC r = _database.Read(tolItem);	// if this record does not exist,
+                    if (r == DB4RC.SUCCESS)
+                        tolItem.dateTime *= -1L;		// make the dt correct
                     if (r == DB4RC.ENDOFRECTYPE) 						// then you are set for Next
                     {
                         r = _database.Next(tolItem);
@@ -1183,6 +1211,12 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     GotIt:
                         tolItem.dateTime *= -1L;		// make the dt correct
+                    }
+                    else if (r == DB4RC.SUCCESS && !returnDeletedRecords && tolItem.deletedFlag != 0)
+                    {
+                        //exact hit on a deleted record
+                        tolItem.Initialize();
+                        r = DB4RC.ENDOFRECTYPE;
                     }
 
                     if (r != 0)
@@ -1308,10 +1342,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             tolItem.objSubID2 != saveObjSub2)
                         {
                             //if not return deleted records skip this tolerance
-                            if (returnDeletedRecords || tolItem.deletedFlag == 0)
+                            if ((returnDeletedRecords || tolItem.deletedFlag == 0) &&
+                                tolItem.dateTime * -1L <= dt.Ticks)
                             {
                                 // Records of one object key come newest first, so only the first
-                                // one seen is kept; older ones match the saved key and are
+                                // one seen not later than dt is kept; older ones match the saved key and are
                                 // skipped. A deleted record does not update the saved key. So when
                                 // deleted records are excluded, the next older record of that
                                 // object is returned in its place.
@@ -1336,7 +1371,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         r = _database.Next(tolItem);
                     }	//check while conditions
                 }
-                catch (DB4Exception) { } //ignore
+                catch (DB4Exception e)
+                {
+                    Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
+                    rc = EZRC.Failed;
+                }
             // The empty statement is there because a label must precede a statement. The
             // connection check jumps here with rc already set to Failed.
             Exit:;
