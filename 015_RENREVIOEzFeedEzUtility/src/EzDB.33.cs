@@ -500,8 +500,8 @@ namespace RENREVIO.EzFeed.EzUtility
         #region "Users"
         /// <summary>
         /// A read at int.MaxValue places the cursor past the highest key, and Prev steps back to
-        /// the last row, whose key plus one is returned. An empty table, or a read that throws,
-        /// leaves UserID at 0 with Successful.
+        /// the last row, whose key plus one is returned. An empty table leaves UserID at 0 with
+        /// Successful; a read that throws gives Failed.
         /// </summary>
         [EZMethodInfo("Retrieving next available database ID for a user record")]
         public EZRC GetNextAvailableUserID(out int UserID)
@@ -525,7 +525,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             UserID = user.userIDKey + 1;
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception ex)
+                    {
+                        Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
+                    }
                 }
                 else
                 {

@@ -397,7 +397,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Seek past the highest possible key, then step back one record, so Prev
                         // lands on the largest GraphID stored. If the table is empty, or Prev
                         // fails, GraphSpecID stays 0. For example, if the last stored graph has ID
-                        // 41, this returns 42.
+                        // 41, this returns 42. A DB4Exception returns Failed.
                         rec.GraphID = (int.MaxValue);
                         DB4RC rtn = _reportCDB.Read(rec);
                         rtn = _reportCDB.Prev(rec);
@@ -410,8 +410,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             GraphSpecID = ++rec.GraphID;
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception d4x)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), d4x, EZErrorLevel.bException);
+                        sReturn = EZRC.Failed;
                     }
                 }
                 else
@@ -471,8 +473,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception d4x)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), d4x, EZErrorLevel.bException);
+                        sReturn = EZRC.Failed;
                     }
                 }
                 else
@@ -583,8 +587,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception d4x)
                     {
+                        Errors.Add(MethodBase.GetCurrentMethod(), d4x, EZErrorLevel.bException);
+                        sReturn = EZRC.Failed;
                     }
                 }
                 else
@@ -788,8 +794,6 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             EZRC sReturn = EZRC.Successful;
             // Errors are suppressed while probing every GraphID, because most IDs have no records.
-            // This flag is not reset when the outer catch returns early, so errors stay suppressed
-            // after such a failure.
             Errors.SupressErrors = true;
             try
             {
@@ -834,6 +838,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception x)
             {
+                Errors.SupressErrors = false;
                 Errors.Add(MethodBase.GetCurrentMethod(), x, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -887,6 +892,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception x)
             {
+                Errors.SupressErrors = false;
                 Errors.Add(MethodBase.GetCurrentMethod(), x, EZErrorLevel.bException);
                 return EZRC.Failed;
             }

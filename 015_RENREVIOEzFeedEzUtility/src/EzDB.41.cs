@@ -296,12 +296,12 @@ namespace RENREVIO.EzFeed.EzUtility
                         DB4RC rc = db.Read(spec);
                         rc = db.Prev(spec);
 
-                        // An empty database, a failed Prev or a swallowed DB4Exception all leave
-                        // the ID at 0, and the method still returns Successful.
+                        // An empty database or a failed Prev leaves the ID at 0, and the method
+                        // still returns Successful. A DB4Exception returns Failed.
                         if (rc == DB4RC.Success)
                             iReportGraphID = spec.reportID + 1;
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception exc) { Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException); retCode = EZRC.Failed; }
                 }
                 else
                 {

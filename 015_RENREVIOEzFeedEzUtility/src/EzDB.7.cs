@@ -1341,28 +1341,29 @@ namespace RENREVIO.EzFeed.EzUtility
                             tolItem.objID != saveObjID || tolItem.objSubID1 != saveObjSub1 ||
                             tolItem.objSubID2 != saveObjSub2)
                         {
-                            //if not return deleted records skip this tolerance
-                            if ((returnDeletedRecords || tolItem.deletedFlag == 0) &&
-                                tolItem.dateTime * -1L <= dt.Ticks)
+                            if (tolItem.dateTime * -1L <= dt.Ticks)
                             {
                                 // Records of one object key come newest first, so only the first
                                 // one seen not later than dt is kept; older ones match the saved key and are
-                                // skipped. A deleted record does not update the saved key. So when
-                                // deleted records are excluded, the next older record of that
-                                // object is returned in its place.
+                                // skipped. A deleted record also updates the saved key, so when
+                                // deleted records are excluded, that object is left out.
                                 bFirstRec = true;
-
-                                //go back to good dt
-                                tolItem.dateTime *= -1L;
-
-                                // tolItem is reused for every Next, so only a clone is stored.
-                                results.Add(tolItem.Clone());
 
                                 //remember type values for check at end of recorded while loop
                                 saveObjType = tolItem.objType;
                                 saveObjID = tolItem.objID;
                                 saveObjSub1 = tolItem.objSubID1;
                                 saveObjSub2 = tolItem.objSubID2;
+
+                                //if not return deleted records skip this tolerance
+                                if (returnDeletedRecords || tolItem.deletedFlag == 0)
+                                {
+                                    //go back to good dt
+                                    tolItem.dateTime *= -1L;
+
+                                    // tolItem is reused for every Next, so only a clone is stored.
+                                    results.Add(tolItem.Clone());
+                                }
                             }
                         }
 

@@ -45,9 +45,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         //Initialize
                         bool bFirstPassThroughDone = false;
-                        // These hold the key of the last record added. Because the newest slice of
-                        // a combination sorts first, the first record seen for each combination is
-                        // the one kept.
+                        // These hold the key of the last record taken. Because the newest slice of
+                        // a combination sorts first, the first record seen for each combination
+                        // that is not after dt is the one kept.
                         int prevEzDataValueID = 0;
                         int prevTolIdentID = 0;
                         int prevObjType = 0;
@@ -79,10 +79,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         while (dRC == DB4RC.Successful)
                         {
                             //Take the first database hit since they are sorted
-                            if (!bFirstPassThroughDone || tolItemRec.ezDataValueID != prevEzDataValueID ||
+                            if (tolItemRec.dateTime >= dt.Ticks * -1 && (!bFirstPassThroughDone || tolItemRec.ezDataValueID != prevEzDataValueID ||
                                 tolItemRec.tolIdentID != prevTolIdentID || tolItemRec.objType != prevObjType ||
                                 tolItemRec.objID != prevObjID || tolItemRec.objSubID1 != prevObjSubID1 ||
-                                tolItemRec.objSubID2 != prevObjSubID2)
+                                tolItemRec.objSubID2 != prevObjSubID2))
                             {
                                 if ((returnDeletedRecords == true) || tolItemRec.deletedFlag == 0)
                                 {
@@ -91,27 +91,27 @@ namespace RENREVIO.EzFeed.EzUtility
                                     // rather than the buffer.
                                     tolItemRec.dateTime = tolItemRec.dateTime * -1;
                                     results.Add(tolItemRec.Clone());
-
-                                    // bFirstPassThroughDone makes the very first record count even
-                                    // when all its IDs equal the zero defaults.
-                                    bFirstPassThroughDone = true;
-                                    //Reset
-                                    prevEzDataValueID = tolItemRec.ezDataValueID;
-                                    prevTolIdentID = tolItemRec.tolIdentID;
-                                    prevObjType = tolItemRec.objType;
-                                    prevObjID = tolItemRec.objID;
-                                    prevObjSubID1 = tolItemRec.objSubID1;
-                                    prevObjSubID2 = tolItemRec.objSubID2;
                                 }
+
+                                // bFirstPassThroughDone makes the very first record count even
+                                // when all its IDs equal the zero defaults.
+                                bFirstPassThroughDone = true;
+                                //Reset
+                                prevEzDataValueID = tolItemRec.ezDataValueID;
+                                prevTolIdentID = tolItemRec.tolIdentID;
+                                prevObjType = tolItemRec.objType;
+                                prevObjID = tolItemRec.objID;
+                                prevObjSubID1 = tolItemRec.objSubID1;
+                                prevObjSubID2 = tolItemRec.objSubID2;
                             }
                             // Get the next record.
                             dRC = this._database.Next(tolItemRec);
                         } // End while loop
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dex)
                     {
-                        // A DB4Exception ends the scan. Records gathered so far are kept and the
-                        // status stays Successful.
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dex, EZErrorLevel.bException);
+                        reqStatus = EZRC.Failed;
                         goto GetTolItems_Exit;
                     }
 
@@ -225,8 +225,8 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             EZRC reqStatus = EZRC.Successful;
 
-            // If the table is empty, Prev fails, or a DB4Exception occurs, ingrID stays 0 and the
-            // status is still Successful.
+            // If the table is empty or Prev fails, ingrID stays 0 and the status is still
+            // Successful. A DB4Exception leaves ingrID at 0 and returns Failed.
             ingrID = 0;
             try
             {
@@ -254,6 +254,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception)
                     {
+                        reqStatus = EZRC.Failed;
                         goto GetNextAvailableIngrID_Exit;
                     }
 
@@ -415,6 +416,8 @@ namespace RENREVIO.EzFeed.EzUtility
                                 else
                                     bEndOfRecType = true;
                             }
+                            else if (dRC == DB4RC.Successful)
+                                dRC = DB4RC.NoKeyMatch;
                         }
 
                         if (dRC != DB4RC.Successful)
@@ -596,8 +599,7 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             EZRC reqStatus = EZRC.Successful;
 
-            // Suppression stays on for the whole scan and is turned off again only on the normal
-            // exit below.
+            // Suppression stays on for the whole scan and is turned off again on every exit.
             this.Errors.SupressErrors = true;
 
             try
@@ -636,6 +638,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception ex)
             {
+                this.Errors.SupressErrors = false;
                 this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -1000,10 +1003,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         goto GetIngrRecs_AllCurrent_Exit;
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dex)
                     {
-                        // A DB4Exception ends the scan, keeps what was gathered, and returns
-                        // Successful.
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dex, EZErrorLevel.bException);
+                        reqStatus = EZRC.Failed;
                         goto GetIngrRecs_AllCurrent_Exit;
                     }
                 }
@@ -1069,7 +1072,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 ingr.dateTime = ingr.dateTime * -1;
                                 if (!ingrs.ContainsKey(ingr.ingrID))
                                 {
-                                    ingrs.Add(ingr.Clone(), ingr.ingrID);
+                                    ingrs.Add(ingr.ingrID, ingr.Clone());
                                 }
                             }
                             else if (dRC == DB4RC.NoKeyMatch)
@@ -1081,7 +1084,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     // We want the first time slice if several are found.
                                     iId = ingr.ingrID;
                                     ingr.dateTime = ingr.dateTime * -1;
-                                    ingrs.Add(ingr.Clone(), ingr.ingrID);
+                                    ingrs.Add(ingr.ingrID, ingr.Clone());
                                 }
                             }
 
@@ -1090,8 +1093,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         goto GetIngrRecs_All_Exit;
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dex)
                     {
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dex, EZErrorLevel.bException);
+                        reqStatus = EZRC.Failed;
                         goto GetIngrRecs_All_Exit;
                     }
                 }
@@ -1258,8 +1263,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         goto GetIngrRecs_All_Exit;
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dex)
                     {
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dex, EZErrorLevel.bException);
+                        reqStatus = EZRC.Failed;
                         goto GetIngrRecs_All_Exit;
                     }
                 }
@@ -1318,8 +1325,8 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         // Position on the last modified record for the first valid database entry in the range
                         ingr.dateTime = end.Ticks * -1;
-                        // The seek starts at ID 0. The scan stops at the first record outside
-                        // start and end, whatever its ID; it does not skip ahead to later IDs.
+                        // The seek starts at ID 0 and the scan runs to the end of the table,
+                        // skipping records outside start and end, whatever their ID.
                         ingr.ingrID = 0;
                         DB4RC dRC = this._database.Read(ingr);
 
@@ -1332,10 +1339,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         // The stored time is negated, so it is negated again to compare with
                         // positive ticks.
-                        while (dRC == DB4RC.Successful && ((ingr.dateTime * -1) >= start.Ticks) && ((ingr.dateTime * -1) <= end.Ticks))
+                        while (dRC == DB4RC.Successful)
                         {
-                            // Add this record unless it is deleted and deleted records are not wanted.
-                            if ((returnDeletedRecords == true) || ingr.deletedFlag == 0)
+                            // Add this record if it is in the range, unless it is deleted and deleted records are not wanted.
+                            if (((ingr.dateTime * -1) >= start.Ticks) && ((ingr.dateTime * -1) <= end.Ticks) && ((returnDeletedRecords == true) || ingr.deletedFlag == 0))
                             {
                                 // load up the results array
                                 sIngr results1 = (sIngr)ingr.Clone();
@@ -1348,8 +1355,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         goto GetIngrRecs_All_Exit;
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dex)
                     {
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dex, EZErrorLevel.bException);
+                        reqStatus = EZRC.Failed;
                         goto GetIngrRecs_All_Exit;
                     }
                 }
@@ -1470,8 +1479,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         goto GetIngrRecs_All_Exit;
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception dex)
                     {
+                        this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), dex, EZErrorLevel.bException);
+                        reqStatus = EZRC.Failed;
                         goto GetIngrRecs_All_Exit;
                     }
                 }
