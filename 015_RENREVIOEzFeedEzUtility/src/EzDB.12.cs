@@ -302,6 +302,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                         string.Format("Date: {0}, IngrID: {1}, MixerID: {2}, ScaleEffectID: {3}",
                                             newTime.ToString("G"), ingrSE.ingrID, ingrSE.mixerID, ingrSE.scaleEffectID),
                                         ret, EZErrorLevel.cCritical);
+                            ingrSE.dateTime *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
                         else
@@ -325,6 +326,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     string.Format("Date: {0}, IngrID: {1}, MixerID: {2}, ScaleEffectID: {3}",
                                         newTime.ToString("G"), ingrSE.ingrID, ingrSE.mixerID, ingrSE.scaleEffectID),
                                     e, EZErrorLevel.bException);
+                        ingrSE.dateTime = newTime.Ticks;
                         return EZRC.Failed;
                     }
                 }

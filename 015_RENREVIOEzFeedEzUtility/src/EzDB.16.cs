@@ -816,6 +816,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                 $"Date: {matchDt.ToString("G")}, RtnID: {rtnIngrSE.rtnID}, IngrID: {rtnIngrSE.ingrID}, SubRtnIngrID: {rtnIngrSE.subRtnIngrID}, MixerID: {rtnIngrSE.mixerID}, ScaleEffectID: {rtnIngrSE.scaleEffectID}",
                                 lastRC, EZErrorLevel.cCritical);
+                            rtnIngrSE.dateTime *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -835,6 +836,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         Errors.Add(MethodBase.GetCurrentMethod(),
                             $"Date: {matchDt.ToString("G")}, RtnID: {rtnIngrSE.rtnID}, IngrID: {rtnIngrSE.ingrID}, SubRtnIngrID: {rtnIngrSE.subRtnIngrID}, MixerID: {rtnIngrSE.mixerID}, ScaleEffectID: {rtnIngrSE.scaleEffectID}",
                             exe, EZErrorLevel.bException);
+                        rtnIngrSE.dateTime = matchDt.Ticks;
                         return EZRC.Failed;
                     }
                 }

@@ -71,7 +71,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             db4RC = _database.Next((IDB4Record)ingr);
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception ex)
+                    {
+                        Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        ezRC = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -264,10 +268,15 @@ namespace RENREVIO.EzFeed.EzUtility
                         // missed key moves to the next older version.
                         dm.dateTime = dt.Ticks * -1;
                         DB4RC db4RC = _database.Read((IDB4Record)dm);
-                        // On an exact match the deleted flag is not checked, so a deleted record
-                        // dated exactly at dt is returned even when returnDeletedRecords is false.
-                        if (db4RC == DB4RC.SUCCESS) // Record exists
+                        // On an exact match a deleted record counts as not found unless the caller
+                        // allowed it.
+                        if (db4RC == DB4RC.SUCCESS && (returnDeletedRecords || (dm.deletedFlag == 0))) // Record exists
                             dm.dateTime *= -1;
+                        else if (db4RC == DB4RC.SUCCESS)
+                        {
+                            dm.Initialize();
+                            db4RC = DB4RC.NOT_FOUND;
+                        }
                         else if (db4RC == DB4RC.NOT_FOUND)
                         {
                             db4RC = _database.Next((IDB4Record)dm);
@@ -530,6 +539,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         
                         if (db4RC != DB4RC.SUCCESS)
                         {
+                            ingrDm.dateTime *= -1;
                             Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), System.Environment.StackTrace, string.Format("Date: {0}, IngrID: {1}", origIngrDmDate.ToString("G"), ingrDm.ingrID), db4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
@@ -570,6 +580,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception ex)
                     {
+                        ingrDm.dateTime = origIngrDmDate.Ticks;
                         Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), string.Format("Date: {0}, IngrID: {1}", origIngrDmDate.ToString("G"), ingrDm.ingrID), ex, EZErrorLevel.bException);
                         return EZRC.Failed;
                     }
@@ -692,8 +703,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         DB4RC db4RC = _database.Read((IDB4Record)ingrDm);
                         if (db4RC == DB4RC.SUCCESS)
                         {
-                            ingrDm.dateTime *= -1;
-                            ingrDmRecs.Add(ingrDm.Clone());
+                            sIngrDm tempDm = (sIngrDm)ingrDm.Clone();
+                            tempDm.dateTime *= -1;
+                            ingrDmRecs.Add(tempDm);
                         }
                         
                         // Validate clients need to have access to Dry Matters that may be slightly prior
@@ -713,11 +725,16 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (db4RC != DB4RC.SUCCESS || ingrDm.ingrID != ingrID)
                                 break;
 
-                            ingrDm.dateTime *= -1;
-                            ingrDmRecs.Add(ingrDm.Clone());
-                        } while (ingrDm.dateTime >= start.Ticks);
+                            sIngrDm loopDm = (sIngrDm)ingrDm.Clone();
+                            loopDm.dateTime *= -1;
+                            ingrDmRecs.Add(loopDm);
+                        } while (ingrDm.dateTime * -1 >= start.Ticks);
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception ex)
+                    {
+                        Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        ezRC = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -827,7 +844,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception ex)
+                    {
+                        Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        ezRC = EZRC.Failed;
+                    }
                 }
                 else
                 {
@@ -901,23 +922,27 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (ingrID < ingrDm.ingrID)
                                 ingrID = ingrDm.ingrID;
 
-                            // Only the record under the cursor is checked here. Deleted records
+                            // Every record of the current ID is checked here. Deleted records
                             // are collected one at a time as the loop steps through them with
                             // Next.
-                            if (ingrDm.deletedFlag == 1)  // it's a deleted record
+                            while (db4RC == DB4RC.SUCCESS && ingrDm.ingrID == ingrID)
                             {
-                                sIngrDm_Comparative TempIngrDm = new sIngrDm_Comparative();
-                                TempIngrDm.ingrID = ingrDm.ingrID;
-                                // The stored key is un-negated here, because
-                                // PutIngredientDryMatter_Comparative takes a positive date.
-                                TempIngrDm.dateTime = ingrDm.dateTime * -1;
-                                TempIngrDm.comparativeDm = ingrDm.dataValue;
-                                // Comparative copies get device ID 243 instead of the current
-                                // DeviceID.
-                                TempIngrDm.devicID = 243;
-                                TempIngrDm.deletedFlag = ingrDm.deletedFlag;
+                                if (ingrDm.deletedFlag == 1)  // it's a deleted record
+                                {
+                                    sIngrDm_Comparative TempIngrDm = new sIngrDm_Comparative();
+                                    TempIngrDm.ingrID = ingrDm.ingrID;
+                                    // The stored key is un-negated here, because
+                                    // PutIngredientDryMatter_Comparative takes a positive date.
+                                    TempIngrDm.dateTime = ingrDm.dateTime * -1;
+                                    TempIngrDm.comparativeDm = ingrDm.dataValue;
+                                    // Comparative copies get device ID 243 instead of the current
+                                    // DeviceID.
+                                    TempIngrDm.devicID = 243;
+                                    TempIngrDm.deletedFlag = ingrDm.deletedFlag;
 
-                                DMrecs_comparative.Add(TempIngrDm);
+                                    DMrecs_comparative.Add(TempIngrDm);
+                                }
+                                db4RC = _database.Next((IDB4Record)ingrDm);
                             }
 
                             // Position past the current ID and step back to its first record
@@ -948,7 +973,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             ingrID++;
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception ex)
+                    {
+                        Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        return EZRC.Failed;
+                    }
 
                     // Cycle through all the new DMrecs and add them in
                     foreach (sIngrDm_Comparative TempRec in DMrecs_comparative)
@@ -1048,7 +1077,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             db4RC = _database.Next((IDB4Record)dm);
                         }
                     }
-                    catch (DB4Exception) { }
+                    catch (DB4Exception ex)
+                    {
+                        Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
+                        ezRC = EZRC.Failed;
+                    }
                 }
                 else
                 {
