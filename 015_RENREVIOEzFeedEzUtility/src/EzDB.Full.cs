@@ -124,9 +124,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         db4RC = DB4RC.Successful;
 
-                        // Any DB4Exception thrown while scanning is swallowed below. In that case
+                        // Any DB4Exception thrown while scanning is logged below. In that case
                         // whatever records were collected so far are returned, along with rc
-                        // Successful.
+                        // Failed.
                         while (db4RC == DB4RC.Successful)
                         {
                             bool bLastReadWasCurrPriority = false;
@@ -238,8 +238,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exc)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -380,8 +382,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exc)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -638,6 +642,11 @@ namespace RENREVIO.EzFeed.EzUtility
                                     }
                                 }
                             }
+                            else if (db4RC == DB4RC.Successful)
+                            {
+                                //record read is deleted, prepare to return endoffile
+                                db4RC = DB4RC.EndOfFile;
+                            }
                         }
 
                         if (db4RC != DB4RC.Successful)
@@ -819,8 +828,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exc)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -944,8 +955,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exc)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -1153,8 +1166,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exc)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
@@ -1294,8 +1309,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
                     }
-                    catch (DB4Exception)
+                    catch (DB4Exception exc)
                     {
+                        Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
+                        rc = EZRC.Failed;
                     }
                 }
                 else
