@@ -155,8 +155,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 						}
 					}
-					catch( DB4Exception )
+					catch( DB4Exception e )
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException );
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -209,9 +211,18 @@ namespace RENREVIO.EzFeed.EzUtility
 								errCode = _database.Next( rec );
 								if( errCode == DB4RC.Success )
 								{
-									Load = rec.loadID;
-									rec.dateTime *= -1;
-									loads.Add( rec.Clone() );
+									if( rec.dateTime * -1 > DateTime.Now.Ticks )
+									{
+										// The newest version of this load is in the future, so the
+										// following pass reads this load again at now.
+										Load = rec.loadID - 1;
+									}
+									else
+									{
+										Load = rec.loadID;
+										rec.dateTime *= -1;
+										loads.Add( rec.Clone() );
+									}
 								}
 							}
 							Load++;
@@ -221,8 +232,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 						}
 					}
-					catch( DB4Exception )
+					catch( DB4Exception e )
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException );
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -308,7 +321,18 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						loadSe.dateTime = dt.Ticks * -1;
 						DB4RC errCode = _database.Read( loadSe );
-						if( errCode == DB4RC.NotFound )
+						if( errCode == DB4RC.Success )
+						{
+							if( returnDeletedRecords || loadSe.deletedFlag == 0 )
+							{
+								loadSe.dateTime *= -1;
+							}
+							else
+							{
+								errCode = DB4RC.NotFound;
+							}
+						}
+						else if( errCode == DB4RC.NotFound )
 						{
 							// A miss on the exact timestamp falls through to the next key. That
 							// record is only a match if all three ids agree and the deleted rule
@@ -429,7 +453,20 @@ namespace RENREVIO.EzFeed.EzUtility
 						loadSE.scaleEffectID = (int)type;
 						loadSE.dateTime = dtCurrent.Ticks * -1;
 						DB4RC errCode = _database.Read( loadSE );
-						if( errCode == DB4RC.NotFound )
+						if( errCode == DB4RC.Success )
+						{
+							if( returnDeletedRecords || loadSE.deletedFlag == 0 )
+							{
+								loadSE.dateTime *= -1;
+							}
+							else
+							{
+								// re-initialize
+								loadSE.Initialize();
+								errCode = DB4RC.NotFound;
+							}
+						}
+						else if( errCode == DB4RC.NotFound )
 						{
 							errCode = _database.Next( loadSE );
 							if( errCode == DB4RC.Success &&
@@ -567,8 +604,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 						}
 					}
-					catch( DB4Exception )
+					catch( DB4Exception e )
 					{
+						Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException );
+						rc = EZRC.Failed;
 					}
 				}
 				else
@@ -831,6 +870,10 @@ namespace RENREVIO.EzFeed.EzUtility
 									}
 								}
 							}
+							else if( errCode == DB4RC.Success )
+							{
+								errCode = DB4RC.NotFound;
+							}
 						}
 						// The ticks are turned positive again even on failure, so unldTgt never
 						// leaves this method holding a negated date.
@@ -957,8 +1000,10 @@ namespace RENREVIO.EzFeed.EzUtility
 								subFdngID++;
 							}
 						}
-						catch( DB4Exception )
+						catch( DB4Exception e )
 						{
+							Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException );
+							rc = EZRC.Failed;
 							break;
 						}
 					}
