@@ -1445,9 +1445,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         ezSmryObjType2ID = ezSmryIndexRec.obj2ID;
                         // Summary records come off the index with their date stored as negated
                         // ticks, so the sign is flipped back before the date is formatted or
-                        // compared; the flipped value is also written into the index record before
-                        // Next is called.
-                        localDT = new DateTime(ezSmryIndexRec.date = (ezSmryIndexRec.date * -1));
+                        // compared; the index record keeps its stored value for Next.
+                        localDT = new DateTime(ezSmryIndexRec.date * -1);
                         sDate = localDT.ToShortDateString();
                         value = ezSmryIndexRec.dataValue;
                         penID = 0;
@@ -1583,17 +1582,17 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         rc = ezDB.Database.Next(ezSmryDescriptorIndexRec);
                     }
-                    // The descriptor files are closed only if the scan finishes without a
-                    // DB4Exception.
-                    descriptorsIngrOutFile.Close();
-                    descriptorsIngrGroupOutFile.Close();
-                    descriptorsPenGroupOutFile.Close();
-                    descriptorsRtnOutFile.Close();
-                    descriptorsDataValuesOutFile.Close();
                 }
                 catch (DB4Exception)
                 {
                 }
+                // The descriptor files are closed after the scan whether or not it ended with a
+                // DB4Exception.
+                descriptorsIngrOutFile.Close();
+                descriptorsIngrGroupOutFile.Close();
+                descriptorsPenGroupOutFile.Close();
+                descriptorsRtnOutFile.Close();
+                descriptorsDataValuesOutFile.Close();
             }
             catch (Exception exc)
             {
