@@ -198,6 +198,7 @@ namespace RENREVIO.EzFeed.EzUtility
         if (db4Ex.ReturnCode != LANNOLOR.DB4CLR.DB4RETCODES.Eof)
         {
           _ezdb.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), db4Ex, EZErrorLevel.bException);
+          return EZRC.Failed;
         }
       }
       catch (Exception ex)
