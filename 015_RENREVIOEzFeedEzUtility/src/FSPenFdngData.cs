@@ -543,7 +543,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				
 					        if (_sFSPenFdngOrig.rtnID != _sFSPenFdng.rtnID)
 					        {
-						        if (sFSPenFdng.rtnID != _sFSPenFdng.rtnID)
+						        if (sFSPenFdng.rtnID != _sFSPenFdngOrig.rtnID && sFSPenFdng.rtnID != _sFSPenFdng.rtnID)
 						        {
 							        conflictFlag = true;
 						        }
