@@ -843,7 +843,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				}
 				// Deletion sets a flag and writes the record instead of removing it. A non-Delete
 				// operation only builds the message.
-				if (operation == Operation.Delete)
+				if (operation == Operation.Delete && okToDelete)
 				{
 					_sFdng.deletedFlag = (byte)DeleteFlag.Deleted;
 					_sFdng.dateTime = dt.Ticks;
