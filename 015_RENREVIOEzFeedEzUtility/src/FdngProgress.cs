@@ -372,6 +372,17 @@ namespace RENREVIO.EzFeed.EzUtility
                                 pfActInfo = new PenFdngInfo(ud.PenID, ud.FdngID, ud.SubFdngID, sPenFdngTgtRtn.rtnID, ud.PenCount);
                                 pfActInfo.AsfedPerPen_Tgt = ud.AsFedTgt;
                                 pfActInfo.DmfedPerPen_Tgt = ud.DmFedTgt;
+                                if (!_htPenFdngInfos.ContainsKey(ud.PenID))
+                                {
+                                    _htPenFdngInfos.Add(ud.PenID, new Hashtable());
+                                }
+                                thFdngs = (Hashtable)_htPenFdngInfos[ud.PenID];
+                                if (!thFdngs.ContainsKey(ud.FdngID))
+                                {
+                                    thFdngs.Add(ud.FdngID, new Hashtable());
+                                }
+                                thSubFdngs = (Hashtable)thFdngs[ud.FdngID];
+                                thSubFdngs.Add(ud.SubFdngID, pfActInfo);
                             }
                             // The unadjusted actual is the as-fed amount exactly as unloaded. The
                             // dry-matter-based split below is kept separately.
