@@ -1169,6 +1169,14 @@ namespace RENREVIO.EzFeed.EzUtility
                     possFSPenFdngData.FSPenFdngData = fsPenFdngData;
 
                 }
+                for (int i = _fsPenFdngDatas.Count - 1; i >= 0; i--)
+                {
+                    FSPenFdngData existing = (FSPenFdngData)_fsPenFdngDatas[i];
+                    if (existing.FdngID == fsPenFdngData.FdngID && existing.SubFdngID == fsPenFdngData.SubFdngID && existing.PenID == fsPenFdngData.PenID)
+                    {
+                        _fsPenFdngDatas.RemoveAt(i);
+                    }
+                }
 				_fsPenFdngDatas.Add(fsPenFdngData);
             }
 			catch(Exception ex)
@@ -1191,7 +1199,7 @@ namespace RENREVIO.EzFeed.EzUtility
             try
             {	
                 // Each successful delete removes item 0 from the collection, which moves the loop
-                // forward. A failed delete is logged and the same item is tried again.
+                // forward. A failed delete is logged and the removal stops.
                 while (FSPenFdngDatas.Count > 0)
                 {
                     bool okToDelete;
@@ -1202,8 +1210,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				    if (ezrc != EZRC.Successful)
 				    {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
-                        ezrc = EZRC.Successful;
-                        continue;       //  should remove it from the collection, so when we test for count it will lessen or should be zero
+                        return EZRC.RequestNotSuccessful;
 				    }
                 }
             }
