@@ -59,7 +59,8 @@ namespace RENREVIO.EzFeed.EzUtility
 				// Getting/building utility from database.
 				FilRec.ReportID = ReportID;
 				FilRec.EzFeedRecType = EzRecType;
-				// The lookup uses only ReportID and the record type that were set above.
+				FilRec.SeqNum = iSeqNum;
+				// The lookup uses the ReportID, record type and sequence number that were set above.
 				rc = ezDB.GetReportFilter(ref FilRec);
 				if (rc != EZRC.Successful)
 				{
@@ -270,7 +271,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					sFilterRec sFilRec = new sFilterRec();
 					sFilRec.ReportID = _sFilterRec.ReportID;
 					sFilRec.EzFeedRecType = _sFilterRec.EzFeedRecType;
-					// Re-read the stored record, looked up by ReportID and type, before writing,
+					sFilRec.SeqNum = _sFilterRec.SeqNum;
+					// Re-read the stored record, looked up by ReportID, type and sequence number, before writing,
 					// so the current database state can be compared with this copy.
 					rc = _ezDB.GetReportFilter(ref sFilRec);
 					if (rc != EZRC.Successful)
@@ -281,7 +283,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 
 					// Check if record has been written since it was read...
-					if (_sFilterRec.ReportID != sFilRec.ReportID)
+					if (_sFilterRecOrig.RecIDs != sFilRec.RecIDs)
 					{
 						// If don't want to update record, then cancel
 						if (updateRec == UpdateRec.No)
