@@ -418,8 +418,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 // Example: with 2300 remaining and a maximum of 1000, this gives 2 full loads and
                 // a leftover of 300, so 3 loads in all. The even size is then ceil(2300/3) = 767.
                 // Ceiling rounds a fractional leftover up, so 0.2 left over still counts as one
-                // more load. A maximum load size of 0 makes the division produce infinity or NaN.
-                _numMaxLoads = Math.Floor(RemainingAsFed / _dMaxLdSize);
+                // more load. A maximum load size of 0 gives no full loads, so all is left over.
+                _numMaxLoads = _dMaxLdSize > 0 ? Math.Floor(RemainingAsFed / _dMaxLdSize) : 0;
                 _dMaxLdSize_LeftOver = Math.Ceiling(RemainingAsFed - (_numMaxLoads * _dMaxLdSize));
 
                 _numLoads = _numMaxLoads;
@@ -724,7 +724,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                 remainingLoadsDatas.Add(remainingLoadsDataCompleted);
 
-                double numberOfLoads = Math.Floor(RemainingAsFed / userDefLdSize);
+                double numberOfLoads = userDefLdSize > 0 ? Math.Floor(RemainingAsFed / userDefLdSize) : 0;
                 // Example: 2300 remaining with a size of 800 gives 2 loads of 800 and a leftover
                 // of 700.
                 double dLeftOver = Math.Ceiling(RemainingAsFed - (numberOfLoads * userDefLdSize));
