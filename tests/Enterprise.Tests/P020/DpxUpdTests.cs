@@ -161,6 +161,17 @@ namespace Enterprise.Tests
             string[] l = Lines();
             Assert.Equal(DB4RC.OK, p.Undo(l[0], l[1], ref cow, ref dbCow));
             Assert.Equal("", ReadCow().vckcde.Trim('\0', ' '));
+            // undoing a later open check puts the earlier check date back
+            cow._Obj = ReadCow();
+            p = Keyed(new PregOpen());
+            p.Add(22, "P"); p.Add(21, "260320");
+            p.Apply(ref cow, ref dbCow, ref dbRepro, false, false);
+            var o = Keyed(new PregOpen());
+            o.Add(22, "O"); o.Add(21, "260410");
+            o.Apply(ref cow, ref dbCow, ref dbRepro, false, false);
+            l = Lines();
+            Assert.Equal(DB4RC.OK, o.Undo(l[l.Length - 2], l[l.Length - 1], ref cow, ref dbCow));
+            Assert.Equal(Day("260320"), ReadCow().vckpgdt);
         }
 
         [Fact]
