@@ -216,6 +216,12 @@ namespace Enterprise.Tests
             Assert.Equal(325, ReadCow().dayscc);
             Assert.Equal(1, Count(reproDb));
             Assert.Contains(Lines(), l => l.Contains("7c3.25"));
+            // the undo line holds the old score as a score, and 2.30 is stored as 230
+            Assert.Contains(Lines(), l => l.EndsWith("7c3.00"));
+            var again = Keyed(new BodyCond());
+            again.Add(8, "2.30");
+            again.Apply(ref cow, ref dbCow, dbRepro);
+            Assert.Equal(230, ReadCow().dayscc);
         }
 
         [Fact]
