@@ -265,6 +265,12 @@ namespace Enterprise.Tests
             string[] l = Lines();
             Assert.Equal(DB4RC.OK, lh.Undo(l[0], l[1], ref cow, ref dbCow));
             Assert.Equal("F", ReadCow().status);
+            // a handheld line's departure date is the one applied
+            var sold = Keyed(new LeftHerd(Cow_Status.SoldDairy));
+            sold.LoadUpd("03/14/26 00077     1S260409712 ", Upd.DBType.TXT);
+            cow._Obj = ReadCow();
+            Assert.Equal(DB4RC.OK, sold.Apply(ref cow, ref dbCow));
+            Assert.Equal(Day("260409"), ReadCow().lfthdte);
         }
 
         [Fact]
