@@ -38,6 +38,9 @@ namespace Enterprise.Tests
             BunkProfileData bpBack;
             Ok(BunkProfileData.Constructor(Db, Day.AddHours(1), bp.BunkProfileID, out bpBack));
             Assert.Equal("Standard", bpBack.Name);
+            ArrayList bps = new ArrayList();
+            Ok(Db.GetBunkProfiles(Day.AddHours(1), ref bps));
+            Assert.Contains(bps.ToArray(), o => ((sBunkProfile)o).bunkProfileID == bp.BunkProfileID && ((sBunkProfile)o).dateTime == Day.Ticks);
 
             sHerdProgram hp = new sHerdProgram { herdProgID = 1, dateTime = Day.Ticks, name = "Herd A", path = "/data" };
             Ok(Db.PutHerdProgram(ref hp));
