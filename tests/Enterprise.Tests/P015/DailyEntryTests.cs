@@ -67,6 +67,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ContinuousResponse_SavedAgainAtTheSameTime_KeepsTheNewWeight()
+        {
+            sContResponse cr = new sContResponse { dateTime = Day.Ticks, mixerID = 1, gross = 1000 };
+            Ok(Db.PutContResponse(ref cr, true, false));
+            cr = new sContResponse { dateTime = Day.Ticks, mixerID = 1, gross = 1200 };
+            Ok(Db.PutContResponse(ref cr, true, false));
+            List<sContResponse> crs;
+            Ok(Db.GetContResponses(Day.AddMinutes(-1), Day.AddMinutes(1), int.MinValue, 1, int.MinValue, out crs, false));
+            Assert.Equal(1200, Assert.Single(crs).gross);
+        }
+
+        [Fact]
         public void MilkPrice_AppliesFromItsDateOn()
         {
             sMilkPrice price = new sMilkPrice { penGroupID = 2, date = Day.Date.Ticks, unitCost = 18.25 };
