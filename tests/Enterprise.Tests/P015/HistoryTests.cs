@@ -81,6 +81,11 @@ namespace Enterprise.Tests
             Assert.Equal("Load 1", lad.Name);
             Assert.Single(lad.HistLdingActDatas);
             Assert.Single(lad.HistUnldingActDatas);
+            // A load marked deleted is not read back.
+            sLoadAct gone = new sLoadAct { date = Day.Date.Ticks, loadID = 2, dateTime = Day.AddHours(2).Ticks, name = "Load 2", deletedFlag = 1 };
+            Ok(Db.PutLoadAct(ref gone));
+            sLoadAct back;
+            Assert.Equal(EZRC.RequestNotSuccessful, Db.GetLoadAct(Day.AddHours(2), 2, out back));
         }
 
         [Fact]
@@ -127,6 +132,19 @@ namespace Enterprise.Tests
             Assert.Contains(values, l => l.StartsWith("0," + (int)EzDataValues.Pen_AsFedActWRfslPerHdDailyAvg + ",") && l.Split(',')[3] == allPens && l.EndsWith(",24"));
             Assert.Contains(values, l => l.StartsWith("0," + (int)EzDataValues.Ingr_AsFedActUsageWAvgPerHd + ",") && l.EndsWith(",1,0,24"));  // ingredient 1
             Assert.Contains(File.ReadAllLines(Path.Combine(Dir, "EzSmry-Descriptors=Ingr.csv")), l => l.EndsWith(",Corn"));
+        }
+
+        [Fact]
+        public void DailySummaryRecs_OfADayRange_AreListedAlthoughTheNextDayHasOne()
+        {
+            for (int d = 0; d < 3; d++)
+            {
+                sEzSmry rec = new sEzSmry { ezDataValueID = 5, objType = (byte)EzSmryObjType.PenGroup, objID = 1, date = Day.Date.AddDays(d).Ticks, dataValue = 20 + d };
+                Ok(Db.PutEzSmry(ref rec));
+            }
+            List<sEzSmry> recs;
+            Ok(Db.GetEzSmryRecs(5, EzSmryObjType.PenGroup, 1, EzSmryObjType.NA, 0, EzSmryDateRangeType.Daily, Day.Date, Day.Date.AddDays(1), out recs));
+            Assert.Equal(new[] { 21.0, 20.0 }, recs.ConvertAll(r => r.dataValue).ToArray());
         }
 
         [Fact]
