@@ -59,10 +59,25 @@ namespace Enterprise.Tests
             FdngScenData scen;
             Ok(FdngScenData.AddFdngScen(Db, Day, "Hot weather", out scen));
             Ok(scen.AddFSPenFdng(Day, fdng.FdngID, pftd.SubFdngID, pen.PenID, rtn.RtnID));
+            Ok(scen.AddFSPenFdng(Day.AddMinutes(30), fdng.FdngID, pftd.SubFdngID, pen.PenID, rtn.RtnID)); // set again: still one setting
+            Assert.Single(scen.FSPenFdngDatas);
             ClearCaches();
             FdngScenData back;
             Ok(FdngScenData.Constructor(Db, Day.AddHours(1), scen.FdngScenID, out back));
             Assert.Single(back.FSPenFdngDatas);
+        }
+
+        [Fact]
+        public void FeedingsLastActive_GiveTheNewestVersionOfEachFeeding()
+        {
+            Ok(FdngData.AddFdng(Db, Day, "AM", out fdng));
+            sFdng renamed = (sFdng)fdng.SFdng.Clone();
+            renamed.name = "Morning";
+            renamed.dateTime = Day.AddDays(1).Ticks;
+            Ok(Db.PutFeeding(ref renamed));
+            System.Collections.Generic.List<sFdng> last;
+            Ok(Db.GetFdngRecs_LastActive(Day, out last));
+            Assert.Equal("Morning", Assert.Single(last, f => f.fdngID == fdng.FdngID).name);
         }
     }
 }
