@@ -24,6 +24,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ReportFilters_OfOneTypeAreReadBackBySequenceNumber()
+        {
+            sFilterRec first = new sFilterRec { ReportID = 5, EzFeedRecType = 3, SeqNum = 0, RecIDs = "1,2" };
+            Ok(Db.PutFilter(ref first));
+            sFilterRec second = new sFilterRec { ReportID = 5, EzFeedRecType = 3, SeqNum = 1, RecIDs = "7" };
+            Ok(Db.PutFilter(ref second));
+            FilterData filter;
+            Ok(FilterData.Constructor(Db, 5, 3, 1, out filter));
+            Assert.Equal("7", filter.RecIDs.TrimEnd('\0', ' '));
+        }
+
+        [Fact]
         public void TreeLayouts_KeepTheLastSavedLayout()
         {
             Ok(Db.UpdateCustomTreeLayout(new sCustomTreeLayout { treeLayout = "<tree><node id=\"1\"/></tree>" }));
