@@ -65,6 +65,15 @@ namespace Enterprise.Tests
             sIngrTolItem one = new sIngrTolItem { ingrID = 2, tolID = 1 };
             Ok(Db.GetIngrToleranceItem(Day.AddDays(3), ref one));
             Assert.Equal(7, one.dataValue);
+            // At a record's own time: that record alone for tolerance 1 (not the one before it too), with its date as stored.
+            sIngrTolItem t1Before = new sIngrTolItem { ingrID = 2, tolID = 1, dateTime = Day.AddDays(-1).Ticks, dataValue = 4 };
+            Ok(Db.PutIngrToleranceItem(ref t1Before));
+            tols = new ArrayList();
+            Ok(Db.GetIngrToleranceItems(Day, 2, ref tols));
+            Assert.Equal(new[] { 5.0, 2.0 }, Array.ConvertAll(tols.ToArray(), o => ((sIngrTolItem)o).dataValue));
+            one = new sIngrTolItem { ingrID = 2, tolID = 1 };
+            Ok(Db.GetIngrToleranceItem(Day.AddDays(2), ref one));
+            Assert.Equal(Day.AddDays(2).Ticks, one.dateTime);
         }
 
         [Fact]
