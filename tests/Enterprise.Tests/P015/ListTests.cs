@@ -46,7 +46,9 @@ namespace Enterprise.Tests
             Ok(Db.PutHerdProgram(ref hp));
             ArrayList progs = new ArrayList();
             Ok(Db.GetHerdPrograms(Day.AddHours(1), ref progs));
-            Assert.Equal("Herd A", ((sHerdProgram)Assert.Single(progs)).name);
+            sHerdProgram prog = (sHerdProgram)Assert.Single(progs);
+            Assert.Equal("Herd A", prog.name);
+            Assert.Equal(Day.Ticks, prog.dateTime);
         }
     }
 }
