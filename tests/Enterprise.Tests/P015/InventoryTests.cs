@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.EzFeed.EzUtility;
 using Xunit;
@@ -58,6 +59,23 @@ namespace Enterprise.Tests
             inv = new sIngrInv();
             Ok(Db.GetIngredientInventory(corn.IngrID, today.AddHours(20), ref inv));
             Assert.Equal(950 - 250 * 0.88, inv.endInv, 6);             // kept in DM lbs
+        }
+
+        // One inventory record a day on three days: a range starting on the first day (at 8:00) reads all three.
+        [Fact]
+        public void InventoryRecords_OfEveryDayInTheRangeAreRead()
+        {
+            for (int d = 0; d < 3; d++)
+            {
+                sIngrInv inv = new sIngrInv { date = Day.Date.AddDays(d).Ticks, ingrID = 5, endInv = 100 * d };
+                Ok(Db.PutIngredientInventory(ref inv));
+            }
+            Dictionary<int, Dictionary<DateTime, sIngrInv>> byIngr;
+            Ok(Db.GetIngredientInventories(Day, Day.Date.AddDays(2).AddHours(12), out byIngr, false));
+            Assert.Equal(3, byIngr[5].Count);
+            Hashtable lists = new Hashtable { { 5, null } };
+            Ok(Db.GetIngrInvRecs_All2(Day, Day.Date.AddDays(2), ref lists));
+            Assert.Equal(3, ((ArrayList)lists[5]).Count);
         }
     }
 }
