@@ -338,6 +338,37 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void HerdTRebuildThatCannotAddARecordFailsAndKeepsTheCopy()
+        {
+            // statistics sequences 0 and 64 both become 0 (64 * 20 = 1280, kept as a byte)
+            var old = new DB4 { DatabaseName = _dir + "lannolor203h.hw", KeyLth = 17, MaxRecLth = 200 };
+            Assert.Equal(DB4RC.OK, old.Create());
+            Assert.Equal(DB4RC.OK, old.Open());
+            foreach (byte seq in new byte[] { 0, 64, 65 })
+            {
+                byte[] stats = new byte[40];
+                stats[0] = 13; stats[13] = 0x75; stats[14] = 0xA9; stats[16] = seq;   // field 30121
+                Assert.Equal(DB4RC.OK, old.Add(stats, 40));
+            }
+            old.Close();
+
+            // a connection opened and closed again does not keep VerifyDbT from the rebuild
+            var hds = new HerdDataSourceDb4();
+            string conn = "DATABASENAME=" + _dir + ";DATABASEMACHINE=";
+            Assert.Equal(0, hds.Connect(conn));
+            Assert.Equal(0, hds.Disconnect());
+            Assert.NotEqual(0, hds.VerifyDbT(conn));
+            var copy = new DB4 { DatabaseName = _dir + "lannolor203h.hw.temp" };
+            Assert.Equal(DB4RC.OK, copy.Open());
+            byte[] ab;
+            int n, count = 0;
+            while (copy.Next(32000, out ab, out n) == DB4RC.OK)
+                count++;
+            copy.Close();
+            Assert.Equal(3, count);
+        }
+
+        [Fact]
         public void HerdActivityLogIsStoredInChunksAndReadBack()
         {
             // Open keeps its settings in "C:\Updates settings.xml", a relative name here: written in the temp folder.
