@@ -214,10 +214,13 @@ namespace Enterprise.Tests
             var cow = new RENREVIO.Common.Dpx.Cow.DB4Recs.Master();
             cow.Herd = 7001; cow.Ctl = 12;
             IDB4Record[] prod0s = null, prod1s = null;
-            d.GetProdArray(ref d._dbProd, ref cow, ref prod0s, ref prod1s, 0, 999, "");
+            foreach (int begDate in new[] { 0, 100 })   // 100: the first record is the one the keyed read finds
+            {
+                d.GetProdArray(ref d._dbProd, ref cow, ref prod0s, ref prod1s, begDate, 999, "");
+                Assert.Equal(new short[] { 250 }, Array.ConvertAll(prod0s, r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)r).milk));
+                Assert.Equal(new short[] { 100, 130 }, Array.ConvertAll(prod1s, r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)r).mlk1));
+            }
             d.Close();
-            Assert.Equal(new short[] { 250 }, Array.ConvertAll(prod0s, r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)r).milk));
-            Assert.Equal(new short[] { 100, 130 }, Array.ConvertAll(prod1s, r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)r).mlk1));
         }
 
         [Fact]
