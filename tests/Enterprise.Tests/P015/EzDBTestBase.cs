@@ -47,6 +47,14 @@ namespace Enterprise.Tests
             Assert.True(rc == EZRC.Successful, rc + ": " + text);
         }
 
+        /// <summary>Runs a lookup that must end (a loop that reads one key again and again never does).</summary>
+        protected static EZRC Within(Func<EZRC> lookup)
+        {
+            var run = System.Threading.Tasks.Task.Run(lookup);
+            Assert.True(run.Wait(TimeSpan.FromSeconds(20)), "the lookup does not end");
+            return run.Result;
+        }
+
         // A completed load of the ingredient unloaded into the pen at start (2500 lbs targeted, 2450 loaded); its loadings and
         // unloadings carry the load's date and time (their key to it).
         protected void PutLoad(DateTime start, int rtnID, int ingrID, int penID, double unloadedAct)
