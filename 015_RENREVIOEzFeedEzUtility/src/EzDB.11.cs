@@ -124,12 +124,12 @@ namespace RENREVIO.EzFeed.EzUtility {
 
                   if (dbRC != DB4RC.Success) {
                      Errors.Add( MethodInfo.GetCurrentMethod(), Environment.StackTrace, string.Format( "Date: {0}, IngrID: {1}", dTime.ToString( "G" ), ingrDm.ingrID ), dbRC, EZErrorLevel.cCritical );
+                     ingrDm.dateTime *= -1;
                      return EZRC.RequestNotSuccessful;
                   }
                   else {
                      // Undo the negation so the caller gets its record back with positive ticks,
-                     // and the pre-update sees real dates. Failure paths above this point return
-                     // with dateTime still negated.
+                     // and the pre-update sees real dates.
                      ingrDm.dateTime *= -1;
                      if (doPreIngrUpdate) {
                         rc = IngrUpdate_PreUpdate( ingrDm );
@@ -149,6 +149,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                   }
                }
                catch (DB4Exception exc) {
+                  ingrDm.dateTime = dTime.Ticks;
                   Errors.Add( MethodInfo.GetCurrentMethod(), string.Format( "Date: {0}, IngrID: {1}", dTime.ToString( "G" ), ingrDm.ingrID ), exc, EZErrorLevel.bException );
                   return EZRC.Failed;
                }
