@@ -1015,6 +1015,7 @@ EndGetRation:
           catch (DB4Exception ex)
           {
             Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, RtnID: {1}", updatedDate.ToString("G"), rtn.rtnID), ex, EZErrorLevel.bException);
+            rtn.dateTime = updatedDate.Ticks;
             return EZRC.Failed;
           }
         }
