@@ -178,6 +178,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
                                 $"Date: {matchDt.ToString("G")}, RtnID: {rtnIngr.rtnID}, IngrID: {rtnIngr.ingrID}, SubRtnIngrID: {rtnIngr.subRtnIngrID}",
                                 lastRC, EZErrorLevel.cCritical);
+                            rtnIngr.dateTime *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -241,6 +242,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         Errors.Add(MethodBase.GetCurrentMethod(),
                             $"Date: {matchDt.ToString("G")}, RtnID: {rtnIngr.rtnID}, IngrID: {rtnIngr.ingrID}, SubRtnIngrID: {rtnIngr.subRtnIngrID}", exe,
                             EZErrorLevel.bException);
+                        rtnIngr.dateTime = matchDt.Ticks;
                         return EZRC.Failed;
                     }
                 }
