@@ -582,8 +582,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Check to see if the data was added
                         if (rc != DB4RC.Success)
                         {
-                            // Only editDateTime is turned positive for the log text. On this path
-                            // penMilk.date stays negated in the caller's record.
+                            // Both values go back to positive ticks; editDateTime is also used for
+                            // the log text.
+                            penMilk.date = penMilk.date * -1;
                             if (penMilk.editDateTime < 0)
                             {
                                 penMilk.editDateTime *= -1;
@@ -604,8 +605,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     } // try
                     catch (DB4Exception e)
                     {
-                        // As on the return-code path, only editDateTime is made positive, and
-                        // penMilk.date stays negated.
+                        // As on the return-code path, both values go back to positive ticks.
+                        penMilk.date = date.Ticks;
                         if (penMilk.editDateTime < 0)
                         {
                             penMilk.editDateTime *= -1;
@@ -1424,8 +1425,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         // edit time.
                         penSE.userID = UserID;
                         penSE.devicID = DeviceID;
-                        // Negating here changes the caller's record. On every failure return after
-                        // this point, dateTime stays negated.
+                        // Negating here changes the caller's record, so every return after this
+                        // point turns it back.
                         penSE.dateTime = penSE.dateTime * -1;
 
                         // Attempt to add the record
@@ -1457,6 +1458,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                         Environment.StackTrace,
                                         String.Format("Date: {0}, PenID: {1}, ScaleEffectID: {2}, MixerID: {3}",
                                         dateTime.ToString("G"), penSE.penID, penSE.scaleEffectID, penSE.mixerID), rc, EZErrorLevel.cCritical);
+                            penSE.dateTime = penSE.dateTime * -1;
                             return EZRC.RequestNotSuccessful;
                         }
                         // Create throw on import sync record for this change
@@ -1478,6 +1480,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         Errors.Add(MethodBase.GetCurrentMethod(),
                             String.Format("Date: {0}, PenID: {1}, ScaleEffectID: {2}, MixerID: {3}",
                                         dateTime.ToString("G"), penSE.penID, penSE.scaleEffectID, penSE.mixerID), e, EZErrorLevel.bException);
+                        penSE.dateTime = dateTime.Ticks;
                         return EZRC.Failed;
                     } // catch
                 } // if
