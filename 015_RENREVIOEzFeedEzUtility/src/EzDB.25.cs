@@ -430,17 +430,19 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                             var error = string.Format("Date: {0}, PenID: {1}", dtDate.ToString("G"), bulkMilkWt.penGroupID);
                             this.Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, error, savedRC, EZErrorLevel.cCritical);
+                            bulkMilkWt.date *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
                         // Because bulkMilkWt is passed by ref, the caller gets back positive date
-                        // ticks. On failure, the caller's record keeps the negated date.
+                        // ticks.
                         bulkMilkWt.date *= -1;
                     }
                     catch (DB4Exception e)
                     {
                         var error = string.Format("Date: {0}, PenID: {1}", dtDate.ToString("G"), bulkMilkWt.penGroupID);
                         this.Errors.Add(MethodInfo.GetCurrentMethod(), error, e, EZErrorLevel.bException);
+                        bulkMilkWt.date = dtDate.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -504,18 +506,19 @@ namespace RENREVIO.EzFeed.EzUtility
                                 var error = string.Format("Date: {0}, PenID: {1}", dtDate.ToString("G"), bulkMilkWt.penGroupID);
                                 this.Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, error, savedRC,
                                     EZErrorLevel.cCritical);
+                                bulkMilkWt.date *= -1;
                                 return EZRC.RequestNotSuccessful;
                             }
                         }
 
-                        // The date is restored to positive ticks for the ref caller only on
-                        // success.
+                        // The date is restored to positive ticks for the ref caller.
                         bulkMilkWt.date *= -1;
                     }
                     catch (DB4Exception e)
                     {
                         var error = string.Format("Date: {0}, PenID: {1}", dtDate.ToString("G"), bulkMilkWt.penGroupID);
                         this.Errors.Add(MethodInfo.GetCurrentMethod(), error, e, EZErrorLevel.bException);
+                        bulkMilkWt.date = dtDate.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -912,17 +915,18 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                             var error = string.Format("Date: {0}, PenID: {1}", dtDate.ToString("G"), penMilkWt.penID);
                             this.Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, error, savedRC, EZErrorLevel.cCritical);
+                            penMilkWt.date *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
-                        // The positive date is handed back through ref only when the save
-                        // succeeded.
+                        // The positive date is handed back through ref.
                         penMilkWt.date *= -1;
                     }
                     catch (DB4Exception e)
                     {
                         var error = string.Format("Date: {0}, PenID: {1}", dtDate.ToString("G"), penMilkWt.penID);
                         this.Errors.Add(MethodInfo.GetCurrentMethod(), error, e, EZErrorLevel.bException);
+                        penMilkWt.date = dtDate.Ticks;
                         return EZRC.Failed;
                     }
                 }
