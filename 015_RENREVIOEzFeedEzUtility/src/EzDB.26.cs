@@ -64,6 +64,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (db4Rc != DB4RC.Success)
                         {
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, $"Date: {date:G}, PenID: {penMilkWt.penID}", db4Rc, EZErrorLevel.cCritical);
+                            penMilkWt.date *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
                     }
@@ -73,6 +74,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 catch (DB4Exception e)
                 {
                     Errors.Add(MethodBase.GetCurrentMethod(), $"Date: {date:G}, PenID: {penMilkWt.penID}", e, EZErrorLevel.bException);
+                    penMilkWt.date = date.Ticks;
                     return EZRC.Failed;
                 }
             }
@@ -513,6 +515,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     if (db4Rc != DB4RC.Success)
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, $"Date: {date:G}, PenID: {penInfo.penID}", db4Rc, EZErrorLevel.cCritical);
+                        penInfo.date *= -1;
                         return EZRC.RequestNotSuccessful;
                     }
                     // Gives the caller back positive ticks.
@@ -521,6 +524,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 catch (DB4Exception e)
                 {
                     Errors.Add(MethodBase.GetCurrentMethod(), $"Date: {date:G}, PenID: {penInfo.penID}", e, EZErrorLevel.bException);
+                    penInfo.date = date.Ticks;
                     return EZRC.Failed;
                 }
             }
@@ -575,6 +579,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (db4Rc != DB4RC.Success)
                         {
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, $"Date: {date:G}, PenID: {penInfo.penID}", db4Rc, EZErrorLevel.cCritical);
+                            penInfo.date *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
                     }
@@ -584,6 +589,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 catch (DB4Exception e)
                 {
                     Errors.Add(MethodBase.GetCurrentMethod(), $"Date: {date:G}, PenID: {penInfo.penID}", e, EZErrorLevel.bException);
+                    penInfo.date = date.Ticks;
                     return EZRC.Failed;
                 }
             }
