@@ -119,13 +119,13 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
 
-                        // Returns from here on leave newload.dateTime negated.
                         if (rcVal != DB4RC.eSuccess)
                         {
                             Errors.Add(MethodBase.GetCurrentMethod(),
                                 Environment.StackTrace,
                                 string.Format("Date: {0}, LoadID: {1}", cDat.ToString("G"), newload.loadID),
                                 rcVal, EZErrorLevel.cCritical);
+                            newload.dateTime = newload.dateTime * -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -148,6 +148,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         Errors.Add(MethodBase.GetCurrentMethod(),
                             string.Format("Date: {0}, LoadID: {1}", cDat.ToString("G"), newload.loadID),
                             e, EZErrorLevel.bException);
+                        newload.dateTime = cDat.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -831,11 +832,11 @@ namespace RENREVIO.EzFeed.EzUtility
                                     cDat.ToString("G"), pfTolItem.penID, pfTolItem.fdngID, pfTolItem.subFdngID,
                                     pfTolItem.tolID),
                                 rcVal, EZErrorLevel.cCritical);
+                            pfTolItem.dateTime = pfTolItem.dateTime * -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
-                        // Restores positive ticks for the caller; failure returns above leave the
-                        // value negated.
+                        // Restores positive ticks for the caller.
                         pfTolItem.dateTime = pfTolItem.dateTime * -1;
                     }
                     catch (DB4Exception e)
@@ -845,6 +846,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 cDat.ToString("G"), pfTolItem.penID, pfTolItem.fdngID, pfTolItem.subFdngID,
                                 pfTolItem.tolID),
                             e, EZErrorLevel.bException);
+                        pfTolItem.dateTime = cDat.Ticks;
                         return EZRC.Failed;
                     }
                 }
