@@ -342,6 +342,7 @@ namespace RENREVIO.EzFeed.EzUtility
 								unldingTgt.subFdngID), 
 								recRC, 
 								EZErrorLevel.cCritical);
+							unldingTgt.dateTime *= -1;
 							return EZRC.RequestNotSuccessful;
 						}
 
@@ -362,6 +363,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							unldingTgt.subFdngID), 
 							e, 
 							EZErrorLevel.bException);
+						unldingTgt.dateTime = dt.Ticks;
 						return EZRC.Failed;
 					}
 				}
@@ -432,6 +434,8 @@ namespace RENREVIO.EzFeed.EzUtility
 							Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, 
 							string.Format("Date: {0}, LoadID: {1}, DateTime: {2}", 
 							dtDate.ToString("G"), loadAct.loadID, dtDateTime.ToString("G")), recRC, EZErrorLevel.cCritical);
+							loadAct.date *= -1L;
+							loadAct.dateTime *= -1L;
 							return EZRC.RequestNotSuccessful;
 						}
 
@@ -448,6 +452,8 @@ namespace RENREVIO.EzFeed.EzUtility
 						Errors.Add(MethodBase.GetCurrentMethod(), 
 							string.Format("Date: {0}, LoadID: {1}, DateTime: {2}", 
 							dtDate.ToString("G"), loadAct.loadID, dtDateTime.ToString("G")), e, EZErrorLevel.bException);
+						loadAct.date = dtDate.Ticks;
+						loadAct.dateTime = dtDateTime.Ticks;
 						return EZRC.Failed;
 					}
 				}
@@ -759,6 +765,8 @@ namespace RENREVIO.EzFeed.EzUtility
 							Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, LoadID: {1}, DateTime: {2}, ScaleEffectID: {3}", 
 								dtDate.ToString("G"), loadSeAct.loadID, dtDateTime.ToString("G"), loadSeAct.scaleEffectID), 
 								recRC, EZErrorLevel.cCritical);
+							loadSeAct.date *= -1L;
+							loadSeAct.dateTime *= -1L;
 							return EZRC.RequestNotSuccessful;
 						}
 
@@ -775,6 +783,8 @@ namespace RENREVIO.EzFeed.EzUtility
 						Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, LoadID: {1}, DateTime: {2}, ScaleEffectID: {3}", 
 							dtDate.ToString("G"), loadSeAct.loadID, dtDateTime.ToString("G"), loadSeAct.scaleEffectID), 
 							e, EZErrorLevel.bException);
+						loadSeAct.date = dtDate.Ticks;
+						loadSeAct.dateTime = dtDateTime.Ticks;
 						return EZRC.Failed;
 					}
 				}
