@@ -75,6 +75,8 @@ namespace RENREVIO.EzFeed.EzUtility {
 						//check DB4RC
 						if ( db4rc != DB4RC.Successful ) {
 							Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, String.Format("PutLdingAct-Add/ReadUpdate: unsucessful (DB4RC:{0}) - Date: {1}, LoadID: {2}, IngrID: {3}, SubRtnIngrID: {4}, DateTime: {5}", db4rc.ToString(), dtActualDate.ToString("G"), ldingAct.loadID, ldingAct.ingrID, ldingAct.subRtnIngrID, dtActualDateTime.ToString("G")), db4rc, EZErrorLevel.cCritical);
+							ldingAct.date *= -1;
+							ldingAct.dateTime *= -1;
 							return EZRC.RequestNotSuccessful;
 						}
 						//attempt to create sync updates
@@ -114,6 +116,8 @@ namespace RENREVIO.EzFeed.EzUtility {
 						}
 					} catch ( DB4Exception exception ) {
 						Errors.Add(MethodInfo.GetCurrentMethod(), String.Format( "PutLdingAct - Date: {0}, LoadID: {1}, IngrID: {2}, SubRtnIngrID: {3}, DateTime: {4}", dtActualDate.ToString("G"), ldingAct.loadID, ldingAct.ingrID, ldingAct.subRtnIngrID, dtActualDateTime.ToString("G")), exception, EZErrorLevel.bException);
+						ldingAct.date = dtActualDate.Ticks;
+						ldingAct.dateTime = dtActualDateTime.Ticks;
 						return EZRC.Failed;
 					}
 				//otherwise, fail b/c database isn't open
@@ -480,6 +484,8 @@ namespace RENREVIO.EzFeed.EzUtility {
 						//check DB4RC
 						if ( db4rc != DB4RC.Successful ) {
 							Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, String.Format("Date: {0}, LoadID: {1}, IngrID: {2}, SubIngrID: {3}, DateTime: {4}", dtActualDate.ToString("G"), tempLdingSeAct.loadID, tempLdingSeAct.ingrID, tempLdingSeAct.subRtnIngrID, dtActualDateTime.ToString("G") ), db4rc, EZErrorLevel.cCritical);
+							tempLdingSeAct.date *= -1;
+							tempLdingSeAct.dateTime *= -1;
 							return EZRC.RequestNotSuccessful;
 						}
 						//attempt to create sync updates
@@ -496,6 +502,8 @@ namespace RENREVIO.EzFeed.EzUtility {
 					//catch exceptions
 					} catch ( DB4Exception exception ) {
 						Errors.Add(MethodInfo.GetCurrentMethod(), String.Format("Date: {0}, LoadID: {1}, IngrID: {2}, SubIngrID: {3}, DateTime: {4}", dtActualDate.ToString("G"), tempLdingSeAct.loadID, tempLdingSeAct.ingrID, tempLdingSeAct.subRtnIngrID, dtActualDateTime.ToString("G")), exception, EZErrorLevel.bException);
+						tempLdingSeAct.date = dtActualDate.Ticks;
+						tempLdingSeAct.dateTime = dtActualDateTime.Ticks;
 						return EZRC.Failed;
 					}
 				//otherwise, fail b/c database isn't open
