@@ -79,6 +79,8 @@ namespace RENREVIO.EzFeed.EzUtility
                                     dbrc.ToString(), d.ToString("G"), unldingAct.loadID, unldingAct.penID,
                                     unldingAct.fdngID, unldingAct.subFdngID, dt.ToString("G")),
                                      dbrc, EZErrorLevel.cCritical);
+                            unldingAct.date *= -1;
+                            unldingAct.dateTime *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -96,8 +98,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
 
                         // The caller's dates are negated a second time here so they return to
-                        // positive form. If an exception is thrown before this line, the caller's
-                        // record keeps its negated dates.
+                        // positive form.
                         unldingAct.date *= -1;      //Convert back after updating
                         unldingAct.dateTime *= -1;  //Convert back after updating
 
@@ -111,6 +112,8 @@ namespace RENREVIO.EzFeed.EzUtility
                                     d.ToString("G"), unldingAct.loadID, unldingAct.penID,
                                     unldingAct.fdngID, unldingAct.subFdngID, dt.ToString("G")),
                                     dbe, EZErrorLevel.bException);
+                        unldingAct.date = d.Ticks;
+                        unldingAct.dateTime = dt.Ticks;
                         return EZRC.Failed;
                     }
 
@@ -639,6 +642,8 @@ namespace RENREVIO.EzFeed.EzUtility
                                 string.Format("Date: {0}, LoadID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, DateTime: {5}, ScaleEffectID: {6}",
                                     d.ToString("G"), unldingSeAct.loadID, unldingSeAct.penID,
                                     unldingSeAct.fdngID, unldingSeAct.subFdngID, dt.ToString("G"), unldingSeAct.scaleEffectID), dbrc, EZErrorLevel.cCritical);
+                            unldingSeAct.date *= -1;
+                            unldingSeAct.dateTime *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -649,8 +654,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(),EZErrorLevel.cCritical);
                         }
 
-                        // This restores the caller's dates to positive form. An exception thrown
-                        // earlier leaves them negated.
+                        // This restores the caller's dates to positive form.
                         unldingSeAct.date *= -1;      //Convert back after updating
                         unldingSeAct.dateTime *= -1;      //Convert back after updating
 
@@ -661,6 +665,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             string.Format("Date: {0}, LoadID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, DateTime: {5}, ScaleEffectID: {6}",
                             d.ToString("G"), unldingSeAct.loadID, unldingSeAct.penID,
                                     unldingSeAct.fdngID, unldingSeAct.subFdngID, dt.ToString("G"), unldingSeAct.scaleEffectID), dbe, EZErrorLevel.bException);
+                        unldingSeAct.date = d.Ticks;
+                        unldingSeAct.dateTime = dt.Ticks;
                         return EZRC.Failed;
                     }
 
