@@ -314,6 +314,7 @@ namespace RENREVIO.EzFeed.EzUtility
 								Environment.StackTrace, 
 								string.Format("Date: {0}, FdngScenID: {1}",
 								dt.ToString("G"), fdngScen.fdngScnrID), (DB4RC)ezDB, EZErrorLevel.cCritical);
+							fdngScen.dateTime = fdngScen.dateTime * -1;
 							return EZRC.RequestNotSuccessful;
 						}
 						// Sync updates are queued only after the record is stored. If queuing
@@ -333,6 +334,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(),
 							string.Format("Date: {0}, FdngScenID: {1}",
 							dt.ToString("G"), fdngScen.fdngScnrID), e, EZErrorLevel.bException);
+						fdngScen.dateTime = dt.Ticks;
 						return EZRC.Failed;
 					}
 				}
@@ -846,6 +848,7 @@ namespace RENREVIO.EzFeed.EzUtility
 								String.Format("Date: {0}, FdngScenID: {1} FdngID: {2}, SubFdngID: {3}, PenID: {4}",
 								dt.ToString("G"), fsPenFdng.fdngScnrID, fsPenFdng.fdngID, fsPenFdng.subFdngID,
 								fsPenFdng.penID), (DB4RC)ezDB, EZErrorLevel.cCritical);
+							fsPenFdng.dateTime = fsPenFdng.dateTime * -1;
 							return EZRC.RequestNotSuccessful;
 						}
 						// Sync updates are queued only after a successful Add. Their failure code
@@ -864,6 +867,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							string.Format("Date: {0}, FdngScenID: {1} FdngID: {2}, SubFdngID: {3}, PenID: {4}",
 							dt.ToString("G"), fsPenFdng.fdngScnrID, fsPenFdng.fdngID, fsPenFdng.subFdngID,
 							fsPenFdng.penID), e, EZErrorLevel.bException);
+						fsPenFdng.dateTime = dt.Ticks;
 						return EZRC.Failed;
 					}
 				}
