@@ -38,6 +38,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						if (myRC != DB4RC.Success)
 						{
 							Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, BrokerID: {1}", dt.ToString("G"), broker.brokerID), myRC, EZErrorLevel.cCritical);
+							broker.dateTime = broker.dateTime * -1;
 							return EZRC.RequestNotSuccessful;
 						}
 
@@ -46,6 +47,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					catch (DB4Exception ex)
 					{
 						Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, BrokerID: {1}", dt.ToString("G"), broker.brokerID), ex, EZErrorLevel.bException);
+						broker.dateTime = dt.Ticks;
 						retVal = EZRC.Failed;
 					}
 				}
@@ -418,6 +420,8 @@ namespace RENREVIO.EzFeed.EzUtility
 						if (myRC != DB4RC.Success)
 						{
 							Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, ContractID: {1}, EditDateTime: {2}", date.ToString("G"), contract.contractID, editDT.ToString("G")), myRC, EZErrorLevel.cCritical);
+							contract.date = contract.date * -1;
+							contract.editDateTime = contract.editDateTime * -1;
 							return EZRC.RequestNotSuccessful;
 						}
 
@@ -427,6 +431,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					catch (DB4Exception ex)
 					{
 						Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, ContractID: {1}, EditDateTime: {2}", date.ToString("G"), contract.contractID, editDT.ToString("G")), ex, EZErrorLevel.bException);
+						contract.date = date.Ticks;
+						contract.editDateTime = editDT.Ticks;
 						retVal = EZRC.Failed;
 					}
 				}
