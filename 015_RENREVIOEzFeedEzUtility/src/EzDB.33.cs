@@ -403,6 +403,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodBase.GetCurrentMethod(), System.Environment.StackTrace,
                                 string.Format("Date: {0}, IngrID: {1}, Type: {2}, EditDateTime: {3}", 
                                 dt.ToString("G"), invAction.ingrID, invAction.type, edt.ToString("G")), drc, EZErrorLevel.cCritical);
+                            invAction.dateTime *= -1;
+                            invAction.editDateTime *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -440,6 +442,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     catch (DB4Exception ex)
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), (String.Format("Date: {0}, IngrID: {1}, Type: {2}, EditDateTime: {3}", dt.ToString("G"), invAction.ingrID, invAction.type, edt.ToString("G"))), ex, EZErrorLevel.bException);
+                        invAction.dateTime = dt.Ticks;
+                        invAction.editDateTime = edt.Ticks;
                         return EZRC.Failed;
                     }
                 }
@@ -883,6 +887,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (drc != DB4RC.OK)
                         {
                             Errors.Add(MethodBase.GetCurrentMethod(), System.Environment.StackTrace, (string.Format("Date: {0}, UserID: {1}", dt.ToString("G"), user.userIDKey)), drc, EZErrorLevel.cCritical);
+                            user.dateTime *= -1;
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -897,6 +902,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     catch (DB4Exception ex)
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), (string.Format("Date: {0}, UserID: {1}", dt.ToString("G"), user.userIDKey)), ex, EZErrorLevel.bException);
+                        user.dateTime = dt.Ticks;
                         return EZRC.Failed;
                     }
                 }
