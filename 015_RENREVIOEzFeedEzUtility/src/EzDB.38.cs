@@ -94,12 +94,14 @@ namespace RENREVIO.EzFeed.EzUtility {
                     {
                         Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("Date: {0}, TypeID: {1}", originalDt.ToString("G"), note.typeID), returnCode,
                             EZErrorLevel.cCritical);
+                        note.dateTime = note.dateTime * -1;
                         return EZRC.RequestNotSuccessful;
 
                     }
                     note.dateTime = note.dateTime * -1;
                 } catch (DB4Exception e) {
                     Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, TypeID: {1}", originalDt.ToString("G"), note.typeID), e, EZErrorLevel.bException);
+                    note.dateTime = originalDt.Ticks;
                     returnRC = EZRC.Failed;
                 }
             }
