@@ -285,6 +285,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                         rc = _database.Add(rec);
                         if (rc != DB4RC.Successful) {
                             Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Unable to add record to database.", EZErrorLevel.cCritical);
+                            rec.date = rec.date * -1;
                             return EZRC.RequestNotSuccessful;
                         }
                         // Gives the caller back positive ticks, which are midnight of the report's
@@ -476,6 +477,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                 else { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, "Not connected to an open database.", EZErrorLevel.aFatal); reply = EZRC.Failed; }
             }
             catch (DB4Exception e) {
+                rec.date = rec.date * -1;
                 if (e.ReturnCode != DB4RETCODES.EOF && e.ReturnCode != DB4RETCODES.KeyNotFound) { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); return EZRC.Failed; }
             }
             catch (Exception e) { Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); return EZRC.Failed; }
