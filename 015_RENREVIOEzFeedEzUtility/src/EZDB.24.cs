@@ -327,7 +327,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
         /// <summary>
         /// Adds the record, or replaces the one with the same key. The caller passes positive ticks
-        /// and gets them back positive on success. On failure the record keeps its negated date.
+        /// and gets them back positive, on failure too.
         /// </summary>
         [EZMethodInfo("Adding/updating GlobalAdj record")]
         public EZRC PutGlobalAdj(ref sGlobalAdj globalAdjRec)
