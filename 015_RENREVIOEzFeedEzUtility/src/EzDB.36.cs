@@ -340,7 +340,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
         /// <summary>
         /// The caller passes dateTime as positive ticks. It is stored negated and restored after
-        /// the sync record is made. On an early return the record keeps the negated value.
+        /// the sync record is made. An early return restores it too.
         /// </summary>
         [EZMethodInfo("Adding/updating rtn list item record")]
         public EZRC PutRtnListItem(ref sRtnListItem rtnListItem)
