@@ -264,6 +264,14 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     flexRtnData = new FlexRtnData(ezDB, dt, rtnData, fdngID);
                     flexRtnData.dateTime = dt;
+                    ezrc = flexRtnData.GetData();
+                    if (ezrc != EZRC.Successful)
+                    {
+                        flexRtnData = null;
+                        ezDB.Errors.Add(MethodBase.GetCurrentMethod(),
+                            EZErrorLevel.cCritical);
+                        return EZRC.RequestNotSuccessful;
+                    }
                     // This repeats the key check made just above. Hashtable.Add throws on a
                     // duplicate key, so only the first instance for a pair is stored.
                     if (!allFdngHT.ContainsKey(fdngID))
@@ -314,9 +322,10 @@ namespace RENREVIO.EzFeed.EzUtility
             EZRC ezrc = EZRC.Successful;
             try
             {
-                // Moving to a different day drops both static caches together. Stale pen-feeding
-                // data would otherwise be joined to the new day's rations.
-                if (dt.Date != _hashDateTime.Date)
+                // Moving to a different day, or rebuilding after an incomplete build, drops both
+                // static caches together. Stale pen-feeding data would otherwise be joined to the
+                // new day's rations.
+                if (dt.Date != _hashDateTime.Date || !_haveAllData)
                 {
                     _hashDateTime = dt.Date;
                     AllFlexRtnDatasHT.Clear();
