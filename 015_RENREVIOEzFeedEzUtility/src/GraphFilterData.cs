@@ -255,6 +255,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     sGraphFilterRec sDb = new sGraphFilterRec();
                     sDb.GraphID = _sGraphFilterRec.GraphID;
                     sDb.EzFeedRecType = _sGraphFilterRec.EzFeedRecType;
+                    sDb.SeqNum = _sGraphFilterRec.SeqNum;
 
                     retVal = _ezDB.GetGraphFilter(ref sDb);
                     // Only RequestNotSuccessful is treated as a missing record; any other failure
@@ -268,9 +269,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         return retVal;
                     }
 
-                    // Only a differing GraphID counts as another user's change; when it matches,
-                    // the local record is written as it is.
-                    if (_sGraphFilterRec.GraphID != sDb.GraphID)
+                    // A database copy that differs from the last read counts as another user's
+                    // change; when it matches, the local record is written as it is.
+                    if ((_sGraphFilterRecOrig.RecIDs != sDb.RecIDs) || (_sGraphFilterRecOrig.SeqNum != sDb.SeqNum))
                     {
                         if (updateRec == UpdateRec.No)
                         {
