@@ -250,6 +250,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     sGraphSelectionRec sDb = new sGraphSelectionRec();
                     sDb.GraphID = _sSelectionRec.GraphID;
                     sDb.EzFeedRecType = _sSelectionRec.EzFeedRecType;
+                    sDb.SeqNum = _sSelectionRec.SeqNum;
                     
                     // A fresh copy is read by the same key so the stored values can be compared
                     // with the local snapshot.
@@ -260,9 +261,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         return retVal;
                     }
 
-                    // Only a differing GraphID is taken as a change by another user; when it
-                    // matches, the local record is written as it is.
-                    if (_sSelectionRec.GraphID != sDb.GraphID)
+                    // Stored RecIDs differing from the snapshot is taken as a change by another
+                    // user; when they match, the local record is written as it is.
+                    if (_sSelectionRecOrig.RecIDs != sDb.RecIDs)
                     {
                         if (updateRec == UpdateRec.No)
                         {
