@@ -236,7 +236,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				ArrayList alTmp = new ArrayList();
 				ezrc = this._ezDB.GetGraphFilters( this._sGraphRec.GraphID, ref alTmp );
 
-				if (ezrc != EZRC.Successful)
+				if (ezrc == EZRC.Failed)
 				{
 					ezDB.Errors.Add( MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical );
 					return ezrc;
@@ -373,7 +373,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				ArrayList alTmp = new ArrayList();
 				ezrc = _ezDB.GetGraphFilters( _sGraphRec.GraphID, ref alTmp );
 
-				if (ezrc != EZRC.Successful)
+				if (ezrc == EZRC.Failed)
 				{
 					this.Initialize();
 
@@ -419,7 +419,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				ArrayList alTmp = new ArrayList();
 				ezrc = _ezDB.GetGraphSelections( _sGraphRec.GraphID, ref alTmp );
 
-				if (ezrc != EZRC.Successful)
+				if (ezrc == EZRC.Failed)
 				{
 					this.Initialize();
 
@@ -696,7 +696,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				ezrc = this.GetData_Filters();
 
-				if (ezrc != EZRC.Successful)
+				if (ezrc == EZRC.Failed)
 				{
 					ezDB.Errors.Add( MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical );
 					return ezrc;
@@ -806,7 +806,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					ezDB.Errors.Add( MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical );
 					// SupressErrors has to be reset on every path that leaves the method normally,
 					// or later calls on the same EzDB log nothing. An exception thrown inside the
-					// try skips each of these resets.
+					// try skips each of these resets, so the catch resets it as well.
 					this._ezDB.Errors.SupressErrors = false;
 					return ezrc;
 				}
@@ -818,6 +818,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch(Exception e)
 			{
+				this._ezDB.Errors.SupressErrors = false;
 				ezDB.Errors.Add( MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException );
 				return EZRC.Failed;
 			}
@@ -865,6 +866,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch(Exception e)
 			{
+				this._ezDB.Errors.SupressErrors = false;
 				ezDB.Errors.Add( MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException );
 				return EZRC.Failed;
 			}
