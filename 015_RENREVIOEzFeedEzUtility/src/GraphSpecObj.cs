@@ -97,19 +97,17 @@ namespace RENREVIO.EzFeed.EzUtility
 										for (int k=0; k<keysAL.Count; k++)
 										{
 											int currID = (int)keysAL[k];
-											alRecIDs = new ArrayList();
-											alRecIDs.Add(currID);
-											_alSelectionList.Add(new SelectionObj(ezRecType, alRecIDs));				
+											_alSelectionList.Add(new SelectionObj(ezRecType, currID));				
 										}//for each key create a SelectionObj and add it to alSelectionList
 									}//successful
 								}//if GroupAll, get the names
 								else
 								{//not in GroupAll just add the dt and sc to the SelectionObj
-									// alRecIDs is shared across the loop. Each ID adds another
-									// SelectionObj pointing to the same list, which keeps growing;
-									// for "3,4" both objects end up holding [3,4].
+									// The plain IDs of one record (a combined selection) share
+									// one SelectionObj; for "3,4" that one object holds [3,4].
 									alRecIDs.Add(actualID);
-									_alSelectionList.Add(new SelectionObj(ezRecType, alRecIDs));				
+									if (alRecIDs.Count == 1)
+									{_alSelectionList.Add(new SelectionObj(ezRecType, alRecIDs));}
 								}//not in GroupAll just add the dt and sc to the SelectionObj
 							}
 							catch (Exception eX)
@@ -152,16 +150,15 @@ namespace RENREVIO.EzFeed.EzUtility
 									for (int k=0; k<keysAL.Count; k++)
 									{
 										int currID = (int)keysAL[k];
-										alRecIDs = new ArrayList();
-										alRecIDs.Add(currID);
-										_alFilterList.Add(new SelectionObj(ezRecType, alRecIDs));				
+										_alFilterList.Add(new SelectionObj(ezRecType, currID));				
 									}//for each key create a SelectionObj and add it to alFilterList
 								}//successful
 							}//if GroupAll, get the names
 							else
 							{//not in GroupAll just add the dt and sc to the SelectionObj
 								alRecIDs.Add(actualID);
-								_alFilterList.Add(new SelectionObj(ezRecType, alRecIDs));				
+								if (alRecIDs.Count == 1)
+								{_alFilterList.Add(new SelectionObj(ezRecType, alRecIDs));}
 							}//not in GroupAll just add the dt and sc to the SelectionObj
 						}
 						catch (Exception eX)
