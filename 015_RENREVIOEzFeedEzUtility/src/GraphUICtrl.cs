@@ -3081,6 +3081,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         // A unit is added to alLeftRight only if no earlier unit matched it, so
                         // the list holds units in the order they first appear.
+                        bLeftRight = false;
                         foreach (string sLR in alLeftRight)
                         {
                             try
