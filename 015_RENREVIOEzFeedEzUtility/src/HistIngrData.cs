@@ -1415,7 +1415,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						//---------------------------------
 						//	handle the dry matter
 						//---------------------------------
-						if (!_haveDmInfo || newHid.IngrDmRecs.Count == 1)
+						if (!_haveDmInfo || newHid.IngrDmRecs.Count <= 1)
 						{
 							newHID = true;
 						}
@@ -1461,7 +1461,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						//---------------------------------
 						//	handle the dry matter
 						//---------------------------------
-						if (!_haveDmInfo || newHid._ingrDm_ComparativeRecs.Count == 1)
+						if (!_haveDmInfo || newHid._ingrDm_ComparativeRecs.Count <= 1)
 						{
 							results = newHid;
 							return EZRC.Successful;
@@ -1567,7 +1567,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							//---------------------------------
 							//	handle the dry matter
 							//---------------------------------
-							if (!_haveDmInfo || newHid.IngrDmRecs.Count == 1)
+							if (!_haveDmInfo || newHid.IngrDmRecs.Count <= 1)
 							{
 								newHID = true;
 							}
@@ -1607,7 +1607,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							//---------------------------------
 							//	handle the dry matter
 							//---------------------------------
-							if (!_haveDmInfo || newHid._ingrDm_ComparativeRecs.Count == 1)
+							if (!_haveDmInfo || newHid._ingrDm_ComparativeRecs.Count <= 1)
 							{
 								results.Add(newHid);
 							}
