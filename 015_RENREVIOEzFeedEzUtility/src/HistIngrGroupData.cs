@@ -333,6 +333,7 @@ public class HistIngrGroupData {
 
 		}
 		catch( Exception e ) { 
+			_building = false;
 			ezDB.Errors.Add( MethodBase.GetCurrentMethod(), string.Format("Start: {0}, End: {1}", start.ToString("G"), end.ToString("G") ), e, EZErrorLevel.bException );
 			return EZRC.Failed;
 		}
@@ -586,6 +587,7 @@ public class HistIngrGroupData {
 			rc = HistIngrGroupData.Get( buildStart, buildEnd, ezDB, dt.Date, ingrGroupID, out hID );
 			if( rc != EZRC.Successful ) {
 				ezDB.Errors.ClearLastStackTraceError();
+				ezDB.Errors.SupressErrors = false;
 				return EZRC.Successful;
 			}
 			ezDB.Errors.SupressErrors = false;
