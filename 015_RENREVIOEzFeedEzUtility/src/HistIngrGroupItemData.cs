@@ -172,6 +172,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception ex)
             {
+                _building = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
