@@ -577,12 +577,13 @@ namespace RENREVIO.EzFeed.EzUtility
                                                 // This re-costs the made premix at its target dry
                                                 // matter. For example, 500 dry lbs at DmPerc 0.5
                                                 // gives 1000 as-fed lbs. A DmPerc of zero or less
-                                                // skips the step. DmPerc_Comparative is not checked,
-                                                // so it can divide by zero.
+                                                // skips the step. A zero DmPerc_Comparative skips
+                                                // only the comparative amount.
                                                 if (_reqInfoAttrib.Contains(RequiredInfoDetail.UseTgtDmAndCostInfo) && objIngrData.DmPerc > 0)
                                                 {
                                                     _mixedPremixMade_AtTgtDmAndCost_AsfedAct += objHistLoadActData.DmFedAct / objIngrData.DmPerc;
-                                                    _mixedPremixMade_AtTgtDmAndCost_AsfedAct_Comparative += objHistLoadActData.DmFedAct / objIngrData.DmPerc_Comparative;
+                                                    if (objIngrData.DmPerc_Comparative != 0)
+                                                        _mixedPremixMade_AtTgtDmAndCost_AsfedAct_Comparative += objHistLoadActData.DmFedAct / objIngrData.DmPerc_Comparative;
                                                     _mixedPremixMade_AtTgtDmAndCost_CostAct += objHistLoadActData.DmFedAct * objIngrData.CostPerUnitDmFed;
                                                     _mixedPremixMade_AtTgtDmAndCost_McostAct += objHistLoadActData.DmFedAct * objIngrData.MCostPerUnitDmFed;
                                                 }
