@@ -1503,10 +1503,9 @@ namespace RENREVIO.EzFeed.EzUtility
 			EZRC rc = EZRC.Successful;
 			try
 			{
-				// This guard stops Build from reentering while it is still building. It is only
-				// cleared on the normal path and the early failure return; if an exception is
-				// thrown, _building stays true and later calls return at once without building
-				// anything.
+				// This guard stops Build from reentering while it is still building. It is
+				// cleared on the normal path, the early failure return and when an exception is
+				// thrown.
 				if(_building)
 				{
 					return rc;
@@ -1587,6 +1586,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch(Exception e)
 			{
+				_building = false;
 				ezDB.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(),e ,EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
@@ -2385,12 +2385,13 @@ namespace RENREVIO.EzFeed.EzUtility
 					bool conflicts = false;
 					
 					// For every field, a change is any difference between the snapshot and the
-					// working copy. A conflict is when the database row no longer matches the
-					// working value either, meaning both sides changed the field. Example:
-					// orig=10, local=12, db=11 gives a conflict; db=12 does not.
+					// working copy. A conflict is when the database row matches neither the
+					// snapshot nor the working value, meaning someone else changed the field to
+					// another value. Example: orig=10, local=12, db=11 gives a conflict; db=10 or
+					// db=12 does not.
 					if(_sLdingActOrig.userID != _sLdingAct.userID)
 					{
-						if(sla.userID != _sLdingAct.userID)
+						if(sla.userID != _sLdingActOrig.userID && sla.userID != _sLdingAct.userID)
 						{
 							conflicts = true;
 						}
@@ -2401,7 +2402,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.actLoadedTgt != _sLdingAct.actLoadedTgt)
 					{
-						if(sla.actLoadedTgt != _sLdingAct.actLoadedTgt)
+						if(sla.actLoadedTgt != _sLdingActOrig.actLoadedTgt && sla.actLoadedTgt != _sLdingAct.actLoadedTgt)
 						{
 							conflicts = true;
 						}
@@ -2412,7 +2413,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.actLoadedAdj != _sLdingAct.actLoadedAdj)
 					{
-						if(sla.actLoadedAdj != _sLdingAct.actLoadedAdj)
+						if(sla.actLoadedAdj != _sLdingActOrig.actLoadedAdj && sla.actLoadedAdj != _sLdingAct.actLoadedAdj)
 						{
 							conflicts = true;
 						}
@@ -2423,7 +2424,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.actLoadedAct != _sLdingAct.actLoadedAct)
 					{
-						if(sla.actLoadedAct != _sLdingAct.actLoadedAct)
+						if(sla.actLoadedAct != _sLdingActOrig.actLoadedAct && sla.actLoadedAct != _sLdingAct.actLoadedAct)
 						{
 							conflicts = true;
 						}
@@ -2434,7 +2435,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.startTime != _sLdingAct.startTime)
 					{
-						if(sla.startTime != _sLdingAct.startTime)
+						if(sla.startTime != _sLdingActOrig.startTime && sla.startTime != _sLdingAct.startTime)
 						{
 							conflicts = true;
 						}
@@ -2445,7 +2446,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.endTime != _sLdingAct.endTime)
 					{
-						if(sla.endTime != _sLdingAct.endTime)
+						if(sla.endTime != _sLdingActOrig.endTime && sla.endTime != _sLdingAct.endTime)
 						{
 							conflicts = true;
 						}
@@ -2456,7 +2457,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.startGross != _sLdingAct.startGross)
 					{
-						if(sla.startGross != _sLdingAct.startGross)
+						if(sla.startGross != _sLdingActOrig.startGross && sla.startGross != _sLdingAct.startGross)
 						{
 							conflicts = true;
 						}
@@ -2467,7 +2468,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.endGross != _sLdingAct.endGross)
 					{
-						if(sla.endGross != _sLdingAct.endGross)
+						if(sla.endGross != _sLdingActOrig.endGross && sla.endGross != _sLdingAct.endGross)
 						{
 							conflicts = true;
 						}
@@ -2478,7 +2479,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.startRevs != _sLdingAct.startRevs)
 					{
-						if(sla.startRevs != _sLdingAct.startRevs)
+						if(sla.startRevs != _sLdingActOrig.startRevs && sla.startRevs != _sLdingAct.startRevs)
 						{
 							conflicts = true;
 						}
@@ -2489,7 +2490,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.endRevs != _sLdingAct.endRevs)
 					{
-						if(sla.endRevs != _sLdingAct.endRevs)
+						if(sla.endRevs != _sLdingActOrig.endRevs && sla.endRevs != _sLdingAct.endRevs)
 						{
 							conflicts = true;
 						}
@@ -2500,7 +2501,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.tgtSmHandLength != _sLdingAct.tgtSmHandLength)
 					{
-						if(sla.tgtSmHandLength != _sLdingAct.tgtSmHandLength)
+						if(sla.tgtSmHandLength != _sLdingActOrig.tgtSmHandLength && sla.tgtSmHandLength != _sLdingAct.tgtSmHandLength)
 						{
 							conflicts = true;
 						}
@@ -2511,7 +2512,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.mixerID != _sLdingAct.mixerID)
 					{
-						if(sla.mixerID != _sLdingAct.mixerID)
+						if(sla.mixerID != _sLdingActOrig.mixerID && sla.mixerID != _sLdingAct.mixerID)
 						{
 							conflicts = true;
 						}
@@ -2522,7 +2523,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.notUsedID != _sLdingAct.notUsedID)
 					{
-						if(sla.notUsedID != _sLdingAct.notUsedID)
+						if(sla.notUsedID != _sLdingActOrig.notUsedID && sla.notUsedID != _sLdingAct.notUsedID)
 						{
 							conflicts = true;
 						}
@@ -2533,7 +2534,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.feederID != _sLdingAct.feederID)
 					{
-						if(sla.feederID != _sLdingAct.feederID)
+						if(sla.feederID != _sLdingActOrig.feederID && sla.feederID != _sLdingAct.feederID)
 						{
 							conflicts = true;
 						}
@@ -2544,7 +2545,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.version != _sLdingAct.version)
 					{
-						if(sla.version != _sLdingAct.version)
+						if(sla.version != _sLdingActOrig.version && sla.version != _sLdingAct.version)
 						{
 							conflicts = true;
 						}
@@ -2555,7 +2556,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.devicID != _sLdingAct.devicID)
 					{
-						if(sla.devicID != _sLdingAct.devicID)
+						if(sla.devicID != _sLdingActOrig.devicID && sla.devicID != _sLdingAct.devicID)
 						{
 							conflicts = true;
 						}
@@ -2566,7 +2567,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.underWeigh != _sLdingAct.underWeigh)
 					{
-						if(sla.underWeigh != _sLdingAct.underWeigh)
+						if(sla.underWeigh != _sLdingActOrig.underWeigh && sla.underWeigh != _sLdingAct.underWeigh)
 						{
 							conflicts = true;
 						}
@@ -2577,7 +2578,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.overWeigh != _sLdingAct.overWeigh)
 					{
-						if(sla.overWeigh != _sLdingAct.overWeigh)
+						if(sla.overWeigh != _sLdingActOrig.overWeigh && sla.overWeigh != _sLdingAct.overWeigh)
 						{
 							conflicts = true;
 						}
@@ -2588,7 +2589,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.skipped != _sLdingAct.skipped)
 					{
-						if(sla.skipped != _sLdingAct.skipped)
+						if(sla.skipped != _sLdingActOrig.skipped && sla.skipped != _sLdingAct.skipped)
 						{
 							conflicts = true;
 						}
@@ -2599,7 +2600,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.devExempt != _sLdingAct.devExempt)
 					{
-						if(sla.devExempt != _sLdingAct.devExempt)
+						if(sla.devExempt != _sLdingActOrig.devExempt && sla.devExempt != _sLdingAct.devExempt)
 						{
 							conflicts = true;
 						}
@@ -2610,7 +2611,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.smIngrHandFlag != _sLdingAct.smIngrHandFlag)
 					{
-						if(sla.smIngrHandFlag != _sLdingAct.smIngrHandFlag)
+						if(sla.smIngrHandFlag != _sLdingActOrig.smIngrHandFlag && sla.smIngrHandFlag != _sLdingAct.smIngrHandFlag)
 						{
 							conflicts = true;
 						}
@@ -2621,7 +2622,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.editedFlag != _sLdingAct.editedFlag)
 					{
-						if(sla.editedFlag != _sLdingAct.editedFlag)
+						if(sla.editedFlag != _sLdingActOrig.editedFlag && sla.editedFlag != _sLdingAct.editedFlag)
 						{
 							conflicts = true;
 						}
@@ -2632,7 +2633,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 					if(_sLdingActOrig.deletedFlag != _sLdingAct.deletedFlag)
 					{
-						if(sla.deletedFlag != _sLdingAct.deletedFlag)
+						if(sla.deletedFlag != _sLdingActOrig.deletedFlag && sla.deletedFlag != _sLdingAct.deletedFlag)
 						{
 							conflicts = true;
 						}
