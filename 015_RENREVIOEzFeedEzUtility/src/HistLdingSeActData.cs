@@ -367,6 +367,7 @@ namespace RENREVIO.EzFeed.EzUtility
       }
       catch (Exception ex)
       {
+        _building = false;
         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
         return EZRC.Failed;
       }
@@ -528,123 +529,123 @@ namespace RENREVIO.EzFeed.EzUtility
           // keep whatever the database now holds, so unrelated concurrent edits are preserved.
           if (_sLdingSeActOrig.userID != _sLdingSeAct.userID)
           {
-            if (sLdingSeAct.userID != _sLdingSeAct.userID) { changed = true; }
+            if ((sLdingSeAct.userID != _sLdingSeActOrig.userID) && (sLdingSeAct.userID != _sLdingSeAct.userID)) { changed = true; }
             str += String.Format("userID:{0}->{1},", sLdingSeAct.userID.ToString(), _sLdingSeAct.userID.ToString());
             sLdingSeAct.userID = _sLdingSeAct.userID;
           }
           if (_sLdingSeActOrig.startTime != _sLdingSeAct.startTime)
           {
-            if (sLdingSeAct.startTime != _sLdingSeAct.startTime) { changed = true; }
+            if ((sLdingSeAct.startTime != _sLdingSeActOrig.startTime) && (sLdingSeAct.startTime != _sLdingSeAct.startTime)) { changed = true; }
             str += String.Format("startTime:{0}->{1},", sLdingSeAct.startTime.ToString(), _sLdingSeAct.startTime.ToString());
             sLdingSeAct.startTime = _sLdingSeAct.startTime;
           }
           if (_sLdingSeActOrig.endTime != _sLdingSeAct.endTime)
           {
-            if (sLdingSeAct.endTime != _sLdingSeAct.endTime) { changed = true; }
+            if ((sLdingSeAct.endTime != _sLdingSeActOrig.endTime) && (sLdingSeAct.endTime != _sLdingSeAct.endTime)) { changed = true; }
             str += String.Format("endTime:{0}->{1},", sLdingSeAct.endTime.ToString(), _sLdingSeAct.endTime.ToString());
             sLdingSeAct.endTime = _sLdingSeAct.endTime;
           }
           if (_sLdingSeActOrig.tgtLength != _sLdingSeAct.tgtLength)
           {
-            if (sLdingSeAct.tgtLength != _sLdingSeAct.tgtLength) { changed = true; }
+            if ((sLdingSeAct.tgtLength != _sLdingSeActOrig.tgtLength) && (sLdingSeAct.tgtLength != _sLdingSeAct.tgtLength)) { changed = true; }
             str += String.Format("tgtLength:{0}->{1},", sLdingSeAct.tgtLength.ToString(), _sLdingSeAct.tgtLength.ToString());
             sLdingSeAct.tgtLength = _sLdingSeAct.tgtLength;
           }
           if (_sLdingSeActOrig.startRevs != _sLdingSeAct.startRevs)
           {
-            if (sLdingSeAct.startRevs != _sLdingSeAct.startRevs) { changed = true; }
+            if ((sLdingSeAct.startRevs != _sLdingSeActOrig.startRevs) && (sLdingSeAct.startRevs != _sLdingSeAct.startRevs)) { changed = true; }
             str += String.Format("startRevs:{0}->{1},", sLdingSeAct.startRevs.ToString(), _sLdingSeAct.startRevs.ToString());
             sLdingSeAct.startRevs = _sLdingSeAct.startRevs;
           }
           if (_sLdingSeActOrig.endRevs != _sLdingSeAct.endRevs)
           {
-            if (sLdingSeAct.endRevs != _sLdingSeAct.endRevs) { changed = true; }
+            if ((sLdingSeAct.endRevs != _sLdingSeActOrig.endRevs) && (sLdingSeAct.endRevs != _sLdingSeAct.endRevs)) { changed = true; }
             str += String.Format("endRevs:{0}->{1},", sLdingSeAct.endRevs.ToString(), _sLdingSeAct.endRevs.ToString());
             sLdingSeAct.endRevs = _sLdingSeAct.endRevs;
           }
           if (_sLdingSeActOrig.startGross != _sLdingSeAct.startGross)
           {
-            if (sLdingSeAct.startGross != _sLdingSeAct.startGross) { changed = true; }
+            if ((sLdingSeAct.startGross != _sLdingSeActOrig.startGross) && (sLdingSeAct.startGross != _sLdingSeAct.startGross)) { changed = true; }
             str += String.Format("startGross:{0}->{1},", sLdingSeAct.startGross.ToString(), _sLdingSeAct.startGross.ToString());
             sLdingSeAct.startGross = _sLdingSeAct.startGross;
           }
           if (_sLdingSeActOrig.endGross != _sLdingSeAct.endGross)
           {
-            if (sLdingSeAct.endGross != _sLdingSeAct.endGross) { changed = true; }
+            if ((sLdingSeAct.endGross != _sLdingSeActOrig.endGross) && (sLdingSeAct.endGross != _sLdingSeAct.endGross)) { changed = true; }
             str += String.Format("endGross:{0}->{1},", sLdingSeAct.endGross.ToString(), _sLdingSeAct.endGross.ToString());
             sLdingSeAct.endGross = _sLdingSeAct.endGross;
           }
           if (_sLdingSeActOrig.mixerID != _sLdingSeAct.mixerID)
           {
-            if (sLdingSeAct.mixerID != _sLdingSeAct.mixerID) { changed = true; }
+            if ((sLdingSeAct.mixerID != _sLdingSeActOrig.mixerID) && (sLdingSeAct.mixerID != _sLdingSeAct.mixerID)) { changed = true; }
             str += String.Format("mixerID:{0}->{1},", sLdingSeAct.mixerID.ToString(), _sLdingSeAct.mixerID.ToString());
             sLdingSeAct.mixerID = _sLdingSeAct.mixerID;
           }
           if (_sLdingSeActOrig.notUsedID != _sLdingSeAct.notUsedID)
           {
-            if (sLdingSeAct.notUsedID != _sLdingSeAct.notUsedID) { changed = true; }
+            if ((sLdingSeAct.notUsedID != _sLdingSeActOrig.notUsedID) && (sLdingSeAct.notUsedID != _sLdingSeAct.notUsedID)) { changed = true; }
             str += String.Format("notUsedID:{0}->{1},", sLdingSeAct.notUsedID.ToString(), _sLdingSeAct.notUsedID.ToString());
             sLdingSeAct.notUsedID = _sLdingSeAct.notUsedID;
           }
           if (_sLdingSeActOrig.feederID != _sLdingSeAct.feederID)
           {
-            if (sLdingSeAct.feederID != _sLdingSeAct.feederID) { changed = true; }
+            if ((sLdingSeAct.feederID != _sLdingSeActOrig.feederID) && (sLdingSeAct.feederID != _sLdingSeAct.feederID)) { changed = true; }
             str += String.Format("feederID:{0}->{1},", sLdingSeAct.feederID.ToString(), _sLdingSeAct.feederID.ToString());
             sLdingSeAct.feederID = _sLdingSeAct.feederID;
           }
           if (_sLdingSeActOrig.editedFlag != _sLdingSeAct.editedFlag)
           {
-            if (sLdingSeAct.editedFlag != _sLdingSeAct.editedFlag) { changed = true; }
+            if ((sLdingSeAct.editedFlag != _sLdingSeActOrig.editedFlag) && (sLdingSeAct.editedFlag != _sLdingSeAct.editedFlag)) { changed = true; }
             str += String.Format("editedFlag:{0}->{1},", sLdingSeAct.editedFlag.ToString(), _sLdingSeAct.editedFlag.ToString());
             sLdingSeAct.editedFlag = _sLdingSeAct.editedFlag;
           }
           if (_sLdingSeActOrig.version != _sLdingSeAct.version)
           {
-            if (sLdingSeAct.version != _sLdingSeAct.version) { changed = true; }
+            if ((sLdingSeAct.version != _sLdingSeActOrig.version) && (sLdingSeAct.version != _sLdingSeAct.version)) { changed = true; }
             str += String.Format("version:{0}->{1},", sLdingSeAct.version.ToString(), _sLdingSeAct.version.ToString());
             sLdingSeAct.version = _sLdingSeAct.version;
           }
           if (_sLdingSeActOrig.devicID != _sLdingSeAct.devicID)
           {
-            if (sLdingSeAct.devicID != _sLdingSeAct.devicID) { changed = true; }
+            if ((sLdingSeAct.devicID != _sLdingSeActOrig.devicID) && (sLdingSeAct.devicID != _sLdingSeAct.devicID)) { changed = true; }
             str += String.Format("devicID:{0}->{1},", sLdingSeAct.devicID.ToString(), _sLdingSeAct.devicID.ToString());
             sLdingSeAct.devicID = _sLdingSeAct.devicID;
           }
           if (_sLdingSeActOrig.type != _sLdingSeAct.type)
           {
-            if (sLdingSeAct.type != _sLdingSeAct.type) { changed = true; }
+            if ((sLdingSeAct.type != _sLdingSeActOrig.type) && (sLdingSeAct.type != _sLdingSeAct.type)) { changed = true; }
             str += String.Format("type:{0}->{1},", sLdingSeAct.type, _sLdingSeAct.type);
             sLdingSeAct.type = _sLdingSeAct.type;
           }
           if (_sLdingSeActOrig.autoAdvance != _sLdingSeAct.autoAdvance)
           {
-            if (sLdingSeAct.autoAdvance != _sLdingSeAct.autoAdvance) { changed = true; }
+            if ((sLdingSeAct.autoAdvance != _sLdingSeActOrig.autoAdvance) && (sLdingSeAct.autoAdvance != _sLdingSeAct.autoAdvance)) { changed = true; }
             str += String.Format("autoAdvance:{0}->{1},", sLdingSeAct.autoAdvance, _sLdingSeAct.autoAdvance);
             sLdingSeAct.autoAdvance = _sLdingSeAct.autoAdvance;
           }
           if (_sLdingSeActOrig.overridable != _sLdingSeAct.overridable)
           {
-            if (sLdingSeAct.overridable != _sLdingSeAct.overridable) { changed = true; }
+            if ((sLdingSeAct.overridable != _sLdingSeActOrig.overridable) && (sLdingSeAct.overridable != _sLdingSeAct.overridable)) { changed = true; }
             str += String.Format("overridable:{0}->{1},", sLdingSeAct.overridable.ToString(), _sLdingSeAct.overridable.ToString());
             sLdingSeAct.overridable = _sLdingSeAct.overridable;
           }
           if (_sLdingSeActOrig.advancedFlag != _sLdingSeAct.advancedFlag)
           {
-            if (sLdingSeAct.advancedFlag != _sLdingSeAct.advancedFlag) { changed = true; }
+            if ((sLdingSeAct.advancedFlag != _sLdingSeActOrig.advancedFlag) && (sLdingSeAct.advancedFlag != _sLdingSeAct.advancedFlag)) { changed = true; }
             str += String.Format("advancedFlag:{0}->{1},", sLdingSeAct.advancedFlag.ToString(), _sLdingSeAct.advancedFlag.ToString());
             sLdingSeAct.advancedFlag = _sLdingSeAct.advancedFlag;
           }
           if (_sLdingSeActOrig.deletedFlag != _sLdingSeAct.deletedFlag)
           {
-            if (sLdingSeAct.deletedFlag != _sLdingSeAct.deletedFlag) { changed = true; }
+            if ((sLdingSeAct.deletedFlag != _sLdingSeActOrig.deletedFlag) && (sLdingSeAct.deletedFlag != _sLdingSeAct.deletedFlag)) { changed = true; }
             str += String.Format("deletedFlag:{0}->{1},", sLdingSeAct.deletedFlag.ToString(), _sLdingSeAct.deletedFlag.ToString());
             sLdingSeAct.deletedFlag = _sLdingSeAct.deletedFlag;
           }
 
-          // Conflict check: "changed" is set only when a field the user edited also differs in the
-          // database from the user's new value, so a concurrent edit that already matches the new
-          // value is not treated as a conflict. Under IfNoConflicts any such mismatch aborts with
-          // nothing written; other modes go on and overwrite.
+          // Conflict check: "changed" is set only when a field the user edited was also changed in
+          // the database since load and differs from the user's new value, so a concurrent edit
+          // that already matches the new value is not treated as a conflict. Under IfNoConflicts
+          // any such mismatch aborts with nothing written; other modes go on and overwrite.
           if ((changed == true) && (updateRec == UpdateRec.IfNoConflicts))
           {
             ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), 
