@@ -610,8 +610,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     // This keeps each unloading action's share but rescales it to the new load
                     // actual. For example, with a load actual of 1000 and unloads of 300 and 100
                     // (sum 400), the unloads become 750 and 250.
-                    unldingData.AsFedAct = AsFedAct * (unldingData.AsFedAct/
-                                                            tSumUnldingActsForPensAmts);
+                    if(tSumUnldingActsForPensAmts != 0)
+                        unldingData.AsFedAct = AsFedAct * (unldingData.AsFedAct/
+                                                                tSumUnldingActsForPensAmts);
                 }
 
                 _recalcing = false;
