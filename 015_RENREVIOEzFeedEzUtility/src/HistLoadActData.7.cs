@@ -59,6 +59,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 ContResp_IngrPenFlag ingrPenFlag = ContResp_IngrPenFlag.Ingr;
                 int transitionTimeAccumulator = 0;
                 int verifiedStartOfLoading = 0;
+                bool startOfLoadingFound = false;
                 int grossChangeSinceRecipeEnd_InstanceValue = 0;
                 bool firstUnld = false;
                 int ingrMinTransitionTime = 0;
@@ -192,6 +193,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         if (grossChangeSinceRecipeEnd_InstanceValue > changeAmtAllowed)
                         {
                             verifiedStartOfLoading = crdIndex;
+                            startOfLoadingFound = true;
                         }
                     }
 
@@ -210,7 +212,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     // unloading record, and the accumulators are reset.
                     if (actionInProgress == ContResp_ActionInProgress.Recipe_End || actionInProgress == ContResp_ActionInProgress.Add2Rfsl_End || actionInProgress == ContResp_ActionInProgress.SmallIngrNotInclude_End)
                     {
-                        if (crd.IsLoading)
+                        if (crd.IsLoading && startOfLoadingFound)
                         {
                             bool verified = true;
                             ContResponseData crdVerified = null;
@@ -273,6 +275,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             correspondingHistLdingActData.TransitionTimeSecs = transitionTimeAccumulator;
                         }
                         transitionTimeAccumulator = 0;
+                        startOfLoadingFound = false;
 
                         // The loading-rate alert applies only to ingredient loading, and only a
                         // positive maximum is written. The accumulator is reset either way, so an
