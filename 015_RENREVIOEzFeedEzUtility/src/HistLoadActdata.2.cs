@@ -243,8 +243,11 @@ namespace RENREVIO.EzFeed.EzUtility
 								ezrc = CurrentRecs.GetCurrentLoadRec(ezDB, loadTgt.loadID, out sLoadTgt);
 								if (ezrc != EZRC.Successful)
 								{
+									// A target with no current load record yet (one dated later than now)
+									// is skipped.
 									ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
 									ezrc = EZRC.Successful; // ignore it
+									continue;
 								}
 
 								// Only the calendar day of the target matters; its time of day is
@@ -441,6 +444,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception ex)
 			{
+				_building = false;
 				ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), String.Format("Start: {0}, End: {1}", start.ToString("G"), end.ToString("G")), ex, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
@@ -861,7 +865,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						retStr += "\n  Exceeded Allowed Ingredient Loading Rate: amounts have been loaded too fast";
 					}
-					if (AlertAmt_WtSim_TtlOf_MaxPerLdingAction < 0)
+					if (AlertAmt_WtSim_TtlOf_MaxPerLdingAction > 0)
 					{
 						retStr += "\n  Weight Simulation Alert: weight may have been simulated to advance a recipe";
 					}
