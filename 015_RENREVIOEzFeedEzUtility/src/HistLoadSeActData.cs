@@ -391,8 +391,8 @@ namespace RENREVIO.EzFeed.EzUtility
           ezrc = ezDB.GetLoadSeActs(start, end.AddDays(1).AddTicks(-1), out loadSeActRecs, false);
           if (ezrc != EZRC.Successful)
           {
-            // Cleared here because this return skips the reset further down. The catch below does
-            // not clear it, so an exception leaves later Build calls returning at once.
+            // Cleared here because this return skips the reset further down. The catch below also
+            // clears it, so an exception does not block later Build calls.
             _building = false;
             ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
             return EZRC.RequestNotSuccessful;
@@ -420,6 +420,7 @@ namespace RENREVIO.EzFeed.EzUtility
       }
       catch (Exception exc) 
       {
+        _building = false;
         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), exc, EZErrorLevel.bException);
         return EZRC.Failed;
       }
