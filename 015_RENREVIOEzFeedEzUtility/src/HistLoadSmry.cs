@@ -1229,6 +1229,7 @@ public HistLoadSmry(EzDB ezDB) : base(ezDB) {
 				_lding_NumActions_EarlyLoadingAlert = 0;
 				_lding_NumActions_ExceedMaxLdingRateAlert = 0;
 				_lding_TransitionTimeSecs = 0;
+				_lding_MaxMovement = 0;
 				_lding_NumActions_AsFedDev_ExcessOfTolerance = 0;
 				_lding_NumActions_AsFedPercDev_ExcessOfTolerance = 0;
 				_lding_NumActions_DmFedDev_ExcessOfTolerance = 0;
@@ -1294,6 +1295,7 @@ public HistLoadSmry(EzDB ezDB) : base(ezDB) {
 				_unlding_NumActions_TransitionAlert = 0;
 				_unlding_NumActions_MovementAlert = 0;
 				_unlding_NumActions_HasContRespInfo = 0;
+				_unlding_MaxMovement = 0;
 
 				_unlding_AsFedTgt = 0;
 				_unlding_AsFedAdj = 0;
