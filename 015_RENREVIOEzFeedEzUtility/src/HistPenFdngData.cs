@@ -216,7 +216,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{  
 				// The flag blocks reentry while a build is under way, because building calls
 				// HistPenData.Get, which can lead back here. It is cleared on every early return,
-				// but not when an exception is caught.
+				// and also when an exception is caught.
 				if (_building) return retVal;
 				_building = true;
 
@@ -349,6 +349,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception E)
 			{  
+				_building = false;
 				ezDB.Errors.Add(MethodBase.GetCurrentMethod(),E, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
