@@ -725,6 +725,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception error)
             {
+                _building = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(),
                     string.Format("Start: {0}, End: {1}", start.ToString("G"), end.ToString("G")),
                     error, EZErrorLevel.bException);
@@ -2389,13 +2390,13 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         lact2Period3_Count += data.Lact2Period3_Count;
                     }
-                    if (data.SPenInfo != null && data.Dcc191Lact1_Perc > -1 && data.Dcc191Lact1_Perc > -1)
+                    if (data.SPenInfo != null && data.Dcc191Lact1_Perc > -1 && data.Dcc191Lact2_Perc > -1)
                     {
                         if (!dcc191Lact1Count.HasValue)
                         {
                             dcc191Lact1Count = 0;
                         }
-                        dcc191Lact1Count += (data.Dcc191Lact1_Count + data.Dcc191Lact1_Count);
+                        dcc191Lact1Count += (data.Dcc191Lact1_Count + data.Dcc191Lact2_Count);
                     }
                     // Expected weight is weighted by PenCount, and its own divisor counts only
                     // pens that have a weight.
