@@ -152,6 +152,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _building = false;
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
