@@ -191,19 +191,20 @@ namespace RENREVIO.EzFeed.EzUtility
 					_buildEnd	= end;
 				}
 				_building	= true;
-				// _building is not reset on the early returns inside this block. After such a
-				// failure, later calls return straight away until ClearAll runs.
+				// _building is reset on the early returns and on an exception inside this block,
+				// so a later call can build again.
 				if(_haveCoreInfo == false)
 				{	
-					System.DateTime	extraStart	= _buildStart.AddDays(HistSmry.BuildExtraDays_Earlier * -1);
-					// Both extra spans are subtracted from their dates. So the end date moves
-					// earlier by BuildExtraDays_Later, not later.
-					System.DateTime	extraEnd	= _buildEnd.AddDays(HistSmry.BuildExtraDays_Later * -1);
+					System.DateTime	extraStart	= _buildStart.AddDays(HistSmry.BuildExtraDays_Earlier);
+					// BuildExtraDays_Earlier is zero or negative, so the start date moves earlier;
+					// the end date moves later by BuildExtraDays_Later.
+					System.DateTime	extraEnd	= _buildEnd.AddDays(HistSmry.BuildExtraDays_Later);
 					Hashtable htHistLdingActDataArrays;
 					ezrc = RENREVIO.EzFeed.EzUtility.HistLdingActData.GetPremixLdingActs(_buildStart, _buildEnd, ezDB, extraStart, extraEnd,
 						out htHistLdingActDataArrays);
 					if (ezrc	!=	EZRC.Successful)
 					{
+						_building	= false;
 						ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return	EZRC.RequestNotSuccessful	;
 					}
@@ -232,6 +233,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							ezrc = hstPremixActData.BuildPremixMakeupDefinition();
 							if (ezrc	!=	EZRC.Successful)
 							{
+								_building	= false;
 								ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
 								return	EZRC.RequestNotSuccessful	;
 							}
@@ -244,6 +246,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			//	Basic error occurred...
 			catch (Exception p_ex)
 			{
+				_building	= false;
 				ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), string.Format("Start: {0}, End: {1}", start.ToString("G"), end.ToString("G")), p_ex, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
@@ -1096,11 +1099,11 @@ namespace RENREVIO.EzFeed.EzUtility
 							if(histRtnIngrData.DmFedUnits != 0.0)
 							{
 								// The ration share is DM to cover × the ingredient's DM fraction
-								// of the ration × share of inventory used. As-fed is DM / DM%.
+								// of the ration × share of inventory used when tracked. As-fed is DM / DM%.
 								// Example: 100 × 0.3 = 30 DM, and at DM% 0.6 that is 50 as-fed. A
 								// zero DM% adds no as-fed.
 								double dmFedRqmt = this.DmfedAmtOfTgtRtnToUse 
-										* histRtnIngrData.DmFedPercOfRtn * this.PercOfInvUsed;
+										* histRtnIngrData.DmFedPercOfRtn * (this.TrackInventory ? this.PercOfInvUsed : 1.0);
 							
 								if((requestedIngrIDs	==	null	&& histRtnIngrData.Ingr.PreID	==	0) ||
 									(requestedIngrIDs	!=	null	&& requestedIngrIDs.Contains(histRtnIngrData.IngrID) == true))
@@ -1221,10 +1224,10 @@ namespace RENREVIO.EzFeed.EzUtility
 						{
 							if(histRtnIngrData.DmFedUnits != 0.0)
 							{
-								// Unlike the HistRtnData path, this PreData path does not scale by
+								// As in the HistRtnData path, a tracked premix is scaled by
 								// PercOfInvUsed.
 								double	dmFedRqmt = this.DmfedAmtOfTgtRtnToUse 
-									* histRtnIngrData.DmFedPercOfRtn ;
+									* histRtnIngrData.DmFedPercOfRtn * (this.TrackInventory ? this.PercOfInvUsed : 1.0);
 							
 								if((requestedIngrIDs	==	null	&& histRtnIngrData.Ingr.PreID	==	0) ||
 									(requestedIngrIDs	!=	null	&& requestedIngrIDs.Contains(histRtnIngrData.IngrID) == true))
