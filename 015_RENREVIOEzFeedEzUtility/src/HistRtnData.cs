@@ -306,6 +306,7 @@ namespace RENREVIO.EzFeed.EzUtility
         internal static EZRC Build(EzDB ezDB, DateTime start, DateTime end)
         {
             EZRC ezrc = EZRC.Successful;
+            bool setBuilding = false;
 
             try
             {
@@ -337,6 +338,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
 
                 _building = true;
+                setBuilding = true;
 
                 if (!_haveCoreInfo)
                 {
@@ -423,6 +425,10 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception ex)
             {
+                if (setBuilding)
+                {
+                    _building = false;
+                }
                 ezDB.Errors.Add(MethodBase.GetCurrentMethod(), "Start: " + start.ToString("G") + ", End: " + end.ToString("G"), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
