@@ -191,8 +191,8 @@ namespace RENREVIO.EzFeed.EzUtility
 				rc = ezDB.GetRtnIngrRecs_All(HistRtnData.HtStartDate, HistRtnData.HtEndDate.AddDays(1.0).AddTicks(-1L), out htRtnIngrRecs_All);
 				if (rc != 0)
 				{
-					// The flag is reset on every exit that returns normally; an exception leaves
-					// it set, so later builds return at once until it is cleared.
+					// The flag is reset on every exit, including when an exception is caught,
+					// so later builds are not blocked.
 					_building = false;
 					ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
@@ -266,6 +266,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception e)
 			{
+				_building = false;
 				ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
