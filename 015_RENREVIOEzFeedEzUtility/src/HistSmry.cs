@@ -33,9 +33,9 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             get
             {
-                // Later checks overwrite extraDays instead of adding to it, so the last matching
-                // flag decides. With BegEndInvInfo and UsageInfo set and actualPremixNumDaysBack
-                // 7, the result is -7; adding SpreadRfsl with spreadRfslDaysBack 3 makes it -3.
+                // Later checks overwrite extraDays instead of adding to it; the previous-period and
+                // spread checks only do so when they reach further back. With BegEndInvInfo and UsageInfo set and actualPremixNumDaysBack
+                // 7, the result is -7; adding SpreadRfsl with spreadRfslDaysBack 3 keeps it -7.
                 int extraDays = 0; // By default there is no change
                                    // Request wants starting & ending inventory values, get one more day on the beginning so that we
                                    // know what the starting inventory is for the first full day of the request
@@ -48,7 +48,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 if (_reqInfoAttrib.Contains(RequiredInfoDetail.ChangeFromPrevValue) && (_maxRangeDays * -1) < extraDays)
                     extraDays = _maxRangeDays * -1; // Get the maximum number of days allowed
                 // Request wants spread RFSL information calculation, get the configured number of days back
-                if (_reqInfoAttrib.Contains(RequiredInfoDetail.SpreadRfsl) && _ezDB.Settings.spreadRfslDaysBack != 0)
+                if (_reqInfoAttrib.Contains(RequiredInfoDetail.SpreadRfsl) && _ezDB.Settings.spreadRfslDaysBack != 0
+                    && (_ezDB.Settings.spreadRfslDaysBack * -1) < extraDays)
                     extraDays = _ezDB.Settings.spreadRfslDaysBack * -1;
                 // The result is zero or negative, so AddDays moves the build start earlier or
                 // leaves it unchanged.
