@@ -1858,6 +1858,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					sLdingAct sla = new sLdingAct();
 					sla.date = putDateTime.Ticks;
 					sla.dateTime = loadDate.Ticks;
+					sla.loadID = lad.LoadID;
 					sla.ingrID = rid.IngrID;
 					sla.subRtnIngrID = rid.SubRtnIngrID;
 					// The target is the ingredient's share of the total, rounded half up to a
@@ -2373,7 +2374,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					else if(updateRec == UpdateRec.Never)
+					else if(updateRec == UpdateRec.Never && !System.Linq.Enumerable.SequenceEqual(sla.ItemArray, _sLdingActOrig.ItemArray))
 					{
 						ezDB.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), 
 							string.Format("The record was changed since last retrieved.  Date: {0}, LoadID: {1}, IngrID: {2}, SubRtnIngrID: {3}", 

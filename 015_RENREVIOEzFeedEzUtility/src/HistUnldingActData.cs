@@ -1562,6 +1562,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     sUnldingAct alad = new sUnldingAct();
                     alad.date = pd.Ticks;  //  Date
                     alad.dateTime = pdt.Ticks; //  DateTime
+                    alad.loadID = unldingTgtRec.LoadID;
                     alad.penID = unldingTgtRec.PenID;
                     alad.fdngID = unldingTgtRec.FdngID;
                     alad.subFdngID = unldingTgtRec.SubFdngID;
@@ -1674,154 +1675,154 @@ namespace RENREVIO.EzFeed.EzUtility
                         return EZRC.RequestNotSuccessful;
                     }
 
-                    // Under OnlyIfUnchanged, the save always stops here when there are pending
-                    // edits.
-                    if (updateRec == UpdateRec.OnlyIfUnchanged)
+                    // Under OnlyIfUnchanged, the save stops here when the stored record differs
+                    // from the original.
+                    if (updateRec == UpdateRec.OnlyIfUnchanged && !System.Linq.Enumerable.SequenceEqual(tmpAct.ItemArray, _sUnldingActOrig.ItemArray))
                     {
                         ezDB.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), "The record was changed since last retrieved.  Date: " + this.DateTime.ToString("G") + ", LoadID: " + _sUnldingActOrig.loadID + ", PenID: " + _sUnldingActOrig.penID + ", FdngID: " + _sUnldingActOrig.fdngID + ", SubFdngID: " + _sUnldingActOrig.subFdngID, EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
                     }
 
                     // A field is copied only if it differs from the original. changesMade is set
-                    // when the stored value also differs from the new one. Under IfNoConflicts
-                    // that aborts the save. Under Always the stored value is overwritten.
+                    // when the stored value differs from both the original and the new one. Under
+                    // IfNoConflicts that aborts the save. Under Always the stored value is overwritten.
                     // recChgStr records every copied field as stored->new.
                     bool changesMade = false;
                     if (_sUnldingActOrig.userID != _sUnldingAct.userID)
                     {
-                        if (tmpAct.userID != _sUnldingAct.userID) changesMade = true;
+                        if (tmpAct.userID != _sUnldingActOrig.userID && tmpAct.userID != _sUnldingAct.userID) changesMade = true;
                         recChgStr += "userID:" + tmpAct.userID.ToString() + "->" + _sUnldingAct.userID.ToString() + @",";
                         tmpAct.userID = _sUnldingAct.userID;
                     }
                     if (_sUnldingActOrig.actUnloadedTgt != _sUnldingAct.actUnloadedTgt)
                     {
-                        if (tmpAct.actUnloadedTgt != _sUnldingAct.actUnloadedTgt) changesMade = true;
+                        if (tmpAct.actUnloadedTgt != _sUnldingActOrig.actUnloadedTgt && tmpAct.actUnloadedTgt != _sUnldingAct.actUnloadedTgt) changesMade = true;
                         recChgStr += "actUnloadedTgt:" + tmpAct.actUnloadedTgt.ToString() + "->" + _sUnldingAct.actUnloadedTgt.ToString() + @",";
                         tmpAct.actUnloadedTgt = _sUnldingAct.actUnloadedTgt;
                     }
                     if (_sUnldingActOrig.actUnloadedAdj != _sUnldingAct.actUnloadedAdj)
                     {
-                        if (tmpAct.actUnloadedAdj != _sUnldingAct.actUnloadedAdj) changesMade = true;
+                        if (tmpAct.actUnloadedAdj != _sUnldingActOrig.actUnloadedAdj && tmpAct.actUnloadedAdj != _sUnldingAct.actUnloadedAdj) changesMade = true;
                         recChgStr += "actUnloadedAdj:" + tmpAct.actUnloadedAdj.ToString() + "->" + _sUnldingAct.actUnloadedAdj.ToString() + @",";
                         tmpAct.actUnloadedAdj = _sUnldingAct.actUnloadedAdj;
                     }
                     if (_sUnldingActOrig.actUnloadedAct != _sUnldingAct.actUnloadedAct)
                     {
-                        if (tmpAct.actUnloadedAct != _sUnldingAct.actUnloadedAct) changesMade = true;
+                        if (tmpAct.actUnloadedAct != _sUnldingActOrig.actUnloadedAct && tmpAct.actUnloadedAct != _sUnldingAct.actUnloadedAct) changesMade = true;
                         recChgStr += "actUnloadedAct:" + tmpAct.actUnloadedAct.ToString() + "->" + _sUnldingAct.actUnloadedAct.ToString() + @",";
                         tmpAct.actUnloadedAct = _sUnldingAct.actUnloadedAct;
                     }
                     if (_sUnldingActOrig.startTime != _sUnldingAct.startTime)
                     {
-                        if (tmpAct.startTime != _sUnldingAct.startTime) changesMade = true;
+                        if (tmpAct.startTime != _sUnldingActOrig.startTime && tmpAct.startTime != _sUnldingAct.startTime) changesMade = true;
                         recChgStr += "startTime:" + tmpAct.startTime.ToString() + "->" + _sUnldingAct.startTime.ToString() + @",";
                         tmpAct.startTime = _sUnldingAct.startTime;
                     }
                     if (_sUnldingActOrig.endTime != _sUnldingAct.endTime)
                     {
-                        if (tmpAct.endTime != _sUnldingAct.endTime) changesMade = true;
+                        if (tmpAct.endTime != _sUnldingActOrig.endTime && tmpAct.endTime != _sUnldingAct.endTime) changesMade = true;
                         recChgStr += "endTime:" + tmpAct.endTime.ToString() + "->" + _sUnldingAct.endTime.ToString() + @",";
                         tmpAct.endTime = _sUnldingAct.endTime;
                     }
                     if (_sUnldingActOrig.count != _sUnldingAct.count)
                     {
-                        if (tmpAct.count != _sUnldingAct.count) changesMade = true;
+                        if (tmpAct.count != _sUnldingActOrig.count && tmpAct.count != _sUnldingAct.count) changesMade = true;
                         recChgStr += "count:" + tmpAct.count.ToString() + "->" + _sUnldingAct.count.ToString() + @",";
                         tmpAct.count = _sUnldingAct.count;
                     }
                     if (_sUnldingActOrig.skipUnloadPenFdngTgtID != _sUnldingAct.skipUnloadPenFdngTgtID)
                     {
-                        if (tmpAct.skipUnloadPenFdngTgtID != _sUnldingAct.skipUnloadPenFdngTgtID) changesMade = true;
+                        if (tmpAct.skipUnloadPenFdngTgtID != _sUnldingActOrig.skipUnloadPenFdngTgtID && tmpAct.skipUnloadPenFdngTgtID != _sUnldingAct.skipUnloadPenFdngTgtID) changesMade = true;
                         recChgStr += "skipUnloadPenFdngTgtID:" + tmpAct.skipUnloadPenFdngTgtID.ToString() + "->" + _sUnldingAct.skipUnloadPenFdngTgtID.ToString() + @",";
                         tmpAct.skipUnloadPenFdngTgtID = _sUnldingAct.skipUnloadPenFdngTgtID;
                     }
                     if (_sUnldingActOrig.startGross != _sUnldingAct.startGross)
                     {
-                        if (tmpAct.startGross != _sUnldingAct.startGross) changesMade = true;
+                        if (tmpAct.startGross != _sUnldingActOrig.startGross && tmpAct.startGross != _sUnldingAct.startGross) changesMade = true;
                         recChgStr += "startGross:" + tmpAct.startGross.ToString() + "->" + _sUnldingAct.startGross.ToString() + @",";
                         tmpAct.startGross = _sUnldingAct.startGross;
                     }
                     if (_sUnldingActOrig.endGross != _sUnldingAct.endGross)
                     {
-                        if (tmpAct.endGross != _sUnldingAct.endGross) changesMade = true;
+                        if (tmpAct.endGross != _sUnldingActOrig.endGross && tmpAct.endGross != _sUnldingAct.endGross) changesMade = true;
                         recChgStr += "endGross:" + tmpAct.endGross.ToString() + "->" + _sUnldingAct.endGross.ToString() + @",";
                         tmpAct.endGross = _sUnldingAct.endGross;
                     }
                     if (_sUnldingActOrig.startRevs != _sUnldingAct.startRevs)
                     {
-                        if (tmpAct.startRevs != _sUnldingAct.startRevs) changesMade = true;
+                        if (tmpAct.startRevs != _sUnldingActOrig.startRevs && tmpAct.startRevs != _sUnldingAct.startRevs) changesMade = true;
                         recChgStr += "startRevs:" + tmpAct.startRevs.ToString() + "->" + _sUnldingAct.startRevs.ToString() + @",";
                         tmpAct.startRevs = _sUnldingAct.startRevs;
                     }
                     if (_sUnldingActOrig.endRevs != _sUnldingAct.endRevs)
                     {
-                        if (tmpAct.endRevs != _sUnldingAct.endRevs) changesMade = true;
+                        if (tmpAct.endRevs != _sUnldingActOrig.endRevs && tmpAct.endRevs != _sUnldingAct.endRevs) changesMade = true;
                         recChgStr += "endRevs:" + tmpAct.endRevs.ToString() + "->" + _sUnldingAct.endRevs.ToString() + @",";
                         tmpAct.endRevs = _sUnldingAct.endRevs;
                     }
                     if (_sUnldingActOrig.mixerID != _sUnldingAct.mixerID)
                     {
-                        if (tmpAct.mixerID != _sUnldingAct.mixerID) changesMade = true;
+                        if (tmpAct.mixerID != _sUnldingActOrig.mixerID && tmpAct.mixerID != _sUnldingAct.mixerID) changesMade = true;
                         recChgStr += "mixerID:" + tmpAct.mixerID.ToString() + "->" + _sUnldingAct.mixerID.ToString() + @",";
                         tmpAct.mixerID = _sUnldingAct.mixerID;
                     }
                     if (_sUnldingActOrig.notUsedID != _sUnldingAct.notUsedID)
                     {
-                        if (tmpAct.notUsedID != _sUnldingAct.notUsedID) changesMade = true;
+                        if (tmpAct.notUsedID != _sUnldingActOrig.notUsedID && tmpAct.notUsedID != _sUnldingAct.notUsedID) changesMade = true;
                         recChgStr += "notUsedID:" + tmpAct.notUsedID.ToString() + "->" + _sUnldingAct.notUsedID.ToString() + @",";
                         tmpAct.notUsedID = _sUnldingAct.notUsedID;
                     }
                     if (_sUnldingActOrig.feederID != _sUnldingAct.feederID)
                     {
-                        if (tmpAct.feederID != _sUnldingAct.feederID) changesMade = true;
+                        if (tmpAct.feederID != _sUnldingActOrig.feederID && tmpAct.feederID != _sUnldingAct.feederID) changesMade = true;
                         recChgStr += "feederID:" + tmpAct.feederID.ToString() + "->" + _sUnldingAct.feederID.ToString() + @",";
                         tmpAct.feederID = _sUnldingAct.feederID;
                     }
                     if (_sUnldingActOrig.version != _sUnldingAct.version)
                     {
-                        if (tmpAct.version != _sUnldingAct.version) changesMade = true;
+                        if (tmpAct.version != _sUnldingActOrig.version && tmpAct.version != _sUnldingAct.version) changesMade = true;
                         recChgStr += "version:" + tmpAct.version.ToString() + "->" + _sUnldingAct.version.ToString() + @",";
                         tmpAct.version = _sUnldingAct.version;
                     }
                     if (_sUnldingActOrig.devicID != _sUnldingAct.devicID)
                     {
-                        if (tmpAct.devicID != _sUnldingAct.devicID) changesMade = true;
+                        if (tmpAct.devicID != _sUnldingActOrig.devicID && tmpAct.devicID != _sUnldingAct.devicID) changesMade = true;
                         recChgStr += "devicID:" + tmpAct.devicID.ToString() + "->" + _sUnldingAct.devicID.ToString() + @",";
                         tmpAct.devicID = _sUnldingAct.devicID;
                     }
                     if (_sUnldingActOrig.underWeigh != _sUnldingAct.underWeigh)
                     {
-                        if (tmpAct.underWeigh != _sUnldingAct.underWeigh) changesMade = true;
+                        if (tmpAct.underWeigh != _sUnldingActOrig.underWeigh && tmpAct.underWeigh != _sUnldingAct.underWeigh) changesMade = true;
                         recChgStr += "underWeigh:" + tmpAct.underWeigh.ToString() + "->" + _sUnldingAct.underWeigh.ToString() + @",";
                         tmpAct.underWeigh = _sUnldingAct.underWeigh;
                     }
                     if (_sUnldingActOrig.overWeigh != _sUnldingAct.overWeigh)
                     {
-                        if (tmpAct.overWeigh != _sUnldingAct.overWeigh) changesMade = true;
+                        if (tmpAct.overWeigh != _sUnldingActOrig.overWeigh && tmpAct.overWeigh != _sUnldingAct.overWeigh) changesMade = true;
                         recChgStr += "overWeigh:" + tmpAct.overWeigh.ToString() + "->" + _sUnldingAct.overWeigh.ToString() + @",";
                         tmpAct.overWeigh = _sUnldingAct.overWeigh;
                     }
                     if (_sUnldingActOrig.skipped != _sUnldingAct.skipped)
                     {
-                        if (tmpAct.skipped != _sUnldingAct.skipped) changesMade = true;
+                        if (tmpAct.skipped != _sUnldingActOrig.skipped && tmpAct.skipped != _sUnldingAct.skipped) changesMade = true;
                         recChgStr += "skipped:" + tmpAct.skipped.ToString() + "->" + _sUnldingAct.skipped.ToString() + @",";
                         tmpAct.skipped = _sUnldingAct.skipped;
                     }
                     if (_sUnldingActOrig.devExempt != _sUnldingAct.devExempt)
                     {
-                        if (tmpAct.devExempt != _sUnldingAct.devExempt) changesMade = true;
+                        if (tmpAct.devExempt != _sUnldingActOrig.devExempt && tmpAct.devExempt != _sUnldingAct.devExempt) changesMade = true;
                         recChgStr += "devExempt:" + tmpAct.devExempt.ToString() + "->" + _sUnldingAct.devExempt.ToString() + @",";
                         tmpAct.devExempt = _sUnldingAct.devExempt;
                     }
                     if (_sUnldingActOrig.editedFlag != _sUnldingAct.editedFlag)
                     {
-                        if (tmpAct.editedFlag != _sUnldingAct.editedFlag) changesMade = true;
+                        if (tmpAct.editedFlag != _sUnldingActOrig.editedFlag && tmpAct.editedFlag != _sUnldingAct.editedFlag) changesMade = true;
                         recChgStr += "editedFlag:" + tmpAct.editedFlag.ToString() + "->" + _sUnldingAct.editedFlag.ToString() + @",";
                         tmpAct.editedFlag = _sUnldingAct.editedFlag;
                     }
                     if (_sUnldingActOrig.deletedFlag != _sUnldingAct.deletedFlag)
                     {
-                        if (tmpAct.deletedFlag != _sUnldingAct.deletedFlag) changesMade = true;
+                        if (tmpAct.deletedFlag != _sUnldingActOrig.deletedFlag && tmpAct.deletedFlag != _sUnldingAct.deletedFlag) changesMade = true;
                         recChgStr += "deletedFlag:" + tmpAct.deletedFlag.ToString() + "->" + _sUnldingAct.deletedFlag.ToString() + @",";
                         tmpAct.deletedFlag = _sUnldingAct.deletedFlag;
                     }

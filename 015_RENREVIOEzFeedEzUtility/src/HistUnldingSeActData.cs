@@ -262,79 +262,79 @@ namespace RENREVIO.EzFeed.EzUtility
 	          
             if (_sUnldingSeActOrig.userID!=_sUnldingSeAct.userID)
 	          { 
-			        // Flags a conflict when the database value is not already the new value. The
-			        // note records the database value as the old one.
-			        if (updateSUnldingSeAct.userID!=_sUnldingSeAct.userID) conflicts=true; 
+			        // Flags a conflict when the database value is neither the original nor the new
+			        // value. The note records the database value as the old one.
+			        if (updateSUnldingSeAct.userID!=_sUnldingSeActOrig.userID && updateSUnldingSeAct.userID!=_sUnldingSeAct.userID) conflicts=true; 
 			        action+=String.Format("userID:{0}->{1},", updateSUnldingSeAct.userID.ToString(), _sUnldingSeAct.userID.ToString());
 		            updateSUnldingSeAct.userID=_sUnldingSeAct.userID; 
 		      }
 	          
             if (_sUnldingSeActOrig.startTime!=_sUnldingSeAct.startTime)
 	          { 
-			        if (updateSUnldingSeAct.startTime!=_sUnldingSeAct.startTime) conflicts=true; 
+			        if (updateSUnldingSeAct.startTime!=_sUnldingSeActOrig.startTime && updateSUnldingSeAct.startTime!=_sUnldingSeAct.startTime) conflicts=true; 
 			        action+=String.Format("startTime:{0}->{1},", updateSUnldingSeAct.startTime.ToString(), _sUnldingSeAct.startTime.ToString());
 		            updateSUnldingSeAct.startTime=_sUnldingSeAct.startTime; 
 		      }
 	          
             if (_sUnldingSeActOrig.endTime!=_sUnldingSeAct.endTime)
 	          { 
-			        if (updateSUnldingSeAct.endTime!=_sUnldingSeAct.endTime) conflicts=true; 
+			        if (updateSUnldingSeAct.endTime!=_sUnldingSeActOrig.endTime && updateSUnldingSeAct.endTime!=_sUnldingSeAct.endTime) conflicts=true; 
 			        action+=String.Format("endTime:{0}->{1},", updateSUnldingSeAct.endTime.ToString(), _sUnldingSeAct.endTime.ToString());
 		            updateSUnldingSeAct.endTime=_sUnldingSeAct.endTime; 
 		      }
 	          
             if (_sUnldingSeActOrig.tgtLength!=_sUnldingSeAct.tgtLength)
 	          { 
-			        if (updateSUnldingSeAct.tgtLength!=_sUnldingSeAct.tgtLength) conflicts=true; 
+			        if (updateSUnldingSeAct.tgtLength!=_sUnldingSeActOrig.tgtLength && updateSUnldingSeAct.tgtLength!=_sUnldingSeAct.tgtLength) conflicts=true; 
 			        action+=String.Format("tgtLength:{0}->{1},", updateSUnldingSeAct.tgtLength.ToString(), _sUnldingSeAct.tgtLength.ToString());
 		            updateSUnldingSeAct.tgtLength=_sUnldingSeAct.tgtLength; 
 		      }
 	          
             if (_sUnldingSeActOrig.startRevs!=_sUnldingSeAct.startRevs)
 	          { 
-			        if (updateSUnldingSeAct.startRevs!=_sUnldingSeAct.startRevs) conflicts=true; 
+			        if (updateSUnldingSeAct.startRevs!=_sUnldingSeActOrig.startRevs && updateSUnldingSeAct.startRevs!=_sUnldingSeAct.startRevs) conflicts=true; 
 			        action+=String.Format("startRevs:{0}->{1},", updateSUnldingSeAct.startRevs.ToString(), _sUnldingSeAct.startRevs.ToString());
 		            updateSUnldingSeAct.startRevs=_sUnldingSeAct.startRevs; 
 		      }
 	          
             if (_sUnldingSeActOrig.endRevs!=_sUnldingSeAct.endRevs)
 	          { 
-			        if (updateSUnldingSeAct.endRevs!=_sUnldingSeAct.endRevs) conflicts=true; 
+			        if (updateSUnldingSeAct.endRevs!=_sUnldingSeActOrig.endRevs && updateSUnldingSeAct.endRevs!=_sUnldingSeAct.endRevs) conflicts=true; 
 			        action+=String.Format("endRevs:{0}->{1},", updateSUnldingSeAct.endRevs.ToString(), _sUnldingSeAct.endRevs.ToString());
 		            updateSUnldingSeAct.endRevs=_sUnldingSeAct.endRevs; 
 		      }
 	          
             if (_sUnldingSeActOrig.startGross!=_sUnldingSeAct.startGross)
 	          { 
-			        if (updateSUnldingSeAct.startGross!=_sUnldingSeAct.startGross) conflicts=true; 
+			        if (updateSUnldingSeAct.startGross!=_sUnldingSeActOrig.startGross && updateSUnldingSeAct.startGross!=_sUnldingSeAct.startGross) conflicts=true; 
 			        action+=String.Format("startGross:{0}->{1},", updateSUnldingSeAct.startGross.ToString(), _sUnldingSeAct.startGross.ToString());
 		            updateSUnldingSeAct.startGross=_sUnldingSeAct.startGross; 
 		      }
 	          
             if (_sUnldingSeActOrig.endGross!=_sUnldingSeAct.endGross)
 	          { 
-			        if (updateSUnldingSeAct.endGross!=_sUnldingSeAct.endGross) conflicts=true; 
+			        if (updateSUnldingSeAct.endGross!=_sUnldingSeActOrig.endGross && updateSUnldingSeAct.endGross!=_sUnldingSeAct.endGross) conflicts=true; 
 			        action+=String.Format("endGross:{0}->{1},", updateSUnldingSeAct.endGross.ToString(), _sUnldingSeAct.endGross.ToString());
 		            updateSUnldingSeAct.endGross=_sUnldingSeAct.endGross; 
 		      }
 	          
             if (_sUnldingSeActOrig.mixerID!=_sUnldingSeAct.mixerID)
 	          { 
-			        if (updateSUnldingSeAct.mixerID!=_sUnldingSeAct.mixerID) conflicts=true; 
+			        if (updateSUnldingSeAct.mixerID!=_sUnldingSeActOrig.mixerID && updateSUnldingSeAct.mixerID!=_sUnldingSeAct.mixerID) conflicts=true; 
 			        action+=String.Format("mixerID:{0}->{1},", updateSUnldingSeAct.mixerID.ToString(), _sUnldingSeAct.mixerID.ToString());
 		            updateSUnldingSeAct.mixerID=_sUnldingSeAct.mixerID; 
 		      }
 	          
             if (_sUnldingSeActOrig.notUsedID!=_sUnldingSeAct.notUsedID)
 	          { 
-			        if (updateSUnldingSeAct.notUsedID!=_sUnldingSeAct.notUsedID) conflicts=true; 
+			        if (updateSUnldingSeAct.notUsedID!=_sUnldingSeActOrig.notUsedID && updateSUnldingSeAct.notUsedID!=_sUnldingSeAct.notUsedID) conflicts=true; 
 			        action+=String.Format("notUsedID:{0}->{1},", updateSUnldingSeAct.notUsedID.ToString(), _sUnldingSeAct.notUsedID.ToString());
 		            updateSUnldingSeAct.notUsedID=_sUnldingSeAct.notUsedID; 
 		      }
 
 	          if (_sUnldingSeActOrig.feederID != _sUnldingSeAct.feederID)
 	            {
-	                if (updateSUnldingSeAct.feederID != _sUnldingSeAct.feederID)
+	                if (updateSUnldingSeAct.feederID != _sUnldingSeActOrig.feederID && updateSUnldingSeAct.feederID != _sUnldingSeAct.feederID)
 	                    conflicts = true;
 
 	                action += String.Format("feederID:{0}->{1},",
@@ -346,56 +346,56 @@ namespace RENREVIO.EzFeed.EzUtility
             
             if (_sUnldingSeActOrig.editedFlag!=_sUnldingSeAct.editedFlag)
 	          { 
-			        if (updateSUnldingSeAct.editedFlag!=_sUnldingSeAct.editedFlag) conflicts=true; 
+			        if (updateSUnldingSeAct.editedFlag!=_sUnldingSeActOrig.editedFlag && updateSUnldingSeAct.editedFlag!=_sUnldingSeAct.editedFlag) conflicts=true; 
 			        action+=String.Format("editedFlag:{0}->{1},", updateSUnldingSeAct.editedFlag.ToString(), _sUnldingSeAct.editedFlag.ToString());
 		            updateSUnldingSeAct.editedFlag=_sUnldingSeAct.editedFlag; 
 		      }
 	          
             if (_sUnldingSeActOrig.version!=_sUnldingSeAct.version)
 	          { 
-			        if (updateSUnldingSeAct.version!=_sUnldingSeAct.version) conflicts=true; 
+			        if (updateSUnldingSeAct.version!=_sUnldingSeActOrig.version && updateSUnldingSeAct.version!=_sUnldingSeAct.version) conflicts=true; 
 			        action+=String.Format("version:{0}->{1},", updateSUnldingSeAct.version.ToString(), _sUnldingSeAct.version.ToString());
 		            updateSUnldingSeAct.version=_sUnldingSeAct.version; 
 		      }
 	          
             if (_sUnldingSeActOrig.devicID!=_sUnldingSeAct.devicID)
 	          { 
-			        if (updateSUnldingSeAct.devicID!=_sUnldingSeAct.devicID) conflicts=true; 
+			        if (updateSUnldingSeAct.devicID!=_sUnldingSeActOrig.devicID && updateSUnldingSeAct.devicID!=_sUnldingSeAct.devicID) conflicts=true; 
 			        action+=String.Format("devicID:{0}->{1},", updateSUnldingSeAct.devicID.ToString(), _sUnldingSeAct.devicID.ToString());
 		            updateSUnldingSeAct.devicID=_sUnldingSeAct.devicID; 
 		      }
 	          
             if (_sUnldingSeActOrig.type!=_sUnldingSeAct.type)
 	          { 
-			        if (updateSUnldingSeAct.type!=_sUnldingSeAct.type) conflicts=true; 
+			        if (updateSUnldingSeAct.type!=_sUnldingSeActOrig.type && updateSUnldingSeAct.type!=_sUnldingSeAct.type) conflicts=true; 
 			        action+=String.Format("type:{0}->{1},", updateSUnldingSeAct.type, _sUnldingSeAct.type);
 		            updateSUnldingSeAct.type=_sUnldingSeAct.type; 
 		      }
 	          
             if (_sUnldingSeActOrig.autoAdvance!=_sUnldingSeAct.autoAdvance)
 	          { 
-			        if (updateSUnldingSeAct.autoAdvance!=_sUnldingSeAct.autoAdvance) conflicts=true; 
+			        if (updateSUnldingSeAct.autoAdvance!=_sUnldingSeActOrig.autoAdvance && updateSUnldingSeAct.autoAdvance!=_sUnldingSeAct.autoAdvance) conflicts=true; 
 			        action+=String.Format("autoAdvance:{0}->{1},", updateSUnldingSeAct.autoAdvance, _sUnldingSeAct.autoAdvance);
 		            updateSUnldingSeAct.autoAdvance=_sUnldingSeAct.autoAdvance; 
 		      }
 	          
             if (_sUnldingSeActOrig.overridable!=_sUnldingSeAct.overridable)
 	          { 
-			        if (updateSUnldingSeAct.overridable!=_sUnldingSeAct.overridable) conflicts=true; 
+			        if (updateSUnldingSeAct.overridable!=_sUnldingSeActOrig.overridable && updateSUnldingSeAct.overridable!=_sUnldingSeAct.overridable) conflicts=true; 
 			        action+=String.Format("overridable:{0}->{1},", updateSUnldingSeAct.overridable.ToString(), _sUnldingSeAct.overridable.ToString());
 		            updateSUnldingSeAct.overridable=_sUnldingSeAct.overridable; 
 		      }
 	          
             if (_sUnldingSeActOrig.advancedFlag!=_sUnldingSeAct.advancedFlag)
 	          { 
-			        if (updateSUnldingSeAct.advancedFlag!=_sUnldingSeAct.advancedFlag) conflicts=true; 
+			        if (updateSUnldingSeAct.advancedFlag!=_sUnldingSeActOrig.advancedFlag && updateSUnldingSeAct.advancedFlag!=_sUnldingSeAct.advancedFlag) conflicts=true; 
 			        action+=String.Format("advancedFlag:{0}->{1},", updateSUnldingSeAct.advancedFlag.ToString(), _sUnldingSeAct.advancedFlag.ToString());
 		            updateSUnldingSeAct.advancedFlag=_sUnldingSeAct.advancedFlag; 
 		      }
 	          
             if (_sUnldingSeActOrig.deletedFlag!=_sUnldingSeAct.deletedFlag)
 	          { 
-			        if (updateSUnldingSeAct.deletedFlag!=_sUnldingSeAct.deletedFlag) conflicts=true; 
+			        if (updateSUnldingSeAct.deletedFlag!=_sUnldingSeActOrig.deletedFlag && updateSUnldingSeAct.deletedFlag!=_sUnldingSeAct.deletedFlag) conflicts=true; 
 			        action+=String.Format("deletedFlag:{0}->{1},", updateSUnldingSeAct.deletedFlag.ToString(), _sUnldingSeAct.deletedFlag.ToString());
 		            updateSUnldingSeAct.deletedFlag=_sUnldingSeAct.deletedFlag; 
 		      }
