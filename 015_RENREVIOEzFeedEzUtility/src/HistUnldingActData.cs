@@ -1330,12 +1330,12 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                     }
                 }
-                // If an exception is thrown, the catch returns before this point, so _building
-                // stays true.
+                // If an exception is thrown, the catch clears _building as well.
                 _building = false;
             }
             catch (Exception ex)
             {
+                _building = false;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }

@@ -152,6 +152,7 @@ namespace RENREVIO.EzFeed.EzUtility
 	    }
       catch (Exception e)
       { 
+        _building = false;
         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), e, EZErrorLevel.bException); return EZRC.Failed;
       }
 	    return rc;
@@ -247,14 +248,8 @@ namespace RENREVIO.EzFeed.EzUtility
                                           EZErrorLevel.cCritical); return EZRC.RequestNotSuccessful; }
 		    	
 		    	
-          if (updateRec == UpdateRec.Override)
-          {
-            ezDB.Errors.Add(MethodBase.GetCurrentMethod(), 
-                            String.Format("The record was deleted since last retrieved.  Date: {0}, LoadID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, MixerID: {5}, ScaleEffect type: {6}", 
-                                          new DateTime(_sUnldingSeActOrig.dateTime).ToString("G"), _sUnldingSeActOrig.loadID, _sUnldingSeActOrig.penID, _sUnldingSeActOrig.fdngID, _sUnldingSeActOrig.subFdngID, _sUnldingSeActOrig.mixerID, ((ScaleEffects)_sUnldingSeActOrig.scaleEffectID).ToString()), 
-                                          EZErrorLevel.cCritical); return EZRC.RequestNotSuccessful;
-          }
-          else
+          // Every mode merges the edited fields onto the stored record; only IfNoConflicts
+          // stops on a conflict.
           {
 	          // Only fields that differ from the loaded copy are written over the fresh database
 	          // values. Fields not edited here keep whatever the database now holds.
