@@ -269,7 +269,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         Boolean gotConflict = false;
                         if (_sIngrComponentItemOrig.userID != _sIngrComponentItem.userID)
                         {
-                            if (ingrCompItem.userID != _sIngrComponentItem.userID)
+                            if (ingrCompItem.userID != _sIngrComponentItemOrig.userID && ingrCompItem.userID != _sIngrComponentItem.userID)
                             {
                                 gotConflict = true;
                             }
@@ -277,7 +277,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         if (_sIngrComponentItemOrig.dataValue != _sIngrComponentItem.dataValue)
                         {
-                            if (ingrCompItem.dataValue != _sIngrComponentItem.dataValue)
+                            if (ingrCompItem.dataValue != _sIngrComponentItemOrig.dataValue && ingrCompItem.dataValue != _sIngrComponentItem.dataValue)
                             {
                                 gotConflict = true;
                             }
@@ -285,7 +285,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         if (_sIngrComponentItemOrig.dispOrder != _sIngrComponentItem.dispOrder)
                         {
-                            if (ingrCompItem.dispOrder != _sIngrComponentItem.dispOrder)
+                            if (ingrCompItem.dispOrder != _sIngrComponentItemOrig.dispOrder && ingrCompItem.dispOrder != _sIngrComponentItem.dispOrder)
                             {
                                 gotConflict = true;
                             }
@@ -293,7 +293,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         if (_sIngrComponentItemOrig.version != _sIngrComponentItem.version)
                         {
-                            if (ingrCompItem.version != _sIngrComponentItem.version)
+                            if (ingrCompItem.version != _sIngrComponentItemOrig.version && ingrCompItem.version != _sIngrComponentItem.version)
                             {
                                 gotConflict = true;
                             }
@@ -301,7 +301,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         if (_sIngrComponentItemOrig.devicID != _sIngrComponentItem.devicID)
                         {
-                            if (ingrCompItem.devicID != _sIngrComponentItem.devicID)
+                            if (ingrCompItem.devicID != _sIngrComponentItemOrig.devicID && ingrCompItem.devicID != _sIngrComponentItem.devicID)
                             {
                                 gotConflict = true;
                             }
@@ -309,7 +309,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         if (_sIngrComponentItemOrig.deletedFlag != _sIngrComponentItem.deletedFlag)
                         {
-                            if (ingrCompItem.deletedFlag != _sIngrComponentItem.deletedFlag)
+                            if (ingrCompItem.deletedFlag != _sIngrComponentItemOrig.deletedFlag && ingrCompItem.deletedFlag != _sIngrComponentItem.deletedFlag)
                             {
                                 gotConflict = true;
                             }
