@@ -116,6 +116,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						return EZRC.RequestNotSuccessful;
 					}
 					ingrComponentData = new IngrComponentData(ezDB, dt, sIngrComponent);
+					_allIngrComponentDatasHT[compID] = ingrComponentData;
 				}
 			}
 			catch (Exception e)
@@ -145,7 +146,10 @@ namespace RENREVIO.EzFeed.EzUtility
 				if (_allIngrComponentDatasHT.ContainsKey(ingrComponent.compID))
 					ingrComponentData = (IngrComponentData) _allIngrComponentDatasHT[ingrComponent.compID];
 				else
+				{
 					ingrComponentData = new IngrComponentData(ezDB, dt, ingrComponent);
+					_allIngrComponentDatasHT[ingrComponent.compID] = ingrComponentData;
+				}
 			}
 			catch (Exception e)
 			{
