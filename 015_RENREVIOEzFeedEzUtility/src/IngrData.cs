@@ -1325,7 +1325,8 @@ namespace RENREVIO.EzFeed.EzUtility
 				_sIngrDm_Comparative.Initialize();
 				_sIngrDmOrig_Comparative.Initialize();
 				_sIngrInv.Initialize();
-				_sIngrInvOrig.Initialize();
+				if (_sIngrInvOrig != null)
+					_sIngrInvOrig.Initialize();
 			}
 			catch (Exception e)
 			{
@@ -1853,8 +1854,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					tSIngr.ingrID = _sIngr.ingrID;
 
 					ezRC = _ezDB.GetIngredient(dt, ref tSIngr);
-					// A failed read is tolerated only when dt is today. In that case tSIngr stays
-					// a new, empty record and the conflict check below compares against it.
+					// A failed read is tolerated only when dt is today. In that case tSIngr takes
+					// a copy of the original record, so the conflict check below finds no change.
 					if(ezRC != EZRC.Successful) // This handles am/pm differences.
 					{
 						if (dt.Date != DateTime.Now.Date)
@@ -1862,6 +1863,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), string.Format("The record may have been deleted since last retrieved.  Date: {0}, IngrID: {1}, Ingr name: {2}", dt.ToString("G"), _sIngrOrig.ingrID, _sIngrOrig.name), EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
 						}
+						tSIngr = (sIngr)_sIngrOrig.Clone();
 					}
 
 					// The error from the tolerated read is cleared so it does not show as a
@@ -3009,12 +3011,12 @@ namespace RENREVIO.EzFeed.EzUtility
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
 				}
-				// Tolerance items with an identity of 0 are skipped. The rest are deleted even
-				// when operation is not Delete.
+				// Tolerance items with an identity of 0 are skipped. The rest are deleted only
+				// when operation is Delete.
 				for (int i = 0; i < tols.Count; i++)
 				{
 					TolItemData tolItem = (TolItemData)tols[i];
-					if (tolItem.TolIdentID != 0)
+					if (tolItem.TolIdentID != 0 && operation == Operation.Delete)
 					{
 						ezRC = tolItem.DeleteTolItem();// No point in allowing annot delete if this doesn't stick
 
@@ -3273,6 +3275,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					ezRC = ezDB.GetLoadTgt(dt, ref sLT);
 					if (ezRC != EZRC.Successful)
 					{
+						PreData.RecalcingPremixesNow = false;
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
@@ -3283,6 +3286,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezRC = ezDB.PutLoadTgt (ref sLT);
 						if(ezRC != EZRC.Successful) 
 						{
+							PreData.RecalcingPremixesNow = false;
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
 						}
@@ -3311,13 +3315,14 @@ namespace RENREVIO.EzFeed.EzUtility
 					}
 				}
 				
-				if (operation == Operation.Delete)
+				if (operation == Operation.Delete && okToDelete)
 				{
 					ArrayList iDatas = new ArrayList();
 
 					ezRC = GetAllIngrDatas(ezDB, dt, ref iDatas);
 					if (ezRC != EZRC.Successful)
 					{
+						PreData.RecalcingPremixesNow = false;
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
@@ -3359,6 +3364,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							ezRC = iData.UpdateDb(dt, UpdateRec.Always);
 							if(ezRC != EZRC.Successful) 
 							{
+								PreData.RecalcingPremixesNow = false;
 								ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 								return EZRC.RequestNotSuccessful;
 							}
@@ -3421,11 +3427,12 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception e)
 			{
+				PreData.RecalcingPremixesNow = false;
 				ezDB.Errors.Add(MethodBase.GetCurrentMethod(), string.Format("IngrID: {0}, Ingr name: {1}", _sIngrOrig.ingrID, _sIngrOrig.name), e, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
-			// The premix recalc flag is cleared on normal exit. The early returns above clear it
-			// only on some paths.
+			// The premix recalc flag is cleared on normal exit. The catch block and the early
+			// returns after it is set clear it as well.
 			PreData.RecalcingPremixesNow = false;
 			return ezRC;
 		}
@@ -3559,6 +3566,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					if (ezRC != EZRC.Successful)
 					{
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
+						_ezDB.Errors.SupressErrors = false;
 						return EZRC.RequestNotSuccessful;
 					}
 					sDisplayMsg = "this ingr (default) - default mixer";////m10072
@@ -3572,6 +3580,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception e)
 			{
+				_ezDB.Errors.SupressErrors = false;
 				ezDB.Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, IngrID: {1}, Ingr name: {2}, MixerID: {3}, ScaleEffect type:{4}", dt.ToString("G"), _sIngrOrig.ingrID, _sIngrOrig.name, mixerID, type.ToString()), e, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}

@@ -874,8 +874,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				for (int i=0; i<tolItems.Count; i++)
 				{
 					TolItemData tolItem = (TolItemData)tolItems[i];
-					// Tolerance items with an identifier of zero are left alone.
-					if (tolItem.TolIdentID != 0)
+					// Tolerance items with an identifier of zero are left alone; the rest are
+					// deleted only when operation is Delete.
+					if (tolItem.TolIdentID != 0 && operation == Operation.Delete)
 					{
 						rc = tolItem.DeleteTolItem();
 						if (rc != (EZRC)EZRC.Successful)

@@ -1475,8 +1475,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     
                     TolItemData tolItemData = (TolItemData)tolItemDatas[i];
-                    // Items whose TolIdentID is 0 are skipped.
-                    if (tolItemData.TolIdentID != 0)
+                    // Items whose TolIdentID is 0 are skipped; the rest are deleted only on Delete.
+                    if (tolItemData.TolIdentID != 0 && operation == Operation.Delete)
                         //--------
                     {
                         retVal = tolItemData.DeleteTolItem();
