@@ -847,7 +847,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					bool checkDelete=false;
 					string deleteMsg="";
 					IngrGroupItemData ingrGroupItemData = (IngrGroupItemData)ingrGroupItemDatas[i];
-					ingrGroupItemData.DeleteGroupItem(_ezDB, dt, operation, out checkDelete, out deleteMsg);
+					rc = ingrGroupItemData.DeleteGroupItem(_ezDB, dt, operation, out checkDelete, out deleteMsg);
 					if (rc != (EZRC)EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
