@@ -506,31 +506,31 @@ namespace RENREVIO.EzFeed.EzUtility
                         // may not be a conflict so check each field
                         if(_sIngrGroupItemOrig.userID != _sIngrGroupItem.userID)
                         {
-                            if(tmp.userID != _sIngrGroupItem.userID)	// changed both
+                            if(tmp.userID != _sIngrGroupItemOrig.userID && tmp.userID != _sIngrGroupItem.userID)	// changed both
                                 conflictDetected = true;
                             tmp.userID = _sIngrGroupItem.userID; // save the new one
                         }
                         if(_sIngrGroupItemOrig.dispOrder != _sIngrGroupItem.dispOrder)
                         {
-                            if(tmp.dispOrder != _sIngrGroupItem.dispOrder)	// changed both
+                            if(tmp.dispOrder != _sIngrGroupItemOrig.dispOrder && tmp.dispOrder != _sIngrGroupItem.dispOrder)	// changed both
                                 conflictDetected = true;
                             tmp.dispOrder = _sIngrGroupItem.dispOrder; // save the new one
                         }
                         if(_sIngrGroupItemOrig.version != _sIngrGroupItem.version)
                         {
-                            if(tmp.version != _sIngrGroupItem.version)	// changed both
+                            if(tmp.version != _sIngrGroupItemOrig.version && tmp.version != _sIngrGroupItem.version)	// changed both
                                 conflictDetected = true;
                             tmp.version = _sIngrGroupItem.version; // save the new one
                         }
                         if(_sIngrGroupItemOrig.devicID != _sIngrGroupItem.devicID)
                         {
-                            if(tmp.devicID != _sIngrGroupItem.devicID)	// changed both
+                            if(tmp.devicID != _sIngrGroupItemOrig.devicID && tmp.devicID != _sIngrGroupItem.devicID)	// changed both
                                 conflictDetected = true;
                             tmp.devicID = _sIngrGroupItem.devicID; // save the new one
                         }
                         if(_sIngrGroupItemOrig.deletedFlag != _sIngrGroupItem.deletedFlag)
                         {
-                            if(tmp.deletedFlag != _sIngrGroupItem.deletedFlag)	// changed both
+                            if(tmp.deletedFlag != _sIngrGroupItemOrig.deletedFlag && tmp.deletedFlag != _sIngrGroupItem.deletedFlag)	// changed both
                                 conflictDetected = true;
                             tmp.deletedFlag = _sIngrGroupItem.deletedFlag; // save the new one
                         }
