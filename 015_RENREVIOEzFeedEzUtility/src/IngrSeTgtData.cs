@@ -619,11 +619,13 @@ namespace RENREVIO.EzFeed.EzUtility
 					// Delete is a soft delete: the record stays in the database with a flag and a
 					// new timestamp, and the cached object is then removed. Other operations only
 					// build the message and do not write anything.
+					sIngrSeTgt sIngrSeTgtPrev = (sIngrSeTgt)_sIngrSeTgt.Clone();
 					_sIngrSeTgt.deletedFlag = 1;
 					_sIngrSeTgt.dateTime = dt.Ticks;
 					ezrc = ezDB.PutIngrSeTgt(ref _sIngrSeTgt);
 					if (ezrc != EZRC.Successful)
 					{
+						_sIngrSeTgt = sIngrSeTgtPrev;
 						ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
@@ -635,8 +637,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						{
 							Hashtable ht2 = (Hashtable)ht1[MixerID];
 							// The object is removed only after the database write succeeds, so a
-							// failed write keeps it cached. Later lookups then read it from the
-							// database again.
+							// failed write keeps it cached with its earlier values restored.
 							if(ht2.ContainsKey(ScaleEffectID))
 							{
 								ht2.Remove(ScaleEffectID);
