@@ -991,10 +991,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				sLoadListItem.subItemID = subItemID;
 				sLoadListItem.dateTime = dt.Ticks;
 
-				// Premix definitions carry no itemID, so whatever value the caller passed is
+				// All-premixes definitions carry no itemID, so whatever value the caller passed is
 				// replaced by 0.
-				if (sLoadListItem.defType == (short)CombListItemDefType.PreMix || 
-					sLoadListItem.defType == (short)CombListItemDefType.AllPremixes)
+				if (sLoadListItem.defType == (short)CombListItemDefType.AllPremixes)
 				{
 					sLoadListItem.itemID = 0;
 				}
