@@ -414,9 +414,9 @@ namespace RENREVIO.EzFeed.EzUtility
             EZRC ezrc = EZRC.Successful;
             try
             {
-                // The record is re-read at the time stamp of the last read or write, not at
-                // _dateTime. A failure here is reported as the record having been deleted.
-                ezrc = _ezDB.GetLoadListItem(new DateTime(_sLoadListItemOrig.dateTime), LoadListID, (CombListItemDefType)DefinitionType, ItemID, SubItemID, ref _sLoadListItem);
+                // The record is re-read at the request time _dateTime. A failure here is
+                // reported as the record having been deleted.
+                ezrc = _ezDB.GetLoadListItem(_dateTime, LoadListID, (CombListItemDefType)DefinitionType, ItemID, SubItemID, ref _sLoadListItem);
                 if (ezrc != EZRC.Successful)
                 {
                     ezDB.Errors.Add(MethodBase.GetCurrentMethod(), string.Format("The record has been deleted since it was last retrieved.  LoadListID: {0}, definition type: {1}, ItemID: {2}, SubItemID: {3}", _sLoadListItemOrig.loadListID, _sLoadListItemOrig.defType.ToString(), _sLoadListItemOrig.itemID, _sLoadListItemOrig.subItemID), EZErrorLevel.cCritical);
