@@ -618,9 +618,9 @@ namespace RENREVIO.EzFeed.EzUtility
 					// since this copy was read. The fields are merged below.
 					if (_sLoadListItemOrig.dateTime != sLoadListItemDB.dateTime)
                     {
-                        // With Force, a record changed by someone else is refused, and nothing is
-                        // written.
-                        if (updateRec == UpdateRec.Force)
+                        // With IfNoChange, a record changed by someone else is refused, and nothing
+                        // is written.
+                        if (updateRec == UpdateRec.IfNoChange)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("The record has been changed since it was last retrieved.  Date: {0}, LoadListID: {1}, definition type: {2}, ItemID: {3}, SubItemID: {4}", dt.ToString("G"), _sLoadListItemOrig.loadListID, _sLoadListItemOrig.defType.ToString(), _sLoadListItemOrig.itemID, _sLoadListItemOrig.subItemID), EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;

@@ -1016,7 +1016,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						//Since these are new ut info tables, must create new pfltgt tables.  These are never used directly for
 						//intelli-fdging, but are used for pftgt recs & display.
-						utd.GetData();
+						ezrc = utd.GetData();
 						if(ezrc != EZRC.Successful)
 						{
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
@@ -1032,7 +1032,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					//Been here before, refresh existing.
 					foreach(UnldingTgtData utd in UnldingTgtDatas)
 					{
-						utd.GetData();
+						ezrc = utd.GetData();
 						if(ezrc != EZRC.Successful)
 						{
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
@@ -1221,15 +1221,6 @@ namespace RENREVIO.EzFeed.EzUtility
 					// built or last saved, so another writer saved it in between.
 					if(_sLoadTgtOrig.dateTime != sLoadTgtTmp.dateTime)
 					{
-						// With UpdateRec.Always a concurrent change is refused outright here;
-						// merging is attempted only for the other modes.
-						if(updateRec == UpdateRec.Always)
-						{
-							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
-								string.Format("The record has been changed since last retrieved.  Date: {0}, LoadID: {1}, Load name: {2}",
-								dt.ToString("G"), _sLoadTgtOrig.loadID, _sLoadTgtOrig.name), EZErrorLevel.cCritical);
-							return EZRC.RequestNotSuccessful;
-						}
 						// Three-way merge per field: original snapshot, this object's edits, and
 						// the record just read. A field this object never changed keeps the
 						// database value. A field changed here is written over the database value,
@@ -1443,13 +1434,12 @@ namespace RENREVIO.EzFeed.EzUtility
 				// Otherwise the save is stamped with the current time.
 				if(_dateTimeChanged)
 				{
-					// The updateRec argument is not forwarded; both branches save with
-					// UpdateRec.Always.
-					ezrc = UpdateDb(_dateTime, UpdateRec.Always);
+					// The updateRec argument is forwarded in both branches.
+					ezrc = UpdateDb(_dateTime, updateRec);
 				}
 				else
 				{
-					ezrc = UpdateDb(DateTime.Now, UpdateRec.Always);
+					ezrc = UpdateDb(DateTime.Now, updateRec);
 				}
 				if(ezrc != EZRC.Successful)
 				{
@@ -1653,7 +1643,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				GetScaleEffectData = true;
 				// Scale effects are forced on for this one reload, so that GetSeTgtDatas below
 				// finds them in the cache.
-				GetData();
+				ezrc = GetData();
 				GetScaleEffectData = svgetScaleEffectData;
 				if(ezrc != EZRC.Successful)
 				{
@@ -1762,7 +1752,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				_sLoadTgt.name = newName;
 				_updateSLoadTgt = true;
-				// The save uses UpdateRec.Always, so a rename is refused if another writer changed
+				// The save uses UpdateRec.Always, so a rename is saved even if another writer changed
 				// the record since it was read.
 				ezrc = UpdateDb(UpdateRec.Always);
 				if(ezrc != EZRC.Successful)

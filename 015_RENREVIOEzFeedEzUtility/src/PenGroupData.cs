@@ -1108,8 +1108,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         //and used for rebuilding past information.
 
                         //------------------
-                        //at this time, if a conflict is detected, all updates fail
-                        if (updateRec == UpdateRec.SimpleNoConflictChecking)
+                        //with IfNoChange, a changed record is refused; the other modes merge
+                        if (updateRec == UpdateRec.IfNoChange)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), System.Environment.StackTrace,
                                 string.Format("The record may have been changed since last retrieved.  PenGroupID: {0}, PenGroup name: {1}",

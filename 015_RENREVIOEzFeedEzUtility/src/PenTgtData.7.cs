@@ -55,9 +55,9 @@ namespace RENREVIO.EzFeed.EzUtility
 					// loaded, nobody else has saved since, and _sPen is written as it is.
 					if (_sPenOrig.dateTime != tSPen.dateTime)
 					{
-						// NoChecking turns any save by another user into a failure, with no field
+						// IfNoChange turns any save by another user into a failure, with no field
 						// merge.
-						if (updateRec == UpdateRec.NoChecking)
+						if (updateRec == UpdateRec.IfNoChange)
 						{
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
 								string.Format(
@@ -478,7 +478,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					// knows this record.
 					if (_sPenTgtCountOrig.dateTime != tPenTgtCount.dateTime)
 					{
-						if (updateRec == UpdateRec.NoChecking)
+						if (updateRec == UpdateRec.IfNoChange)
 						{
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
 								string.Format(
