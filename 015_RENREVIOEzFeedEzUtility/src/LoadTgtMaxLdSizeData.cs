@@ -288,17 +288,8 @@ namespace RENREVIO.EzFeed.EzUtility
           // if the info from the object doesn't match the info from the db, process the DBs record
           if (_sRtnMaxLdSizeOrig.dateTime != sRtnMaxLdSizeFromDB.dateTime)
           {
-            // check to see if updates should occur
-            if (updateRec == UpdateRec.Unconditional)
-            {
-              ezDB.Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
-                  string.Format("The record has been changed since it was last retrieved.  Date: {0}, RationID: {1}, MixerID: {2}",
-                  dt.ToString("G"),
-                  _sRtnMaxLdSizeOrig.rtnID, _sRtnMaxLdSizeOrig.mixerID), EZErrorLevel.cCritical);
-
-              return EZRC.RequestNotSuccessful; //the data in the objected will be inconsistent if changes are forced
-            }
-            else
+            // Every rule merges the local edits onto the DBs record; only IfNoConflicts stops on a
+            // conflict below.
             {
 
               // check for conflicts in any of the changed fields
