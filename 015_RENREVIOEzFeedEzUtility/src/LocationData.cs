@@ -452,6 +452,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     locationData = new LocationData(ezDB,
                                                     dt,
                                                     loc);
+                    _allLocationDatasHT[locationID] = locationData;
                 }
             }
             catch (System.Exception e)
@@ -502,6 +503,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     locationData = new LocationData(ezDB,
                                                     dt,
                                                     location);
+                    _allLocationDatasHT[location.locationID] = locationData;
                 }
             }
             catch (System.Exception e)
@@ -723,50 +725,50 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Field-by-field merge onto the freshly read record. Only fields this
                         // instance changed (baseline != working) are copied over, so the other
                         // writer's edits to other fields survive. A field is a conflict only when
-                        // the database value also differs from our new value. For example, if the
-                        // baseline name is "A", ours is "B" and the database has "C", that is a
-                        // conflict. If the database already has "B", it is not.
+                        // the database value differs from both the baseline and our new value. For
+                        // example, if the baseline name is "A", ours is "B" and the database has
+                        // "C", that is a conflict. If the database has "A" or "B", it is not.
                         bool conflict = false;
 
                         if (_sLocationOrig.userID != _sLocation.userID)
                         {
-                            if (loc.userID != _sLocation.userID) conflict = true;
+                            if (loc.userID != _sLocationOrig.userID && loc.userID != _sLocation.userID) conflict = true;
 
                             loc.userID = _sLocation.userID;
                         }
                         if (_sLocationOrig.dispOrder != _sLocation.dispOrder)
                         {
-                            if (loc.dispOrder != _sLocation.dispOrder) conflict = true;
+                            if (loc.dispOrder != _sLocationOrig.dispOrder && loc.dispOrder != _sLocation.dispOrder) conflict = true;
 
                             loc.dispOrder = _sLocation.dispOrder;
                         }
                         if (_sLocationOrig.version != _sLocation.version)
                         {
-                            if (loc.version != _sLocation.version) conflict = true;
+                            if (loc.version != _sLocationOrig.version && loc.version != _sLocation.version) conflict = true;
 
                             loc.version = _sLocation.version;
                         }
                         if (_sLocationOrig.devicID != _sLocation.devicID)
                         {
-                            if (loc.devicID != _sLocation.devicID) conflict = true;
+                            if (loc.devicID != _sLocationOrig.devicID && loc.devicID != _sLocation.devicID) conflict = true;
 
                             loc.devicID = _sLocation.devicID;
                         }
                         if (_sLocationOrig.name != _sLocation.name)
                         {
-                            if (loc.name != _sLocation.name) conflict = true;
+                            if (loc.name != _sLocationOrig.name && loc.name != _sLocation.name) conflict = true;
 
                             loc.name = _sLocation.name;
                         }
                         if (_sLocationOrig.name2 != _sLocation.name2)
                         {
-                            if (loc.name2 != _sLocation.name2) conflict = true;
+                            if (loc.name2 != _sLocationOrig.name2 && loc.name2 != _sLocation.name2) conflict = true;
 
                             loc.name2 = _sLocation.name2;
                         }
                         if (_sLocationOrig.deletedFlag != _sLocation.deletedFlag)
                         {
-                            if (loc.deletedFlag != _sLocation.deletedFlag) conflict = true;
+                            if (loc.deletedFlag != _sLocationOrig.deletedFlag && loc.deletedFlag != _sLocation.deletedFlag) conflict = true;
 
                             loc.deletedFlag = _sLocation.deletedFlag;
                         }
