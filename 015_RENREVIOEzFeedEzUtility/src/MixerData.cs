@@ -1020,6 +1020,11 @@ namespace RENREVIO.EzFeed.EzUtility
 								if (sMixer.contRespMovementAllowedGrossChange != _sMixer.contRespMovementAllowedGrossChange) htConflict = true;
 								sMixer.contRespMovementAllowedGrossChange = _sMixer.contRespMovementAllowedGrossChange;
 							}
+							if (_sMixerOrig.scoreM != _sMixer.scoreM)
+							{
+								if (sMixer.scoreM != _sMixerOrig.scoreM && sMixer.scoreM != _sMixer.scoreM) htConflict = true;
+								sMixer.scoreM = _sMixer.scoreM;
+							}
 
 							// A conflict blocks the save only for IfNoConflicts. Any other mode
 							// keeps our values for the conflicting fields and keeps the other
