@@ -133,10 +133,9 @@ namespace RENREVIO.EzFeed.EzUtility
                 // reload.
                 startDate = startDate.Date;
                 endDate = endDate.Date;
-                // The range is replaced before loading, so if a later step fails the range is kept
-                // while HaveCoreInfo stays false, and the next call retries the load without
-                // clearing the partial list first.
-                if (startDate < _buildStartDate || endDate > _buildEndDate)
+                // The range is replaced before loading, so if a later step fails HaveCoreInfo stays
+                // false, and the next call clears the partial list and reloads its own range.
+                if (!_haveCoreInfo || startDate < _buildStartDate || endDate > _buildEndDate)
                 {
                     rc = ClearAll(ezDB);
                     if (rc != EZRC.Successful)
@@ -277,12 +276,11 @@ namespace RENREVIO.EzFeed.EzUtility
                 nn.noteText = noteText;
                 nn.noteType = (short)type;
                 rc = ezDB.PutNote(ref nn);
-                // A failed save is logged but still reported as success, and the note is cached
-                // anyway. This means the screen can show a note the database does not hold.
+                // A failed save is logged and reported, and the note is not cached.
                 if (rc != EZRC.Successful)
                 {
                     ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
-                    rc = EZRC.Successful;
+                    return EZRC.RequestNotSuccessful;
                 }
 
                 noteData = new NoteData(ezDB, nn);
@@ -485,19 +483,22 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (this.Type == NoteType.User || this.Type == NoteType.Rx)
                 {
+                    string oldText = _sNote.noteText;
+                    short oldType = _sNote.noteType;
                     _sNote.noteText = noteText;
                     if (type.HasValue)
                     {
                         _sNote.noteType = (short)type.Value;
                     }
-                    // The cached record is changed before saving, so if the save fails the screen
-                    // still shows the new text while the failure is logged and success is
-                    // returned.
+                    // The cached record is changed before saving, so if the save fails the old
+                    // text and type are put back, the failure is logged and reported.
                     rc = ezDB.PutNote(ref _sNote);
                     if (rc != EZRC.Successful)
                     {
+                        _sNote.noteText = oldText;
+                        _sNote.noteType = oldType;
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
-                        rc = EZRC.Successful;
+                        return EZRC.RequestNotSuccessful;
                     }
                 }
             }
