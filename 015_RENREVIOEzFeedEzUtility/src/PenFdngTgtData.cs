@@ -1027,6 +1027,14 @@ public class PenFdngTgtData : BaseUtility
                         }
                         penFdngTgtAmt.deletedFlag = _sPenFdngTgtAmt.deletedFlag;
                     }
+                    if (_sPenFdngTgtAmtOrig.acceptedSuggestedChange != _sPenFdngTgtAmt.acceptedSuggestedChange)
+                    {
+                        if (penFdngTgtAmt.acceptedSuggestedChange != _sPenFdngTgtAmtOrig.acceptedSuggestedChange && penFdngTgtAmt.acceptedSuggestedChange != _sPenFdngTgtAmt.acceptedSuggestedChange)
+                        {
+                            conflict = true;
+                        }
+                        penFdngTgtAmt.acceptedSuggestedChange = _sPenFdngTgtAmt.acceptedSuggestedChange;
+                    }
                     // IfNoConflicts stops on a real field clash. Any other non-NoOverride setting
                     // merges and saves anyway.
                     if (conflict == true && updateRec == UpdateRec.IfNoConflicts)
@@ -1167,7 +1175,7 @@ public class PenFdngTgtData : BaseUtility
                 ArrayList al = new ArrayList(ht.Values);
                 foreach(PenFdngTolItemData pdi in al)
                 {
-                    pdi.UpdateDb(dt, UpdateRec.Always);
+                    retCode = pdi.UpdateDb(dt, UpdateRec.Always);
                     if (retCode != EZRC.Successful)
                     {
                         ezDB.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
@@ -1428,7 +1436,7 @@ public class PenFdngTgtData : BaseUtility
             }
 
             // if pen group there, remove the sRtn from it if it is there
-            if (PenGroupData.AllPenGroupDatasHT != null)
+            if (operation == Operation.Delete && PenGroupData.AllPenGroupDatasHT != null)
             {
                 retCode = PenGroupData.Remove_AutoRtnGroup(ezDB, dt, SPenFdngTgtRtn);
                 if (retCode != EZRC.Successful)
@@ -1550,7 +1558,7 @@ public class PenFdngTgtData : BaseUtility
                 }
 
                 // see if it is even possible to acheve the requested limit
-                if ((this._penTgtData.DailyTtlDmFedPerHd - amtNeedToLock) < 0)
+                if ((amtUnlocked + amtNeedToLock) < 0)
                 {
                     userMessage = "The requested change cannot be made because it exceeds the available unlocked feed amount for this daily total!";
                     ezDB.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, String.Format("Not a valid adjustment.  PenID: {0}, FdngID: {1}, SubFdngID: {2} PercOfDailyTtlChange type: {3}", _sPenFdngTgtRtn.penID, _sPenFdngTgtRtn.fdngID, _sPenFdngTgtRtn.subFdngID, type.ToString()), EZErrorLevel.cCritical);
