@@ -228,7 +228,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					// save here stamps the row with the save time.
 					if(_sPenFdngTolItemOrig.dateTime != penFdngTolItem.dateTime)
 					{	// The record was changed since last retrieved.
-						if(updateRec == UpdateRec.Normally)
+						if(updateRec == UpdateRec.IfNoChange)
 						{
 							ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, string.Format( "The record was changed since last retrieved.  Date: {0}, PenID: {1}, FdngID: {2}, SubFdngID: {3}, ToleranceID: {4}", dt.ToString("G"), _sPenFdngTolItemOrig.penID, _sPenFdngTolItemOrig.fdngID, _sPenFdngTolItemOrig.subFdngID, _sPenFdngTolItemOrig.tolID), EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
@@ -239,26 +239,26 @@ namespace RENREVIO.EzFeed.EzUtility
 						// values.
 						bool isConflict = false;
 						if(_sPenFdngTolItemOrig.userID != _sPenFdngTolItem.userID) {
-							if(penFdngTolItem.userID != _sPenFdngTolItem.userID) isConflict = true;
+							if(penFdngTolItem.userID != _sPenFdngTolItemOrig.userID && penFdngTolItem.userID != _sPenFdngTolItem.userID) isConflict = true;
 							penFdngTolItem.userID = _sPenFdngTolItem.userID;
 						}
 						if(_sPenFdngTolItemOrig.dataValue != _sPenFdngTolItem.dataValue) {
-							if(penFdngTolItem.dataValue != _sPenFdngTolItem.dataValue) isConflict = true;
+							if(penFdngTolItem.dataValue != _sPenFdngTolItemOrig.dataValue && penFdngTolItem.dataValue != _sPenFdngTolItem.dataValue) isConflict = true;
 							penFdngTolItem.dataValue = _sPenFdngTolItem.dataValue;
 						}
 						if(_sPenFdngTolItemOrig.version != _sPenFdngTolItem.version) {
-							if(penFdngTolItem.version != _sPenFdngTolItem.version) isConflict = true;
+							if(penFdngTolItem.version != _sPenFdngTolItemOrig.version && penFdngTolItem.version != _sPenFdngTolItem.version) isConflict = true;
 							penFdngTolItem.version = _sPenFdngTolItem.version;
 						}
 						if(_sPenFdngTolItemOrig.devicID != _sPenFdngTolItem.devicID) {
-							if(penFdngTolItem.devicID != _sPenFdngTolItem.devicID) isConflict = true;
+							if(penFdngTolItem.devicID != _sPenFdngTolItemOrig.devicID && penFdngTolItem.devicID != _sPenFdngTolItem.devicID) isConflict = true;
 							penFdngTolItem.devicID = _sPenFdngTolItem.devicID;
 						}
 						if(_sPenFdngTolItemOrig.deletedFlag != _sPenFdngTolItem.deletedFlag) {
-							if(penFdngTolItem.deletedFlag != _sPenFdngTolItem.deletedFlag) isConflict = true;
+							if(penFdngTolItem.deletedFlag != _sPenFdngTolItemOrig.deletedFlag && penFdngTolItem.deletedFlag != _sPenFdngTolItem.deletedFlag) isConflict = true;
 							penFdngTolItem.deletedFlag = _sPenFdngTolItem.deletedFlag;
 						}
-						// Any other updateRec value besides Normally and IfNoConflicts overwrites
+						// Any other updateRec value besides IfNoChange and IfNoConflicts overwrites
 						// even on conflict, with the local edits winning field by field.
 						if(isConflict && updateRec == UpdateRec.IfNoConflicts)
 						{
