@@ -1127,35 +1127,35 @@ namespace RENREVIO.EzFeed.EzUtility
                             // field to different values.
                             conflict = false;
                             if (_sPenGroupOrig.userID != _sPenGroup.userID)
-                                {if (tmpSPenGroup.userID != _sPenGroup.userID) conflict = true; tmpSPenGroup.userID = _sPenGroup.userID;}
+                                {if (tmpSPenGroup.userID != _sPenGroupOrig.userID && tmpSPenGroup.userID != _sPenGroup.userID) conflict = true; tmpSPenGroup.userID = _sPenGroup.userID;}
                             if (_sPenGroupOrig.dispOrder != _sPenGroup.dispOrder)
-                                {if (tmpSPenGroup.dispOrder != _sPenGroup.dispOrder) conflict = true; tmpSPenGroup.dispOrder = _sPenGroup.dispOrder;}
+                                {if (tmpSPenGroup.dispOrder != _sPenGroupOrig.dispOrder && tmpSPenGroup.dispOrder != _sPenGroup.dispOrder) conflict = true; tmpSPenGroup.dispOrder = _sPenGroup.dispOrder;}
                             if (_sPenGroupOrig.version != _sPenGroup.version)
-                                {if (tmpSPenGroup.version != _sPenGroup.version) conflict = true; tmpSPenGroup.version = _sPenGroup.version;}
+                                {if (tmpSPenGroup.version != _sPenGroupOrig.version && tmpSPenGroup.version != _sPenGroup.version) conflict = true; tmpSPenGroup.version = _sPenGroup.version;}
                             if (_sPenGroupOrig.devicID != _sPenGroup.devicID)
-                                {if (tmpSPenGroup.devicID != _sPenGroup.devicID) conflict = true; tmpSPenGroup.devicID = _sPenGroup.devicID;}
+                                {if (tmpSPenGroup.devicID != _sPenGroupOrig.devicID && tmpSPenGroup.devicID != _sPenGroup.devicID) conflict = true; tmpSPenGroup.devicID = _sPenGroup.devicID;}
                             if (_sPenGroupOrig.name != _sPenGroup.name)
-                                {if (tmpSPenGroup.name != _sPenGroup.name) conflict = true; tmpSPenGroup.name = _sPenGroup.name;}
+                                {if (tmpSPenGroup.name != _sPenGroupOrig.name && tmpSPenGroup.name != _sPenGroup.name) conflict = true; tmpSPenGroup.name = _sPenGroup.name;}
                             if (_sPenGroupOrig.name2 != _sPenGroup.name2)
-                                {if (tmpSPenGroup.name2 != _sPenGroup.name2) conflict = true; tmpSPenGroup.name2 = _sPenGroup.name2;}
+                                {if (tmpSPenGroup.name2 != _sPenGroupOrig.name2 && tmpSPenGroup.name2 != _sPenGroup.name2) conflict = true; tmpSPenGroup.name2 = _sPenGroup.name2;}
                             if (_sPenGroupOrig.deletedFlag != _sPenGroup.deletedFlag)
-                                {if (tmpSPenGroup.deletedFlag != _sPenGroup.deletedFlag) conflict = true; tmpSPenGroup.deletedFlag = _sPenGroup.deletedFlag;}
+                                {if (tmpSPenGroup.deletedFlag != _sPenGroupOrig.deletedFlag && tmpSPenGroup.deletedFlag != _sPenGroup.deletedFlag) conflict = true; tmpSPenGroup.deletedFlag = _sPenGroup.deletedFlag;}
                             if (_sPenGroupOrig.bulkTankFlag != _sPenGroup.bulkTankFlag)
-                                {if (tmpSPenGroup.bulkTankFlag != _sPenGroup.bulkTankFlag) conflict = true; tmpSPenGroup.bulkTankFlag = _sPenGroup.bulkTankFlag;}
+                                {if (tmpSPenGroup.bulkTankFlag != _sPenGroupOrig.bulkTankFlag && tmpSPenGroup.bulkTankFlag != _sPenGroup.bulkTankFlag) conflict = true; tmpSPenGroup.bulkTankFlag = _sPenGroup.bulkTankFlag;}
                             if (_sPenGroupOrig.housingGroupFlag != _sPenGroup.housingGroupFlag)
-                                {if (tmpSPenGroup.housingGroupFlag != _sPenGroup.housingGroupFlag) conflict = true; tmpSPenGroup.housingGroupFlag = _sPenGroup.housingGroupFlag;}
+                                {if (tmpSPenGroup.housingGroupFlag != _sPenGroupOrig.housingGroupFlag && tmpSPenGroup.housingGroupFlag != _sPenGroup.housingGroupFlag) conflict = true; tmpSPenGroup.housingGroupFlag = _sPenGroup.housingGroupFlag;}
                             if (_sPenGroupOrig.housingType != _sPenGroup.housingType)
-                                {if (tmpSPenGroup.housingType != _sPenGroup.housingType) conflict = true; tmpSPenGroup.housingType = _sPenGroup.housingType;}
+                                {if (tmpSPenGroup.housingType != _sPenGroupOrig.housingType && tmpSPenGroup.housingType != _sPenGroup.housingType) conflict = true; tmpSPenGroup.housingType = _sPenGroup.housingType;}
                             if (_sPenGroupOrig.hasShade != _sPenGroup.hasShade)
-                                {if (tmpSPenGroup.hasShade != _sPenGroup.hasShade) conflict = true; tmpSPenGroup.hasShade = _sPenGroup.hasShade;}
+                                {if (tmpSPenGroup.hasShade != _sPenGroupOrig.hasShade && tmpSPenGroup.hasShade != _sPenGroup.hasShade) conflict = true; tmpSPenGroup.hasShade = _sPenGroup.hasShade;}
                             if (_sPenGroupOrig.hasEvapCooling != _sPenGroup.hasEvapCooling)
-                                {if (tmpSPenGroup.hasEvapCooling != _sPenGroup.hasEvapCooling) conflict = true; tmpSPenGroup.hasEvapCooling = _sPenGroup.hasEvapCooling;}
+                                {if (tmpSPenGroup.hasEvapCooling != _sPenGroupOrig.hasEvapCooling && tmpSPenGroup.hasEvapCooling != _sPenGroup.hasEvapCooling) conflict = true; tmpSPenGroup.hasEvapCooling = _sPenGroup.hasEvapCooling;}
                             if (_sPenGroupOrig.hasSoakers != _sPenGroup.hasSoakers)
-                                {if (tmpSPenGroup.hasSoakers != _sPenGroup.hasSoakers) conflict = true; tmpSPenGroup.hasSoakers = _sPenGroup.hasSoakers;}
+                                {if (tmpSPenGroup.hasSoakers != _sPenGroupOrig.hasSoakers && tmpSPenGroup.hasSoakers != _sPenGroup.hasSoakers) conflict = true; tmpSPenGroup.hasSoakers = _sPenGroup.hasSoakers;}
                             if (_sPenGroupOrig.hasFans != _sPenGroup.hasFans)
-                                {if (tmpSPenGroup.hasFans != _sPenGroup.hasFans) conflict = true; tmpSPenGroup.hasFans = _sPenGroup.hasFans;}
+                                {if (tmpSPenGroup.hasFans != _sPenGroupOrig.hasFans && tmpSPenGroup.hasFans != _sPenGroup.hasFans) conflict = true; tmpSPenGroup.hasFans = _sPenGroup.hasFans;}
                             if (_sPenGroupOrig.numRowsOfStalls != _sPenGroup.numRowsOfStalls)
-                                {if (tmpSPenGroup.numRowsOfStalls != _sPenGroup.numRowsOfStalls) conflict = true; tmpSPenGroup.numRowsOfStalls = _sPenGroup.numRowsOfStalls;}
+                                {if (tmpSPenGroup.numRowsOfStalls != _sPenGroupOrig.numRowsOfStalls && tmpSPenGroup.numRowsOfStalls != _sPenGroup.numRowsOfStalls) conflict = true; tmpSPenGroup.numRowsOfStalls = _sPenGroup.numRowsOfStalls;}
 
                             // In any other mode this instance's value wins every conflict, and the
                             // merged copy is saved.
@@ -1452,7 +1452,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     string relatedMsg = "";
                     PenGroupItemData penGroupItemData = (PenGroupItemData)penGroupItemDatas[i];
                     //--
-                    penGroupItemData.DeleteGroupItem(_ezDB, dt, operation, out oKToDelete, out relatedMsg);
+                    retVal = penGroupItemData.DeleteGroupItem(_ezDB, dt, operation, out oKToDelete, out relatedMsg);
                     if (retVal != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
