@@ -821,8 +821,27 @@ namespace RENREVIO.EzFeed.EzUtility
 						return EZRC.RequestNotSuccessful;
 					}
 					// A pen leaving a bulk tank group goes back into the group of pens without a
-					// bulk tank group. Its classification is not checked here, unlike in Build.
+					// bulk tank group. As in Build, only pens of classification 1 or 8 that are in
+					// no other bulk tank group belong there.
+					bool addToNoBulkTankGroup = false;
 					if(penGroupDataTemp.IsBulkTankGroup)
+					{
+						int classKey = int.MinValue + 11;
+						addToNoBulkTankGroup = AllPenGroupItemDatasHT.ContainsKey(classKey) &&
+							((Hashtable)AllPenGroupItemDatasHT[classKey]).ContainsKey(PenID);
+						ArrayList penGroupDatas;
+						ezrc = PenGroupData.Get(ezDB, dt, out penGroupDatas);
+						if(ezrc != EZRC.Successful)
+						{
+							ezDB.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
+							return EZRC.RequestNotSuccessful;
+						}
+						foreach(PenGroupData penGroupData in penGroupDatas)
+							if(penGroupData.IsBulkTankGroup && AllPenGroupItemDatasHT.ContainsKey(penGroupData.PenGroupID) &&
+								((Hashtable)AllPenGroupItemDatasHT[penGroupData.PenGroupID]).ContainsKey(PenID))
+								addToNoBulkTankGroup = false;
+					}
+					if(addToNoBulkTankGroup)
 					{
 						int realKey = int.MinValue + 14;
 
