@@ -2422,10 +2422,11 @@ namespace RENREVIO.EzFeed.EzUtility
         {
 			get
 			{
-				if (ZnIncreaseInNelRequirementsDueToColdStress != null && ZnButterfatPerc != null && ZnProteinPerc != null)
+				if (ZnIncreaseInNelRequirementsDueToColdStress != null && ZnButterfatPerc != null && ZnProteinPerc != null &&
+					ZnRegECM_TgtButterfatPerc != null && ZnRegECM_TgtProtienPerc != null)
 				{
 					// The denominator repeats ZnEcmNel. The null check covers the milk's own
-					// percentages, but the casts read the regional targets.
+					// percentages and the regional targets that the casts read.
 					Double? denominator = (EnergyConstantForMilkFat_0d0929 * (Double)ZnRegECM_TgtButterfatPerc) +
 						(EnergyConstantForMilkProtein_0d0563 * (Double)ZnRegECM_TgtProtienPerc) + EnergyConstantForMilk_0d192;
 
@@ -2736,13 +2737,13 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 					Double? temperature = (Double)AvgTemp;
 
-					// THI = T − (0.55 − 0.55 × RH/100 × (T − 58)), in °F. For example, T = 80 and
-					// RH = 50 give 80 − (0.55 − 6.05) = 85.5, which is above the heat threshold of
+					// THI = T − (0.55 − 0.55 × RH/100) × (T − 58), in °F. For example, T = 80 and
+					// RH = 50 give 80 − 0.275 × 22 = 73.95, which is above the heat threshold of
 					// 68.
-					Double? ThiMult1 = (ThiConstantA_0d55 * (Double)ZnRelativeHumidity) / 100;
+					Double? ThiMult1 = ThiConstantA_0d55 - (ThiConstantA_0d55 * (Double)ZnRelativeHumidity) / 100;
 					Double? thiMult2 = ((Double)AvgTemp - ThiConstantB_58d0);
 					Double? thiMult3 = ThiMult1 * thiMult2;
-					Double? thiResult = ThiConstantA_0d55 - thiMult3;
+					Double? thiResult = thiMult3;
 
 					return temperature - thiResult;
 				}
