@@ -292,6 +292,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(),
 							EZErrorLevel.cCritical);
 						ezRC = EZRC.Successful;
+						index++;
 						continue;
 					}
 					_penFdngTgtDatas.Add(penFdngTgtData);
