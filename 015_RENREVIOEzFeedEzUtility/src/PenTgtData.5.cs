@@ -201,13 +201,13 @@ namespace RENREVIO.EzFeed.EzUtility
                 else if (_bunkProfileData .PrevIntake_Method == 1)
                 {
                     // use the custom percentages to figure out the prev intake value
-                    if (_bunkProfileData .PrevIntake_Custom0DayAgoPerc > 0) daysBackIfPrevUnk = 0.0;
-                    else if (_bunkProfileData .PrevIntake_Custom1DayAgoPerc > 0) daysBackIfPrevUnk = 1.0;
-                    else if (_bunkProfileData .PrevIntake_Custom2DayAgoPerc > 0) daysBackIfPrevUnk = 2.0;
+                    if (_bunkProfileData .PrevIntake_Custom4DayAgoPerc > 0) daysBackIfPrevUnk = 4.0;
                     else if (_bunkProfileData .PrevIntake_Custom3DayAgoPerc > 0) daysBackIfPrevUnk = 3.0;
-                    else if (_bunkProfileData .PrevIntake_Custom4DayAgoPerc > 0) daysBackIfPrevUnk = 4.0;
+                    else if (_bunkProfileData .PrevIntake_Custom2DayAgoPerc > 0) daysBackIfPrevUnk = 2.0;
+                    else if (_bunkProfileData .PrevIntake_Custom1DayAgoPerc > 0) daysBackIfPrevUnk = 1.0;
+                    else if (_bunkProfileData .PrevIntake_Custom0DayAgoPerc > 0) daysBackIfPrevUnk = 0.0;
 
-                    // Method 1 reaches back to the smallest day index with a positive weight. If
+                    // Method 1 reaches back to the largest day index with a positive weight. If
                     // no weight is positive, it stays at 0.
                     daysBackBunk = daysBackIfPrevUnk;
                     }
@@ -216,7 +216,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 // therefore needs N days back, not N-1. For example, N = 7 moves the start to 7
                 // days ago when that is further back than the intake window.
                 if (_bunkProfileData.AdjustForTgtActDiff == 1 &&
-                        (_bunkProfileData.AdjustForTgtActDiff_NumAvgDays - 1) > daysBackBunk)
+                        _bunkProfileData.AdjustForTgtActDiff_NumAvgDays > daysBackBunk)
                 {
                     daysBackBunk = _bunkProfileData.AdjustForTgtActDiff_NumAvgDays;
                     }
