@@ -439,7 +439,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     // rebalancing step after the unloading is then skipped so the amount is not
                     // counted twice.
                     nextUnldAdded = true;
-                    totalUnldng += asfedRfslAmount;
+                    totalUnldng += perHd ? asfedRfslAmount * PenCount : asfedRfslAmount;
 
                     int index = 0;
                     long startTimeApplied = 0;
