@@ -63,6 +63,10 @@ namespace RENREVIO.EzFeed.EzUtility
 							dtWhen = new DateTime(sMs.dateTime);
 							dtWhen = dtWhen.AddTicks(1);
 						}
+						else if(new DateTime(sMs.dateTime) < dtWhen.AddTicks(-1000))
+						{
+							dtWhen = dtWhen.AddTicks(-1000);
+						}
 						else
 						{
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), 
