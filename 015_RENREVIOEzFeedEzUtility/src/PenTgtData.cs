@@ -561,6 +561,7 @@ namespace RENREVIO.EzFeed.EzUtility
 																					// head. The result is 0 unless a profile exists, is
 																					// active, uses appetite adjustments and a previous
 																					// intake was recorded.
+																					if (this.PrevIntake_DmPerc == 0) { return 0.0; }
 																					return ((double) (this.AppetiteAdj_Allowed * _prevIntake_DmFedPerHd / this.PrevIntake_DmPerc));
 																				} else {
 																					return 0.0;
@@ -711,6 +712,7 @@ namespace RENREVIO.EzFeed.EzUtility
 																					// Same as the appetite as-fed conversion, gated on
 																					// AdjustForGlobalAdjustments. For example, 0.01 * 50
 																					// / 0.5 gives 1.0 lbs as fed.
+																					if (this.PrevIntake_DmPerc == 0) { return 0.0; }
 																					return ((double) (this.GlobalAdj_Allowed * _prevIntake_DmFedPerHd / this.PrevIntake_DmPerc));
 																				} else {
 																					return 0.0;
