@@ -376,7 +376,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     if (this._sRtnIngrSeTgtOrig.dateTime != ingrSeTgt.dateTime)
                     {
                         // check the operation mode
-                        if (updateRec == UpdateRec.AlwaysUpdateNoCheck)
+                        if (updateRec == UpdateRec.IfNoChange)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, string.Format("The record was changed since last retrieved.  Date: {0}, RtnID: {1}, IngrID: {2}, SubRtnIngrID: {3}, MixerID: {4}, ScaleEffect type: {5}", dt.ToString("G"), this._sRtnIngrSeTgtOrig.rtnID, this._sRtnIngrSeTgtOrig.ingrID, this._sRtnIngrSeTgtOrig.subRtnIngrID, this._sRtnIngrSeTgtOrig.mixerID, ((ScaleEffects)this._sRtnIngrSeTgtOrig.scaleEffectID).ToString()), EZErrorLevel.cCritical);
                             return (EZRC.RequestNotSuccessful);
