@@ -1001,6 +1001,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception exc)
             {
+                _ezdb.Errors.SupressErrors = false;
                 // Rows added before an exception stay in _extDetailInfo, so the list may be partly
                 // filled when Failed is returned.
                 _ezdb.Errors.Add(MethodBase.GetCurrentMethod(), exc, EZErrorLevel.bException);

@@ -139,6 +139,7 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 // Any exception, including a bad cast of _objRec, is logged and reported as Failed
                 // rather than being propagated.
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -245,6 +246,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception ex)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -629,6 +631,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception ex)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -798,6 +801,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception ex)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
@@ -899,6 +903,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception ex)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }

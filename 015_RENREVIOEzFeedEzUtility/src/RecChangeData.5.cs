@@ -161,6 +161,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(),
                                  e,
                                  EZErrorLevel.bException);
@@ -286,6 +287,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(),
                                  e,
                                  EZErrorLevel.bException);
@@ -572,6 +574,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(),
                                  e,
                                  EZErrorLevel.bException);
@@ -679,6 +682,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(),
                                  e,
                                  EZErrorLevel.bException);
@@ -806,6 +810,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(),
                                  e,
                                  EZErrorLevel.bException);
@@ -984,6 +989,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(),
                                  e,
                                  EZErrorLevel.bException);

@@ -485,6 +485,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 // Exceptions are logged with their detail and reported as Failed.
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
                 return EZRC.Failed;
@@ -677,6 +678,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 // Exceptions are logged with their detail and reported as Failed.
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
                 return EZRC.Failed;
@@ -819,6 +821,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 // Exceptions are logged with their detail and reported as Failed.
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
                 return EZRC.Failed;
@@ -989,6 +992,7 @@ namespace RENREVIO.EzFeed.EzUtility
             }
             catch (Exception e)
             {
+                _ezdb.Errors.SupressErrors = false;
                 // Exceptions are logged with their detail and reported as Failed.
                 _ezdb.Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
                 return EZRC.Failed;
