@@ -220,9 +220,11 @@ namespace RENREVIO.EzFeed.EzUtility
 
                 //retrieve old record to compare values with
                 sFSPenFdng oldFSPenFdngData = new sFSPenFdng();
-                // Only fdngScnrID is set as the key for the old-record lookup; the other heading
-                // keys are not copied into the old struct.
+                // All four heading keys are set for the old-record lookup.
                 oldFSPenFdngData.fdngScnrID = newFSPenFdngData.fdngScnrID;
+                oldFSPenFdngData.fdngID = newFSPenFdngData.fdngID;
+                oldFSPenFdngData.subFdngID = newFSPenFdngData.subFdngID;
+                oldFSPenFdngData.penID = newFSPenFdngData.penID;
                 _ezdb.Errors.SupressErrors = true;
                 // Same negated-ticks-minus-one lookup as for feedings, returning the version just
                 // before this one.
