@@ -69,7 +69,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				}
 				else
 				{
-					_oldRecDateTime = new DateTime(oldRec.dateTime);
+					_oldRecDateTime = new DateTime(oldRec.dateTime * -1);
 				}
 				// Suppression is turned back on only after the lookup has finished, so later
 				// detail errors are logged normally.
@@ -148,6 +148,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception ex)
 			{
+				_ezdb.Errors.SupressErrors = false;
 				_ezdb.Errors.Add(MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
 				return(EZRC.Failed);
 			}
@@ -283,6 +284,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception ex)
 			{
+				_ezdb.Errors.SupressErrors = false;
 				_ezdb.Errors.Add(MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
 				return(EZRC.Failed);
 			}
@@ -417,6 +419,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch (Exception ex)
 			{
+				_ezdb.Errors.SupressErrors = false;
 				_ezdb.Errors.Add(MethodInfo.GetCurrentMethod(), ex, EZErrorLevel.bException);
 				return(EZRC.Failed);
 			}
