@@ -658,9 +658,9 @@ namespace RENREVIO.EzFeed.EzUtility
                 else recChangeMoreInfo.NewInfoTxt = "feeder";
 
                 // With no earlier version, the old side shows "user", and a stored zero in an
-                // earlier version shows as empty text.
+                // earlier version also shows as "user".
                 if (_isFirstRec) recChangeMoreInfo.OldInfoTxt = "user";
-                else if (oldRec.feederFlag == 0) recChangeMoreInfo.OldInfoTxt = "";
+                else if (oldRec.feederFlag == 0) recChangeMoreInfo.OldInfoTxt = "user";
                 else recChangeMoreInfo.OldInfoTxt = "feeder";
 
                 // The name is set after the values; only the final state of the row matters when
