@@ -31,8 +31,8 @@ namespace RENREVIO.EzFeed.EzUtility
         }
 
         /// <summary>
-        /// Returns 100 once the completed amount reaches the target, but a fraction such as 0.5
-        /// below it, so the two ranges differ. A target of 0 with 0 completed also returns 100.
+        /// Returns 1 once the completed amount reaches the target, and a fraction such as 0.5
+        /// below it, on the same scale as RemainingAmt_Perc. A target of 0 with 0 completed also returns 1.
         /// </summary>
         public double CompletedAmt_Perc
         {
@@ -40,7 +40,7 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_dCompletedAmt >= _dTgtAmt)
                 {
-                    return 100;
+                    return 1;
                 }
                 else if (_dTgtAmt != 0)
                 {
