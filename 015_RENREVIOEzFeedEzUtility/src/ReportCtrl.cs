@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using RENREVIO.Ctrls.SlideOutWindows;
 
@@ -96,7 +97,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				_ezDb.Errors.SupressErrors = false;
 				
 				// Administration Tree Permissions
-				string sAdminName = _ezDb.DatabaseName.Replace(".ezw", ".admin");
+				string sAdminName = Regex.Replace(_ezDb.DatabaseName, @"\.ezw", ".admin", RegexOptions.IgnoreCase);
 				// The admin file sits beside the database, with ".ezw" replaced by ".admin", so
 				// Farm.ezw pairs with Farm.admin. Its presence alone lets the user move, rename,
 				// delete and save properties inside Standard.
@@ -405,6 +406,24 @@ namespace RENREVIO.EzFeed.EzUtility
 			
 			return bIsFolder;
 		}
+
+		/// <summary>
+		/// Checking whether a tree node lies below another
+		/// </summary>
+		/// <param name="tnAncestor">Possible ancestor node.</param>
+		/// <param name="tn">Node to check.</param>
+		/// <returns>True if tn is inside tnAncestor's subtree, False otherwise</returns>
+		private bool IsNodeDescendant(TreeNode tnAncestor, TreeNode tn)
+		{
+			for (TreeNode tnUp = tn.Parent; tnUp != null; tnUp = tnUp.Parent)
+			{
+				if (tnUp == tnAncestor)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
 		#endregion Methods
 
 		#region Event Handlers
@@ -474,6 +493,12 @@ namespace RENREVIO.EzFeed.EzUtility
 							break;
 
 						case DragDropEffects.Move:
+
+							// A node can't be moved into its own subtree
+							if (IsNodeDescendant(tnDragged, tnTarget))
+							{
+								break;
+							}
 
 							// Take the dragged node out of the tree and insert it into that position
 							if (IsNodeFolder(tnTarget))
