@@ -672,7 +672,8 @@ namespace RENREVIO.EzFeed.EzUtility {
             _gridReport.Updating=true;
             try {
               // Rows at the chosen level or deeper that are expanded are collapsed.
-              foreach(GridViewItem lvi in _gridReport.Items) {
+              ArrayList list = _gridReport.GetAllItems();
+              foreach(GridViewItem lvi in list) {
                 if (lvi.LevelEmbedded>=nLevel && lvi.IsExpanded) {
                   lvi.Collapse();
                 }
