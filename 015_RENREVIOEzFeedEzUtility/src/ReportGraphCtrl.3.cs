@@ -284,6 +284,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			  //Check if the ingr groups needs to be loaded
 			  if (_specData.Selections.ContainsKey(EzRecType.IngrGrp))
 			  {
+				alPassCurrIngrs = (alIngrs == null) ? new ArrayList() : new ArrayList(alIngrs);
 				//Need to determine ingrids from the ingr group list
 				for (Int32 n = 0; n < alIngrGrps.Count; n++)
 				{
@@ -463,6 +464,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			  //Check if the pen groups needs to be loaded
 			  if (_specData.Selections.ContainsKey(EzRecType.PenGrp))
 			  {
+				alPassCurrPens = (alPens == null) ? new ArrayList() : new ArrayList(alPens);
 				//Need to determine penids from the pen group list
 				for (Int32 n = 0; n < alPenGrps.Count; n++)
 				{
