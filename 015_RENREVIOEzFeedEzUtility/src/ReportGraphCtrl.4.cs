@@ -241,7 +241,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                                                     {
                                                                         // When the report values run out, the rest of the
                                                                         // matching columns are left as they are.
-                                                                        if (iStrInx >= strRepVals.Length)
+                                                                        if (strRepVals == null || iStrInx >= strRepVals.Length)
                                                                         {
                                                                             break;
                                                                         }
