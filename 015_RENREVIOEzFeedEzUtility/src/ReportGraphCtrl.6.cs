@@ -156,7 +156,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						else
 						{
-							int ptIndex = 0;
+							int ptIndex = -1;
 							bool bHaveDefinedValue = false;
 
 							try
@@ -262,9 +262,9 @@ namespace RENREVIO.EzFeed.EzUtility
 							finally
 							{
 								// Runs even when parsing threw; if no point was added ptIndex is
-								// still 0, so this reads the series' first point, and on a series
-								// with no points it throws out to the per-value catch.
-								_bEmptyGraphData &= _chartGraph.Series[sSeriesName].Points[ptIndex].Empty;
+								// still -1 and nothing is folded into _bEmptyGraphData.
+								if(ptIndex >= 0)
+									_bEmptyGraphData &= _chartGraph.Series[sSeriesName].Points[ptIndex].Empty;
 							}
 							
 							// No value was read (no method, or parsing failed): log it and plot a
