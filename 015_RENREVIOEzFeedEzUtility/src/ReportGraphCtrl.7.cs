@@ -178,7 +178,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                         case EzRecType.Ingr: {
                                 //---- add other params into the existing selections (just ingrs in this case) -------
 
-                                ArrayList listOfIngrIDs = (ArrayList)alIngrs.Clone();
+                                ArrayList listOfIngrIDs = alIngrs != null ? (ArrayList)alIngrs.Clone() : null;
                                 //add the ingrs from other selection, ingrgrp list to get the actual ingredient ID's that we will ultimately build this report on 
                                 if (_specData.Selections.ContainsKey(EzRecType.IngrGrp) == true) {
                                     // Each selected ingredient group is expanded into its member
@@ -329,7 +329,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                             }
                         case EzRecType.Pen: {
                                 //---- add other params into the existing selections (just pens in this case) -------
-                                ArrayList listOfPenIDs = (ArrayList)alPens.Clone();
+                                ArrayList listOfPenIDs = alPens != null ? (ArrayList)alPens.Clone() : null;
                                 // This follows the ingredient case: selected pen groups are
                                 // expanded into pen IDs, merged into the cloned pen list without
                                 // duplicates, and then sorted by display order.
