@@ -566,9 +566,12 @@ namespace RENREVIO.EzFeed.EzUtility
                             Controls.Add(_gridReport);
 
                             // Highlighting and hiding zero rows run only when there are items. An
-                            // empty report shows the no data message instead.
+                            // empty report shows the no data message instead, except in preview.
                             if (_gridReport.Items.Count == 0)
-                                DisplayNoData();
+                            {
+                                if (!_bPreview)
+                                    DisplayNoData();
+                            }
                             else
                             {
                                 HighlightValues();
