@@ -365,6 +365,16 @@ namespace RENREVIO.EzFeed.EzUtility
                     else if (_alBasicDates.Contains(ReportGraphBasicDates.CurrentMTD))
                     {
                         retVal = DateResolverEx.ResolveDate(DateType.Month, 0, DateAdjType.Begin, false);
+                        // In the first days of a month a chosen day range can start earlier.
+                        int daysBack = _alBasicDates.Contains(ReportGraphBasicDates.Last7Days) ? 7 :
+                            _alBasicDates.Contains(ReportGraphBasicDates.ThreeDaysAgo) ? 3 :
+                            _alBasicDates.Contains(ReportGraphBasicDates.TwoDaysAgo) ? 2 :
+                            _alBasicDates.Contains(ReportGraphBasicDates.OneDayAgo) ? 1 : 0;
+                        DateTime dt7 = DateResolverEx.ResolveDate(DateType.Day, daysBack, DateAdjType.Begin, false);
+                        if (dt7 < retVal)
+                        {
+                            retVal = dt7;
+                        }
                     }
                     else if (_alBasicDates.Contains(ReportGraphBasicDates.Last7Days))
                     {
@@ -402,11 +412,11 @@ namespace RENREVIO.EzFeed.EzUtility
                 if (_dateType == ReportGraphDateType.BasicDates)
                 {
                     DateTime retVal = DateTime.Today;
-                    if (_alBasicDates.Contains(ReportGraphBasicDates.Today))
+                    if (_alBasicDates.Contains(ReportGraphBasicDates.Today) || _alBasicDates.Contains(ReportGraphBasicDates.CurrentMTD))
                     {
                         retVal = DateResolverEx.ResolveDate(DateType.Day, 0, DateAdjType.End, true);
                     }
-                    else if (_alBasicDates.Contains(ReportGraphBasicDates.OneDayAgo))
+                    else if (_alBasicDates.Contains(ReportGraphBasicDates.OneDayAgo) || _alBasicDates.Contains(ReportGraphBasicDates.Last7Days))
                     {
                         retVal = DateResolverEx.ResolveDate(DateType.Day, 1, DateAdjType.End, true);
                     }
