@@ -313,6 +313,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 if (_gridItems.SelectedItems.Count > 0)
                 {
                     _gridItems.SelectedItems[0].IsChecked = true;
+                    _btnMoveRight.Enabled = false;
                     foreach (GridSubItem subItem in _gridItems.SelectedItems[0].SubItems)
                     {
                         subItem.TextColor = System.Drawing.SystemColors.GrayText;
