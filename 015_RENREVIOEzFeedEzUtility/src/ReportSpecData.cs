@@ -599,9 +599,11 @@ namespace RENREVIO.EzFeed.EzUtility
 					//-------------------------------------------------------------
 					// check for conflicts if the record was changed
 					//-------------------------------------------------------------
-					if (_sReportRecOrig.ReportID != sNewRptrec.ReportID)
+					if (_sReportRecOrig.Name != sNewRptrec.Name || _sReportRecOrig.Type != sNewRptrec.Type
+						|| _sReportRecOrig.Grouping != sNewRptrec.Grouping || _sReportRecOrig.DataValues != sNewRptrec.DataValues
+						|| !System.Linq.Enumerable.SequenceEqual(_sReportRecOrig.DateRanges, sNewRptrec.DateRanges))
 					{
-						if (updateRec == UpdateRec.OverWrite)
+						if (updateRec == UpdateRec.IfNoChange)
 						{
 							_ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), System.Environment.StackTrace, "The record has been updated by another user since it was last read.", EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
@@ -633,9 +635,15 @@ namespace RENREVIO.EzFeed.EzUtility
 								isConflict = true;
 							sNewRptrec.Grouping = _sReportRec.Grouping;
 						}
-						if (_sReportRecOrig.DateRanges != _sReportRec.DateRanges)
+						if (_sReportRecOrig.DataValues != _sReportRec.DataValues)
 						{
-							if (sNewRptrec.DateRanges != _sReportRec.DateRanges)
+							if (sNewRptrec.DataValues != _sReportRec.DataValues)
+								isConflict = true;
+							sNewRptrec.DataValues = _sReportRec.DataValues;
+						}
+						if (!System.Linq.Enumerable.SequenceEqual(_sReportRecOrig.DateRanges, _sReportRec.DateRanges))
+						{
+							if (!System.Linq.Enumerable.SequenceEqual(sNewRptrec.DateRanges, _sReportRec.DateRanges))
 								isConflict = true;
 							sNewRptrec.DateRanges = _sReportRec.DateRanges;
 						}
