@@ -632,7 +632,7 @@ namespace RENREVIO.EzFeed.EzUtility
 													if(gviNew != null)
 													{
 														gviNew.Tag = BegDate;
-														gviNew.SubItems[0].Tag = this._nIngrID;
+														gviNew.SubItems[0].Tag = this._nIngrGrpID;
 														gviNew.SubItems[0].IsLinkLabel = true;
 															
 														ArrayList alIngrIDs = null;
