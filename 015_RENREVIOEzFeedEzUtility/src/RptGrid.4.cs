@@ -175,7 +175,7 @@ namespace RENREVIO.EzFeed.EzUtility
 												// holds the ID (or true for "Individual Pens") read
 												// back when the row is used.
 												newGvi.Tag = BegDate;
-												newGvi.SubItems[0].Tag = _nPenID;
+												newGvi.SubItems[0].Tag = _nPenGrpID;
 												pGroups = null;
 												pens = null;
 												if (penGrpPenIDs != null)
