@@ -853,11 +853,11 @@ namespace RENREVIO.EzFeed.EzUtility
 
 
 					// A differing timestamp means someone saved the record after it was read.
-					// UpdateRec.Always then refuses the save outright, while the other modes go on
+					// UpdateRec.IfNoChange then refuses the save outright, while the other modes go on
 					// to a field-by-field merge.
 					if(_sRtnOrig.dateTime != sRtnCurrent.dateTime)
 					{
-						if(updateRec == UpdateRec.Always) 
+						if(updateRec == UpdateRec.IfNoChange) 
 						{
 							//
 							// a change was made since it was retrieved, and we do not have override rights, so user must manually override the update.
@@ -911,7 +911,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
 
 							// With conflicts under IfNoConflicts the save is dropped. In any other
-							// non-Always mode the merged record wins, and the operator's values
+							// mode the merged record wins, and the operator's values
 							// override the other changes.
 							if(conflict && updateRec == UpdateRec.IfNoConflicts)
 							{
@@ -1017,7 +1017,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					// premix record above, but it uses the load record's own timestamp.
 					if(_sLoadTgtOrig.dateTime != premixLoadSRecLocal.dateTime)
 					{
-						if(updateRec == UpdateRec.Always) 
+						if(updateRec == UpdateRec.IfNoChange) 
 						{
 							//
 							// a change was made since it was retrieved, and we do not have override rights, so user must manually override the update.

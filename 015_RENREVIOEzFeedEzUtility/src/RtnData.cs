@@ -821,6 +821,16 @@ namespace RENREVIO.EzFeed.EzUtility
 					return EZRC.RequestNotSuccessful;
 				}
 
+				if (GetMaxLdSizeData && !HaveMaxLdSizeData)
+				{
+					rc = GetData_maxLdSizes();
+					if (rc != EZRC.Successful)
+					{
+						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
+						return EZRC.RequestNotSuccessful;
+					}
+				}
+
 				if (GetRtnScaleEffectData && !_haveRtnScaleEffectData)
 				{
 					rc = GetData_RtnSeTgts();
@@ -921,11 +931,10 @@ namespace RENREVIO.EzFeed.EzUtility
 			try
 			{
 				// The ration's scale-effect targets are keyed by load ID, the negated ration ID;
-				// negating twice here passes the ration ID itself, e.g. RtnID 12 gives loadID -12
-				// and the query receives 12.
+				// the query receives that load ID, e.g. RtnID 12 gives loadID -12.
 				int loadID = RtnID * -1;
 				ArrayList seTs = new ArrayList();
-				rc = _ezDB.GetLoadSeTgts(_dateTime, loadID * -1, ref seTs);
+				rc = _ezDB.GetLoadSeTgts(_dateTime, loadID, ref seTs);
 				if (rc != EZRC.Successful)
 				{
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
@@ -1035,16 +1044,16 @@ namespace RENREVIO.EzFeed.EzUtility
 						bDispOrderChg = true;
 
 					// A differing stored timestamp means someone saved the record after it was
-					// read. Under Always this aborts outright; otherwise each field is merged
+					// read. Under IfNoChange this aborts outright; otherwise each field is merged
 					// below.
 					if (_sRtnOrig.dateTime != rtn.dateTime)
 					{
-						if (updateRec == UpdateRec.Always)
+						if (updateRec == UpdateRec.IfNoChange)
 						{
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, "The record was changed since last retrieved.  Date: " + dt.ToString("G") + ", RtnID: " + _sRtnOrig.rtnID.ToString() + ", Rtn name: " + _sRtnOrig.name, EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
 						}
-						else  // UpdateRec.IfNoConflicts
+						else  // UpdateRec.IfNoConflicts or Always
 						{
 							// Three-way merge per field: a field counts only if this object
 							// changed it from the original. It conflicts when the database copy
@@ -1226,8 +1235,8 @@ namespace RENREVIO.EzFeed.EzUtility
 									bConflict = true;
 								rtn.nitrogen = _sRtn.nitrogen;
 							}
-							// updateRec can only be IfNoConflicts in this branch, so any
-							// conflicting field aborts the whole save and nothing is written.
+							// Under IfNoConflicts any conflicting field aborts the whole save and
+							// nothing is written; under Always the local values win.
 							if (bConflict && updateRec == UpdateRec.IfNoConflicts)
 							{
 								ezDB.Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace, "The record was changed since last retrieved.  Date: " + dt.ToString("G") + ", RtnID: " + _sRtnOrig.rtnID.ToString() + ", Rtn name: " + _sRtnOrig.name, EZErrorLevel.cCritical);
@@ -1394,7 +1403,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				// Ingredients are saved even when the ration header itself had no changes.
 				foreach (RtnIngrData rid in _rtnIngrDatas)
 				{
-					rid.UpdateDb(dt, UpdateRec.Always);
+					rc = rid.UpdateDb(dt, UpdateRec.Always);
 					if (rc != EZRC.Successful)
 					{
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
@@ -1644,8 +1653,10 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}					
+					// A deleted max load size does not take itself out of this list, so it is
+					// removed here before the index steps back.
 					if (operation == Operation.Delete)
-						rmlIdx--;
+						this.RtnMaxLdSizeDatas.RemoveAt(rmlIdx--);
 					if (!bOkToDelete) okToDelete = false;
 					relatedDeletesMsg += mls_relatedDeletesMsg;
 				}
@@ -1848,7 +1859,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				if (newRid.IngrData.Inactive)
 				{
 					newRid.IngrData.Inactive = false;
-					newRid.IngrData.UpdateDb(UpdateRec.Always);
+					rc = newRid.IngrData.UpdateDb(UpdateRec.Always);
 					if (rc != EZRC.Successful)
 					{
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);

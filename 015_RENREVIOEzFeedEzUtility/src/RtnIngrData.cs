@@ -637,10 +637,10 @@ namespace RENREVIO.EzFeed.EzUtility
           }
 
           // A different stored timestamp means another writer saved this record after it was last
-          // read. With NoConflictChecks that alone fails the save, and nothing is merged.
+          // read. With IfNoChange that alone fails the save, and nothing is merged.
           if (_sRtnIngrOrig.dateTime != rtnIngr2.dateTime)
           {
-            if (updateRec == UpdateRec.NoConflictChecks)
+            if (updateRec == UpdateRec.IfNoChange)
             {
               ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),
                               Environment.StackTrace,
