@@ -201,7 +201,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				// Rereads using the date the record was loaded for, then resets the baseline, so
 				// changes made here since loading are overwritten.
-				rc = _ezDB.GetRtnIngrSeTgt(new DateTime(_sRtnIngrSeTgtOrig.dateTime), RtnID, IngrID, SubRtnIngrID, MixerID, (ScaleEffects) ScaleEffectID, ref _sRtnIngrSeTgt);
+				rc = _ezDB.GetRtnIngrSeTgt(_dateTime, RtnID, IngrID, SubRtnIngrID, MixerID, (ScaleEffects) ScaleEffectID, ref _sRtnIngrSeTgt);
 				if(rc != EZRC.Successful)
 				{
 					ezDB.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), string.Format("The record was deleted since last retrieved.  Date: {0}, RtnID: {1}, IngrID: {2}, SubRtnIngrID: {3}, MixerID: {4}, ScaleEffect type: {5}", "-", _sRtnIngrSeTgtOrig.rtnID, _sRtnIngrSeTgtOrig.ingrID, _sRtnIngrSeTgtOrig.subRtnIngrID, _sRtnIngrSeTgtOrig.mixerID, ((ScaleEffects) _sRtnIngrSeTgtOrig.scaleEffectID).ToString()), EZErrorLevel.cCritical);
