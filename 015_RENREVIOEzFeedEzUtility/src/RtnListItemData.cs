@@ -524,12 +524,12 @@ namespace RENREVIO.EzFeed.EzUtility {
                         bool changesConflict = false;
 
                         // Three-way merge per field: a field counts only if this object changed it
-                        // from the original; it conflicts only when the stored value also differs
-                        // from ours. Example: original dispOrder 3, ours 5, stored 4 is a
+                        // from the original; it conflicts only when the stored value differs from
+                        // both the original and ours. Example: original dispOrder 3, ours 5, stored 4 is a
                         // conflict; stored 5 is not. Fields this object left alone keep the stored
                         // value.
                         if (_sRtnListItemOrig.userID != _sRtnListItem.userID) {
-                            if (recordOnDb.userID != _sRtnListItem.userID) {
+                            if (recordOnDb.userID != _sRtnListItemOrig.userID && recordOnDb.userID != _sRtnListItem.userID) {
                                 changesConflict = true;
                             }
                             
@@ -537,7 +537,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                         }
 
                         if (_sRtnListItemOrig.dispOrder != _sRtnListItem.dispOrder) {
-                            if (recordOnDb.dispOrder != _sRtnListItem.dispOrder) {
+                            if (recordOnDb.dispOrder != _sRtnListItemOrig.dispOrder && recordOnDb.dispOrder != _sRtnListItem.dispOrder) {
                                 changesConflict = true;
                             }
                             
@@ -545,7 +545,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                         }
 
                         if (_sRtnListItemOrig.version != _sRtnListItem.version) {
-                            if (recordOnDb.version != _sRtnListItem.version) {
+                            if (recordOnDb.version != _sRtnListItemOrig.version && recordOnDb.version != _sRtnListItem.version) {
                                 changesConflict = true;
                             }
                             
@@ -553,7 +553,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                         }
 
                         if (_sRtnListItemOrig.devicID != _sRtnListItem.devicID) {
-                            if (recordOnDb.devicID != _sRtnListItem.devicID) {
+                            if (recordOnDb.devicID != _sRtnListItemOrig.devicID && recordOnDb.devicID != _sRtnListItem.devicID) {
                                 changesConflict = true;
                             }
                             
@@ -561,7 +561,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                         }
 
                         if (_sRtnListItemOrig.deletedFlag != _sRtnListItem.deletedFlag) {
-                            if (recordOnDb.deletedFlag != _sRtnListItem.deletedFlag) {
+                            if (recordOnDb.deletedFlag != _sRtnListItemOrig.deletedFlag && recordOnDb.deletedFlag != _sRtnListItem.deletedFlag) {
                                 changesConflict = true;
                             }
                             
