@@ -292,7 +292,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				// Example: with a 06:00 start of day, a load at 05:00 on the 10th counts as the
 				// 9th. With an 18:00 start of day, a load at 19:00 on the 10th counts as the 11th.
 				// A start of day of exactly 12:00 never shifts the date.
-				if ((tsMidnight <= tsStartOfDay) && (tsStartOfDay < tsSOD))
+				if ((tsMidnight < tsStartOfDay) && (tsStartOfDay < tsSOD))
 					dtAdjLoadDate = dtLoadDateTime.Date.AddDays(-1);
 				else if ((tsMidnight >= tsStartOfDay) && (tsStartOfDay > tsSOD))
 					dtAdjLoadDate = dtLoadDateTime.Date.AddDays(1);
