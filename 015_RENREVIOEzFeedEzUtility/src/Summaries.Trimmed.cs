@@ -24,9 +24,8 @@ namespace RENREVIO.EzFeed.EzUtility
         public double HerdMilk_Trimmed_AsFedTgt_wRfsl_DailyTtlAvg_Tons
         {
             // Converts the daily average from units to tons by dividing by EzDB.LbsPerTon. This
-            // getter reads AsFedTgt_wRfsl_DailyTtlAvg_Units, not the HerdMilk_Trimmed property
-            // above, so the two can differ.
-            get { return AsFedTgt_wRfsl_DailyTtlAvg_Units / EzDB.LbsPerTon; }
+            // getter reads the HerdMilk_Trimmed property above.
+            get { return HerdMilk_Trimmed_AsFedTgt_wRfsl_DailyTtlAvg_Units / EzDB.LbsPerTon; }
         }
 
         //milk nonRfsl
@@ -38,20 +37,19 @@ namespace RENREVIO.EzFeed.EzUtility
         }
         public double HerdMilk_Trimmed_AsFedTgt_nonRfsl_DailyTtlAvg_Tons
         {
-            get { return AsFedTgt_nonRfsl_DailyTtlAvg_Units / EzDB.LbsPerTon; }
+            get { return HerdMilk_Trimmed_AsFedTgt_nonRfsl_DailyTtlAvg_Units / EzDB.LbsPerTon; }
         }
 
         //total milk wRfsl
         public double HerdMilk_Trimmed_AsFedTgt_wRfsl_Ttl_Units { get { return HerdMilk_asFedPerPenTgt_wRfsl; } }
         /// <summary>
-        /// This total in tons is derived from AsFedTgt_wRfsl_Ttl_Units, not from
-        /// HerdMilk_Trimmed_AsFedTgt_wRfsl_Ttl_Units.
+        /// This total in tons is derived from HerdMilk_Trimmed_AsFedTgt_wRfsl_Ttl_Units.
         /// </summary>
         public double HerdMilk_Trimmed_AsFedTgt_wRfsl_Ttl_Tons 
         { 
             get 
             { 
-                return AsFedTgt_wRfsl_Ttl_Units / EzDB.LbsPerTon; 
+                return HerdMilk_Trimmed_AsFedTgt_wRfsl_Ttl_Units / EzDB.LbsPerTon; 
             } 
         }
 
@@ -61,7 +59,7 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             get
             {
-                return AsFedTgt_nonRfsl_Ttl_Units / EzDB.LbsPerTon;
+                return HerdMilk_Trimmed_AsFedTgt_nonRfsl_Ttl_Units / EzDB.LbsPerTon;
             }
         }
 
@@ -101,11 +99,11 @@ namespace RENREVIO.EzFeed.EzUtility
         }
         public double HerdMilk_Trimmed_AsFedAct_wRfsl_DailyTtlAvg_Tons
         {
-            get { return AsFedAct_wRfsl_DailyTtlAvg_Units / EzDB.LbsPerTon; }
+            get { return HerdMilk_Trimmed_AsFedAct_wRfsl_DailyTtlAvg_Units / EzDB.LbsPerTon; }
         }
         public double HerdMilk_Trimmed_AsFedAct_wRfsl2_DailyTtlAvg_Tons
         {
-            get { return AsFedAct_wRfsl2_DailyTtlAvg_Units / EzDB.LbsPerTon; }
+            get { return HerdMilk_Trimmed_AsFedAct_wRfsl2_DailyTtlAvg_Units / EzDB.LbsPerTon; }
         }
         public double HerdMilk_Trimmed_AsFedAct_nonRfsl_DailyTtlAvg_Units
         {
@@ -113,17 +111,17 @@ namespace RENREVIO.EzFeed.EzUtility
         }
         public double HerdMilk_Trimmed_AsFedAct_nonRfsl_DailyTtlAvg_Tons
         {
-            get { return AsFedAct_nonRfsl_DailyTtlAvg_Units / EzDB.LbsPerTon; }
+            get { return HerdMilk_Trimmed_AsFedAct_nonRfsl_DailyTtlAvg_Units / EzDB.LbsPerTon; }
         }
         /// <summary>
         /// Totals return the accumulated period values unchanged.
         /// </summary>
         public double HerdMilk_Trimmed_AsFedAct_wRfsl_Ttl_Units { get { return this.HerdMilk_asFedPerPenAct_wRfsl; } }
         public double HerdMilk_Trimmed_AsFedAct_wRfsl2_Ttl_Units { get { return this.HerdMilk_asFedPerPenAct_wRfsl2; } }
-        public double HerdMilk_Trimmed_AsFedAct_wRfsl_Ttl_Tons { get { return AsFedAct_wRfsl_Ttl_Units / EzDB.LbsPerTon; } }
-        public double HerdMilk_Trimmed_AsFedAct_wRfsl2_Ttl_Tons { get { return AsFedAct_wRfsl2_Ttl_Units / EzDB.LbsPerTon; } }
+        public double HerdMilk_Trimmed_AsFedAct_wRfsl_Ttl_Tons { get { return HerdMilk_Trimmed_AsFedAct_wRfsl_Ttl_Units / EzDB.LbsPerTon; } }
+        public double HerdMilk_Trimmed_AsFedAct_wRfsl2_Ttl_Tons { get { return HerdMilk_Trimmed_AsFedAct_wRfsl2_Ttl_Units / EzDB.LbsPerTon; } }
         public double HerdMilk_Trimmed_AsFedAct_nonRfsl_Ttl_Units { get { return this._herdMilk_asFedPerPenAct_nonRfsl; } }
-        public double HerdMilk_Trimmed_AsFedAct_nonRfsl_Ttl_Tons { get { return AsFedAct_nonRfsl_Ttl_Units / EzDB.LbsPerTon; } }
+        public double HerdMilk_Trimmed_AsFedAct_nonRfsl_Ttl_Tons { get { return HerdMilk_Trimmed_AsFedAct_nonRfsl_Ttl_Units / EzDB.LbsPerTon; } }
 
         /// <summary>
         /// Every ChangefromPrev property returns current minus previous. Without a previous summary
