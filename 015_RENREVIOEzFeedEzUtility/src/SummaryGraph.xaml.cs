@@ -969,7 +969,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
                 else if (y1DatavalueDescriptor.ColumnType == RENREVIO.Ctrls.CustGridCtrl.ColumnTypes.Percent)
                 {
-                    label.Format = String.Format("P{0}", y1DatavalueDescriptor.NumDecimals);
+                    label.Format = String.Format("N{0}", y1DatavalueDescriptor.NumDecimals);
                 }
                 else
                 {
@@ -986,7 +986,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     else if (y2DatavalueDescriptor.ColumnType == RENREVIO.Ctrls.CustGridCtrl.ColumnTypes.Percent)
                     {
-                        label2.Format = String.Format("P{0}", y2DatavalueDescriptor.NumDecimals);
+                        label2.Format = String.Format("N{0}", y2DatavalueDescriptor.NumDecimals);
                     }
                     else
                     {
@@ -1218,7 +1218,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     // relies on the list being sorted by date (LoadGraph orders it first); two
                     // consecutive records with the same day number in different months would
                     // merge.
-                    if (ezSmry.Date.Day != currentDay || i == ezSmrys.Count - 1)
+                    if (ezSmry.Date.Day != currentDay)
                     {
                         // AddEzSmryGroup stores the accumulator under the previous group's date
                         // and starts a new one; on the very first record the accumulator is null,
@@ -1228,7 +1228,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         currentDay = ezSmry.Date.Day;
                     }
                 }
-                else if (aggrOption == "Week" && ((int)ezSmry.Date.DayOfWeek == 0 && (ezSmry.Date.Day != currentDay) || groupByDate == DateTime.MinValue) || i == ezSmrys.Count - 1)
+                else if (aggrOption == "Week" && ((int)ezSmry.Date.DayOfWeek == 0 && (ezSmry.Date.Day != currentDay) || groupByDate == DateTime.MinValue))
                 {
                     AddEzSmryGroup(groupByDate, ref rgrAcmlrs, ref ezSmryGroups);
                     groupByDate = ezSmry.Date.Date;
@@ -1239,7 +1239,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     // For months, currentDay holds the month number (1-12) rather than a day, so a
                     // change of month closes the group. The key is the date of the first record
                     // seen in that month, not the 1st.
-                    if (ezSmry.Date.Month != currentDay || i == ezSmrys.Count - 1)
+                    if (ezSmry.Date.Month != currentDay)
                     {
                         AddEzSmryGroup(groupByDate, ref rgrAcmlrs, ref ezSmryGroups);
                         groupByDate = ezSmry.Date.Date;
@@ -1248,14 +1248,15 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
 
                 // The current record is accumulated after any group close above, so it always
-                // counts toward the group it just opened. Because the last record triggers a close
-                // before it is added, its value goes into an accumulator that is never stored.
+                // counts toward the group it just opened. The last open group is stored after the
+                // loop.
                 ezsmryValue = ezSmry.DataValue;
                 nfi.NumberDecimalDigits = ezSmry.DataValueDescriptor.NumDecimals;
 
                 double valueDouble = Convert.ToDouble(ezSmry.DataValue);
                 rgr.Acm(ref ezsmryValue, ref valueDouble, ref rgrAcmlrs);
             }
+            AddEzSmryGroup(groupByDate, ref rgrAcmlrs, ref ezSmryGroups);
         }
 
         /// <summary>
@@ -1800,6 +1801,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                 if (stream != null)
                 {
+                    stream.Position = 0;
                     System.Drawing.Image myimage = System.Drawing.Image.FromStream(stream);
                     e.Graphics.DrawImage(myimage, printableRegion);
                 }
