@@ -148,9 +148,9 @@ namespace RENREVIO.EzFeed.EzUtility
 
 			try
 			{
-				// Reads as of the snapshot's timestamp. On failure the current record may already
+				// Reads the record as of now. On failure the current record may already
 				// be overwritten while the snapshot still holds the old values.
-				rc = _ezDB.GetTolIdent(new DateTime(_sTolIdentOrig.dateTime), ref _sTolIdent);
+				rc = _ezDB.GetTolIdent(System.DateTime.Now, ref _sTolIdent);
 				if (rc != EZRC.Successful)
 				{
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), 
@@ -277,7 +277,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					if (_sTolIdentOrig.dateTime != sTolIdentDB.dateTime)
 					{
 						// The record has been updated since it was last read from the database 
-						if (updateRec == UpdateRec.NoConflictsAllowed)
+						if (updateRec == UpdateRec.IfNoChange)
 						{
 							// The update is not to proceed -
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
