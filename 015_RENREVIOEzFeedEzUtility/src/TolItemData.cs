@@ -271,9 +271,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 			EZRC retVal = EZRC.Successful;
 			try {
 
-				// Re-reads the record using the timestamp of the baseline, with the keys taken
+				// Re-reads the record as of the current time, with the keys taken
 				// from the live record passed by ref.
-				retVal = _ezDB.GetTolItem(new DateTime(_sTolItemOrig.dateTime), ref _sTolItem);
+				retVal = _ezDB.GetTolItem(DateTime.Now, ref _sTolItem);
 
 				if (retVal != EZRC.Successful) {
 					ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), 
@@ -351,9 +351,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 
 					// Check and see if something was changed since we started
 					if (_sTolItemOrig.dateTime != sTI.dateTime) {
-						// With this option any concurrent change rejects the save, even when it
+						// With IfNoChange any concurrent change rejects the save, even when it
 						// touched fields that were not edited here.
-						if (updateRec == UpdateRec.NoConflictsCheck) {
+						if (updateRec == UpdateRec.IfNoChange) {
 							ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, 
 								string.Format("The record may have been changed since last retrived.  Date: {0}, EzDataValueID: {1}, TolIdentID: {2}, objType: {3}, ObjID: {4}, ObjSubID1: {5}, ObjSubID2: {6}", 
 								currDateTime.ToString("G"),
@@ -370,49 +370,49 @@ namespace RENREVIO.EzFeed.EzUtility {
 						else {
 
 							// Three-way merge. For each field edited here (live differs from
-							// baseline), it is a conflict only if the database now holds a
-							// different value from ours. Example: baseline low 5, ours 6, database
+							// baseline), it is a conflict only if the database value has also
+							// changed from the baseline and differs from ours. Example: baseline low 5, ours 6, database
 							// 7 means a conflict; database 6 means none. Fields not edited here
 							// keep the database value, so concurrent edits to other fields
 							// survive.
 							bool conflictFound = false;
 							if (_sTolItemOrig.userID != _sTolItem.userID) {
-								if (sTI.userID != _sTolItem.userID) {
+								if (sTI.userID != _sTolItemOrig.userID && sTI.userID != _sTolItem.userID) {
 									conflictFound = true;
 								}
 								sTI.userID = _sTolItem.userID;
 							}
 
 							if (_sTolItemOrig.lowValue != _sTolItem.lowValue) {
-								if (sTI.lowValue != _sTolItem.lowValue) {
+								if (sTI.lowValue != _sTolItemOrig.lowValue && sTI.lowValue != _sTolItem.lowValue) {
 									conflictFound = true;
 								}
 								sTI.lowValue = _sTolItem.lowValue;
 							}
 
 							if (_sTolItemOrig.highValue != _sTolItem.highValue) {
-								if (sTI.highValue != _sTolItem.highValue) {
+								if (sTI.highValue != _sTolItemOrig.highValue && sTI.highValue != _sTolItem.highValue) {
 									conflictFound = true;
 								}
 								sTI.highValue = _sTolItem.highValue;
 							}
 
 							if (_sTolItemOrig.version != _sTolItem.version) {
-								if (sTI.version != _sTolItem.version) {
+								if (sTI.version != _sTolItemOrig.version && sTI.version != _sTolItem.version) {
 									conflictFound = true;
 								}
 								sTI.version = _sTolItem.version;
 							}
 
 							if (_sTolItemOrig.devicID != _sTolItem.devicID) {
-								if (sTI.devicID != _sTolItem.devicID) {
+								if (sTI.devicID != _sTolItemOrig.devicID && sTI.devicID != _sTolItem.devicID) {
 									conflictFound = true;
 								}
 								sTI.devicID = _sTolItem.devicID;
 							}
 
 							if (_sTolItemOrig.deletedFlag != _sTolItem.deletedFlag) {
-								if (sTI.deletedFlag != _sTolItem.deletedFlag) {
+								if (sTI.deletedFlag != _sTolItemOrig.deletedFlag && sTI.deletedFlag != _sTolItem.deletedFlag) {
 									conflictFound = true;
 								}
 								sTI.deletedFlag = _sTolItem.deletedFlag;
