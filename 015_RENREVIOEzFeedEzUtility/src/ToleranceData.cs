@@ -107,12 +107,12 @@ namespace RENREVIO.EzFeed.EzUtility
 		public double DefaultLowValue
 		{
 			get { return (STolerance.defaultLowValue); }
-			set { STolerance.defaultLowValue = value; }
+			set { STolerance.defaultLowValue = value; _updateSTolerance = true; }
 		}
 		public double DefaultHighValue
 		{
 			get { return (STolerance.defaultHighValue); }
-			set { STolerance.defaultHighValue = value; }
+			set { STolerance.defaultHighValue = value; _updateSTolerance = true; }
 		}
 		public byte DeleteFlag
 		{
@@ -264,9 +264,9 @@ namespace RENREVIO.EzFeed.EzUtility
 			EZRC ezrc = EZRC.Successful;
 			try
 			{
-				// Rereads the record using the time stored in the snapshot, then replaces the
+				// Rereads the record as currently stored, then replaces the
 				// working copy; any unsaved local edits are lost.
-				ezrc = _ezDB.GetTolerance(new DateTime(_sToleranceOrig.dateTime), ref _sTolerance);
+				ezrc = _ezDB.GetTolerance(DateTime.Now, ref _sTolerance);
 				if (ezrc != EZRC.Successful)
 				{
 					ezDB.Errors.Add(
@@ -297,8 +297,8 @@ namespace RENREVIO.EzFeed.EzUtility
 
 			try
 			{
-				// Nothing is read or written unless _updateSTolerance is set; no member shown here
-				// sets it, so UpdateDb returns Successful without touching the database while it
+				// Nothing is read or written unless _updateSTolerance is set; the default value
+				// setters set it, and UpdateDb returns Successful without touching the database while it
 				// stays false.
 				if (_updateSTolerance)
 				{
@@ -331,13 +331,13 @@ namespace RENREVIO.EzFeed.EzUtility
 							return EZRC.RequestNotSuccessful;
 						}
 						// For each field changed locally, the local value is laid over the stored
-						// record; it is a conflict only when the stored value also differs from
-						// the local one. Example: original low 5, local 6, stored 7 is a conflict;
+						// record; it is a conflict only when the stored value differs from both
+						// the original and the local one. Example: original low 5, local 6, stored 7 is a conflict;
 						// stored 6 is not.
 						bool conflict = false;
 						if (_sToleranceOrig.userID != _sTolerance.userID)
 						{
-							if (sTol.userID != _sTolerance.userID)
+							if (sTol.userID != _sToleranceOrig.userID && sTol.userID != _sTolerance.userID)
 							{
 								conflict = true;
 							}
@@ -345,7 +345,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						if (_sToleranceOrig.defaultLowValue != _sTolerance.defaultLowValue)
 						{
-							if (sTol.defaultLowValue != _sTolerance.defaultLowValue)
+							if (sTol.defaultLowValue != _sToleranceOrig.defaultLowValue && sTol.defaultLowValue != _sTolerance.defaultLowValue)
 							{
 								conflict = true;
 							}
@@ -353,7 +353,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						if (_sToleranceOrig.defaultHighValue != _sTolerance.defaultHighValue)
 						{
-							if (sTol.defaultHighValue != _sTolerance.defaultHighValue)
+							if (sTol.defaultHighValue != _sToleranceOrig.defaultHighValue && sTol.defaultHighValue != _sTolerance.defaultHighValue)
 							{
 								conflict = true;
 							}
@@ -361,7 +361,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						if (_sToleranceOrig.dispOrder != _sTolerance.dispOrder)
 						{
-							if (sTol.dispOrder != _sTolerance.dispOrder)
+							if (sTol.dispOrder != _sToleranceOrig.dispOrder && sTol.dispOrder != _sTolerance.dispOrder)
 							{
 								conflict = true;
 							}
@@ -369,7 +369,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						if (_sToleranceOrig.version != _sTolerance.version)
 						{
-							if (sTol.version != _sTolerance.version)
+							if (sTol.version != _sToleranceOrig.version && sTol.version != _sTolerance.version)
 							{
 								conflict = true;
 							}
@@ -377,7 +377,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						if (_sToleranceOrig.devicID != _sTolerance.devicID)
 						{
-							if (sTol.devicID != _sTolerance.devicID)
+							if (sTol.devicID != _sToleranceOrig.devicID && sTol.devicID != _sTolerance.devicID)
 							{
 								conflict = true;
 							}
@@ -385,7 +385,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						if (_sToleranceOrig.deletedFlag != _sTolerance.deletedFlag)
 						{
-							if (sTol.deletedFlag != _sTolerance.deletedFlag)
+							if (sTol.deletedFlag != _sToleranceOrig.deletedFlag && sTol.deletedFlag != _sTolerance.deletedFlag)
 							{
 								conflict = true;
 							}
