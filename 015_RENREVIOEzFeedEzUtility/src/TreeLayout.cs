@@ -372,6 +372,10 @@ namespace RENREVIO.EzFeed.EzUtility
                     sbCustom.Replace("~Custom|", "");
                     sbCustom.Replace("`New Report|", "");
                     sbCustom.Replace("`New Graph|", "");
+                    if (sbCustom.ToString().Trim('-', '+').Length == 0)
+                    {
+                        sbCustom.Length = 0;
+                    }
                     tvTree.Nodes.Insert(0, tn);
                 }
 
