@@ -538,7 +538,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				}
 
 				// The static PenTgtData switches are shared settings. They are saved here, set for
-				// this build, and put back after both constructors succeed, so other callers see
+				// this build, and put back when the build ends, so other callers see
 				// their own settings again.
 				bool savedHaveCostData = PenTgtData.GetCostData;
 				bool savedGetPenData = PenTgtData.GetCountData;
@@ -550,27 +550,33 @@ namespace RENREVIO.EzFeed.EzUtility
 				PenTgtData.GetCostData = LoadTgtData.GetCostData;
 				PenTgtData.GetCountData = true;
 				PenTgtData.GetPenFdngData = LoadTgtData.GetExpandedData;
-				// The pen must be built first because the pen-feeding constructor below takes the
-				// pen object.
-				ezrc = PenTgtData.Constructor(_ezDB, dt, PenID, out _penTgtData);
-				if (ezrc != EZRC.Successful)
+				try
 				{
-					ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
-					return EZRC.RequestNotSuccessful;
-				}
+					// The pen must be built first because the pen-feeding constructor below takes the
+					// pen object.
+					ezrc = PenTgtData.Constructor(_ezDB, dt, PenID, out _penTgtData);
+					if (ezrc != EZRC.Successful)
+					{
+						ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
+						return EZRC.RequestNotSuccessful;
+					}
 
-				// Construct a PenFdngTgtData
-				ezrc = PenFdngTgtData.Constructor(_ezDB, dt, _penTgtData, FdngID, SubFdngID, out _penFdngTgtData);
-				if (ezrc != EZRC.Successful)
-				{
-					ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
-					return EZRC.RequestNotSuccessful;
+					// Construct a PenFdngTgtData
+					ezrc = PenFdngTgtData.Constructor(_ezDB, dt, _penTgtData, FdngID, SubFdngID, out _penFdngTgtData);
+					if (ezrc != EZRC.Successful)
+					{
+						ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
+						return EZRC.RequestNotSuccessful;
+					}
 				}
-				PenTgtData.GetPfLoadIdData = savedGetPfLoadIdData;
-				PenTgtData.GetPfSiblingUnldTgtsData = savedGetPfSiblings;	
-				PenTgtData.GetCostData = savedHaveCostData;
-				PenTgtData.GetCountData = savedGetPenData;
-				PenTgtData.GetPenFdngData = savedHaveExpandedData;
+				finally
+				{
+					PenTgtData.GetPfLoadIdData = savedGetPfLoadIdData;
+					PenTgtData.GetPfSiblingUnldTgtsData = savedGetPfSiblings;	
+					PenTgtData.GetCostData = savedHaveCostData;
+					PenTgtData.GetCountData = savedGetPenData;
+					PenTgtData.GetPenFdngData = savedHaveExpandedData;
+				}
 			}
 			catch (Exception e)
 			{
