@@ -564,88 +564,98 @@ namespace RENREVIO.EzFeed.EzUtility
 
 					if (_sUserOrig.userID != _sUser.userID)
 					{
-						if (userAr.userID != _sUser.userID) conflicts = true;
+						if (userAr.userID != _sUserOrig.userID && userAr.userID != _sUser.userID) conflicts = true;
 						userAr.userID = _sUser.userID;
 					}
 					if (_sUserOrig.dispOrder != _sUser.dispOrder)
 					{
-						if (userAr.dispOrder != _sUser.dispOrder) conflicts = true;
+						if (userAr.dispOrder != _sUserOrig.dispOrder && userAr.dispOrder != _sUser.dispOrder) conflicts = true;
 						userAr.dispOrder = _sUser.dispOrder;
 					}
 					if (_sUserOrig.profileID != _sUser.profileID)
 					{
-						if (userAr.profileID != _sUser.profileID) conflicts = true;
+						if (userAr.profileID != _sUserOrig.profileID && userAr.profileID != _sUser.profileID) conflicts = true;
 						userAr.profileID = _sUser.profileID;
 					}
 					if (_sUserOrig.version != _sUser.version)
 					{
-						if (userAr.version != _sUser.version) conflicts = true;
+						if (userAr.version != _sUserOrig.version && userAr.version != _sUser.version) conflicts = true;
 						userAr.version = _sUser.version;
 					}
 					if (_sUserOrig.devicID != _sUser.devicID)
 					{
-						if (userAr.devicID != _sUser.devicID) conflicts = true;
+						if (userAr.devicID != _sUserOrig.devicID && userAr.devicID != _sUser.devicID) conflicts = true;
 						userAr.devicID = _sUser.devicID;
 					}
 					if (_sUserOrig.name != _sUser.name)
 					{
-						if (userAr.name != _sUser.name) conflicts = true;
+						if (userAr.name != _sUserOrig.name && userAr.name != _sUser.name) conflicts = true;
 						userAr.name = _sUser.name;
 					}
 					if (_sUserOrig.address != _sUser.address)
 					{
-						if (userAr.address != _sUser.address) conflicts = true;
+						if (userAr.address != _sUserOrig.address && userAr.address != _sUser.address) conflicts = true;
 						userAr.address = _sUser.address;
 					}
 					if (_sUserOrig.city != _sUser.city)
 					{
-						if (userAr.city != _sUser.city) conflicts = true;
+						if (userAr.city != _sUserOrig.city && userAr.city != _sUser.city) conflicts = true;
 						userAr.city = _sUser.city;
 					}
 					if (_sUserOrig.state != _sUser.state)
 					{
-						if (userAr.state != _sUser.state) conflicts = true;
+						if (userAr.state != _sUserOrig.state && userAr.state != _sUser.state) conflicts = true;
 						userAr.state = _sUser.state;
 					}
 					if (_sUserOrig.zip != _sUser.zip)
 					{
-						if (userAr.zip != _sUser.zip) conflicts = true;
+						if (userAr.zip != _sUserOrig.zip && userAr.zip != _sUser.zip) conflicts = true;
 						userAr.zip = _sUser.zip;
 					}
 					if (_sUserOrig.phone1 != _sUser.phone1)
 					{
-						if (userAr.phone1 != _sUser.phone1) conflicts = true;
+						if (userAr.phone1 != _sUserOrig.phone1 && userAr.phone1 != _sUser.phone1) conflicts = true;
 						userAr.phone1 = _sUser.phone1;
 					}
 					if (_sUserOrig.phone2 != _sUser.phone2)
 					{
-						if (userAr.phone2 != _sUser.phone2) conflicts = true;
+						if (userAr.phone2 != _sUserOrig.phone2 && userAr.phone2 != _sUser.phone2) conflicts = true;
 						userAr.phone2 = _sUser.phone2;
 					}
 					if (_sUserOrig.fax != _sUser.fax)
 					{
-						if (userAr.fax != _sUser.fax) conflicts = true;
+						if (userAr.fax != _sUserOrig.fax && userAr.fax != _sUser.fax) conflicts = true;
 						userAr.fax = _sUser.fax;
 					}
 					if (_sUserOrig.email != _sUser.email)
 					{
-						if (userAr.email != _sUser.email) conflicts = true;
+						if (userAr.email != _sUserOrig.email && userAr.email != _sUser.email) conflicts = true;
 						userAr.email = _sUser.email;
 					}
 					if (_sUserOrig.feederFlag != _sUser.feederFlag)
 					{
-						if (userAr.feederFlag != _sUser.feederFlag) conflicts = true;
+						if (userAr.feederFlag != _sUserOrig.feederFlag && userAr.feederFlag != _sUser.feederFlag) conflicts = true;
 						userAr.feederFlag = _sUser.feederFlag;
 					}
 					if (_sUserOrig.deletedFlag != _sUser.deletedFlag)
 					{
-						if (userAr.deletedFlag != _sUser.deletedFlag) conflicts = true;
+						if (userAr.deletedFlag != _sUserOrig.deletedFlag && userAr.deletedFlag != _sUser.deletedFlag) conflicts = true;
 						userAr.deletedFlag = _sUser.deletedFlag;
 					}
 					if (_sUserOrig.shortName != _sUser.shortName)
 					{
-						if (userAr.shortName != _sUser.shortName) conflicts = true;
+						if (userAr.shortName != _sUserOrig.shortName && userAr.shortName != _sUser.shortName) conflicts = true;
 						userAr.shortName = _sUser.shortName;
+					}
+					if (_sUserOrig.securityAdminFlag != _sUser.securityAdminFlag)
+					{
+						if (userAr.securityAdminFlag != _sUserOrig.securityAdminFlag && userAr.securityAdminFlag != _sUser.securityAdminFlag) conflicts = true;
+						userAr.securityAdminFlag = _sUser.securityAdminFlag;
+					}
+					if (!System.Linq.Enumerable.SequenceEqual(_sUserOrig.password, _sUser.password))
+					{
+						if (!System.Linq.Enumerable.SequenceEqual(userAr.password, _sUserOrig.password) && !System.Linq.Enumerable.SequenceEqual(userAr.password, _sUser.password)) conflicts = true;
+						userAr.password = _sUser.password;
 					}
 
 					{
