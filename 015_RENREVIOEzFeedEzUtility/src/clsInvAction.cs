@@ -111,7 +111,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // quantity and recalculates the dry-matter value behind it.
                             lbsShrunk = Auto_Adj_Lbs_Shrunk;
                             costPerLbShrunk = Auto_Adj_CostPerLb_Shrunk_WithSurcharge;
-                            setCostPerLb = false;
+                            setCostPerLb = true;
 
                             // This must come after lbsShrunk and costPerLbShrunk are captured and
                             // before the recursive Set calls. Those calls divide or multiply by
