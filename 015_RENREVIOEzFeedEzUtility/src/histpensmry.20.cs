@@ -1085,9 +1085,9 @@ namespace RENREVIO.EzFeed.EzUtility
             // _ezDB must be assigned here, before the settings check on the next line reads from
             // it.
             _ezDB = ezDB;
-            // The factor follows the farm's unit setting. When that setting is LB, the factor is
+            // The factor follows the farm's unit setting. When that setting is not LB, the factor is
             // multiplied by the exact kilograms per pound.
-            if (_ezDB.Settings.unitOfMeas == (int)FeedRecAmts.RecAmtUnits.LB)
+            if (_ezDB.Settings.unitOfMeas != (int)FeedRecAmts.RecAmtUnits.LB)
             {
                 // 2.27188006 × 0.45359237 ≈ 1.0305 kg per liter.
                 LBS_PER_LITER_OF_MILK *= .45359237; //convert to kg
