@@ -1371,7 +1371,7 @@ namespace RENREVIO.Pda2Mac
 				GridViewItem item = null;
 
 				string crpath = Environment.GetEnvironmentVariable("windir");
-				string dirpath = @"c:\Pelratec\Data";
+				string dirpath = @"c:\Pelratec\Data\";
 				IniFile ms = new IniFile( crpath + @"\dpw.ini");
 				// The value read from the Herd section is joined directly to "pdaplus.db", so it
 				// must end with a path separator.
@@ -1534,7 +1534,7 @@ namespace RENREVIO.Pda2Mac
 				result = _db.Close();
 				// DB4COR errors are closed quietly. Every other exception type is shown to the
 				// user.
-				if( eFinal is LANNOLOR.DB4CLR.DB4Exception && ((LANNOLOR.DB4CLR.DB4Exception)eFinal).ReturnCode != LANNOLOR.DB4CLR.DB4RETCODES.DB4COR )
+				if( !(eFinal is LANNOLOR.DB4CLR.DB4Exception) || ((LANNOLOR.DB4CLR.DB4Exception)eFinal).ReturnCode != LANNOLOR.DB4CLR.DB4RETCODES.DB4COR )
 				{
 					MessageBox.Show( eFinal.Message );
 				}
@@ -1715,7 +1715,9 @@ namespace RENREVIO.Pda2Mac
 				
 				if( result == LANNOLOR.DB4CLR.DB4RC.SUCCESS || result == LANNOLOR.DB4CLR.DB4RC.EOF )
 				{
+					bool bLast = ( result == LANNOLOR.DB4CLR.DB4RC.EOF );
 					result = _dbOld.Load( dhbuf, 2 );
+					if( bLast && result == LANNOLOR.DB4CLR.DB4RC.SUCCESS ) result = LANNOLOR.DB4CLR.DB4RC.EOF;
 				}
 			} while( result == LANNOLOR.DB4CLR.DB4RC.SUCCESS );
 
