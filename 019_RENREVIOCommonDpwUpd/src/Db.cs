@@ -30,20 +30,22 @@ namespace RENREVIO.Common.Dpw.Upd
         }
 
         /// <summary>
-        /// The herd is compared before the control number, but a larger herd does not return 1.
-        /// Because of this the result is not symmetric, so sorting CtlChg lists can give an
-        /// unstable order.
+        /// The herd is compared before the control number.
         /// </summary>
         public int CompareTo(object obj)
         {
             var chg = (CtlChg) obj;
-            if (this._lOrigHerd < chg._lOrigHerd)
+            if (this._lOrigHerd != chg._lOrigHerd)
             {
-                return -1;
+                return this._lOrigHerd < chg._lOrigHerd ? -1 : 1;
             }
             if (this._lOrigCtl < chg._lOrigCtl)
             {
                 return -1;
+            }
+            if (this._lOrigCtl > chg._lOrigCtl)
+            {
+                return 1;
             }
             return 0;
         }
