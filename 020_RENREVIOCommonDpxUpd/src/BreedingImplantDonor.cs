@@ -57,10 +57,9 @@ namespace RENREVIO.Common.DpxUpd
 				if ( dbtype == Upd.DBType.TXT )
 				{
 					string linedata = Input.ToString();
-					// The test is strictly greater, so a field ending exactly at the end of the
-					// line is left empty. For example, TStr at 84 with length 3 needs a line
-					// longer than 87 characters.
-					if ( linedata.Length > (f._Displ + f._Len))
+					// A field is read when the line reaches at least to its end. For example,
+					// TStr at 84 with length 3 needs a line of at least 87 characters.
+					if ( linedata.Length >= (f._Displ + f._Len))
 					{	// compare to check string length
 						// Each field takes only its own slice. The unmapped column 28 and anything
 						// past column 86 are ignored.
