@@ -79,8 +79,8 @@ namespace RENREVIO.Common.DpxUpd
 
         /// <summary>
         /// Returns 0 when every step succeeded or was skipped, otherwise the first nonzero DB4
-        /// code. Exceptions thrown by the cleanup steps are swallowed, so the master is still
-        /// written and both records are still serialized after such an exception.
+        /// code. Exceptions thrown by the cleanup steps are passed on to the caller, so the
+        /// master is not written and nothing is serialized after such an exception.
         /// </summary>
         public DB4RC Apply(
             ref DBObj cow,
@@ -409,11 +409,13 @@ namespace RENREVIO.Common.DpxUpd
                     {
                         string ex = de4.Message;
                         string ex2 = de4.Message;
+                        throw;
                     }
                     catch (Exception ex)
                     {
                         string s = ex.Message;
                         string s2 = ex.Message;
+                        throw;
                     }
                 }
 
@@ -471,7 +473,7 @@ namespace RENREVIO.Common.DpxUpd
         /// <summary>
         /// Deletes every breeding record that GetReproArray returns for this cow. It stops at the
         /// first lookup or delete that returns nonzero and returns that code. Exceptions are
-        /// swallowed, and the last code is returned.
+        /// passed on to the caller.
         /// </summary>
         private DB4RC DelRepro(DBObj _dbRepro, ref Master master)
         {
@@ -522,11 +524,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string ex = de4.Message;
                 string ex2 = de4.Message;
+                throw;
             }
             catch (Exception ex)
             {
                 string s = ex.Message;
                 string s2 = ex.Message;
+                throw;
             }
             return dB4RC;
         }
@@ -602,11 +606,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string ex = de4.Message;
                 string ex2 = de4.Message;
+                throw;
             }
             catch (Exception ex)
             {
                 string s = ex.Message;
                 string s2 = ex.Message;
+                throw;
             }
             return dB4RC;
         }
@@ -750,11 +756,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string ex = de4.Message;
                 string ex2 = de4.Message;
+                throw;
             }
             catch (Exception ex)
             {
                 string s = ex.Message;
                 string s2 = ex.Message;
+                throw;
             }
             return dB4RC;
         }
@@ -840,11 +848,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string ex = de4.Message;
                 string ex2 = de4.Message;
+                throw;
             }
             catch (Exception ex)
             {
                 string s = ex.Message;
                 string s2 = ex.Message;
+                throw;
             }
             return dB4RC;
         }

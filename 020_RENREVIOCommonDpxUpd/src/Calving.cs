@@ -363,15 +363,17 @@ namespace RENREVIO.Common.DpxUpd
                     }
                     catch (DB4Exception ex)
                     {
-                        // Exceptions from the clean-up are swallowed and processing goes on to
-                        // save the cow; rc keeps whatever value it last had.
+                        // Exceptions from the clean-up are passed on to the caller, so the cow
+                        // is not saved or serialized.
                         string sMessage = ex.Message;
                         sMessage = ex.Message;
+                        throw;
                     }
                     catch (System.Exception ex)
                     {
                         string sMessage = ex.Message;
                         sMessage = ex.Message;
+                        throw;
                     }
                 }
                 // Update the cow in the database.
@@ -468,11 +470,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string sMessage = ex.Message;
                 sMessage = ex.Message;
+                throw;
             }
             catch (System.Exception ex)
             {
                 string sMessage = ex.Message;
                 sMessage = ex.Message;
+                throw;
             }
             return rc;
         }
@@ -534,11 +538,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string sMessage = ex.Message;
                 sMessage = ex.Message;
+                throw;
             }
             catch (System.Exception ex)
             {
                 string sMessage = ex.Message;
                 sMessage = ex.Message;
+                throw;
             }
             return rc;
         }
@@ -651,11 +657,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string sMessage = ex.Message;
                 sMessage = ex.Message;
+                throw;
             }
             catch (System.Exception ex)
             {
                 string sMessage = ex.Message;
                 sMessage = ex.Message;
+                throw;
             }
             return rc;
         }
@@ -729,11 +737,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string sMessage = ex.Message;
                 sMessage = ex.Message;
+                throw;
             }
             catch (System.Exception ex)
             {
                 string sMessage = ex.Message;
                 sMessage = ex.Message;
+                throw;
             }
             return rc;
         }
