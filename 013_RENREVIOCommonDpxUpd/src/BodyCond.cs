@@ -337,7 +337,7 @@ namespace RENREVIO.Common.DpxUpd
 					string inString = Input.ToString();
 
 					//fix for fixed length reads in file streams
-					if ( inString.Length >  myField._Displ + myField._Len) 
+					if ( inString.Length >=  myField._Displ + myField._Len) 
 					{
 						string inField =  inString.Substring(myField._Displ, myField._Len);
 						myField._Data = inField;

@@ -456,7 +456,7 @@ namespace RENREVIO.Common.DpxUpd
 				if ( dbtype == Upd.DBType.File )
 				{
 					string InputLine = Input.ToString();
-					if ( InputLine.Length > ( fld._Displ + fld._Len ) )
+					if ( InputLine.Length >= ( fld._Displ + fld._Len ) )
 					{
 						string str = InputLine.Substring ( fld._Displ, fld._Len );
 						fld._Data = str;

@@ -1013,10 +1013,9 @@ namespace RENREVIO.Common.DpxUpd
                 {
 
                     string dat = Input.ToString();
-                    // The test is strictly greater, so a field that ends exactly at the end of the
-                    // input is left unset. Input other than DpC leaves every field's data
-                    // unchanged.
-                    if (dat.Length > (_fld._Displ + _fld._Len))
+                    // A field that ends exactly at the end of the input is set too. Input other
+                    // than DpC leaves every field's data unchanged.
+                    if (dat.Length >= (_fld._Displ + _fld._Len))
                     {
                         string data = dat.Substring(_fld._Displ, _fld._Len);
 

@@ -355,7 +355,7 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.DB4)
                 {
                     string msg = Input.ToString();
-                    if (msg.Length > (fld._Displ + fld._Len))
+                    if (msg.Length >= (fld._Displ + fld._Len))
                     {
                         string a = msg.Substring(fld._Displ, fld._Len);
                         fld._Data = a;
@@ -768,7 +768,7 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.DB4)
                 {
                     string msg = Input.ToString();
-                    if (msg.Length > (fld._Displ + fld._Len))
+                    if (msg.Length >= (fld._Displ + fld._Len))
                     {
                         string a = msg.Substring(fld._Displ, fld._Len);
                         fld._Data = a;
@@ -963,7 +963,7 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.DB4)
                 {
                     string msg = Input.ToString();
-                    if (msg.Length > (fld._Displ + fld._Len))
+                    if (msg.Length >= (fld._Displ + fld._Len))
                     {
                         string a = msg.Substring(fld._Displ, fld._Len);
                         fld._Data = a;
@@ -1117,7 +1117,7 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.DB4)
                 {
                     string msg = Input.ToString();
-                    if (msg.Length > (fld._Displ + fld._Len))
+                    if (msg.Length >= (fld._Displ + fld._Len))
                     {
                         string a = msg.Substring(fld._Displ, fld._Len);
                         fld._Data = a;

@@ -1442,10 +1442,9 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.Relational)
                 {
                     string sUpd = Input.ToString();
-                    // The comparison is strictly greater than. A field that ends exactly at the
-                    // end of the input stays blank, and a short input leaves every later field
-                    // blank.
-                    if (sUpd.Length > (fp._Displ + fp._Len))
+                    // A field that ends exactly at the end of the input is filled too, and a short
+                    // input leaves every later field blank.
+                    if (sUpd.Length >= (fp._Displ + fp._Len))
                     {
                         string sFieldData = sUpd.Substring(fp._Displ, fp._Len);
                         fp._Data = sFieldData;

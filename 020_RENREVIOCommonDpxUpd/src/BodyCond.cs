@@ -232,9 +232,8 @@ namespace RENREVIO.Common.DpxUpd
 				if (dbtype == Upd.DBType.TXT)
 				{
 					String strPage = Input.ToString();
-					// Strictly greater, so a field ending exactly at the end of the text is not
-					// read.
-					if (strPage.Length > (record._Displ + record._Len))
+					// A field ending exactly at the end of the text is read too.
+					if (strPage.Length >= (record._Displ + record._Len))
 					{
 						String data = strPage.Substring(record._Displ, record._Len);
 						record._Data = data;

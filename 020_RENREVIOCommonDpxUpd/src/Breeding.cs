@@ -452,7 +452,7 @@ namespace RENREVIO.Common.DpxUpd
 				if ( dbtype == Upd.DBType.TXT )
 				{
 					string linedata = Input.ToString();
-					if ( linedata.Length > (f._Displ + f._Len))
+					if ( linedata.Length >= (f._Displ + f._Len))
 					{	// compare to check string length
 						string val = linedata.Substring(f._Displ, f._Len);
 						f._Data = val;

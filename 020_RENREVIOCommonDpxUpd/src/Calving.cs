@@ -972,9 +972,9 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.TXT)
                 {
                     string temp = Input.ToString();
-                    // A field is loaded only when the input line is longer than the field's end,
-                    // so a line ending exactly at the field's last column leaves it unset.
-                    if (temp.Length > field._Displ + field._Len)
+                    // A field is loaded when the input line reaches the field's end, so a line
+                    // ending exactly at the field's last column sets it too.
+                    if (temp.Length >= field._Displ + field._Len)
                     {
                         string Data = temp.Substring(field._Displ, field._Len);
                         field._Data = Data;

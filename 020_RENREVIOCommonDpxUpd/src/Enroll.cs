@@ -1471,10 +1471,10 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.TXT)
                 {
                     string Text = Input.ToString();
-                    // A field is filled only when the text runs past its end. For example SD.Pcar
-                    // at 28 with length 2 needs at least 31 characters, so a line ending exactly
-                    // at a field's last column leaves that field empty.
-                    if (Text.Length > f._Displ + f._Len)
+                    // A field is filled when the text reaches its end. For example SD.Pcar at 28
+                    // with length 2 needs at least 30 characters, so a line ending exactly at a
+                    // field's last column fills that field too.
+                    if (Text.Length >= f._Displ + f._Len)
                     {
                         string data = Text.Substring(f._Displ, f._Len);
                         f._Data = data;

@@ -175,7 +175,7 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.TXT)
                 {
                     string Data = Input.ToString();
-                    if (Data.Length > FI._Displ + FI._Len)
+                    if (Data.Length >= FI._Displ + FI._Len)
                     {
                         string d = Data.Substring(FI._Displ, FI._Len);
                         FI._Data = d;
