@@ -221,8 +221,8 @@ namespace RENREVIO.Common.DpxUpd
 
 		/// <summary>
 		/// Every field's position and length are fixed inside the update line. A field is filled
-		/// only when the input is strictly longer than its end, so a field that ends exactly at the
-		/// end of the line stays empty.
+		/// from the part of its range that the input covers, so a line that ends early fills the
+		/// last field with what is there.
 		/// </summary>
 		public	 int LoadUpd(object Input,Common.DpxUpd.Upd.DBType dbtype)
 		{	
@@ -243,9 +243,9 @@ namespace RENREVIO.Common.DpxUpd
 				if(dbtype == Common.DpxUpd.Upd.DBType.Character)
 				{
 					string c = Input.ToString();
-					if (c.Length > f._Displ + f._Len)
+					if (c.Length > f._Displ)
 					{
-						string tmp = c.Substring(f._Displ, f._Len);
+						string tmp = c.Substring(f._Displ, Math.Min(f._Len, c.Length - f._Displ));
 						f._Data = tmp;
 					}
 				}

@@ -251,8 +251,8 @@ namespace RENREVIO.Common.DpxUpd
 			}
 		}
 		/// <summary>
-		/// Only text input is handled. A field is filled only when the text is strictly longer than
-		/// its end offset, so the last field stays empty on an exact-length line.
+		/// Only text input is handled. A field is filled from the part of its range that the text
+		/// covers, so a line that ends early fills the last field with what is there.
 		/// </summary>
 		public int LoadUpd(object Input, Upd.DBType dbtype)
 		{
@@ -274,9 +274,9 @@ namespace RENREVIO.Common.DpxUpd
 				if(dbtype==Upd.DBType.TXT)
 				{
 					string Txt=Input.ToString();
-					if(Txt.Length>fld._Displ + fld._Len)
+					if(Txt.Length>fld._Displ)
 					{
-						string Data=Txt.Substring(fld._Displ, fld._Len);
+						string Data=Txt.Substring(fld._Displ, Math.Min(fld._Len, Txt.Length-fld._Displ));
 						fld._Data=Data;
 					}
 				}
