@@ -562,9 +562,8 @@ namespace RENREVIO.Common.DpxUpd
 				if(dbtype == Upd.DBType.System)
 				{
 					string ssInputString = Input.ToString();
-					// The test is strict, so a field that ends exactly at the end of the input
-					// stays unset.
-					if (ssInputString.Length > (fld._Displ + fld._Len))
+					// A field that ends exactly at the end of the input is filled too.
+					if (ssInputString.Length >= (fld._Displ + fld._Len))
 					{
 						string temp;
 						temp = ssInputString.Substring(fld._Displ, fld._Len);

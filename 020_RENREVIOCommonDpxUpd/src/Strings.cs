@@ -533,9 +533,9 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.TXT)
                 {
                     string buff = Input.ToString();
-                    // A field is only filled when the line extends past its end, so a line that
-                    // ends exactly at a field's last character leaves that field empty.
-                    if (buff.Length > (fld._Displ + fld._Len))
+                    // A field is only filled when the line reaches its last character, so a
+                    // shorter line leaves that field empty.
+                    if (buff.Length >= (fld._Displ + fld._Len))
                     {
                         string sField = buff.Substring(fld._Displ, fld._Len);
                         fld._Data = sField;
