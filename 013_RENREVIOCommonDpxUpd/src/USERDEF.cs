@@ -60,10 +60,9 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.FromDB)
                 {
                     string tmpInput = Input.ToString();
-                    // A field is filled only when the input is longer than the field's end. For
-                    // example, UD.Data ends at 85, so an input of exactly 85 characters leaves it
-                    // unset.
-                    if (tmpInput.Length > fld._Displ + fld._Len)
+                    // A field is filled only when the input reaches the field's end. For example,
+                    // UD.Data ends at 85, so an input of exactly 85 characters fills it.
+                    if (tmpInput.Length >= fld._Displ + fld._Len)
                     {
                         string tmpFld = tmpInput.Substring(fld._Displ, fld._Len);
                         fld._Data = tmpFld;

@@ -87,9 +87,9 @@ namespace RENREVIO.Common.DpxUpd
                 {
                     case Upd.DBType.TXT:
                         string sTxt = Input.ToString();
-                        // A field is only filled when the line extends past its end; otherwise it
+                        // A field is only filled when the line reaches its end; otherwise it
                         // keeps its default.
-                        if (sTxt.Length > fld._Displ + fld._Len)
+                        if (sTxt.Length >= fld._Displ + fld._Len)
                         {
                             String sTemp = sTxt.Substring(fld._Displ, fld._Len);
                             fld._Data = sTemp;
@@ -640,7 +640,7 @@ namespace RENREVIO.Common.DpxUpd
             // A blank hfr is stored as the space character code, which is what Apply stores for a
             // blank hfr.
             if (sHFR.Trim() != "")
-                udfrec.hfr = Convert.ToByte(sHFR);
+                udfrec.hfr = Convert.ToByte(sHFR[0]);
             else
                 udfrec.hfr = Convert.ToByte(' ');
             udfrec.ctl = Convert.ToInt32(sCtl);
