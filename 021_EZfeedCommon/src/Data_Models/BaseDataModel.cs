@@ -125,7 +125,7 @@ namespace EZfeed.Common.Data_Models
                         {
                             // A field dropped from the latest layout gives a null type, and its
                             // value is passed on without conversion.
-                            Enums.FieldDataType? outputType = latestVersionInfo?.Where( x => x.Name == field.Name ).FirstOrDefault().DataType;
+                            Enums.FieldDataType? outputType = latestVersionInfo?.Where( x => x.Name == field.Name ).FirstOrDefault()?.DataType;
 
                             // A field whose type changed between versions is converted to its
                             // latest type, e.g. an Int16 stored as 5 in version 1 becomes Int32 5
@@ -419,6 +419,8 @@ namespace EZfeed.Common.Data_Models
                 case Enums.FieldDataType.Int32: result = (Int32)0; break;
                 case Enums.FieldDataType.Int64: result = (Int64)0; break;
                 case Enums.FieldDataType.DateTime: result = new DateTime(); break;
+                case Enums.FieldDataType.Double: result = (double)0; break;
+                case Enums.FieldDataType.Float: result = (float)0; break;
                 case Enums.FieldDataType.String: result = null; break;
                 case Enums.FieldDataType.NullableBool:
                 case Enums.FieldDataType.NullableByte:
@@ -426,6 +428,9 @@ namespace EZfeed.Common.Data_Models
                 case Enums.FieldDataType.NullableInt32:
                 case Enums.FieldDataType.NullableInt64:
                 case Enums.FieldDataType.NullableDateTime:
+                case Enums.FieldDataType.NullableDouble:
+                case Enums.FieldDataType.NullableFloat:
+                case Enums.FieldDataType.ByteArray:
                     result = null;
                     break;
                 default:
