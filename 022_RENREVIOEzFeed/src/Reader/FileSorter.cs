@@ -38,10 +38,8 @@ namespace RENREVIO.EzFeed.Reader
 			DateTime dtCreatedx = DateTime.Today;
 			bool bReportx = true;
 
-			// A path that fails to parse always sorts after y, even when y also fails to parse.
+			// A path that fails to parse sorts after one that parses; two such paths count as equal.
 			bool bParsedx = FileSorter.ParseFilename(sx, out sDairyNamex, out sReportGraphNamex, out dtCreatedx, out bReportx);
-			if (!bParsedx)
-				return 1;
 
 			string sDairyNamey = "";
 			string sReportGraphNamey = "";
@@ -49,6 +47,8 @@ namespace RENREVIO.EzFeed.Reader
 			bool bReporty = true;
 
 			bool bParsedy = FileSorter.ParseFilename(sy, out sDairyNamey, out sReportGraphNamey, out dtCreatedy, out bReporty);
+			if (!bParsedx)
+				return bParsedy ? 1 : 0;
 			if (!bParsedy)
 				return -1;
 
@@ -157,9 +157,10 @@ namespace RENREVIO.EzFeed.Reader
 			string[] sad = sTime.Split(' ');
 			if (sad.Length < 3)
 				return false;
-			// The middle word is skipped; DateTime.Parse throws on a date or time it cannot read.
+			// The middle word is skipped; a date or time that cannot be read makes parsing fail.
 			sTime = sad[0].Replace('-', '/') + ' ' + sad[2].Replace('-', ':');
-			dtCreated = DateTime.Parse(sTime);
+			if (!DateTime.TryParse(sTime, out dtCreated))
+				return false;
 
 			// Only the extension EZR, in any case, marks a report.
 			bReport = (sa1[1].ToUpper() == "EZR");
