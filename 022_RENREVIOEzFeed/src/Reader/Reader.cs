@@ -103,7 +103,7 @@ namespace RENREVIO.EzFeed.Reader
 			RegistryKey key;
 			try
 			{
-				key = Registry.LocalMachine.OpenSubKey(String.Format(@"SOFTWARE\LANNOLOR Computing Service\{0}", PRODUCT_NAME), true);
+				key = Registry.LocalMachine.OpenSubKey(String.Format(@"SOFTWARE\LANNOLOR Computing Service\{0}", PRODUCT_NAME), false);
 				if (key != null)
 				{
 					_sDataPath = (string)key.GetValue("DataPath", String.Format(@"C:\{0}\Data\", PRODUCT_NAME));

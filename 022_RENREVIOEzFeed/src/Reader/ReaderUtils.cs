@@ -83,7 +83,7 @@ namespace RENREVIO.EzFeed.Reader
 			try
 			{
 				#region Setup Reader Registry Key
-				RegistryKey rk = Registry.LocalMachine.OpenSubKey( "SOFTWARE\\LANNOLOR Computing Service\\EZfeed4WReader", true );
+				RegistryKey rk = Registry.LocalMachine.OpenSubKey( "SOFTWARE\\LANNOLOR Computing Service\\EZfeed4WReader", false );
 
 				// Preferences exists
 				if( rk != null )
