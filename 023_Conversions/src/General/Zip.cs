@@ -35,7 +35,7 @@ namespace Conversions.General
                     {
                         stream?.Close();
                     }
-                    result = true;
+                    result = ExtractArchiveAlternatively(zipFilename, ExtractDir);
                 }
                 catch (Exception)
                 {
@@ -91,6 +91,7 @@ namespace Conversions.General
                     var newFileName = currentFileName.Remove(currentFileName.Length - fileToDecompress.Extension.Length);
 
                     // The output overwrites any file of the same name in the target folder.
+                    Directory.CreateDirectory(ExtractDir);
                     using (FileStream decompressedFileStream = File.Create(ExtractDir.TrimEnd('\\') + $"\\{newFileName}"))
                     {
                         using (System.IO.Compression.GZipStream decompressionStream = new System.IO.Compression.GZipStream(originalFileStream, System.IO.Compression.CompressionMode.Decompress))
