@@ -550,7 +550,10 @@ namespace Conversions.VirtualHerd
 
                     // Keeps the existing Id unless it is null, or the incoming Id has a longer
                     // string form. A null or DBNull incoming Id never replaces it.
+                    var oldId = animalOld.Id;
                     animalOld.Id = animalOld.Id != null && (a.Id == null || a.Id == DBNull.Value || animalOld.Id.ToString().Length >= a.Id.ToString().Length) ? animalOld.Id : a.Id;
+                    if (!Equals(oldId, animalOld.Id))
+                    { this.Animals.Remove(oldId); this.AddAnimal(animalOld); }
                     // A tag longer than 4 characters replaces a tag of 4 characters or fewer.
                     // Example: "1234" is replaced by "NL 123456789". Otherwise the incoming tag is
                     // only used when the current one is empty.
@@ -769,12 +772,12 @@ namespace Conversions.VirtualHerd
                 // Dry dates on or before this date count as empty when merging duplicates.
                 var dtMinDryDate = new DateTime(1971, 1, 1);
                 var lineages = a.Lactations.OrderBy(l => l.CalvingDate).ToList();
-                for (int lac = a.Lactations.Count - 1; lac >= 0; lac--)
+                for (int lac = lineages.Count - 1; lac >= 0; lac--)
                 {
                     //check if lactation is in this calving data
-                    if (a.BirthDate.HasValue && a.BirthDate.Value.AddMonths(14) >= a.Lactations[lac].CalvingDate)
+                    if (a.BirthDate.HasValue && a.BirthDate.Value.AddMonths(14) >= lineages[lac].CalvingDate)
                     {
-                        liToDelete.Add(a.Lactations[lac]);
+                        liToDelete.Add(lineages[lac]);
                         continue;
                     }
                     // Lactations whose calving days are less than 4 days apart are merged.
