@@ -93,6 +93,10 @@ namespace Conversions.VirtualHerd
                     {
                         this.CurrentHerd.Animals.Remove(item.Key);
                     }
+                    else
+                    {
+                        this.CurrentHerd.HerdDetails.ContainsFullData = false;
+                    }
                 }
             }
             // The serializer cache is dropped after one pass; calling this method again would fail
