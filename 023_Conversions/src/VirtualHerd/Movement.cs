@@ -44,6 +44,11 @@ namespace Conversions.VirtualHerd
             return obj.ToString().GetHashCode();
         }
 
+        public override int GetHashCode()
+        {
+            return GetHashCode(this);
+        }
+
         public bool Equals(Movement other)
         {
             return Equals(this, other);
