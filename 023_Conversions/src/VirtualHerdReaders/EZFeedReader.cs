@@ -380,7 +380,7 @@ namespace Conversions.VirtualHerdReaders
                 ingedient.ID = ezIngredient.IngrID > 0 ? ezIngredient.IngrID : 0;
                 var curDM = new DryMatter
                 {
-                    Percentage = (int)(ezIngredient.DmPerc * 100),
+                    Percentage = (int)Math.Round(ezIngredient.DmPerc * 100),
                     Date = ezIngredient.dateTime.Date,
                     IngredientId=ingedient.ID    
                 };
@@ -400,7 +400,7 @@ namespace Conversions.VirtualHerdReaders
 
                 var curDM = new DryMatter
                 {
-                    Percentage = (int)(ezIngredient.DmPerc * 100),
+                    Percentage = (int)Math.Round(ezIngredient.DmPerc * 100),
                     Date = ezIngredient.dateTime.Date,
                     IngredientId = ezIngredient.IngrID
                 };
@@ -410,7 +410,7 @@ namespace Conversions.VirtualHerdReaders
                     // Finds the latest earlier entry, so that an unchanged value is not stored
                     // again and the list holds only changes.
                     var lastDM = VirtualHerd.Ingredients.Where((Ingredient p) => p.ID == ezIngredient.IngrID).FirstOrDefault()
-                        .DryMatter.Where((d) => (d.Date < curDM.Date)).OrderBy(d => d.Date)?.Last()?.Percentage;
+                        .DryMatter.Where((d) => (d.Date < curDM.Date)).OrderBy(d => d.Date)?.LastOrDefault()?.Percentage;
                     // When there is no earlier entry, lastDM is null and the comparison is false,
                     // so the new value is added.
                     if (!(lastDM==curDM.Percentage))
