@@ -249,12 +249,11 @@ namespace RENREVIO.Common.Dpw.Upd
         if (ctlChg._sOrigHfr != " ") iHFR = 1;
 
         // Key packs herd, control number and HFR flag into one Int64: herd 12, ctl 3456, HFR set
-        // gives 12*1000000 + 3456*10 + 1 = 12034561. Distinct only while ctl stays below 100000;
-        // larger values overlap the herd part.
-        Int64 key = (ctlChg._lOrigHerd * 1000000) + (ctlChg._lOrigCtl * 10) + iHFR;
-        // Add throws on a duplicate key, so two changes from the same original number in the range
-        // abort the sync with an unhandled exception.
-        _vCtlChg.Add(key, ctlChg);
+        // gives 12*10000000 + 3456*10 + 1 = 120034561. Distinct for any control number of up to
+        // six digits.
+        Int64 key = (ctlChg._lOrigHerd * 10000000L) + (ctlChg._lOrigCtl * 10) + iHFR;
+        // When two changes start from the same original number in the range, the first one is kept.
+        if (!_vCtlChg.ContainsKey(key)) _vCtlChg.Add(key, ctlChg);
       }
 
       if (_vCtlChg.Count > 0)
@@ -277,7 +276,7 @@ namespace RENREVIO.Common.Dpw.Upd
             int iHFR = 0;
             if (newHfr != " ") iHFR = 1;
 
-            Int64 newKey = (newKHerd * 1000000) + (newKCtl * 10) + iHFR;
+            Int64 newKey = (newKHerd * 10000000L) + (newKCtl * 10) + iHFR;
 
             if (_vCtlChg.ContainsKey(newKey))
             {
@@ -357,7 +356,7 @@ namespace RENREVIO.Common.Dpw.Upd
 
                 Int64 lRequestCtl = ExtensionMethods.FmtCtl(sRequestCtlString, iCtlOption);
 
-                Int64 chkKey = (lRequestHerd * 1000000) + (lRequestCtl * 10) + iRequestHFR;
+                Int64 chkKey = (lRequestHerd * 10000000L) + (lRequestCtl * 10) + iRequestHFR;
 
                 if (_vCtlChg.ContainsKey(chkKey))
                 {
