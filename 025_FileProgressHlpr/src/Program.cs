@@ -76,12 +76,13 @@ namespace FileProgressHlpr
                     if (fileInfo.Exists)
                     {
                         // Update the registry with the information.
-                        registryWorkspace.SetValue("FileSize", fileInfo.Length,
+                        registryWorkspace.SetValue("FileSize",
+                            (int)Math.Min(fileInfo.Length, int.MaxValue),
                             RegistryValueKind.DWord);
                     }
                 }
 
-                int isItDone = (int)registryWorkspace.GetValue("Finished");
+                int isItDone = (int)registryWorkspace.GetValue("Finished", 0);
                 if (isItDone == 1)
                 {
                     return;
