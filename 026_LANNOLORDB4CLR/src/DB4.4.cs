@@ -783,7 +783,7 @@ namespace LANNOLOR.DB4CLR
 				return DB4RC.NotOpen;
 			}
 
-			m_db4.GetLastComError(out nOutput);
+			(m_db4 ?? (IDB4) m_db4RecLog).GetLastComError(out nOutput);
 
 			return DB4RC.OK;
 		}
@@ -796,7 +796,7 @@ namespace LANNOLOR.DB4CLR
 				throw new DB4Exception(m_rm.GetString("NotOpen"));
 			}
 
-			m_db4.GetLastComError(out nOutput);
+			(m_db4 ?? (IDB4) m_db4RecLog).GetLastComError(out nOutput);
 
 			return;
 		}
