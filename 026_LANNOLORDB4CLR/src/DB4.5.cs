@@ -1006,7 +1006,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>'true' if record was not found.</returns>
 		public bool ReadB( byte[] aKey, int nMaxLth, out byte[] aRecord, out int nRecLth, bool bProtect )
 		{
-			if( Read( aKey, nMaxLth, out aRecord, out nRecLth, bProtect, true ) == DB4RC.NotFound )
+			if( Read( aKey, nMaxLth, out aRecord, out nRecLth, bProtect, true ) != DB4RC.NotFound )
 				return false;
 			return true;
 		}
@@ -1180,7 +1180,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>'true' if record was not found.</returns>
 		public bool ReadB( byte[] aKey, byte[] aRecord, out int nRecLth, int nOffset, bool bProtect )
 		{
-			if( Read( aKey, aRecord, out nRecLth, nOffset, bProtect, true ) == DB4RC.NotFound )
+			if( Read( aKey, aRecord, out nRecLth, nOffset, bProtect, true ) != DB4RC.NotFound )
 				return false;
 			return true;
 		}
