@@ -164,8 +164,8 @@ namespace LANNOLOR.DB4CLR {
                 else
                     return DB4RC.NotOpen;
 
-            // A null record is treated as empty. The pointer below takes the address of element 0,
-            // so the array needs at least one element.
+            // A null record is treated as empty. The pointer below is null when the array is
+            // empty.
             byte[] abUserData = abRecord == null ? new byte[0] : abRecord;
             short nRetCode = 0;
             // The cached user data is sent only with the first user record that succeeds. After
@@ -173,7 +173,7 @@ namespace LANNOLOR.DB4CLR {
             if(m_bRecLogUserDataWritten) {
                 IDB4SetRecordLogging db4 = (IDB4SetRecordLogging) m_db4;
                 unsafe {
-                    fixed (byte *pUserData = &abUserData[0])
+                    fixed (byte *pUserData = abUserData)
                         db4.AddUserRecord((short) abUserData.Length, pUserData,
                                             out nRetCode);
                 }
@@ -182,7 +182,7 @@ namespace LANNOLOR.DB4CLR {
                 // Null cached data is sent as a zero-length array.
                 byte[] abCachedData = m_abRecLogUserData == null ? new byte[0] : m_abRecLogUserData;
                 unsafe {
-                    fixed (byte *pUserData = &abUserData[0])
+                    fixed (byte *pUserData = abUserData)
                         db4.AddUserRecord((short)abUserData.Length, pUserData,
                                             (short) abCachedData.Length, abCachedData,
                                             out nRetCode);
