@@ -812,7 +812,7 @@ namespace LANNOLOR.DB4CLR
 
             short nOffset = last.nOffset;
             int nLth = (last.nLth >= 0) ? last.nLth : 1;
-            int nLastOffset = nOffset + nLth;
+            int nLastOffset = nLth;
 
             if (last.nTotFldLth != -1 && last.nTotFldLth != 0) // take from last field.
                 nLastOffset = last.nTotFldLth;
