@@ -31,8 +31,8 @@ namespace LANNOLOR.DB4CLR
 				if (in_filename[iLth] != ' ')
 					break;
 			}
-			sbyte [] tmp_filename = new sbyte[iLth];
-			Array.Copy (in_filename, 0, tmp_filename, 0, iLth);
+			sbyte [] tmp_filename = new sbyte[iLth + 2];
+			Array.Copy (in_filename, 0, tmp_filename, 0, iLth + 1);
 			// new string(sbyte*) stops at the first zero byte and decodes with the system ANSI
 			// code page.
 			fixed (sbyte *pszBuf = &tmp_filename[0])
