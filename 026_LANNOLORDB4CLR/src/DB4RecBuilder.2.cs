@@ -381,14 +381,14 @@ public partial class DB4RecBuilder {
 			return false;
 
 		//  Handle special cases where box change is all that's required - primitive type being first obvious one
-		if ( asmFld.nReps < 2  &&  asmFld.fldAttr.FieldType != DB4RecFldType.DateTime && asmFld.fldAttr.FieldType != DB4RecFldType.CharArray && asmFld.fldAttr.FieldType != DB4RecFldType.ByteArray ) {
+		if ( asmFld.nReps < 2  &&  asmFld.fldAttr.FieldType != DB4RecFldType.DateTime && asmFld.fldAttr.FieldType != DB4RecFldType.CharArray && asmFld.fldAttr.FieldType != DB4RecFldType.ByteArray && genFld.type != DB4RecFldType.EnumString && genFld.type != DB4RecFldType.BooleanString ) {
 			if ( asmFld.oConst.ToString() == genFld.oConst.ToString() )
 				return true;
 			return false;
 		}
 
 		//  ASCII string values are different boxed based on whether single string or multiple
-		if ( asmFld.fldAttr.FieldType != DB4RecFldType.DateTime && asmFld.fldAttr.FieldType != DB4RecFldType.CharArray && asmFld.fldAttr.FieldType != DB4RecFldType.ByteArray && asmFld.fldAttr.FieldType != DB4RecFldType.EnumString && asmFld.fldAttr.FieldType != DB4RecFldType.BooleanString ) {
+		if ( asmFld.fldAttr.FieldType != DB4RecFldType.DateTime && asmFld.fldAttr.FieldType != DB4RecFldType.CharArray && asmFld.fldAttr.FieldType != DB4RecFldType.ByteArray && asmFld.fldAttr.FieldType != DB4RecFldType.EnumString && asmFld.fldAttr.FieldType != DB4RecFldType.BooleanString && genFld.type != DB4RecFldType.EnumString && genFld.type != DB4RecFldType.BooleanString ) {
 			if ( ((Array)asmFld.oConst).Length != ((Array)genFld.oConst).Length )
 				return false;
 			for ( int i = 0; i < asmFld.nReps; i++ ) {
