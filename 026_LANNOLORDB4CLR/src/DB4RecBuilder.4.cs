@@ -692,6 +692,7 @@ namespace LANNOLOR.DB4CLR
 								sw.WriteLine( strLine);
 								CopyToLine( ref nLine, cgi.cd.nDeriveLine, sr, sw);
 								strLine = sr.ReadLine();
+								++nLine;
 							}
 
 							sb.Append( strLine.Substring(0, cgi.cd.nDeriveCol+1));
