@@ -189,7 +189,7 @@ namespace LANNOLOR.DB4CLR
 								if (sa.Length > 1)
 									sw.WriteLine("\t\t\t\t\t\tif (System.Array.IndexOf(_DB4Rec_as{0}{1}, ((System.Array) value).GetValue(i), 0, _DB4Rec_as{0}{1}.Length) {2} 0)", fgi.strName, (fgi.bMatchTrueVal) ? "True" : "False", (fgi.bMatchTrueVal) ? ">=" : "<");
 								else
-									sw.WriteLine("\t\t\t\t\t\tif (_DB4Rec_str{0}{1} {2}= ((System.Array) value).GetValue(i))", fgi.strName, (fgi.bMatchTrueVal) ? "True" : "False", (fgi.bMatchTrueVal) ? "=" : "!");
+									sw.WriteLine("\t\t\t\t\t\tif ({2}System.Object.Equals(_DB4Rec_str{0}{1}, ((System.Array) value).GetValue(i)))", fgi.strName, (fgi.bMatchTrueVal) ? "True" : "False", (fgi.bMatchTrueVal) ? "" : "!");
 								sw.WriteLine("\t\t\t\t\t\t\tb = true;");
 								// When both flags are set, a value found in neither label list
 								// throws InvBoolPropValue instead of silently becoming false.
@@ -198,7 +198,7 @@ namespace LANNOLOR.DB4CLR
 									if (fgi.saFalseVals.Length > 1)
 										sw.WriteLine("\t\t\t\t\t\telse if (System.Array.IndexOf(_DB4Rec_as{0}False, ((System.Array) value).GetValue(i), 0, _DB4Rec_as{0}False.Length) < 0)", fgi.strName);
 									else
-										sw.WriteLine("\t\t\t\t\t\telse if (_DB4Rec_str{0}False != ((System.Array) value).GetValue(i))", fgi.strName);
+										sw.WriteLine("\t\t\t\t\t\telse if (!System.Object.Equals(_DB4Rec_str{0}False, ((System.Array) value).GetValue(i)))", fgi.strName);
 									sw.WriteLine("\t\t\t\t\t\t\tthrow new LANNOLOR.DB4CLR.DB4Exception(LANNOLOR.DB4CLR.DB4.LookUpExpString(\"InvBoolPropValue\"));");
 								}
 								sw.WriteLine();
