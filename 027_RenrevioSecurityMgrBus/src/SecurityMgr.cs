@@ -73,6 +73,7 @@ namespace Renrevio.SecurityMgr.Bus
             bool userFound = false;
 
             entityId = null;
+            isUserAuthenticated = false;
             loginTime = DateTime.Now;
 
             using (var ctx = new SecurityModelContainer(connectionString))
@@ -104,6 +105,7 @@ namespace Renrevio.SecurityMgr.Bus
                     if (userinfo != null)
                     {
                         isValid = userinfo.LoginPassword == originalPwd;
+                        isUserAuthenticated = isValid;
                     }
                 }
             }
