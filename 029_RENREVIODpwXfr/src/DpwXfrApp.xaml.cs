@@ -64,7 +64,7 @@ namespace RENREVIO.DpwXfr
                     if (cmd.Length > 6)
                         CmdLineArgs["Host"] = cmd[6];
                     else
-                        CmdLineArgs["host"] = "D6PROD";
+                        CmdLineArgs["Host"] = "D6PROD";
                 }
                 else
                     CmdLineArgs["FileToSend"] = string.Empty;
