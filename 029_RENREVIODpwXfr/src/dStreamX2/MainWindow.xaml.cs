@@ -274,6 +274,8 @@ namespace RENREVIO.DpwXfr
                                         var abortedMsg = " Aborted ";
                                         LogMsg( abortedMsg );
                                         Thread.Sleep( 10000 ); // allow time to report error
+                                        step = Step.Abort;
+                                        break;
                                     }
                                     step = Step.GetFromServer;
                                 }
@@ -635,7 +637,7 @@ namespace RENREVIO.DpwXfr
             if( !this.Dispatcher.CheckAccess() )
             {
                 // Invoke the delegate
-                this.Dispatcher.Invoke( new MainWindow.LogMsgDelegate( this.LogMsg ), msg );
+                this.Dispatcher.BeginInvoke( new MainWindow.LogMsgDelegate( this.LogMsg ), msg );
                 return;
             }
             var logMsg = string.Format( "{0} - {1}", DateTime.Now.ToString( "MM/dd/yyyy hh:mm:ss" ), msg );
