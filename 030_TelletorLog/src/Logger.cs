@@ -159,6 +159,7 @@ namespace Telletor.Log
       {
          strError = objE.Message;
          strError += string.Format("\n\tfrom App: {0}, \n\tMessage: {1}",strAppName,strLogLine);
+         sqlConn.Close();
          this.Log(1,strError);
          return false;
       }
