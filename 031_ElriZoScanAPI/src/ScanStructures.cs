@@ -132,9 +132,8 @@ namespace ElriZo.NET_CF.ScanAPI
             {
                 get
                 {
-                    // Only the first 10 of the 16 stored bytes are returned, so tag ids longer
-                    // than 10 bytes come back cut short.
-                    byte[] retValue = new byte[10];
+                    // All 16 stored bytes are returned.
+                    byte[] retValue = new byte[16];
                     retValue[0] = this.tagId1;
                     retValue[1] = this.tagId2;
                     retValue[2] = this.tagId3;
@@ -145,6 +144,12 @@ namespace ElriZo.NET_CF.ScanAPI
                     retValue[7] = this.tagId8;
                     retValue[8] = this.tagId9;
                     retValue[9] = this.tagId10;
+                    retValue[10] = this.tagId11;
+                    retValue[11] = this.tagId12;
+                    retValue[12] = this.tagId13;
+                    retValue[13] = this.tagId14;
+                    retValue[14] = this.tagId15;
+                    retValue[15] = this.tagId16;
                     return retValue;
                 }
             }
