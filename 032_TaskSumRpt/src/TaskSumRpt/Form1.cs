@@ -79,7 +79,7 @@ namespace TaskSumRpt
 
                                 // The task name is the text before the first underscore, e.g.
                                 // "Run3_0412.csv" gives "Run3".
-                                string task = file.Substring(0, k1);
+                                string task = k1 < 0 ? Path.GetFileNameWithoutExtension(file) : file.Substring(0, k1);
                                 DateTime d = System.IO.File.GetCreationTime(csvFile);
 
                                 // The column order set above is relied on by btnRun_Click: 0 is
@@ -183,7 +183,7 @@ namespace TaskSumRpt
 
                     int k1 = file.IndexOf("_");
 
-                    string task = file.Substring(0, k1);
+                    string task = k1 < 0 ? Path.GetFileNameWithoutExtension(file) : file.Substring(0, k1);
                     DateTime d = System.IO.File.GetCreationTime(csvFile);
 
                     GridViewItem newItem = gridCtrl1.Items.Add(true);
