@@ -79,5 +79,16 @@ namespace Enterprise.Tests
             Ok(Db.GetFdngRecs_LastActive(Day, out last));
             Assert.Equal("Morning", Assert.Single(last, f => f.fdngID == fdng.FdngID).name);
         }
+    
+        [Fact]
+        public void FlexRation_NamesItsFeeding()
+        {
+            SetUpRationPenAndFeeding();
+            Ok(PenFdngTgtData.AddPenFdng(Db, Day, pen.PenID, fdng.FdngID, 20.0, rtn.RtnID));
+            ClearCaches();
+            FlexRtnData flex;
+            Ok(FlexRtnData.GetFlexRtn(Db, Day.AddHours(1), rtn.RtnID, fdng.FdngID, out flex));
+            Assert.Equal("AM", flex.FdngName);
+        }
     }
 }
