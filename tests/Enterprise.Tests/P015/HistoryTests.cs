@@ -168,5 +168,36 @@ namespace Enterprise.Tests
             Assert.Equal(0.80, rtn.BaseDmPerc, 6);              // the ration is all corn
             Assert.Equal(2400, ingr.UsageAsFedActUnits, 6);     // the corn that reached the pen
         }
+    
+        // An edit of a loading that nobody else changed is saved under IfNoConflicts.
+        [Fact]
+        public void LoadingEdit_NobodyElseChanged_IsSavedIfNoConflicts()
+        {
+            SetUpFedPen();
+            PutLoad();
+            ClearCaches();
+            ArrayList loads;
+            Ok(HistLoadActData.Get(Day.Date, Day.Date, Db, Day.Date, Day.Date, false, out loads));
+            HistLoadActData lad = null;
+            foreach (HistLoadActData l in loads)
+                if (l.ActLoadStatus == ActLoadStatus.Completed) lad = l;
+            HistLdingActData lding = (HistLdingActData)Assert.Single(lad.HistLdingActDatas);
+            lding.FeederID = 7;
+            Ok(lding.UpdateDb(UpdateRec.IfNoConflicts));
+        }
+
+        // An ingredient with a dry matter record but no comparative one (written before comparative dry matter existed).
+        [Fact]
+        public void IngredientHistoryWithDm_OfAnIngredientWithoutComparativeDm_IsFound()
+        {
+            sIngr ingr = new sIngr { ingrID = 1, dateTime = Day.Date.Ticks, name = "Corn", shortName = "CRN" };
+            Ok(Db.PutIngredient(ref ingr));
+            sIngrDm dm = new sIngrDm { ingrID = 1, dateTime = Day.Date.Ticks, dataValue = 0.8 };
+            Ok(Db.PutIngredientDryMatter(ref dm, false, false));
+            ClearCaches();
+            HistIngrData hid;
+            Ok(HistIngrData.Get(Day.Date, Day.Date, Db, Day.AddHours(10), 1, true, false, out hid));
+            Assert.Equal(0.8, hid.DmPerc, 6);
+        }
     }
 }
