@@ -48,5 +48,29 @@ namespace Enterprise.Tests
             Ok(Db.GetStandardTreeLayout(ref standard));
             Assert.Equal("<tree/>", standard.treeLayout.TrimEnd('\0', ' '));
         }
+    
+        // Another user's change to a graph filter is kept; an edit nobody else changed is saved to the filter's own row.
+        [Fact]
+        public void GraphFilterEdit_KeepsAnotherUsersChange_AndIsSavedToItsOwnRow()
+        {
+            sGraphFilterRec first = new sGraphFilterRec { GraphID = 5, EzFeedRecType = 3, SeqNum = 0, RecIDs = "1,2" };
+            Ok(Db.PutGraphFilter(ref first));
+            sGraphFilterRec second = new sGraphFilterRec { GraphID = 5, EzFeedRecType = 3, SeqNum = 1, RecIDs = "7" };
+            Ok(Db.PutGraphFilter(ref second));
+            Func<short, sGraphFilterRec> read = seq => { sGraphFilterRec r = new sGraphFilterRec { GraphID = 5, EzFeedRecType = 3, SeqNum = seq }; Ok(Db.GetGraphFilter(ref r)); return r; };
+            GraphFilterData mine;
+            Ok(GraphFilterData.Constructor(Db, read(1), out mine));
+            sGraphFilterRec theirs = new sGraphFilterRec { GraphID = 5, EzFeedRecType = 3, SeqNum = 1, RecIDs = "8" };
+            Ok(Db.PutGraphFilter(ref theirs));
+            mine.RecIDs = "9";
+            mine.UpdateDb(UpdateRec.No);
+            Assert.Equal("8", read(1).RecIDs.TrimEnd('\0', ' '));
+
+            Ok(GraphFilterData.Constructor(Db, read(1), out mine));
+            mine.RecIDs = "9";
+            Ok(mine.UpdateDb(UpdateRec.IfNoConflicts));
+            Assert.Equal("9", read(1).RecIDs.TrimEnd('\0', ' '));
+            Assert.Equal("1,2", read(0).RecIDs.TrimEnd('\0', ' '));
+        }
     }
 }
