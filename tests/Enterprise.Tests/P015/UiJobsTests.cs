@@ -301,5 +301,22 @@ namespace Enterprise.Tests
                 Assert.Empty(Db.Errors.StackTraceErrors);
             }
         }
+    
+        // A combined selection (one record holding two pens) is one series holding both pens.
+        [Fact]
+        public void GraphSpec_CombinedSelection_IsOneSelectionHoldingAllItsIDs()
+        {
+            SetUpFedPen();
+            using (GraphPropertiesCtrl props = new GraphPropertiesCtrl(Db))
+            {
+                props.Initialize();
+                props.GraphType = ReportGraphSubTypes.Pen;
+                GraphSelectionData sel;
+                Ok(GraphSelectionData.Constructor(Db, new sGraphSelectionRec { EzFeedRecType = (short)HdFilterType.Pen, RecIDs = pen.PenID + ",0" }, out sel));
+                props.Selection = new ArrayList { sel };
+                GraphSpecObj spec = new GraphSpecObj(Db, props);
+                Assert.Equal(new object[] { pen.PenID, 0 }, ((SelectionObj)Assert.Single(spec.SelectionRecs)).IDs.ToArray());
+            }
+        }
     }
 }
