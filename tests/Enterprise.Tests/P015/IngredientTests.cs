@@ -98,5 +98,24 @@ namespace Enterprise.Tests
             Ok(IngrData.Constructor(Db, DateTime.Now.AddMinutes(1), pre.IngrID, out back));
             Assert.Equal(0.35, back.DmPerc, 6); // the premix ingredient's dry matter is the premix's
         }
+
+        // A delete check (not a delete) changes nothing: the ingredient's tolerance items stay.
+        [Fact]
+        public void DeleteCheck_KeepsTheIngredientsTolerances()
+        {
+            IngrData ingr;
+            Ok(IngrData.AddIngr(Db, Day, "Corn silage", "CSIL", 0.35, 0, out ingr));
+            TolIdentData tolerances;
+            Ok(TolIdentData.AddTolIdent(Db, "Heifer tolerances", out tolerances));
+            TolItemData tol;
+            Ok(TolItemData.AddTolItem(Db, EzDataValues.Ingr_ActUsageAsFedTons, tolerances.TolIdentID, TolObjType.Ingr, ingr.IngrID, 0, 0, 1, 2, out tol));
+            bool okToDelete;
+            string msg;
+            Ok(ingr.DeleteIngr(Db, Day, Operation.Check, out okToDelete, out msg));
+            ClearCaches();
+            ArrayList tols;
+            Ok(TolItemData.Get(Db, TolObjType.Ingr, ingr.IngrID, out tols));
+            Assert.Single(tols);
+        }
     }
 }
