@@ -50,5 +50,16 @@ namespace Enterprise.Tests
             Assert.Equal("Herd A", prog.name);
             Assert.Equal(Day.Ticks, prog.dateTime);
         }
+
+        [Fact]
+        public void PremixLoadListItem_KeepsItsPremix()
+        {
+            LoadListData loadList;
+            Ok(LoadListData.AddLoadList(Db, Day, "Premixes", out loadList));
+            Ok(loadList.AddLoadListItem(Day, 0, CombListItemDefType.PreMix, -12, 0));
+            ArrayList items = new ArrayList();
+            Ok(Db.GetLoadListItems(Day.AddHours(1), loadList.LoadListID, ref items));
+            Assert.Equal(-12, ((sLoadListItem)Assert.Single(items)).itemID);
+        }
     }
 }
