@@ -79,7 +79,7 @@ namespace Enterprise.Tests
             Ok(Db.GetFdngRecs_LastActive(Day, out last));
             Assert.Equal("Morning", Assert.Single(last, f => f.fdngID == fdng.FdngID).name);
         }
-    
+
         [Fact]
         public void FlexRation_NamesItsFeeding()
         {
@@ -89,6 +89,26 @@ namespace Enterprise.Tests
             FlexRtnData flex;
             Ok(FlexRtnData.GetFlexRtn(Db, Day.AddHours(1), rtn.RtnID, fdng.FdngID, out flex));
             Assert.Equal("AM", flex.FdngName);
+        }
+
+        // Always saves over another writer's change: the load is renamed and the other writer's field is kept.
+        [Fact]
+        public void LoadSavedWithAlways_AfterAnotherWriterSavedIt_IsRenamed()
+        {
+            SetUpRationPenAndFeeding();
+            LoadTgtData load;
+            Ok(LoadTgtData.AddLoadTgt(Db, Day, "Load 1", out load));
+            sLoadTgt other = new sLoadTgt { loadID = load.LoadID };
+            Ok(Db.GetLoadTgt(Day, ref other));
+            other.name2 = "L1";
+            other.dateTime = Day.AddHours(1).Ticks;
+            Ok(Db.PutLoadTgt(ref other));
+            load.Name = "Load A";
+            Ok(load.UpdateDb(Day.AddHours(2), UpdateRec.Always));
+            sLoadTgt back = new sLoadTgt { loadID = load.LoadID };
+            Ok(Db.GetLoadTgt(Day.AddHours(3), ref back));
+            Assert.Equal("Load A", back.name);
+            Assert.Equal("L1", back.name2);
         }
     }
 }
