@@ -33,6 +33,19 @@ namespace Enterprise.Tests
             Assert.NotEqual(EZRC.Successful, Db.GetRfslLeft(Day.AddDays(-1), ref none));
         }
 
+        // A score added on a past working day is stamped at the start of that day's last 1000 ticks when the pen's
+        // latest score is older.
+        [Fact]
+        public void ManureScore_AddedOnAPastDayAfterAnOlderScore_IsStampedNearTheEndOfThatDay()
+        {
+            PenTgtData pen;
+            Ok(PenTgtData.AddPen(Db, Day, "Fresh cows", "FRSH", 120, 0, out pen));
+            sManureScore ms = new sManureScore { penID = pen.PenID, dateTime = Day.Ticks, manureScore = 3 };
+            Ok(Db.PutManureScore(ref ms));
+            Ok(pen.AddManureScore(3.5, out ms));
+            Assert.Equal(Day.Date.AddDays(1).AddTicks(-1001).Ticks, ms.dateTime);
+        }
+
         [Fact]
         public void Weather_IsListedByDay()
         {
