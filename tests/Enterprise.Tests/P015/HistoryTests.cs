@@ -31,6 +31,29 @@ namespace Enterprise.Tests
             ClearCaches();
         }
 
+        // A ration ingredient's change is shown against the version before it, with that version's time.
+        [Fact]
+        public void RationIngredientChange_IsShownAgainstThePreviousVersionAndItsTime()
+        {
+            MixerData mixer;
+            Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
+            IngrData corn;
+            Ok(IngrData.AddIngr(Db, Day, "Corn", "CRN", 0.88, 0, out corn));
+            RtnData rtn;
+            Ok(RtnData.AddRtn(Db, Day, "Lact 1", RationType.Mix, out rtn));
+            Ok(RtnIngrData.AddRtnIngr(Db, Day, RationType.Mix, rtn.RtnID, corn.IngrID, 0, 12.5));
+            sRtnIngr first = new sRtnIngr { rtnID = rtn.RtnID, ingrID = corn.IngrID };
+            Ok(Db.GetRtnIngr(Day.AddHours(1), ref first));
+            sRtnIngr next = (sRtnIngr)first.Clone();
+            next.dateTime = Day.AddDays(1).Ticks * -1;   // a later version as stored
+            short len;
+            byte[] rec = next.GetByteArray(out len);
+            RecChangeData change;
+            Ok(RecChangeData.Constructor(Db, rec, len, false, out change));
+            Ok(change.GetExtendedData());
+            Assert.Equal(new DateTime(first.dateTime), change.OldRecDateTime);
+        }
+
         [Fact]
         public void HistPenData_HoldsTheDaysCountAndFeedingTargets()
         {
