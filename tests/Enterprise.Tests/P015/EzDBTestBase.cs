@@ -35,6 +35,7 @@ namespace Enterprise.Tests
                 if (clear != null)
                     clear.Invoke(null, new object[] { Db });
             }
+            ReportSpecData.ClearHashTables();
         }
 
         /// <summary>Asserts success, showing the EzDB error list otherwise.</summary>

@@ -23,6 +23,25 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Pen intake", "Pen intake (copy)" }, Array.ConvertAll(all.ToArray(), o => ((ReportGraphSpecData)o).Name));
         }
 
+        // Another user changes the grouping after this report was read; saving a new name keeps their grouping.
+        [Fact]
+        public void Report_SavedAfterAnotherUsersEdit_KeepsBothChanges()
+        {
+            ReportSpecData rsd;
+            Ok(ReportSpecData.AddReport(Db, new byte[0], "Pen report", (byte)ReportGraphSubTypes.Pen, "1", "2", out rsd));
+            sReportRec other = new sReportRec { ReportID = rsd.ReportID };
+            Ok(Db.GetReportSpec(ref other));
+            other.Grouping = "5";
+            Ok(Db.PutReport(ref other));
+
+            rsd.Name = "Pen intake";
+            Ok(rsd.UpdateDb(UpdateRec.Always));
+            sReportRec back = new sReportRec { ReportID = rsd.ReportID };
+            Ok(Db.GetReportSpec(ref back));
+            Assert.Equal("Pen intake", back.Name.TrimEnd('\0', ' '));
+            Assert.Equal("5", back.Grouping.TrimEnd('\0', ' '));
+        }
+
         [Fact]
         public void ReportFilters_OfOneTypeAreReadBackBySequenceNumber()
         {
