@@ -42,6 +42,16 @@ namespace Enterprise.Tests
             Assert.Equal("5", back.Grouping.TrimEnd('\0', ' '));
         }
 
+        // Month to date runs through today, so with yesterday chosen as well the report still ends today.
+        [Fact]
+        public void BasicDates_YesterdayAndMonthToDate_EndToday()
+        {
+            ReportGraphSpecData spec;
+            Ok(ReportGraphSpecData.AddReportGraph(Db, true, "Pen intake", ReportGraphTypes.Report, out spec));
+            spec.BasicDatesCollection = new ArrayList { ReportGraphBasicDates.OneDayAgo, ReportGraphBasicDates.CurrentMTD };
+            Assert.Equal(DateTime.Today, spec.EndingDate.Date);
+        }
+
         [Fact]
         public void ReportFilters_OfOneTypeAreReadBackBySequenceNumber()
         {
