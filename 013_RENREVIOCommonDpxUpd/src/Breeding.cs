@@ -263,7 +263,8 @@ namespace RENREVIO.Common.DpxUpd
 				// day count rebuilds the event date.
 				DateTime dt1800 = new DateTime ( 1800, 12, 28 );
 				DateTime new_mdt = dt1800.AddDays ( in_mdate );
-				PutBreeding ( ref b, ref dbRepr, ref new_mdt );
+				if ( PutBreeding ( ref b, ref dbRepr, ref new_mdt ) != 0 )
+					return DB4RC.Error;
 			}
 
 			Serialize();
@@ -316,9 +317,8 @@ namespace RENREVIO.Common.DpxUpd
 						else if ( Rtag == "Breeding" )
 						{
 							RENREVIO.Common.Dpw.Cow.DB4Recs.Breeding cbreed = ( RENREVIO.Common.Dpw.Cow.DB4Recs.Breeding ) B [ 0 ];
-							// The scan stops at the first record of another cow, or one whose hfr
-							// is not a blank.
-							if ( cbreed.herd != System.Convert.ToInt32 ( GetField ( 193 ) ) || cbreed.hfr != ' ' || cbreed.ctl != System.Convert.ToInt32 ( GetField ( 195 ) ) )
+							// The scan stops at the first record of another cow.
+							if ( cbreed.herd != System.Convert.ToInt32 ( GetField ( 193 ) ) || cbreed.hfr != hfr || cbreed.ctl != System.Convert.ToInt32 ( GetField ( 195 ) ) )
 								break;
 						
 							long cdate = cbreed.date;

@@ -263,7 +263,8 @@ namespace RENREVIO.Common.DpxUpd
 				// so BRec.date equals days again.
 				DateTime eventDate = new DateTime(1800, 12, 28);
 				eventDate = eventDate.AddDays(days);
-				PutBreeding(ref brdRec, ref reproDb, ref eventDate);
+				if (PutBreeding(ref brdRec, ref reproDb, ref eventDate) != 0)
+					return DB4RC.Error;
 			}
 
 			Serialize();
@@ -313,7 +314,7 @@ namespace RENREVIO.Common.DpxUpd
 							// so only this cow's earlier events are examined.
 							if (cur.herd != Convert.ToInt32(GetField(193)))
 								break;
-							if (cur.hfr != ' ')
+							if (cur.hfr != hfr)
 								break;
 							if (cur.ctl != Convert.ToInt32(GetField(195)))
 								break;
