@@ -1550,18 +1550,18 @@ namespace RENREVIO.Common.DpxUpd
                                                     // from offset 64 and the ID from offset 47 into
                                                     // the matching member.
                                                     master.cowbn = sRestore.Substring(64, 9);
-                                                    SetExpandedField(master, Upd.ExpandedFieldType.CowId, sRestore.Substring(47, 5));
+                                                    SetExpandedField(master, Upd.ExpandedFieldType.CowId, sRestore.Substring(47, 15));
                                                     master.cowbrd = sRestore.Substring(45, 2);
                                                     break;
                                                 case "D":	//Dam
                                                     master.dambn = sRestore.Substring(64, 9);
-                                                    SetExpandedField(master, Upd.ExpandedFieldType.DamId, sRestore.Substring(47, 5));
-                                                    master.dambrd = sRestore.Substring(64, 9);
+                                                    SetExpandedField(master, Upd.ExpandedFieldType.DamId, sRestore.Substring(47, 15));
+                                                    master.dambrd = sRestore.Substring(45, 2);
                                                     break;
                                                 case "S":	//Sire
                                                     master.sire = sRestore.Substring(64, 9);
-                                                    SetExpandedField(master, Upd.ExpandedFieldType.SireId, sRestore.Substring(47, 5));
-                                                    master.sirebrd = sRestore.Substring(64, 9);
+                                                    SetExpandedField(master, Upd.ExpandedFieldType.SireId, sRestore.Substring(47, 15));
+                                                    master.sirebrd = sRestore.Substring(45, 2);
                                                     break;
                                             }
                                             rc = _db.Update(master);

@@ -1565,18 +1565,18 @@ namespace RENREVIO.Common.DpxUpd
                                         {
                                             case "A":
                                                 m.cowbn = sRestore.Substring(64, 9);
-                                                SetExpandedField(m, Upd.ExpandedFieldType.CowId, sRestore.Substring(47, 5));
+                                                SetExpandedField(m, Upd.ExpandedFieldType.CowId, sRestore.Substring(47, 15));
                                                 m.cowbrd = sRestore.Substring(45, 2);
                                                 break;
                                             case "D":
                                                 m.dambn = sRestore.Substring(64, 9);
-                                                SetExpandedField(m, Upd.ExpandedFieldType.DamId, sRestore.Substring(47, 5));
-                                                m.dambrd = sRestore.Substring(64, 9);
+                                                SetExpandedField(m, Upd.ExpandedFieldType.DamId, sRestore.Substring(47, 15));
+                                                m.dambrd = sRestore.Substring(45, 2);
                                                 break;
                                             case "S":
                                                 m.sire = sRestore.Substring(64, 9);
-                                                SetExpandedField(m, Upd.ExpandedFieldType.SireId, sRestore.Substring(47, 5));
-                                                m.sirebrd = sRestore.Substring(64, 9);
+                                                SetExpandedField(m, Upd.ExpandedFieldType.SireId, sRestore.Substring(47, 15));
+                                                m.sirebrd = sRestore.Substring(45, 2);
                                                 break;
                                         }
 
