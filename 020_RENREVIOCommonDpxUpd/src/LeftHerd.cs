@@ -231,9 +231,9 @@ namespace RENREVIO.Common.DpxUpd
                 if (dbtype == Upd.DBType.TXT)
                 {
                     string Line = Input.ToString();
-                    // A field is filled only when the line runs past its end, so a reason at the
-                    // very end of the line is not read.
-                    if (Line.Length > (F._Displ + F._Len))
+                    // A field is filled only when the line reaches its end, so a reason at the
+                    // very end of the line is read.
+                    if (Line.Length >= (F._Displ + F._Len))
                     {
                         String Data = Line.Substring(F._Displ, F._Len);
                         F._Data = Data;
