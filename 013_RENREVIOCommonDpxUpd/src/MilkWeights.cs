@@ -46,7 +46,7 @@ namespace RENREVIO.Common.DpxUpd
 
                 string data = f._Data;
 
-                if(data=="")continue;
+                if(data.Trim()=="")continue;
 
                 switch(f._FldNo)
                 {
@@ -318,14 +318,14 @@ namespace RENREVIO.Common.DpxUpd
             this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "RecCode", 19,1,0,0,"",0,""));
             this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "SubCode", 20,1,0,0,"",0,""));
 
-            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "P.Date", 21,6,8,2,"",0,""));
-            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "Milk1", 27,4,0,0,"",0,""));
-            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "Milk2", 31,4,0,0,"",0,""));
+            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "P.Date", 21,6,8,24,"",0,""));
+            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "Milk1", 27,4,0,2,"",0,""));
+            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "Milk2", 31,4,0,3,"",0,""));
             this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "Milk3", 35,4,8,4,"",0,""));
-            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "Milk4", 39,4,8,4,"",0,""));
-            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "T-Str", 44,3,8,3,"",0,""));
-            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "TCAR", 47,2,8,3,"",0,""));
-            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "Sample", 49,5,8,3,"",0,""));
+            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "Milk4", 39,4,8,86,"",0,""));
+            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "T-Str", 44,3,8,6,"",0,""));
+            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "TCAR", 47,2,8,7,"",0,""));
+            this.Fields.Add(new Field(SpecType.data,UPDATE_ID.PROD, "Sample", 49,5,8,5,"",0,""));
 			
             foreach(Field f  in this.Fields)
             {

@@ -34,7 +34,7 @@ namespace RENREVIO.Common.DpxUpd
 			{
 				Field curFld = (Field)Fields[i];
 				string Data = curFld._Data;
-				if(Data=="") continue;
+				if(Data.Trim()=="") continue;
 				switch (curFld._FldNo)
 				{
 					case 24:	// Date
@@ -222,14 +222,14 @@ namespace RENREVIO.Common.DpxUpd
 			Fields.Add(new	Field(7,14,"Ctl_Instance",14,5,0,0,"",0,""));		// Animal BHAFR
 			Fields.Add(new	Field(7,14,"RecCode",19,1,0,0,"",0,""));		// HDR Record Code
 			Fields.Add(new	Field(7,14,"SubCode",20,1,0,0,"",0,""));		// HDR Sub Code
-			Fields.Add(new	Field(7,14,"P.Date",21,6,08,2,"",0,""));		// Milk Test Date
-			Fields.Add(new	Field(7,14,"Milk1",27,4,0,0,"",0,""));		// Milk Test Milk 1
-			Fields.Add(new	Field(7,14,"Milk2",31,4,0,0,"",0,""));		// Milk Test Milk 2 
+			Fields.Add(new	Field(7,14,"P.Date",21,6,08,24,"",0,""));		// Milk Test Date
+			Fields.Add(new	Field(7,14,"Milk1",27,4,0,2,"",0,""));		// Milk Test Milk 1
+			Fields.Add(new	Field(7,14,"Milk2",31,4,0,3,"",0,""));		// Milk Test Milk 2 
 			Fields.Add(new	Field(7,14,"Milk3",35,4,08,4,"",0,""));		// Milk Test Milk 3
-			Fields.Add(new	Field(7,14,"Milk4",39,4,08,4,"",0,""));		// Milk Test Milk 4
-			Fields.Add(new	Field(7,14,"T-Str",44,3,08,3,"",0,""));		// Milk Test T Strength
-			Fields.Add(new	Field(7,14,"TCAR",47,2,08,3,"",0,""));		// Milk Test TCAR
-			Fields.Add(new	Field(7,14,"Sample",49,5,08,3,"",0,""));		// Milk Test Sample Num
+			Fields.Add(new	Field(7,14,"Milk4",39,4,08,86,"",0,""));		// Milk Test Milk 4
+			Fields.Add(new	Field(7,14,"T-Str",44,3,08,6,"",0,""));		// Milk Test T Strength
+			Fields.Add(new	Field(7,14,"TCAR",47,2,08,7,"",0,""));		// Milk Test TCAR
+			Fields.Add(new	Field(7,14,"Sample",49,5,08,5,"",0,""));		// Milk Test Sample Num
 
 
 			foreach(Field fld in Fields)
