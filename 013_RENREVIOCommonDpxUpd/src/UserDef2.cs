@@ -244,8 +244,9 @@ namespace RENREVIO.Common.DpxUpd
             string sSeq = GetField(7);
             try
             {
-                // An empty or non-numeric sequence leaves Seq at 0.
-                udf.Seq = int.Parse(sSeq);
+                // Type 21 takes the seq it was stored under; for others an empty or non-numeric
+                // sequence leaves Seq at 0.
+                udf.Seq = (this.iField == 21) ? this.Seq : int.Parse(sSeq);
             }
             catch (Exception)
             { }
@@ -322,11 +323,13 @@ namespace RENREVIO.Common.DpxUpd
                 // and stops at the first record of another animal, or a UDef11 record dated after
                 // the event.
                 Ret = d.GetUdef(ref dbUdf, ref defs, 1, true, ref sTable, cnt);
+                bool bFirstRead = (Ret == DB4RC.SUCCESS);
                 while (true)
                 {
                     // jump to next record, if found then get sequence
-                    if (Ret == DB4RC.SUCCESS || Ret == DB4RC.EOF)
+                    if (!bFirstRead && (Ret == DB4RC.SUCCESS || Ret == DB4RC.EOF))
                         Ret = d.GetUdef(ref dbUdf, ref defs, -1, true, ref sTable, cnt);
+                    bFirstRead = false;
                     if (Ret == DB4RC.SUCCESS)
                     {
                         if (sTable == "UDef11")
@@ -465,7 +468,7 @@ namespace RENREVIO.Common.DpxUpd
                             {
                                 iMaxSeq = iMaxSeq + 1;
                                 // Convert.ToByte throws once the sequence passes 255. That
-                                // exception is caught below, and the method returns 0.
+                                // exception is caught below, and the method returns 1.
                                 UdfRec.seq = Convert.ToByte(iMaxSeq);
                                 ret = dbUdf.Add(UdfRec);
                                 if (ret == DB4RC.SUCCESS || ret == DB4RC.EXISTS)
@@ -535,7 +538,7 @@ namespace RENREVIO.Common.DpxUpd
                 }
             }
             catch (Exception)
-            { }
+            { return 1; }
             return 0;
         }
 
@@ -654,16 +657,16 @@ namespace RENREVIO.Common.DpxUpd
 
                             if (((UDef11)defs[1]).type == Convert.ToInt32(sType)) // event type
                             {
-                                // Types below 21 are undone by deleting the single record for that
-                                // type.
-                                if (Convert.ToInt32(sType) < 21)
+                                // A record with no old data logged was new, so it is deleted;
+                                // otherwise types below 21 restore their single record.
+                                if (sData.Trim() == "" && (Convert.ToInt32(sType) < 21 || ((UDef11)defs[1]).seq == bSeq))
                                 {
                                     Ret = udfDB.Delete((UDef11)defs[1]);
                                     break;
                                 }
                                 else
                                 {
-                                    if (((UDef11)defs[1]).seq == bSeq)
+                                    if (((UDef11)defs[1]).seq == bSeq || Convert.ToInt32(sType) < 21)
                                     {
                                         // If I got this far we have some more than
                                         // 50 char Data field serialized in the update file we

@@ -327,8 +327,9 @@ namespace RENREVIO.Common.DpxUpd
             string sSeq = GetField(7);
             try
             {
-                // A seq that does not parse leaves Alt.Seq at 0.
-                Alt.Seq = int.Parse(sSeq);
+                // Type 21 takes the seq it was stored under; for others a seq that does not parse
+                // leaves Alt.Seq at 0.
+                Alt.Seq = (iField == 21) ? Seq : int.Parse(sSeq);
             }
             catch (Exception)
             {
@@ -426,8 +427,11 @@ namespace RENREVIO.Common.DpxUpd
                 // This scan relies on records coming back in key order of herd, hfr, animal and
                 // date. Leaving any of these keys ends the search.
                 rc = DpDBData.GetUdef(ref dbUdf, ref KeyBuffer, 1, true, ref TABLE, OtherDbType);
+                bool bFirstRead = (rc == DB4RC.EOK);
                 do{
-                    rc = DpDBData.GetUdef(ref dbUdf, ref KeyBuffer, -1, true, ref TABLE, OtherDbType);
+                    if (!bFirstRead)
+                        rc = DpDBData.GetUdef(ref dbUdf, ref KeyBuffer, -1, true, ref TABLE, OtherDbType);
+                    bFirstRead = false;
                     if(rc == DB4RC.EOK)
                     {
                         if(TABLE == "UDef11")
@@ -695,9 +699,9 @@ namespace RENREVIO.Common.DpxUpd
             }
             catch (Exception de)
             {
-                // Any other exception is caught here, and the method returns 0 even though the
-                // write may not have finished.
+                // Any other exception is caught here, and the method reports it as a failure.
                 string xcp = de.Message;
+                return 1;
             }
 
             return 0;//---------------------------------------------------
@@ -773,7 +777,7 @@ namespace RENREVIO.Common.DpxUpd
             //HFR: Single Character
 
             if (shfr.Trim() != "")
-                UdfRec.hfr = Convert.ToByte(shfr);
+                UdfRec.hfr = Convert.ToByte(shfr[0]);
             else
                 UdfRec.hfr = Convert.ToByte(' ');
 
@@ -861,9 +865,9 @@ namespace RENREVIO.Common.DpxUpd
                             {
                                 continue;
                             }
-                            // Codes below 21 have one record per animal, so the matched record is
-                            // deleted instead of being restored.
-                            if (Convert.ToInt32(sCode) < 21)
+                            // Codes below 21 have one record per animal; when no old data was
+                            // logged the matched record was new, so it is deleted.
+                            if (Convert.ToInt32(sCode) < 21 && sData.Trim() == "")
                             { // Actual UDF Data...
                                 rc = db4.Delete((IDB4Record)(RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]);
                                 break; // Do only once since data type
@@ -871,9 +875,15 @@ namespace RENREVIO.Common.DpxUpd
 
                             MaxSeq = ((RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]).seq;	//just keep track of last upd's seq number
                             // For type 21, only the record with the logged seq is restored, using
-                            // the old data carried in the undo line.
-                            if (MaxSeq == seqToRemove)
+                            // the old data carried in the undo line; other codes restore the matched record.
+                            if (MaxSeq == seqToRemove || Convert.ToInt32(sCode) < 21)
                             {
+                                // A newly added type 21 record has no old data, so it is deleted.
+                                if (sData.Trim() == "")
+                                {
+                                    rc = db4.Delete((IDB4Record)(RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]);
+                                    break;
+                                }
                                 string sDataFirstHalf = sData;
                                 string sDataSecondHalf = string.Empty;
                                 // The data is split back into its two 50-character halves. For
