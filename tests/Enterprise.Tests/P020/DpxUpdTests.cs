@@ -113,6 +113,15 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void HealthLineLoadedFromTextKeepsItsEvent()
+        {
+            var he = new HealthEvent();
+            he.LoadUpd("03/14/26 00077     7h2603141   7MAST LF", Upd.DBType.TXT);
+            Keyed(he).Serialize();
+            Assert.EndsWith("7H260314    7MAST LF", Lines()[0]);
+        }
+
+        [Fact]
         public void BreedingSetsLastBreedingAndUndoRestoresIt()
         {
             var b = Keyed(new Breeding());
@@ -292,6 +301,19 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void MilkTestLineLoadedFromTextIsStored()
+        {
+            var mw = new MilkWeights();
+            mw.LoadUpd("03/14/26 00077     7P041026 321 298           4      7", Upd.DBType.TXT);
+            Assert.Equal(0, Keyed(mw).Apply(ref dbProd));
+            var p = new X.Prod1();
+            p.InitKey();
+            p.Herd = 1234; p.Ctl = 77; p.Hfr[0] = ' '; p.date = Day("260410"); p.mno = 1;
+            Assert.Equal(DB4RC.OK, prodDb.Read(p));
+            Assert.Equal(new[] { 321, 298, 4, 7 }, new[] { (int)p.mlk1, p.mlk2, p.tstr, p.smpl });
+        }
+
+        [Fact]
         public void RfidKeptInStepWithMaster()
         {
             var u = new UpdBase();
@@ -372,6 +394,28 @@ namespace Enterprise.Tests
             e.Add(3, "Z");
             Assert.Equal((DB4RC)8, e.Apply(ref cow, ref dbCow, ref dbRepro, ref dbUdf, ref dbProd, ref none, ref dbRfid, 1));
             Assert.Equal(1, Count(cowDb));
+        }
+
+        [Fact]
+        public void EnrollIdChangeUndoRestoresFullIdAndBreed()
+        {
+            var m = ReadCow();
+            m.CowCntry = "USA"; m.cowid = "840003012345"; m.cowbrd = "HO"; m.cowbn = "DAISY";
+            m.DamCntry = "USA"; m.damid = "840003099999"; m.dambrd = "BS"; m.dambn = "ROSE";
+            Assert.Equal(DB4RC.OK, cowDb.Update(m));
+            var undo = new Enroll(outFile);
+            undo.Add(3, "C");
+            undo.AddUndoFields(undo, ReadCow());
+            undo.Serialize();
+            m = ReadCow();
+            m.CowCntry = "CAN"; m.cowid = "1"; m.cowbrd = "JE"; m.damid = "2"; m.dambrd = "JE";
+            Assert.Equal(DB4RC.OK, cowDb.Update(m));
+            cow._Obj = ReadCow();
+            foreach (string line in new[] { Lines()[0], Lines()[1], Lines()[2] })   // the cow, dam and sire lines
+                Assert.Equal(DB4RC.OK, undo.Undo(line, line, ref cow, ref dbCow));
+            m = ReadCow();
+            Assert.Equal(new[] { "USA", "840003012345", "HO", "USA", "840003099999", "BS" },
+                new[] { m.CowCntry.Trim(), m.cowid.Trim(), m.cowbrd.Trim(), m.DamCntry.Trim(), m.damid.Trim(), m.dambrd.Trim() });
         }
 
         [Fact]
