@@ -168,6 +168,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void UpdSyncTakesTwoChangesFromOneOriginalNumber()
+        {
+            string dir = NewFolder();
+            using (var db = new Db())
+            {
+                db.Open(dir, "", 0);
+                AddEnr(db, 55, DateTime.Now.AddHours(-2), "X", 100, 200);
+                AddEnr(db, 55, DateTime.Now.AddHours(-1), "X", 100, 300);
+            }
+            string file = dir + "upd.txt";
+            File.WriteAllLines(file, new[] { ImportLine("00000055", "   101", "BRED 20240302") });
+            long result;
+            Assert.Equal(0, NewSync().UpdSync("x,DPW.ImportSpec.v2", file, dir, "", "", "", "55", DateTime.Now.AddDays(-1), "", out result));
+        }
+
+        [Fact]
         public void UpdSyncRefusesMissingFileAndForeignImportDefinition()
         {
             string dir = NewFolder();
