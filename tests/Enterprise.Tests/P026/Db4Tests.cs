@@ -118,6 +118,19 @@ namespace Gen
         }
 
         [Fact]
+        public void ReadBIsTrueOnlyWhenTheKeyIsMissing()
+        {
+            using (DB4 db = Filled(10))
+            {
+                byte[] ab = new byte[64];
+                int n;
+                Assert.False(db.ReadB(Rec(10), ab, out n));
+                Assert.Equal("r10", Data(ab, n));
+                Assert.True(db.ReadB(Rec(11), 64, out ab, out n));
+            }
+        }
+
+        [Fact]
         public void UpdateDeleteAndRangeDelete()
         {
             using (DB4 db = Filled(10, 20, 30, 40))
