@@ -442,5 +442,13 @@ namespace Enterprise.Tests
             Assert.Equal(2, Directory.GetFiles(_data).Length);
             r.Close();
         }
+
+        [Fact]
+        public void FileSorterPutsNamesWithAnInvalidDateLast()
+        {
+            ArrayList list = new ArrayList { "/d/Farm~Milk~13-45-2026 at 10-30-00.EZR", "/d/notes.EZR", "/d/" + Rpt };
+            list.Sort(new FileSorter(null));
+            Assert.Equal("/d/" + Rpt, list[0]);
+        }
     }
 }
