@@ -42,6 +42,8 @@ namespace Enterprise.Tests
             Assert.True(again.BornOnFarm);
             Assert.Equal(MovementType.Birth, Assert.Single(again.Movements).Type);
             Assert.False(Zip.ExtractArchive(Path.Combine(dir, "none.gz"), dir));
+            Assert.True(Zip.ExtractArchive(gz, Path.Combine(dir, "new")));   // a folder not there yet
+            Assert.True(File.Exists(Path.Combine(dir, "new", "herd.xml")));
         }
 
         [Fact]
@@ -56,8 +58,8 @@ namespace Enterprise.Tests
             herd.AddHerd(other, new[] { Herd.AnimalIdentifier.Id, Herd.AnimalIdentifier.ShortEarTag });
 
             Assert.Equal(2, herd.Animals.Count);
-            Animal merged = herd.GetAnimalById(7);
-            Assert.Equal("NL1", merged.Id);   // the longer id wins
+            Animal merged = herd.GetAnimalById("NL1");
+            Assert.Equal("NL1", merged.Id);   // the longer id wins, and the herd is keyed by it
             Assert.Equal("NL 123456782", merged.EarTag);
             Assert.Equal(12, merged.Number);
             Assert.Equal("Bella", merged.Name);
@@ -104,6 +106,18 @@ namespace Enterprise.Tests
                 cow.SuspiciousData.Select(s => s.SuspiciousType.ToString()));
             Assert.Equal(new DateTime(1899, 1, 1), calf.BirthDate);
             Assert.Equal(MovementType.Birth, Assert.Single(calf.Movements).Type);
+        }
+
+        [Fact]
+        public void Cleanup_MergesDuplicateLactationsHeldOutOfDateOrder()
+        {
+            var herd = new Herd();
+            Animal cow = Cow("1", "NL123456782", new DateTime(2015, 1, 1));
+            foreach (var d in new[] { new DateTime(2019, 3, 3), new DateTime(2016, 1, 1), new DateTime(2019, 3, 1) })
+                cow.Lactations.Add(new Lactation { CalvingDate = d });
+            herd.AddAnimal(cow);
+            herd.CleanupVirtualHerdData();
+            Assert.Equal(new DateTime(2019, 3, 1), Assert.Single(cow.Lactations).CalvingDate);
         }
 
         [Fact]
