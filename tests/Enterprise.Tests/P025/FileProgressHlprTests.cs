@@ -61,7 +61,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ProgramStartedWithFinishedSetWritesSizeOnceAndEnds_AndFailsWithoutFinished()
+        public void ProgramStartedWithFinishedSetWritesSizeOnceAndEnds_AndKeepsPollingWithoutFinished()
         {
             string file = Path.GetTempFileName(), done = NewSubKey(), bare = NewSubKey();
             File.WriteAllBytes(file, new byte[42]);
@@ -79,8 +79,9 @@ namespace Enterprise.Tests
                     Assert.Equal(42, key.GetValue("FileSize"));
 
                 p = StartProgram(file, bare);
-                Assert.True(p.WaitForExit(20000));
-                Assert.NotEqual(0, p.ExitCode);
+                bool bEnded = p.WaitForExit(5000);
+                if (!bEnded) p.Kill();
+                Assert.False(bEnded);
             }
             finally
             {
