@@ -181,6 +181,7 @@ namespace Enterprise.Tests
             string chosen = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "p032_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(chosen, "sub"));
             File.WriteAllText(Path.Combine(chosen, "Dry_1.csv"), "Cow\n1\n");
+            File.WriteAllText(Path.Combine(chosen, "Calving.csv"), "Cow\n3\n");
             File.WriteAllText(Path.Combine(chosen, "sub", "Dry_2.csv"), "Cow\n2\n");
             Modal(f, "btnBrowse", delegate(Form dlg)
             {
@@ -190,8 +191,10 @@ namespace Enterprise.Tests
                     if (c is Button && c.Text == "OK") ((Button)c).PerformClick();
             });
             Directory.Delete(chosen, true);
-            Assert.Equal(1, Grid(f).Items.Count);
-            Assert.Equal("Dry|d|d|-|Dry_1.csv", Row(Grid(f).Items[0]));
+            Assert.Equal(2, Grid(f).Items.Count);
+            string[] rows = { Row(Grid(f).Items[0]), Row(Grid(f).Items[1]) };
+            Array.Sort(rows);
+            Assert.Equal(new[] { "Calving|d|d|-|Calving.csv", "Dry|d|d|-|Dry_1.csv" }, rows);
             f.Close();
         }
 
