@@ -54,6 +54,18 @@ namespace Enterprise.Tests
             Assert.Equal(new DateTime(first.dateTime), change.OldRecDateTime);
         }
 
+        // A ration added for later today has a load target that is not current yet; the day's load history is still built.
+        [Fact]
+        public void LoadHistory_WithARationAddedForLaterToday_IsBuilt()
+        {
+            SetUpFedPen();
+            RtnData later;
+            Ok(RtnData.AddRtn(Db, DateTime.Now.AddMinutes(30), "Lact 2", RationType.Mix, out later));
+            ClearCaches();
+            ArrayList unloads;
+            Ok(HistUnldingActData.Get(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), Db, DateTime.Now, pen.PenID, out unloads));
+        }
+
         [Fact]
         public void HistPenData_HoldsTheDaysCountAndFeedingTargets()
         {
