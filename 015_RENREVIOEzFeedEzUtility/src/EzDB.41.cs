@@ -899,7 +899,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     if (sFilename.ToUpper().IndexOf("SCREENSTATE.XML") == -1)
                     {
                         // check if this is an admin
-                        if (File.Exists(System.Text.RegularExpressions.Regex.Replace(DatabaseName, @"\.ezw", ".admin", System.Text.RegularExpressions.RegexOptions.IgnoreCase)))
+                        if (File.Exists(Path.ChangeExtension(DatabaseName, ".admin")))
                         {
                             // Inserts "Errors\" before the file name in UnkString, so an error log
                             // zipped flat as "E1.xml" comes back inside an Errors subfolder.

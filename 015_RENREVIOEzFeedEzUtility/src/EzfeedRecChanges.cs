@@ -136,7 +136,7 @@ namespace RENREVIO.EzFeed.EzUtility
         bool admFileExists = false;
         // Whether a ".admin" file sits next to the ".ezw" database is passed on to
         // RecChangeData.Constructor.
-        string adminFileName = System.Text.RegularExpressions.Regex.Replace(_ezdb.DatabaseName, @"\.ezw", ".admin", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        string adminFileName = Path.ChangeExtension(_ezdb.DatabaseName, ".admin");
         if (File.Exists(adminFileName))
         {
           admFileExists = true;

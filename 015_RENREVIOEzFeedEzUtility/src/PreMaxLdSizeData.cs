@@ -284,7 +284,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     if (_sRtnMaxLdSizeOrig.dateTime != srtPreMaxLdSizeDb.dateTime)
                     {
                         //database changed since last retrieved
-                        if (updateRec != UpdateRec.Override && updateRec != UpdateRec.IfNoConflicts)
+                        if (updateRec == UpdateRec.IfNoChange)
                         {
                             ezDB.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(),
                                 Environment.StackTrace,

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using RENREVIO.Ctrls.SlideOutWindows;
 
@@ -97,8 +96,8 @@ namespace RENREVIO.EzFeed.EzUtility
 				_ezDb.Errors.SupressErrors = false;
 				
 				// Administration Tree Permissions
-				string sAdminName = Regex.Replace(_ezDb.DatabaseName, @"\.ezw", ".admin", RegexOptions.IgnoreCase);
-				// The admin file sits beside the database, with ".ezw" replaced by ".admin", so
+				string sAdminName = Path.ChangeExtension(_ezDb.DatabaseName, ".admin");
+				// The admin file sits beside the database, with its extension changed to ".admin", so
 				// Farm.ezw pairs with Farm.admin. Its presence alone lets the user move, rename,
 				// delete and save properties inside Standard.
 				if (File.Exists(sAdminName))

@@ -370,10 +370,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             _alBasicDates.Contains(ReportGraphBasicDates.ThreeDaysAgo) ? 3 :
                             _alBasicDates.Contains(ReportGraphBasicDates.TwoDaysAgo) ? 2 :
                             _alBasicDates.Contains(ReportGraphBasicDates.OneDayAgo) ? 1 : 0;
-                        DateTime dt7 = DateResolverEx.ResolveDate(DateType.Day, daysBack, DateAdjType.Begin, false);
-                        if (dt7 < retVal)
+                        DateTime dtDays = DateResolverEx.ResolveDate(DateType.Day, daysBack, DateAdjType.Begin, false);
+                        if (dtDays < retVal)
                         {
-                            retVal = dt7;
+                            retVal = dtDays;
                         }
                     }
                     else if (_alBasicDates.Contains(ReportGraphBasicDates.Last7Days))
