@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 17 (002): the device manager's forms over a Tasks host holding three tasks, the devices
+    // The device manager's forms over a Tasks host holding three tasks, the devices
     // Dev1-Dev3 of pdaplus.db and herds 34 and 12; RalvaToSync's folder comes from HKLM.
     [Collection("dpw.ini")]
     public class DeviceMgrTests : IDisposable

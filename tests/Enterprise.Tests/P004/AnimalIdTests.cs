@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: animal IDs, control numbers and ages.
+    // Animal IDs, control numbers and ages.
     public class AnimalIdTests
     {
         [Fact]

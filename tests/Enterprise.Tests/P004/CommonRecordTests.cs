@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 6: one record of each RENREVIO.Common family written into a DB4 file through the
+    // One record of each RENREVIO.Common family written into a DB4 file through the
     // replacement engine and read back by key.
     public class CommonRecordTests
     {

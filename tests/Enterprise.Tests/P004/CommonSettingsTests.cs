@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: settings from dpw.ini (through the kernel32 INI stand-in) and the small rules.
+    // Settings from dpw.ini (through the kernel32 INI stand-in) and the small rules.
     public class CommonSettingsTests : IDisposable
     {
         readonly string _dir = Path.Combine(Path.GetTempPath(), "p004s_" + Guid.NewGuid().ToString("N"));

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: the cow status shown on the cow display (CommonMethods).
+    // The cow status shown on the cow display (CommonMethods).
     public class CowStatusTests
     {
         static readonly DateTime Today = new DateTime(2021, 6, 1);

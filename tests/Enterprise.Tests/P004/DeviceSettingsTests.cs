@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: handheld settings kept in step with pdaplus.db (SettingsWrapper.GetSettings).
+    // Handheld settings kept in step with pdaplus.db (SettingsWrapper.GetSettings).
     public class DeviceSettingsTests : IDisposable
     {
         readonly string _dir = Path.Combine(Path.GetTempPath(), "p004p_" + Guid.NewGuid().ToString("N"));

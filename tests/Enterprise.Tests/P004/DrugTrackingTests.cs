@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: drug tracking - treatment schedules and milk/meat withholding.
+    // Drug tracking - treatment schedules and milk/meat withholding.
     public class DrugTrackingTests
     {
         static readonly DateTime Day = new DateTime(2020, 3, 1);

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 8 (010): health events picked by the committed selections of an event scan.
+    // Health events picked by the committed selections of an event scan.
     public class EventScanTests
     {
         static Health H(int date, string ev)

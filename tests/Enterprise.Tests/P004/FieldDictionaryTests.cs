@@ -7,7 +7,7 @@ using DictRec = RENREVIO.Common.Dictionary2Recs.Master;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: the field dictionary lannolor412d.dw - CSV import, put, get, browse.
+    // The field dictionary lannolor412d.dw - CSV import, put, get, browse.
     public class FieldDictionaryTests : IDisposable
     {
         readonly string _dir = Path.Combine(Path.GetTempPath(), "p004d_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;

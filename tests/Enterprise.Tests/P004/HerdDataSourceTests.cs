@@ -10,7 +10,7 @@ using DpwMaster = RENREVIO.Common.Dpw.Cow.DB4Recs.Master;
 
 namespace Enterprise.Tests
 {
-    // Issue 8 (010 part): herd files opened and read through Dpw.Db, breeding-analysis results
+    // Herd files opened and read through Dpw.Db, breeding-analysis results
     // stored through HerdDataSourceDb4.
     public class HerdDataSourceTests : IDisposable
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: handheld tasks and their fields saved and loaded as XML.
+    // Handheld tasks and their fields saved and loaded as XML.
     public class PdaPlusTaskTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: pen (string) statistics of a herd from its master file.
+    // Pen (string) statistics of a herd from its master file.
     public class PenStatsTests : IDisposable
     {
         readonly string _dir = Path.Combine(Path.GetTempPath(), "p004ps_" + Guid.NewGuid().ToString("N"));

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: report definitions in lannolor250c.cw and the report/page/member tree built from them.
+    // Report definitions in lannolor250c.cw and the report/page/member tree built from them.
     public class ReportDefinitionTests : IDisposable
     {
         readonly string _path = Path.Combine(Path.GetTempPath(), "p004r_" + Guid.NewGuid().ToString("N") + ".cw");

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: selection tables (the 40-byte-header form with 7- or 22-byte entries).
+    // Selection tables (the 40-byte-header form with 7- or 22-byte entries).
     public class SelTableTests : IDisposable
     {
         readonly string _path = Path.Combine(Path.GetTempPath(), "p004sel_" + Guid.NewGuid().ToString("N"));

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: semen in stock from the inventory file lannolor230s.sw.
+    // Semen in stock from the inventory file lannolor230s.sw.
     public class SemenInventoryTests : IDisposable
     {
         readonly string _dir = Path.Combine(Path.GetTempPath(), "p004i_" + Guid.NewGuid().ToString("N"));

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 7: regression and control-chart statistics.
+    // Regression and control-chart statistics.
     public class StatsTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using X = RENREVIO.Common.Dpx.Cow.DB4Recs;
 
 namespace Enterprise.Tests
 {
-    // Issue 9: Dpw herd files (written here through the Dpw record classes and the replacement engine)
+    // Dpw herd files (written here through the Dpw record classes and the replacement engine)
     // converted to Dpx files.
     public class DpwToClrConverterTests : IDisposable
     {

@@ -12,7 +12,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Enterprise.Tests
 {
-    // The UI jobs of issue 12 beyond ReportGraphCtrlTests: modal dialogs are closed by a timer, what they were is kept in _shown.
+    // The UI jobs beyond ReportGraphCtrlTests: modal dialogs are closed by a timer, what they were is kept in _shown.
     [Collection("P015 feed database")]
     public class UiJobsTests : EzDBTestBase, IDisposable
     {

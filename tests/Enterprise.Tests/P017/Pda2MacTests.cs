@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Issue 17 (017): PDA2Mac edits the code lists and macros of pdaplus.db, found through
+    // PDA2Mac edits the code lists and macros of pdaplus.db, found through
     // %windir%\dpw.ini [Herd] "set crpath".
     [Collection("dpw.ini")]
     public class Pda2MacTests : IDisposable

@@ -12,7 +12,7 @@ using X = RENREVIO.Common.Dpx.Cow.DB4Recs;
 
 namespace Enterprise.Tests
 {
-    // Issue 9: handheld updates applied to herd DB4 files (written here through the record classes and the
+    // Handheld updates applied to herd DB4 files (written here through the record classes and the
     // replacement engine) and undone from the lines they write.
     public class DpxUpdTests : IDisposable
     {
