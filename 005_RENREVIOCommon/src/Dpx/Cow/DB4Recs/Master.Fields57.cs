@@ -4,8 +4,8 @@ using System.IO;
 using LANNOLOR.DB4CLR;
 
 namespace RENREVIO.Common.Dpx.Cow.DB4Recs{
-	// The members of fields 57 to 76 of the table in Master.13.cs that no other piece holds,
-	// in the shape of Master.4.cs.
+	// The members of fields 57 to 76 of the table in Master.FieldTable.cs that no other piece holds,
+	// in the shape of Master.CalvingAndFirstCalf.cs.
 	public partial class Master : IDB4Record,ICloneable
 	{
 		[LANNOLOR.DB4CLR.DB4RecordToolGendPropAttribute]	public bool lbrdtec__IsConstant { get { return false; } }
