@@ -1334,7 +1334,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
         #region Methods - In Process
 
-#if false // second copy of GetPenFdngTgtRtnsAndAmts(DateTime,int,ref ArrayList,ref ArrayList): EzDB.27.cs holds it
+#if false // second copy of GetPenFdngTgtRtnsAndAmts(DateTime,int,ref ArrayList,ref ArrayList): EzDB.LoadTgtsPenFdngTgts.cs holds it
         [EZMethodInfo("Retrieving pen feeding ration and amount records for a specific pen")]
         public EZRC GetPenFdngTgtRtnsAndAmts(DateTime dt, int penID, ref ArrayList pftRtns, ref ArrayList pftAmts)
         {

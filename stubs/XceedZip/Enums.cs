@@ -32,7 +32,7 @@ namespace XceedZipLib
         xcdSfxOverwriteIfOlder = 0,
     }
 
-    // The four below only appear in the parameter lists of 015's Xceed event handlers (EzDB.41.cs),
+    // The four below only appear in the parameter lists of 015's Xceed event handlers (EzDB.TreeLayoutsBackup.cs),
     // which nothing hooks up; this stand-in raises no events.
     public enum xcdFileAttributes { }
     public enum xcdCompressionMethod { }
