@@ -96,10 +96,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         // startID is the next pen to seek. Each pass of the outer loop re-seeks at
                         // (startID, -end), which skips the records that pen has after end.
                         var startID = 0;
-                        var rc2 = DB4RC.Successful;
+                        var db4RC = DB4RC.Successful;
                         // The outer loop stops only when Read and Next both fail at the end of the
                         // file, or when a DB4Exception ends the scan.
-                        while (rc2 == DB4RC.Successful)
+                        while (db4RC == DB4RC.Successful)
                         {
                             var rec = new sManureScore();
                             rec.penID = startID;
@@ -107,11 +107,11 @@ namespace RENREVIO.EzFeed.EzUtility
 
                             // With no exact match, Next lands on the first key after the seek key.
                             // That may be a later pen.
-                            rc2 = (DB4RC) _database.Read(rec);
-                            if (rc2 != DB4RC.Successful)
-                                rc2 = (DB4RC) _database.Next(rec);
+                            db4RC = (DB4RC) _database.Read(rec);
+                            if (db4RC != DB4RC.Successful)
+                                db4RC = (DB4RC) _database.Next(rec);
 
-                            while (rc2 == DB4RC.Successful)
+                            while (db4RC == DB4RC.Successful)
                             {
                                 // The cursor may have moved into another pen, so startID follows
                                 // the record actually read.
@@ -142,7 +142,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     break;
                                 }
 
-                                rc2 = (DB4RC) _database.Next(rec);
+                                db4RC = (DB4RC) _database.Next(rec);
                             }
                         }
                     }
@@ -269,17 +269,17 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if ((_database != null) && _database.Connected)
                 {
-                    var rc2 = DB4RC.Successful;
+                    var db4RC = DB4RC.Successful;
                     try
                     {
                         // Using the day's last tick includes every record on endDate.
                         var dateTime = endDate.Date.AddDays(1).AddTicks(-1);
                         var globalAdjRec = new sGlobalAdj();
                         globalAdjRec.dateTime = dateTime.Ticks*-1;
-                        rc2 = (DB4RC) _database.Read(globalAdjRec);
+                        db4RC = (DB4RC) _database.Read(globalAdjRec);
                         // Deleted records are skipped but still walked over, so they never end the
                         // scan.
-                        if ((rc2 == DB4RC.Successful) && (globalAdjRec.deletedFlag == (byte) eDeleted.No))
+                        if ((db4RC == DB4RC.Successful) && (globalAdjRec.deletedFlag == (byte) eDeleted.No))
                         {
                             var sGlobalAdj = (sGlobalAdj) globalAdjRec.Clone();
                             sGlobalAdj.dateTime *= -1;
@@ -287,8 +287,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         // Next is called even when Read missed, which moves from the insertion
                         // point to the first older key.
-                        rc2 = (DB4RC) _database.Next(globalAdjRec);
-                        while (rc2 == DB4RC.Successful)
+                        db4RC = (DB4RC) _database.Next(globalAdjRec);
+                        while (db4RC == DB4RC.Successful)
                         {
                             // The range is inclusive of startDate midnight. The first record
                             // before it ends the scan.
@@ -300,7 +300,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 sGlobalAdj.dateTime *= -1;
                                 results.Add(sGlobalAdj);
                             }
-                            rc2 = (DB4RC) _database.Next(globalAdjRec);
+                            db4RC = (DB4RC) _database.Next(globalAdjRec);
                         }
                     }
                     catch (DB4Exception ex)
@@ -474,8 +474,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     try
                     {
                         var startID = 0;
-                        var rc2 = DB4RC.Successful;
-                        while (rc2 == DB4RC.Successful)
+                        var db4RC = DB4RC.Successful;
+                        while (db4RC == DB4RC.Successful)
                         {
                             var rec = new sMilkPrice();
                             rec.penGroupID = startID;
@@ -483,11 +483,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             // which truncates to midnight.
                             rec.date = end.Ticks*-1;
 
-                            rc2 = (DB4RC) _database.Read(rec);
-                            if (rc2 != DB4RC.Successful)
-                                rc2 = (DB4RC) _database.Next(rec);
+                            db4RC = (DB4RC) _database.Read(rec);
+                            if (db4RC != DB4RC.Successful)
+                                db4RC = (DB4RC) _database.Next(rec);
 
-                            while (rc2 == DB4RC.Successful)
+                            while (db4RC == DB4RC.Successful)
                             {
                                 startID = rec.penGroupID;
                                 if (rec.date*-1 > end.Ticks)
@@ -518,7 +518,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // Records dated after end cannot belong to the current group at
                                 // this point. They only appear when the cursor crosses into
                                 // another group.
-                                rc2 = (DB4RC) _database.Next(rec);
+                                db4RC = (DB4RC) _database.Next(rec);
                             }
                         }
                     }
@@ -701,10 +701,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         startRec.date = end.Date.Ticks*-1;
                         // Seeking from now includes every edit made on end's day.
                         startRec.editDateTime = DateTime.Now.Ticks*-1;
-                        var rc2 = (DB4RC) _database.Read(startRec);
-                        if (rc2 != DB4RC.Successful)
-                            rc2 = (DB4RC) _database.Next(startRec);
-                        while (rc2 == DB4RC.Successful)
+                        var db4RC = (DB4RC) _database.Read(startRec);
+                        if (db4RC != DB4RC.Successful)
+                            db4RC = (DB4RC) _database.Next(startRec);
+                        while (db4RC == DB4RC.Successful)
                         {
                             // Records before start's day end the loop, and that record is handled
                             // after the loop.
@@ -718,12 +718,12 @@ namespace RENREVIO.EzFeed.EzUtility
                             tempRec.date = tempRec.date*-1;
                             tempRec.editDateTime = tempRec.editDateTime*-1;
                             results.Add(tempRec);
-                            rc2 = (DB4RC) _database.Next(startRec);
+                            db4RC = (DB4RC) _database.Next(startRec);
                         }
                         // The record that stopped the loop is still added. It is usually the
                         // newest price before start, so the price in force at start is part of the
                         // result.
-                        if (rc2 == DB4RC.Successful)
+                        if (db4RC == DB4RC.Successful)
                         {
                             var tempRec = (sOldMilkPrice) startRec.Clone();
                             tempRec.date = tempRec.date*-1;

@@ -465,22 +465,22 @@ namespace RENREVIO.EzFeed.EzUtility {
                // Stored dateTime is negated, so ascending order is newest-first. The first record
                // at or before dt is the one in effect, and the walk stops there.
                foreach(var rec in results4mixer.OrderBy(x => x.dateTime)) {
-                  var dt2 = new DateTime(rec.dateTime * -1);
+                  var recDate = new DateTime(rec.dateTime * -1);
                   ExternalSystemType externalSystemType;
                   if(externalSystemTypeIds.TryGetValue(rec.externalSystemId, out externalSystemType) && externalSystemType == ExternalSystemType.Micro2) {
 
                      // A deleted Micro2 record that is in effect at dt means this mixer has no
                      // active target. A Micro2 record newer than dt is skipped.
-                     if(dt2 <= dt && rec.deletedFlag == (byte)1) {
+                     if(recDate <= dt && rec.deletedFlag == (byte)1) {
                         break;
                      }
-                     else if(dt2 <= dt) {
+                     else if(recDate <= dt) {
                         return true;
                      }
                   }
                   else {
                      // if last result in this range, 
-                     if(dt2 <= dt) break;
+                     if(recDate <= dt) break;
                   }
                }
             }
@@ -515,20 +515,20 @@ namespace RENREVIO.EzFeed.EzUtility {
             foreach(var resultsRun4subRun in resultsRun.GroupBy(x => x.subRtnIngrID)) {
                foreach(var results4mixer in resultsRun4subRun.GroupBy(x => x.mixerID)) {
                   foreach(var rec in results4mixer.OrderBy(x => x.dateTime)) {
-                     var dt2 = new DateTime(rec.dateTime * -1);
+                     var recDate = new DateTime(rec.dateTime * -1);
                      ExternalSystemType externalSystemType;
                      if(externalSystemTypeIds.TryGetValue(rec.externalSystemId, out externalSystemType) && externalSystemType == ExternalSystemType.Micro2) {
 
-                        if(dt2 <= dt && rec.deletedFlag == (byte)1) {
+                        if(recDate <= dt && rec.deletedFlag == (byte)1) {
                            break;
                         }
-                        else if(dt2 <= dt) {
+                        else if(recDate <= dt) {
                            return true;
                         }
                      }
                      else {
                         // if last result in this range, 
-                        if(dt2 <= dt) break;
+                        if(recDate <= dt) break;
                      }
                   }
                }

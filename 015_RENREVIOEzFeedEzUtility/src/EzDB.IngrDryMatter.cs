@@ -954,14 +954,14 @@ namespace RENREVIO.EzFeed.EzUtility
                             // Add the first record of the current ID
                             if (db4RC == DB4RC.SUCCESS && ingrDm.ingrID == ingrID)
                             {
-                                sIngrDm_Comparative TempIngrDm2 = new sIngrDm_Comparative();
-                                TempIngrDm2.ingrID = ingrDm.ingrID;
-                                TempIngrDm2.dateTime = ingrDm.dateTime * -1;
-                                TempIngrDm2.comparativeDm = ingrDm.dataValue;
-                                TempIngrDm2.devicID = 243;
-                                TempIngrDm2.deletedFlag = ingrDm.deletedFlag;
+                                sIngrDm_Comparative TempIngrDm = new sIngrDm_Comparative();
+                                TempIngrDm.ingrID = ingrDm.ingrID;
+                                TempIngrDm.dateTime = ingrDm.dateTime * -1;
+                                TempIngrDm.comparativeDm = ingrDm.dataValue;
+                                TempIngrDm.devicID = 243;
+                                TempIngrDm.deletedFlag = ingrDm.deletedFlag;
 
-                                DMrecs_comparative.Add(TempIngrDm2);
+                                DMrecs_comparative.Add(TempIngrDm);
 
                                 // Advance to the next record
                                 db4RC = _database.Next((IDB4Record)ingrDm);

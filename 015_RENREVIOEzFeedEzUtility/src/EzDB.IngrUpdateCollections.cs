@@ -405,7 +405,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 Hashtable htRtnIngrs;
                 ArrayList alRtnIngrs;
 
-                ArrayList a1;
+                ArrayList alSubRtnIngrs;
                 Hashtable htPreDate;
                 Hashtable htPreIngr;
                 Hashtable htPreRtn;
@@ -520,8 +520,8 @@ namespace RENREVIO.EzFeed.EzUtility
                                             {
                                                 htPreIngr.Add(sri.subRtnIngrID, new ArrayList());
                                             }
-                                            a1 = (ArrayList)htPreIngr[sri.subRtnIngrID];
-                                            a1.Add(sri);
+                                            alSubRtnIngrs = (ArrayList)htPreIngr[sri.subRtnIngrID];
+                                            alSubRtnIngrs.Add(sri);
                                         }//of 'if dtRtnRecDate >= _dtStartDate'
                                     }//of 'if sri.deletedFlag == 1; Then'
                                     else
@@ -557,8 +557,8 @@ namespace RENREVIO.EzFeed.EzUtility
                                             {
                                                 htPreIngr.Add(sri.subRtnIngrID, new ArrayList());
                                             }
-                                            a1 = (ArrayList)htPreIngr[sri.subRtnIngrID];
-                                            a1.Add(sri);
+                                            alSubRtnIngrs = (ArrayList)htPreIngr[sri.subRtnIngrID];
+                                            alSubRtnIngrs.Add(sri);
 
                                             // Breaks once the record's own day is filed, so
                                             // dtRtnRecDate ends on that day rather than the day

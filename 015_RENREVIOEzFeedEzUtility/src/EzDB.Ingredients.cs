@@ -1345,9 +1345,9 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (((ingr.dateTime * -1) >= start.Ticks) && ((ingr.dateTime * -1) <= end.Ticks) && ((returnDeletedRecords == true) || ingr.deletedFlag == 0))
                             {
                                 // load up the results array
-                                sIngr results1 = (sIngr)ingr.Clone();
-                                results1.dateTime = results1.dateTime * -1;
-                                results.Add(results1);
+                                sIngr ingrCopy = (sIngr)ingr.Clone();
+                                ingrCopy.dateTime = ingrCopy.dateTime * -1;
+                                results.Add(ingrCopy);
                             }
 
                             dRC = this._database.Next(ingr);

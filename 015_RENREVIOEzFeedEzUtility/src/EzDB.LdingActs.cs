@@ -295,12 +295,12 @@ namespace RENREVIO.EzFeed.EzUtility {
 						// empty list with Successful.
 						while ( db4rc == DB4RC.Successful && ldAct.date == tmpdt && ldAct.loadID == loadID ) {
 							if ( returnDeletedRecords || ldAct.deletedFlag == 0 ) {
-								var ldAct2 = (sLdingAct)ldAct.Clone();
-								ldAct2.date *= -1;
-								ldAct2.dateTime *= -1;
+								var ldActCopy = (sLdingAct)ldAct.Clone();
+								ldActCopy.date *= -1;
+								ldActCopy.dateTime *= -1;
 								// ldAct is reused for every Next call, so each result must be a
 								// clone and not the same instance.
-								results.Add(ldAct2);
+								results.Add(ldActCopy);
 							}
 							db4rc = _database.Next( ldAct );
 						}
@@ -356,10 +356,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 							// Records of the same load with another dateTime are skipped, not
 							// treated as the end of the walk.
 							if ( ( returnDeletedRecords || ldAct.deletedFlag == 0 ) && ldAct.dateTime == tmpLoadDateTime ) {
-								var ldAct2 = (sLdingAct)ldAct.Clone();
-								ldAct2.date *= -1;
-								ldAct2.dateTime *= -1;
-								results.Add(ldAct2);
+								var ldActCopy = (sLdingAct)ldAct.Clone();
+								ldActCopy.date *= -1;
+								ldActCopy.dateTime *= -1;
+								results.Add(ldActCopy);
 							}
 							db4rc = _database.Next( ldAct );
 						}
@@ -414,10 +414,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 							if ( returnDeletedRecords || ldAct.deletedFlag == 0 ) {
 								// The clone is negated rather than ldAct, so the record that Next
 								// moves from keeps its stored key.
-								var ldAct2 = (sLdingAct)ldAct.Clone();
-								ldAct2.date *= -1;
-								ldAct2.dateTime *= -1;
-								results.Add(ldAct2);
+								var ldActCopy = (sLdingAct)ldAct.Clone();
+								ldActCopy.date *= -1;
+								ldActCopy.dateTime *= -1;
+								results.Add(ldActCopy);
 							}
 							db4rc = _database.Next( ldAct );
 						}
@@ -652,10 +652,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 						}
 						while ( db4rc == DB4RC.Successful && ldSeAct.date == tmpdt && ldSeAct.loadID == loadID ) {
 							if ( returnDeletedRecords || ldSeAct.deletedFlag == 0 ) {
-								var ldSeAct2 = (sLdingSeAct)ldSeAct.Clone();
-								ldSeAct2.date *= -1;
-								ldSeAct2.dateTime *= -1;
-								results.Add(ldSeAct2);
+								var ldSeActCopy = (sLdingSeAct)ldSeAct.Clone();
+								ldSeActCopy.date *= -1;
+								ldSeActCopy.dateTime *= -1;
+								results.Add(ldSeActCopy);
 							}
 							db4rc = _database.Next( ldSeAct );
 						}
@@ -709,10 +709,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 						// them.
 						while ( db4rc == DB4RC.Successful && ldSeAct.date == tmpdt ) {
 							if ( ldSeAct.deletedFlag == 0 ) {
-								var ldSeAct2 = (sLdingSeAct)ldSeAct.Clone();
-								ldSeAct2.dateTime *= -1;
-								ldSeAct2.date *= -1;
-								results.Add(ldSeAct2);
+								var ldSeActCopy = (sLdingSeAct)ldSeAct.Clone();
+								ldSeActCopy.dateTime *= -1;
+								ldSeActCopy.date *= -1;
+								results.Add(ldSeActCopy);
 							}
 							db4rc = _database.Next( ldSeAct );
 						}
@@ -760,10 +760,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 						}
 						while ( db4rc == DB4RC.Successful && ( ldSeAct.date*-1 >= start.Date.Ticks && ldSeAct.date*-1 <= end.Date.Ticks ) ) {
 							if ( returnDeletedRecords || ldSeAct.deletedFlag == 0 ) {
-								var ldSeAct2 = (sLdingSeAct)ldSeAct.Clone();
-								ldSeAct2.date *= -1;
-								ldSeAct2.dateTime *= -1;
-								results.Add(ldSeAct2);
+								var ldSeActCopy = (sLdingSeAct)ldSeAct.Clone();
+								ldSeActCopy.date *= -1;
+								ldSeActCopy.dateTime *= -1;
+								results.Add(ldSeActCopy);
 							}
 							db4rc = _database.Next( ldSeAct );
 						}

@@ -111,8 +111,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         // row is read into a clone, so newload keeps the values to be written.
                         if (rcVal == DB4RC.eExsists)
                         {
-                            sLoadTgt newL2 = (sLoadTgt)newload.Clone();
-                            rcVal = _database.Read(newL2, true);
+                            sLoadTgt existingLoad = (sLoadTgt)newload.Clone();
+                            rcVal = _database.Read(existingLoad, true);
                             if (rcVal == DB4RC.eSuccess)
                             {
                                 rcVal = _database.Update(newload);

@@ -196,8 +196,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     // The IDs are saved because Read and Next overwrite penGrpItem. They are then
                     // used to test whether Next stayed on the requested group and pen.
-                    var num = penGrpItem.penGroupID;
-                    var num2 = penGrpItem.penID;
+                    var grpID = penGrpItem.penGroupID;
+                    var penID = penGrpItem.penID;
 
                     try
                     {
@@ -213,7 +213,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         else if (dB4RC == DB4RC.RecNotFound)
                         {
                             dB4RC = _database.Next(penGrpItem);
-                            if (dB4RC != DB4RC.Successful || penGrpItem.penGroupID != num || penGrpItem.penID != num2 ||
+                            if (dB4RC != DB4RC.Successful || penGrpItem.penGroupID != grpID || penGrpItem.penID != penID ||
                                 !(returnDeletedRecords || penGrpItem.deletedFlag == 0))
                             {
                                 if (dB4RC == DB4RC.Successful)
@@ -229,7 +229,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         if (dB4RC != DB4RC.Successful)
                         {
-                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dt.ToString("G")}, PenGrpID: {num}, PenID: {num2}", dB4RC, EZErrorLevel.cCritical);
+                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dt.ToString("G")}, PenGrpID: {grpID}, PenID: {penID}", dB4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -237,7 +237,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                     catch (DB4Exception exception)
                     {
-                        Errors.Add(MethodInfo.GetCurrentMethod(), $"Date: {dt.ToString("G")}, PenGrpID: {num}, PenID: {num2}", exception, EZErrorLevel.cCritical);
+                        Errors.Add(MethodInfo.GetCurrentMethod(), $"Date: {dt.ToString("G")}, PenGrpID: {grpID}, PenID: {penID}", exception, EZErrorLevel.cCritical);
                         bEndOfRecType = true;
                         return EZRC.RequestNotSuccessful;
                     }
@@ -248,9 +248,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     rc = EZRC.Failed;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Errors.Add(MethodInfo.GetCurrentMethod(), exception2, EZErrorLevel.bException);
+                Errors.Add(MethodInfo.GetCurrentMethod(), exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
 
@@ -293,7 +293,7 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected)
                 {
-                    var num = 0;
+                    var grpID = 0;
                     var recItm = new sPenGroupItem();
 
                     var dB4RC = DB4RC.Successful;
@@ -304,7 +304,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         try
                         {
-                            recItm.penGroupID = num;
+                            recItm.penGroupID = grpID;
                             recItm.penID = penID;
                             recItm.dateTime = dt.Ticks * -1;
                             dB4RC = _database.Read(recItm);
@@ -322,7 +322,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (dB4RC == DB4RC.Successful)
                             {
                                 var afterDt = recItm.penID == penID && new DateTime(recItm.dateTime * -1) > dt;
-                                if (recItm.penID == penID && !(readFound && recItm.penGroupID == num))
+                                if (recItm.penID == penID && !(readFound && recItm.penGroupID == grpID))
                                 {
                                     var dateTime = new DateTime(recItm.dateTime * -1);
                                     if (dateTime <= dt)
@@ -340,11 +340,11 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // finished and the seek moves to the next group ID.
                                 if (recItm.penID < penID || afterDt)
                                 {
-                                    num = recItm.penGroupID;
+                                    grpID = recItm.penGroupID;
                                 }
                                 else
                                 {
-                                    num = recItm.penGroupID + 1;
+                                    grpID = recItm.penGroupID + 1;
                                 }
                             }
                         }
@@ -362,9 +362,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     rc = EZRC.Failed;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Errors.Add(MethodInfo.GetCurrentMethod(), exception2, EZErrorLevel.bException);
+                Errors.Add(MethodInfo.GetCurrentMethod(), exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
 
@@ -407,7 +407,7 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected)
                 {
-                    var num = 0;
+                    var penID = 0;
                     var recItm = new sPenGroupItem();
 
                     var dB4RC = DB4RC.Successful;
@@ -415,9 +415,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         try
                         {
-                            var flag = false;
+                            var penHandled = false;
                             recItm.penGroupID = penGroupID;
-                            recItm.penID = num;
+                            recItm.penID = penID;
                             recItm.dateTime = dt.Ticks * -1;
                             dB4RC = _database.Read(recItm);
                             if (dB4RC == DB4RC.Successful)
@@ -428,7 +428,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     results.Add(recItm.Clone());
                                 }
 
-                                flag = true;
+                                penHandled = true;
                             }
                             else if (dB4RC == DB4RC.RecNotFound)
                             {
@@ -444,7 +444,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                             results.Add(recItm.Clone());
                                         }
 
-                                        flag = true;
+                                        penHandled = true;
                                     }
                                 }
                                 else if (recItm.penGroupID != penGroupID)
@@ -453,14 +453,14 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                             }
 
-                            // flag means this pen has been handled, so the walk moves to the next
+                            // penHandled means this pen has been handled, so the walk moves to the next
                             // pen ID. Otherwise Next landed on a pen whose first record found is
                             // after dt, and that pen is sought again at dt to find the record in
                             // force then.
-                            num = recItm.penID;
-                            if (flag)
+                            penID = recItm.penID;
+                            if (penHandled)
                             {
-                                num++;
+                                penID++;
                             }
                         }
                         catch (DB4Exception dbEx)
@@ -477,9 +477,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     rc = EZRC.Failed;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Errors.Add(MethodInfo.GetCurrentMethod(), exception2, EZErrorLevel.bException);
+                Errors.Add(MethodInfo.GetCurrentMethod(), exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
 
@@ -499,18 +499,18 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected)
                 {
-                    var num = 0;
-                    var num2 = 0;
+                    var grpID = 0;
+                    var penID = 0;
                     var recItm = new sPenGroupItem();
                     var dB4RC = DB4RC.Successful;
                     while (dB4RC == DB4RC.Successful)
                     {
                         try
                         {
-                            recItm.penGroupID = num;
-                            recItm.penID = num2;
+                            recItm.penGroupID = grpID;
+                            recItm.penID = penID;
                             recItm.dateTime = dt.Ticks * -1;
-                            var flag = false;
+                            var penHandled = false;
                             dB4RC = _database.Read(recItm);
                             if (dB4RC == DB4RC.Successful)
                             {
@@ -520,7 +520,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     results.Add(recItm.Clone());
                                 }
 
-                                flag = true;
+                                penHandled = true;
                             }
                             else if (dB4RC == DB4RC.RecNotFound)
                             {
@@ -536,7 +536,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                             results.Add(recItm.Clone());
                                         }
 
-                                        flag = true;
+                                        penHandled = true;
                                     }
                                 }
                                 else
@@ -547,14 +547,14 @@ namespace RENREVIO.EzFeed.EzUtility
 
                             // When Next crosses into a new group, the next seek continues in that
                             // group from the pen it found.
-                            num = recItm.penGroupID;
-                            if (flag)
+                            grpID = recItm.penGroupID;
+                            if (penHandled)
                             {
-                                num2 = recItm.penID + 1;
+                                penID = recItm.penID + 1;
                             }
                             else
                             {
-                                num2 = recItm.penID;
+                                penID = recItm.penID;
                             }
                         }
                         catch (DB4Exception dbEx)
@@ -571,9 +571,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     rc = EZRC.Failed;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Errors.Add(MethodInfo.GetCurrentMethod(), exception2, EZErrorLevel.bException);
+                Errors.Add(MethodInfo.GetCurrentMethod(), exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
 
@@ -590,12 +590,12 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected)
                 {
-                    var num = penGrpItem.penGroupID;
-                    var num2 = penGrpItem.penID;
-                    // The caller passes positive ticks. num3 keeps the written date in key form
-                    // for the walk below. num and num2 keep the IDs because penGrpItem is changed
+                    var grpID = penGrpItem.penGroupID;
+                    var penID = penGrpItem.penID;
+                    // The caller passes positive ticks. writtenKey keeps the written date in key form
+                    // for the walk below. grpID and penID keep the IDs because penGrpItem is changed
                     // in place.
-                    var num3 = penGrpItem.dateTime * -1;
+                    var writtenKey = penGrpItem.dateTime * -1;
                     
                     penGrpItem.userID = UserID;
                     penGrpItem.devicID = DeviceID;
@@ -643,19 +643,19 @@ namespace RENREVIO.EzFeed.EzUtility
                     // compare it with pen and group dates, which are in ticks, and the caller gets
                     // its date back in that form.
                     penGrpItem.dateTime *= -1;
-                    long num4 = 0;
+                    long deletionTicks = 0;
                     if (penGrpItem.deletedFlag == 0)
                     {
-                        var recItm = new sPen();
-                        recItm.penID = penGrpItem.penID;
+                        var penRec = new sPen();
+                        penRec.penID = penGrpItem.penID;
                         // Deleted pens and groups are read too, since their deletion date is what
                         // is needed. A failed lookup is logged but does not stop the write.
-                        rc = GetPen(DateTime.Now, ref recItm, true);
+                        rc = GetPen(DateTime.Now, ref penRec, true);
                         if (rc == EZRC.Successful)
                         {
-                            if (recItm.deletedFlag == 1 && recItm.dateTime > penGrpItem.dateTime)
+                            if (penRec.deletedFlag == 1 && penRec.dateTime > penGrpItem.dateTime)
                             {
-                                num4 = recItm.dateTime;
+                                deletionTicks = penRec.dateTime;
                             }
                         }
                         else
@@ -663,17 +663,17 @@ namespace RENREVIO.EzFeed.EzUtility
                             Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                         }
 
-                        var recItm2 = new sPenGroup();
-                        recItm2.penGroupID = penGrpItem.penGroupID;
-                        rc = GetPenGroup(DateTime.Now, ref recItm2, true);
+                        var penGroupRec = new sPenGroup();
+                        penGroupRec.penGroupID = penGrpItem.penGroupID;
+                        rc = GetPenGroup(DateTime.Now, ref penGroupRec, true);
                         if (rc == EZRC.Successful)
                         {
                             // The earlier of the two deletions wins, so the assignment ends at the
                             // first date its pen or its group was deleted. Example: item dated day
-                            // 10, pen deleted day 15, group deleted day 12 gives num4 = day 12.
-                            if (recItm2.deletedFlag == 1 && recItm2.dateTime > penGrpItem.dateTime && (num4 == 0 || (num4 > 0 && recItm2.dateTime < num4)))
+                            // 10, pen deleted day 15, group deleted day 12 gives deletionTicks = day 12.
+                            if (penGroupRec.deletedFlag == 1 && penGroupRec.dateTime > penGrpItem.dateTime && (deletionTicks == 0 || (deletionTicks > 0 && penGroupRec.dateTime < deletionTicks)))
                             {
-                                num4 = recItm2.dateTime;
+                                deletionTicks = penGroupRec.dateTime;
                             }
                         }
                         else
@@ -684,21 +684,21 @@ namespace RENREVIO.EzFeed.EzUtility
                         // A live assignment that starts before its pen or group was deleted gets a
                         // matching deleted record at that deletion date. Reads for later dates
                         // then see it as removed.
-                        if (num4 > 0)
+                        if (deletionTicks > 0)
                         {
-                            var recItm3 = new sPenGroupItem();
-                            recItm3.penGroupID = num;
-                            recItm3.penID = num2;
-                            recItm3.dateTime = num4 * -1;
-                            recItm3.userID = UserID;
-                            recItm3.devicID = DeviceID;
-                            recItm3.deletedFlag = 1;
-                            // If a record already exists at num4, the add does not succeed, that
+                            var deletionItem = new sPenGroupItem();
+                            deletionItem.penGroupID = grpID;
+                            deletionItem.penID = penID;
+                            deletionItem.dateTime = deletionTicks * -1;
+                            deletionItem.userID = UserID;
+                            deletionItem.devicID = DeviceID;
+                            deletionItem.deletedFlag = 1;
+                            // If a record already exists at deletionTicks, the add does not succeed, that
                             // record is left as it is, and no sync update is made.
-                            dB4RC = _database.Add(recItm3);
+                            dB4RC = _database.Add(deletionItem);
                             if (dB4RC == DB4RC.Successful)
                             {
-                                rc = CreateSyncUpdates(recItm3);
+                                rc = CreateSyncUpdates(deletionItem);
                                 if (rc != 0)
                                 {
                                     Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
@@ -707,46 +707,46 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                     }
 
-                    var recItm4 = new sPenGroupItem();
-                    recItm4.penGroupID = num;
-                    recItm4.penID = num2;
+                    var newerItem = new sPenGroupItem();
+                    newerItem.penGroupID = grpID;
+                    newerItem.penID = penID;
                     // This is the last tick of today (midnight tonight minus one tick), negated.
                     // The walk below therefore starts at the newest record dated today, and
                     // records dated after today are never changed.
-                    recItm4.dateTime = DateTime.Now.Date.AddDays(1).AddTicks(-1).Ticks * -1;
-                    dB4RC = _database.Read(recItm4);
+                    newerItem.dateTime = DateTime.Now.Date.AddDays(1).AddTicks(-1).Ticks * -1;
+                    dB4RC = _database.Read(newerItem);
                     while (true)
                     {
-                        dB4RC = _database.Next(recItm4);
+                        dB4RC = _database.Next(newerItem);
                         // The walk stops when it leaves this group and pen, or when it reaches the
-                        // written record or anything older. num3 is the written record's key, and
+                        // written record or anything older. writtenKey is the written record's key, and
                         // older records have larger keys.
-                        if (dB4RC != DB4RC.Successful || recItm4.penGroupID != num || recItm4.penID != num2 || num3 <= recItm4.dateTime)
+                        if (dB4RC != DB4RC.Successful || newerItem.penGroupID != grpID || newerItem.penID != penID || writtenKey <= newerItem.dateTime)
                         {
                             break;
                         }
 
                         // Only records newer than the one just written take on its deleted state.
-                        // Records dated on or after num4 keep their deletion. Example: an undelete
+                        // Records dated on or after deletionTicks keep their deletion. Example: an undelete
                         // on day 10 with the group deleted on day 12 clears the flag on a day 11
                         // record, but the day 12 deletion stays because its date is not below
-                        // num4.
-                        if (recItm4.deletedFlag != penGrpItem.deletedFlag && (num4 <= 0 || recItm4.dateTime * -1 < num4))
+                        // deletionTicks.
+                        if (newerItem.deletedFlag != penGrpItem.deletedFlag && (deletionTicks <= 0 || newerItem.dateTime * -1 < deletionTicks))
                         {
-                            dB4RC = _database.Read(recItm4, true);
+                            dB4RC = _database.Read(newerItem, true);
                             if (dB4RC == DB4RC.Successful)
                             {
-                                recItm4.userID = UserID;
-                                recItm4.devicID = DeviceID;
-                                recItm4.deletedFlag = penGrpItem.deletedFlag;
-                                dB4RC = _database.Update(recItm4);
+                                newerItem.userID = UserID;
+                                newerItem.devicID = DeviceID;
+                                newerItem.deletedFlag = penGrpItem.deletedFlag;
+                                dB4RC = _database.Update(newerItem);
                                 if (dB4RC != 0)
                                 {
                                     Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, dB4RC, EZErrorLevel.cCritical);
                                 }
                                 else
                                 {
-                                    rc = CreateSyncUpdates(recItm4);
+                                    rc = CreateSyncUpdates(newerItem);
                                     if (rc != 0)
                                     {
                                         Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
@@ -771,13 +771,13 @@ namespace RENREVIO.EzFeed.EzUtility
                     penGrpItem.dateTime *= -1;
                 }
 
-                var dateTime2 = new DateTime(penGrpItem.dateTime);
-                Errors.Add(MethodInfo.GetCurrentMethod(), $"Date: {dateTime2.ToString("G")}, PenGrpID: {penGrpItem.penGroupID}, PenID: {penGrpItem.penID}", exception, EZErrorLevel.bException);
+                var dateTime = new DateTime(penGrpItem.dateTime);
+                Errors.Add(MethodInfo.GetCurrentMethod(), $"Date: {dateTime.ToString("G")}, PenGrpID: {penGrpItem.penGroupID}, PenID: {penGrpItem.penID}", exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Errors.Add(MethodInfo.GetCurrentMethod(), exception2, EZErrorLevel.bException);
+                Errors.Add(MethodInfo.GetCurrentMethod(), exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
 
@@ -800,16 +800,16 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (_database != null && _database.Connected)
                 {
-                    var num = 0;
-                    var num2 = 0;
+                    var grpID = 0;
+                    var penID = 0;
                     var dB4RC = DB4RC.Successful;
                     while (dB4RC == DB4RC.Successful)
                     {
                         try
                         {
                             var recItm = new sPenGroupItem();
-                            recItm.penGroupID = num;
-                            recItm.penID = num2;
+                            recItm.penGroupID = grpID;
+                            recItm.penID = penID;
                             // The seek starts at end, so records dated after end are not
                             // collected.
                             recItm.dateTime = end.Ticks * -1;
@@ -821,10 +821,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                             while (dB4RC == DB4RC.Successful)
                             {
-                                num = recItm.penGroupID;
-                                num2 = recItm.penID;
-                                // Next crossed into a pen whose newest record is after end. num
-                                // and num2 already point there, so the outer loop seeks that pen
+                                grpID = recItm.penGroupID;
+                                penID = recItm.penID;
+                                // Next crossed into a pen whose newest record is after end. grpID
+                                // and penID already point there, so the outer loop seeks that pen
                                 // again at end.
                                 if (recItm.dateTime * -1 > end.Ticks)
                                 {
@@ -835,25 +835,25 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // and its older records are skipped.
                                 if (recItm.dateTime * -1 <= start.Ticks && recItm.deletedFlag == 1)
                                 {
-                                    num2++;
+                                    penID++;
                                     break;
                                 }
 
-                                if (!results.ContainsKey(num))
+                                if (!results.ContainsKey(grpID))
                                 {
-                                    results.Add(num, new Hashtable());
+                                    results.Add(grpID, new Hashtable());
                                 }
 
-                                var hashtable = (Hashtable)results[num];
-                                if (!hashtable.ContainsKey(num2))
+                                var penTable = (Hashtable)results[grpID];
+                                if (!penTable.ContainsKey(penID))
                                 {
-                                    hashtable.Add(num2, new ArrayList());
+                                    penTable.Add(penID, new ArrayList());
                                 }
 
-                                var arrayList = (ArrayList)hashtable[num2];
+                                var penRecs = (ArrayList)penTable[penID];
                                 var value = (sPenGroupItem)recItm.Clone();
                                 value.dateTime *= -1;
-                                arrayList.Add(value);
+                                penRecs.Add(value);
                                 // While still inside the range, the walk continues to older
                                 // records. Once a record at or before start has been kept, the
                                 // loop moves on to the next pen ID.
@@ -863,7 +863,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     continue;
                                 }
 
-                                num2++;
+                                penID++;
                                 break;
                             }
                         }
@@ -881,9 +881,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     rc = EZRC.Failed;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Errors.Add(MethodInfo.GetCurrentMethod(), exception2, EZErrorLevel.bException);
+                Errors.Add(MethodInfo.GetCurrentMethod(), exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
 

@@ -44,10 +44,10 @@ namespace RENREVIO.EzFeed.EzUtility
                 switch (model)
                 {
                     case PenCountModel pch:
-                        sPenTgtCount records = (sPenTgtCount)RecordConversions.ToDB4(pch);
-                        UserID = records.userID;
-                        DeviceID = records.devicID;
-                        ezrc = PutPenTgtCount(ref records);
+                        sPenTgtCount penTgtCount = (sPenTgtCount)RecordConversions.ToDB4(pch);
+                        UserID = penTgtCount.userID;
+                        DeviceID = penTgtCount.devicID;
+                        ezrc = PutPenTgtCount(ref penTgtCount);
                         break;
                     case PenFeedingModel pfh:
                         (sPenFdngTgtAmt penFdngTgtAmt, sPenFdngTgtRtn penFdngTgtRtn) = RecordConversions.ToDB4(pfh);
@@ -101,19 +101,19 @@ namespace RENREVIO.EzFeed.EzUtility
                         requiresIngrInvCalc = true; //update WeightedAverage when everything is done
                         break;
                     case IngredientDryMatterModel dmh:
-                        sIngrDm records1 = (sIngrDm)RecordConversions.ToDB4(dmh);
-                        UserID = records1.userID;
-                        DeviceID = records1.devicID;
-                        ezrc = PutIngredientDryMatter(ref records1, true, false);
+                        sIngrDm ingrDm = (sIngrDm)RecordConversions.ToDB4(dmh);
+                        UserID = ingrDm.userID;
+                        DeviceID = ingrDm.devicID;
+                        ezrc = PutIngredientDryMatter(ref ingrDm, true, false);
                         requiresIngrInvCalc = true;
                         break;
                     case RationIngredientModel rih:
-                        sRtnIngr records2 = (sRtnIngr)RecordConversions.ToDB4(rih);
+                        sRtnIngr rtnIngr = (sRtnIngr)RecordConversions.ToDB4(rih);
                         // UserID is reset to 0 so the previous model's user does not carry over to
                         // this record.
                         UserID = 0;
-                        DeviceID = records2.devicID;    //DB4 doesn't use UserID or DeviceID
-                        ezrc = PutRtnIngr(records2, true, false);
+                        DeviceID = rtnIngr.devicID;    //DB4 doesn't use UserID or DeviceID
+                        ezrc = PutRtnIngr(rtnIngr, true, false);
                         requiresIngrInvCalc = true;
                         break;
                     case LoadActualModel lah:
@@ -136,10 +136,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         ezrc = PutUnldingAct(unldingAct);
                         break;
                     case PenFeedingRationChangesModel prch:     //PenFdngTgtRtn
-                        sPenFdngTgtRtn records5 = (sPenFdngTgtRtn)PenFeedingRationChange.ToDB4(prch);
-                        UserID = records5.userID;
-                        DeviceID = records5.devicID;
-                        ezrc = PutPenFdngTgtRtn(ref records5);
+                        sPenFdngTgtRtn rtnChange = (sPenFdngTgtRtn)PenFeedingRationChange.ToDB4(prch);
+                        UserID = rtnChange.userID;
+                        DeviceID = rtnChange.devicID;
+                        ezrc = PutPenFdngTgtRtn(ref rtnChange);
                         break;
                     case LoadIngredientScaleEffectActualModel lisea:
                         sLdingSeAct ldingSeAct = (sLdingSeAct)RecordConversions.ToDB4(lisea);
@@ -287,12 +287,12 @@ namespace RENREVIO.EzFeed.EzUtility
                     // types are always sent as Save.
                     UpdateActionCode action = UpdateActionCode.CreateOrUpdate;  //insert or update - most updates are an upsert
                     long? modified = null;
-                    BaseDataModel record4 = null;
+                    BaseDataModel model = null;
                     // Convert.ToInt16 throws above 32767 bytes, and the catch below then drops
                     // that record.
                     short length = Convert.ToInt16(record.data.Length);
                     // Byte 7 of the payload selects the record type, so payloads of 7 bytes or
-                    // fewer are never converted. Type codes not listed leave record4 null, and the
+                    // fewer are never converted. Type codes not listed leave model null, and the
                     // record is dropped.
                     if (length > 7)
                     {
@@ -301,185 +301,185 @@ namespace RENREVIO.EzFeed.EzUtility
                             case 1:
                                 sRtn sRtn = new sRtn();
                                 sRtn.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sRtn);
+                                model = RecordConversions.ToModel(sRtn);
                                 modified = sRtn.dateTime;
                                 break;
                             case 2:
                                 sRtnIngr sRtnIngr = new sRtnIngr();
                                 sRtnIngr.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sRtnIngr);
+                                model = RecordConversions.ToModel(sRtnIngr);
                                 modified = sRtnIngr.dateTime;
                                 break;
                             case 3:
                                 sIngr sIngr = new sIngr();
                                 sIngr.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sIngr);
+                                model = RecordConversions.ToModel(sIngr);
                                 modified = sIngr.dateTime;
                                 break;
                             case 4:
                                 sIngrInv sIngrInv = new sIngrInv();
                                 sIngrInv.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sIngrInv);
+                                model = RecordConversions.ToModel(sIngrInv);
                                 modified = sIngrInv.date;
                                 break;
                             case 5:
                                 sIngrDm sIngrDm = new sIngrDm();
                                 sIngrDm.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sIngrDm);
+                                model = RecordConversions.ToModel(sIngrDm);
                                 modified = sIngrDm.dateTime;
                                 break;
                             case 6:
                                 sFdng sFdng = new sFdng();
                                 sFdng.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sFdng);
+                                model = RecordConversions.ToModel(sFdng);
                                 modified = sFdng.dateTime;
                                 break;
                             case 7:
                                 sFSPenFdng sFSPenFdng = new sFSPenFdng();
                                 sFSPenFdng.SetByteArray(record.data, length);
-                                record4 = FeedingScenarioItem.ToModel(sFSPenFdng);
+                                model = FeedingScenarioItem.ToModel(sFSPenFdng);
                                 modified = sFSPenFdng.dateTime;
                                 action = GetActionCode(sFSPenFdng.deletedFlag);
                                 break;
                             case 8:
                                 sPen sPen = new sPen();
                                 sPen.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sPen);
+                                model = RecordConversions.ToModel(sPen);
                                 modified = sPen.dateTime;
                                 break;
                             case 9:
                                 sPenGroupItem sPenGroupItem = new sPenGroupItem();
                                 sPenGroupItem.SetByteArray(record.data, length);
-                                record4 = PenGroupItem.ToModel(sPenGroupItem);
+                                model = PenGroupItem.ToModel(sPenGroupItem);
                                 modified = sPenGroupItem.dateTime;
                                 break;
                             case 10:
                                 sPenGroup sPenGroup = new sPenGroup();
                                 sPenGroup.SetByteArray(record.data, length);
-                                record4 = PenGroup.ToModel(sPenGroup);
+                                model = PenGroup.ToModel(sPenGroup);
                                 modified = sPenGroup.dateTime;
                                 break;
                             case 12:
                                 sFdngScen sFdngScen = new sFdngScen();
                                 sFdngScen.SetByteArray(record.data, length);
-                                record4 = FeedingScenario.ToModel(sFdngScen);
+                                model = FeedingScenario.ToModel(sFdngScen);
                                 modified = sFdngScen.dateTime;
                                 break;
                             case 13:
                                 sPenTgtCount sPenCount = new sPenTgtCount();
                                 sPenCount.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sPenCount);
+                                model = RecordConversions.ToModel(sPenCount);
                                 modified = sPenCount.dateTime;
                                 break;
                             case 15:
                                 sLoadTgt sLoadTgt = new sLoadTgt();
                                 sLoadTgt.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sLoadTgt);
+                                model = RecordConversions.ToModel(sLoadTgt);
                                 modified = sLoadTgt.dateTime;
                                 break;
                             case 16:
                                 sLdingAct sLdingAct = new sLdingAct();
                                 sLdingAct.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sLdingAct);
+                                model = RecordConversions.ToModel(sLdingAct);
                                 modified = sLdingAct.dateTime;
                                 break;
                             case 17:
                                 sUnldingTgt sPenFdngTgt = new sUnldingTgt();
                                 sPenFdngTgt.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sPenFdngTgt);
+                                model = RecordConversions.ToModel(sPenFdngTgt);
                                 modified = sPenFdngTgt.dateTime;
                                 action = GetActionCode(sPenFdngTgt.deletedFlag);
                                 break;
                             case 30:
                                 sLoadSeTgt sLoadSeTgt = new sLoadSeTgt();
                                 sLoadSeTgt.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sLoadSeTgt);
+                                model = RecordConversions.ToModel(sLoadSeTgt);
                                 modified = sLoadSeTgt.dateTime;
                                 break;
                             case 31:
                                 sIngrSeTgt sIngrSeTgt = new sIngrSeTgt();
                                 sIngrSeTgt.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sIngrSeTgt);
+                                model = RecordConversions.ToModel(sIngrSeTgt);
                                 modified = sIngrSeTgt.dateTime;
                                 break;
                             case 32:
                                 sRtnIngrSeTgt sRtnIngrSeTgt = new sRtnIngrSeTgt();
                                 sRtnIngrSeTgt.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sRtnIngrSeTgt);
+                                model = RecordConversions.ToModel(sRtnIngrSeTgt);
                                 modified = sRtnIngrSeTgt.dateTime;
                                 break;
                             case 33:
                                 sPenSeTgt sPenSeTgt = new sPenSeTgt();
                                 sPenSeTgt.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sPenSeTgt);
+                                model = RecordConversions.ToModel(sPenSeTgt);
                                 modified = sPenSeTgt.dateTime;
                                 break;
                             case 42:
                                 sLoadList sLoadList = new sLoadList();
                                 sLoadList.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sLoadList);
+                                model = RecordConversions.ToModel(sLoadList);
                                 modified = sLoadList.dateTime;
                                 break;
                             case 43:
                                 sLoadListItem sLoadListItem = new sLoadListItem();
                                 sLoadListItem.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sLoadListItem);
+                                model = RecordConversions.ToModel(sLoadListItem);
                                 modified = sLoadListItem.dateTime;
                                 action = GetActionCode(sLoadListItem.deletedFlag);
                                 break;
                             case 48:
                                 sMixer sMixer = new sMixer();
                                 sMixer.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sMixer);
+                                model = RecordConversions.ToModel(sMixer);
                                 modified = sMixer.dateTime;
                                 break;
                             case 50:
                                 sUser sUser = new sUser();
                                 sUser.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sUser);
+                                model = RecordConversions.ToModel(sUser);
                                 modified = sUser.dateTime;
                                 break;
                             case 53:
                                 sSettings sSettings = new sSettings();
                                 sSettings.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sSettings);
+                                model = RecordConversions.ToModel(sSettings);
                                 modified = sSettings.dateTime;
                                 break;
                             case 54:
                                 sLoadSeAct sLoadSeAct = new sLoadSeAct();
                                 sLoadSeAct.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sLoadSeAct);
+                                model = RecordConversions.ToModel(sLoadSeAct);
                                 modified = sLoadSeAct.dateTime;
                                 break;
                             case 55:
                                 sLdingSeAct sLdingSeAct = new sLdingSeAct();
                                 sLdingSeAct.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sLdingSeAct);
+                                model = RecordConversions.ToModel(sLdingSeAct);
                                 modified = sLdingSeAct.dateTime;
                                 break;
                             case 56:
                                 sUnldingSeAct sUnldingSeAct = new sUnldingSeAct();
                                 sUnldingSeAct.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sUnldingSeAct);
+                                model = RecordConversions.ToModel(sUnldingSeAct);
                                 modified = sUnldingSeAct.dateTime;
                                 break;
                             case 58:
                                 sLoadAct sLoadAct = new sLoadAct();
                                 sLoadAct.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sLoadAct);
+                                model = RecordConversions.ToModel(sLoadAct);
                                 modified = sLoadAct.dateTime;
                                 break;
                             case 59:
                                 sUnldingAct sUnldingAct = new sUnldingAct();
                                 sUnldingAct.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sUnldingAct);
+                                model = RecordConversions.ToModel(sUnldingAct);
                                 modified = sUnldingAct.dateTime;
                                 break;
                             case 62:
                             {
                                 sDevice sDevice = new sDevice();
                                 sDevice.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sDevice);
+                                model = RecordConversions.ToModel(sDevice);
                                 modified = sDevice.dateTime;
                                 break;
                             }
@@ -497,7 +497,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // Otherwise it is skipped.
                                 if (GetPenFdngTgtRtn(dateTime, ref sPenFdngTgtRtn) == EZRC.Successful)
                                 {
-                                    record4 = RecordConversions.ToModel(sPenFdngTgtAmt, sPenFdngTgtRtn);
+                                    model = RecordConversions.ToModel(sPenFdngTgtAmt, sPenFdngTgtRtn);
                                     modified = sPenFdngTgtAmt.dateTime;
                                 }
                                 break;
@@ -510,15 +510,15 @@ namespace RENREVIO.EzFeed.EzUtility
                                 sPenFdngTgtAmt.penID = sPenFdngTgtRtn.penID;
                                 sPenFdngTgtAmt.fdngID = sPenFdngTgtRtn.fdngID;
                                 sPenFdngTgtAmt.subFdngID = sPenFdngTgtRtn.subFdngID;
-                                DateTime dateTime2 = ConversionHelpers.ConvertToDateTime(sPenFdngTgtRtn.dateTime);
+                                DateTime dateTime = ConversionHelpers.ConvertToDateTime(sPenFdngTgtRtn.dateTime);
                                 // The ration change is sent on its own only when the amount found
                                 // has a different timestamp. When both were written at the same
                                 // moment, the type 63 record already carries the pair, so sending
                                 // this one too would duplicate it.
-                                if (GetPenFdngTgtAmt(dateTime2, ref sPenFdngTgtAmt) == EZRC.Successful &&
-                                    sPenFdngTgtAmt.dateTime != dateTime2.Ticks)
+                                if (GetPenFdngTgtAmt(dateTime, ref sPenFdngTgtAmt) == EZRC.Successful &&
+                                    sPenFdngTgtAmt.dateTime != dateTime.Ticks)
                                 {
-                                    record4 = RecordConversions.ToModel(sPenFdngTgtAmt, sPenFdngTgtRtn);
+                                    model = RecordConversions.ToModel(sPenFdngTgtAmt, sPenFdngTgtRtn);
                                     modified = sPenFdngTgtRtn.dateTime;
                                 }
                                 break;
@@ -526,30 +526,30 @@ namespace RENREVIO.EzFeed.EzUtility
                             case 65:
                                 sRtnMaxLdSize sRtnMaxLdSize = new sRtnMaxLdSize();
                                 sRtnMaxLdSize.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sRtnMaxLdSize);
+                                model = RecordConversions.ToModel(sRtnMaxLdSize);
                                 modified = sRtnMaxLdSize.dateTime;
                                 action = GetActionCode(sRtnMaxLdSize.deletedFlag);
                                 break;
                             case 68:
                                 sDeviceSync sDevSync = new sDeviceSync();
                                 sDevSync.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sDevSync);
+                                model = RecordConversions.ToModel(sDevSync);
                                 modified = sDevSync.dateTime;
                                 action = GetActionCode(sDevSync.deletedFlag);
                                 break;
                             case 72:
                             {
-                                sDeviceSettings sDeviceSettings2 = new sDeviceSettings();
-                                sDeviceSettings2.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sDeviceSettings2);
-                                modified = sDeviceSettings2.dateTime;
+                                sDeviceSettings sDeviceSettings = new sDeviceSettings();
+                                sDeviceSettings.SetByteArray(record.data, length);
+                                model = RecordConversions.ToModel(sDeviceSettings);
+                                modified = sDeviceSettings.dateTime;
                                 break;
                             }
                             case 80:
                             {
                                 sStartOfDay sStartOfDay = new sStartOfDay();
                                 sStartOfDay.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sStartOfDay);
+                                model = RecordConversions.ToModel(sStartOfDay);
                                 modified = sStartOfDay.dateTime;
                                 break;
                             }
@@ -557,7 +557,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 sExternalSystem sExternalSystem = new sExternalSystem();
                                 sExternalSystem.SetByteArray(record.data, length);
-                                record4 = RecordConversions.ToModel(sExternalSystem);
+                                model = RecordConversions.ToModel(sExternalSystem);
                                 // This record type carries no timestamp, so Modified is converted
                                 // from null.
                                 modified = null;
@@ -566,14 +566,14 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                     }
 
-                    if (record4 != null)
+                    if (model != null)
                     {
                         UpdateModel item = new UpdateModel
                         {
                             Id = ++count,
                             DeviceId = destinationDeviceId,
                             Modified = ConversionHelpers.ConvertToDateTime(modified),
-                            Data = record4.SerializeUpdate(),
+                            Data = model.SerializeUpdate(),
                             UpdateKeyDB4 = record.RetrieveKey(),
                             Status = (UpdateStatus)record.releaseFlag,
                             ActionCode = action
