@@ -246,20 +246,19 @@ namespace RENREVIO.Common.Dpw.Upd
                         var iEventType = 20;
                         var dt = this.ConvertToDateTime(((UBrd) record).lNewBrdDate);
                         var dtRecorded = this.ConvertToDateTime(((UBrd) record).lDate);
-                        var num2 = (UBrd) record;
                         // The animal key is the control number written as invariant text.
-                        upperInvariant = num2.lCtl.ToString(null, CultureInfo.InvariantCulture).ToUpperInvariant();
+                        upperInvariant = ((UBrd) record).lCtl.ToString(null, CultureInfo.InvariantCulture).ToUpperInvariant();
                         this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         // A "P" code adds a second event of type 21 on the same breeding date, so
                         // the animal shows up under both 20 and 21.
                         if (((UBrd) record).cOldVetCkCode == "P")
                         {
-                            var num3 = 0x15;
-                            var dateTime4 = this.ConvertToDateTime(((UBrd) record).lNewBrdDate);
-                            var num4 = this.ConvertToDateTime(((UBrd) record).lDate);
+                            var iBrdPregEventType = 0x15;
+                            var dtBrdPreg = this.ConvertToDateTime(((UBrd) record).lNewBrdDate);
+                            var dtBrdPregRecorded = this.ConvertToDateTime(((UBrd) record).lDate);
                             upperInvariant = ((UBrd) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                                 .ToUpperInvariant();
-                            this.PostEvent(num3, dateTime4, num4, upperInvariant);
+                            this.PostEvent(iBrdPregEventType, dtBrdPreg, dtBrdPregRecorded, upperInvariant);
                         }
                         break;
                     }
@@ -268,66 +267,66 @@ namespace RENREVIO.Common.Dpw.Upd
                         record = (UVet) list[index];
                         if (((UVet) record).cNewPregCode == "P")
                         {
-                            var num5 = 30;
-                            var dateTime5 = this.ConvertToDateTime(((UVet) record).lNewPregDate);
-                            var num6 = this.ConvertToDateTime(((UVet) record).lDate);
+                            var iEventType = 30;
+                            var dt = this.ConvertToDateTime(((UVet) record).lNewPregDate);
+                            var dtRecorded = this.ConvertToDateTime(((UVet) record).lDate);
                             upperInvariant = ((UVet) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                                 .ToUpperInvariant();
-                            this.PostEvent(num5, dateTime5, num6, upperInvariant);
+                            this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         }
                         else if (((UVet) record).cNewPregCode == "O")
                         {
-                            var num7 = 0x1f;
-                            var dateTime6 = this.ConvertToDateTime(((UVet) record).lNewPregDate);
-                            var num8 = this.ConvertToDateTime(((UVet) record).lDate);
+                            var iEventType = 0x1f;
+                            var dt = this.ConvertToDateTime(((UVet) record).lNewPregDate);
+                            var dtRecorded = this.ConvertToDateTime(((UVet) record).lDate);
                             upperInvariant = ((UVet) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                                 .ToUpperInvariant();
-                            this.PostEvent(num7, dateTime6, num8, upperInvariant);
+                            this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         }
                         // A single blank code means there is no ok-to-breed change. Any other
                         // value, even an empty string, posts type 32.
                         if (((UVet) record).cNewOkToBrd != " ")
                         {
-                            var num9 = 0x20;
-                            var dateTime7 = this.ConvertToDateTime(((UVet) record).lNewOkToBrdDate);
-                            var num10 = this.ConvertToDateTime(((UVet) record).lDate);
+                            var iEventType = 0x20;
+                            var dt = this.ConvertToDateTime(((UVet) record).lNewOkToBrdDate);
+                            var dtRecorded = this.ConvertToDateTime(((UVet) record).lDate);
                             upperInvariant = ((UVet) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                                 .ToUpperInvariant();
-                            this.PostEvent(num9, dateTime7, num10, upperInvariant);
+                            this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         }
                         break;
                     }
                     case "UDry":
                     {
                         record = (UDry) list[index];
-                        var num11 = 40;
-                        var dateTime8 = this.ConvertToDateTime(((UDry) record).lNewTermDate);
-                        var num12 = this.ConvertToDateTime(((UDry) record).lDate);
+                        var iEventType = 40;
+                        var dt = this.ConvertToDateTime(((UDry) record).lNewTermDate);
+                        var dtRecorded = this.ConvertToDateTime(((UDry) record).lDate);
                         upperInvariant = ((UDry) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                             .ToUpperInvariant();
-                        this.PostEvent(num11, dateTime8, num12, upperInvariant);
+                        this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         break;
                     }
                     case "UCalv":
                     {
                         record = (UCalv) list[index];
-                        var num13 = 50;
-                        var dateTime9 = this.ConvertToDateTime(((UCalv) record).lNewCalvDate);
-                        var num14 = this.ConvertToDateTime(((UCalv) record).lDate);
+                        var iEventType = 50;
+                        var dt = this.ConvertToDateTime(((UCalv) record).lNewCalvDate);
+                        var dtRecorded = this.ConvertToDateTime(((UCalv) record).lDate);
                         upperInvariant = ((UCalv) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                             .ToUpperInvariant();
-                        this.PostEvent(num13, dateTime9, num14, upperInvariant);
+                        this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         break;
                     }
                     case "UEnr":
                     {
                         record = (UEnr) list[index];
-                        var num15 = 100;
-                        var dateTime10 = this.ConvertToDateTime(((UEnr) record).lNewStatusDate);
-                        var num16 = this.ConvertToDateTime(((UEnr) record).lDate);
+                        var iEventType = 100;
+                        var dt = this.ConvertToDateTime(((UEnr) record).lNewStatusDate);
+                        var dtRecorded = this.ConvertToDateTime(((UEnr) record).lDate);
                         upperInvariant = ((UEnr) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                             .ToUpperInvariant();
-                        this.PostEvent(num15, dateTime10, num16, upperInvariant);
+                        this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         break;
                     }
                     case "ULeft":
@@ -337,64 +336,63 @@ namespace RENREVIO.Common.Dpw.Upd
                         // post nothing.
                         if (((ULeft) record).cNewStatusLvHerd == "7")
                         {
-                            var num17 = 0x3d;
-                            var dateTime11 = this.ConvertToDateTime(((ULeft) record).lNewLactTermDate);
-                            var num18 = this.ConvertToDateTime(((ULeft) record).lDate);
+                            var iEventType = 0x3d;
+                            var dt = this.ConvertToDateTime(((ULeft) record).lNewLactTermDate);
+                            var dtRecorded = this.ConvertToDateTime(((ULeft) record).lDate);
                             upperInvariant = ((ULeft) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                                 .ToUpperInvariant();
-                            this.PostEvent(num17, dateTime11, num18, upperInvariant);
+                            this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         }
                         if (((ULeft) record).cNewStatusLvHerd == "8")
                         {
-                            var num19 = 0x3e;
-                            var dateTime12 = this.ConvertToDateTime(((ULeft) record).lNewLactTermDate);
-                            var num20 = this.ConvertToDateTime(((ULeft) record).lDate);
+                            var iEventType = 0x3e;
+                            var dt = this.ConvertToDateTime(((ULeft) record).lNewLactTermDate);
+                            var dtRecorded = this.ConvertToDateTime(((ULeft) record).lDate);
                             upperInvariant = ((ULeft) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                                 .ToUpperInvariant();
-                            this.PostEvent(num19, dateTime12, num20, upperInvariant);
+                            this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         }
                         else if (((ULeft) record).cNewStatusLvHerd == "9")
                         {
-                            var num21 = 60;
-                            var dateTime13 = this.ConvertToDateTime(((ULeft) record).lNewLactTermDate);
-                            var num22 = this.ConvertToDateTime(((ULeft) record).lDate);
+                            var iEventType = 60;
+                            var dt = this.ConvertToDateTime(((ULeft) record).lNewLactTermDate);
+                            var dtRecorded = this.ConvertToDateTime(((ULeft) record).lDate);
                             upperInvariant = ((ULeft) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                                 .ToUpperInvariant();
-                            this.PostEvent(num21, dateTime13, num22, upperInvariant);
+                            this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         }
                         break;
                     }
                     case "UStr":
                     {
                         record = (UStr) list[index];
-                        var num23 = 70;
+                        var iEventType = 70;
                         // Stress, health and user-defined records have no separate event date, so
                         // the recorded date is used for both values.
                         var dtRecorded = this.ConvertToDateTime(((UStr) record).lDate);
-                        var num24 = this.ConvertToDateTime(((UStr) record).lDate);
                         upperInvariant = ((UStr) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                             .ToUpperInvariant();
-                        this.PostEvent(num23, dtRecorded, num24, upperInvariant);
+                        this.PostEvent(iEventType, dtRecorded, dtRecorded, upperInvariant);
                         break;
                     }
                     case "UHlth":
                     {
                         record = (UHlth) list[index];
-                        var num25 = 80;
-                        var dateTime15 = this.ConvertToDateTime(((UHlth) record).lDate);
-                        var num26 = this.ConvertToDateTime(((UHlth) record).lDate);
+                        var iEventType = 80;
+                        var dt = this.ConvertToDateTime(((UHlth) record).lDate);
+                        var dtRecorded = this.ConvertToDateTime(((UHlth) record).lDate);
                         upperInvariant = ((UHlth) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                             .ToUpperInvariant();
-                        this.PostEvent(num25, dateTime15, num26, upperInvariant);
+                        this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
                         // Substring(0, 5) throws when cDiag is shorter than five characters.
                         if (((UHlth) record).cDiag.Substring(0, 5) == "ABORT")
                         {
-                            var num27 = 0x33;
-                            var dateTime16 = this.ConvertToDateTime(((UHlth) record).lDate);
-                            var num28 = this.ConvertToDateTime(((UHlth) record).lDate);
+                            var iAbortEventType = 0x33;
+                            var dtAbort = this.ConvertToDateTime(((UHlth) record).lDate);
+                            var dtAbortRecorded = this.ConvertToDateTime(((UHlth) record).lDate);
                             upperInvariant = ((UHlth) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                                 .ToUpperInvariant();
-                            this.PostEvent(num27, dateTime16, num28, upperInvariant);
+                            this.PostEvent(iAbortEventType, dtAbort, dtAbortRecorded, upperInvariant);
                         }
                         break;
                     }
@@ -402,11 +400,11 @@ namespace RENREVIO.Common.Dpw.Upd
                     {
                         record = (UDefLC) list[index];
                         var eventType = 90;
-                        var dateTime17 = this.ConvertToDateTime(((UDefLC) record).lDate);
-                        var num30 = this.ConvertToDateTime(((UDefLC) record).lDate);
+                        var dt = this.ConvertToDateTime(((UDefLC) record).lDate);
+                        var dtRecorded = this.ConvertToDateTime(((UDefLC) record).lDate);
                         upperInvariant = ((UDefLC) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                             .ToUpperInvariant();
-                        this.PostEvent(eventType, dateTime17, num30, upperInvariant);
+                        this.PostEvent(eventType, dt, dtRecorded, upperInvariant);
                         break;
                     }
                 }
@@ -544,10 +542,10 @@ namespace RENREVIO.Common.Dpw.Upd
             };
             DB4RC read = 0;
             DateTime time;
-            var str = " ";
+            var sOrigHfr = " ";
             long num = 0;
-            long num2 = 0;
-            var str2 = " ";
+            long lNewCtl = 0;
+            var sNewHfr = " ";
             string sType = "";
             UpdateRecFmt key = new UpdateRecFmt();
             key.lHerd = this._Herd;
@@ -578,9 +576,9 @@ namespace RENREVIO.Common.Dpw.Upd
                         // lTime is multiplied by 1000 before it is added as ticks, where 1 tick is
                         // 100 ns. That means one unit of lTime is 100 µs, so 10,000,000 adds one
                         // second.
-                        var num3 = Convert.ToInt64(record.lTime);
-                        num3 *= 1000L;
-                        time = time.AddTicks(num3);
+                        var ticks = Convert.ToInt64(record.lTime);
+                        ticks *= 1000L;
+                        time = time.AddTicks(ticks);
                         if (time < StartDateTime)
                         {
                             // Because of continue, the loop condition is tested again. read is 0
@@ -591,9 +589,9 @@ namespace RENREVIO.Common.Dpw.Upd
                     if (EndDateTime > DateTime.MinValue)
                     {
                         time = DateMethods.ClaToDateTime((int) record.lDate);
-                        var num4 = Convert.ToInt64(record.lTime);
-                        num4 *= 1000L;
-                        time = time.AddTicks(num4);
+                        var ticks = Convert.ToInt64(record.lTime);
+                        ticks *= 1000L;
+                        time = time.AddTicks(ticks);
                         if (time > EndDateTime)
                         {
                             continue;
@@ -603,19 +601,19 @@ namespace RENREVIO.Common.Dpw.Upd
                     // record's own Hfr. Any other code is not a control change.
                     if (record.cNTCCode == "T")
                     {
-                        str = "H";
+                        sOrigHfr = "H";
                     }
                     else if (record.cNTCCode == "X")
                     {
-                        str = record.cHfr;
+                        sOrigHfr = record.cHfr;
                     }
                     else
                     {
                         continue;
                     }
-                    var num5 = new CtlChg(record.lHerd, str, record.lOldControlNumber, record.lHerd,
+                    var chg = new CtlChg(record.lHerd, sOrigHfr, record.lOldControlNumber, record.lHerd,
                         record.cHfr, record.lNewControlNumber);
-                    al.Add(num5);
+                    al.Add(chg);
                     // A new UEnr is placed only when a change is kept, because skipped records can
                     // be overwritten safely.
                     dbRecord[4] = new UEnr();
@@ -644,7 +642,7 @@ namespace RENREVIO.Common.Dpw.Upd
                     // space, with an optional leading "H" taken as the new Hfr.
                     if (rc2.cNewChar.Substring(0, 3) == "TTO")
                     {
-                        str = rc2.cHfr;
+                        sOrigHfr = rc2.cHfr;
                         // This uses int.Parse, so a control number above int.MaxValue throws, even
                         // though the result is stored as a long.
                         num =
@@ -653,22 +651,22 @@ namespace RENREVIO.Common.Dpw.Upd
                         var index = rc2.cNewChar.IndexOf("NCTL");
                         if (index > -1)
                         {
-                            var num7 = index + 5;
-                            if (rc2.cNewChar.Substring(num7, 1) == "H")
+                            var ctlStart = index + 5;
+                            if (rc2.cNewChar.Substring(ctlStart, 1) == "H")
                             {
-                                str2 = rc2.cNewChar.Substring(num7, 1);
-                                num7++;
+                                sNewHfr = rc2.cNewChar.Substring(ctlStart, 1);
+                                ctlStart++;
                             }
-                            // If no space follows the number, num2 keeps its value from an earlier
-                            // record, and the same is true of str2.
-                            var num8 = rc2.cNewChar.IndexOf(" ", num7);
-                            if (num8 > -1)
+                            // If no space follows the number, lNewCtl keeps its value from an earlier
+                            // record, and the same is true of sNewHfr.
+                            var ctlEnd = rc2.cNewChar.IndexOf(" ", ctlStart);
+                            if (ctlEnd > -1)
                             {
-                                num2 =
-                                    int.Parse(rc2.cNewChar.Substring(num7, num8 - num7));
+                                lNewCtl =
+                                    int.Parse(rc2.cNewChar.Substring(ctlStart, ctlEnd - ctlStart));
                             }
                         }
-                        var chg2 = new CtlChg(rc2.lHerd, rc2.cHfr, rc2.lCtl, num, str2, num2);
+                        var chg2 = new CtlChg(rc2.lHerd, rc2.cHfr, rc2.lCtl, num, sNewHfr, lNewCtl);
                         al.Add(chg2);
                         dbRecord[8] = new UDefLC();
                     }
