@@ -130,9 +130,9 @@ namespace RENREVIO.EzFeed.EzUtility
 			EZRC result = EZRC.Successful;
 			try
 			{
-				int num = 0;
-				int num2 = 0;
-				bool flag = false;
+				int prevDispOrder = 0;
+				int nextDispOrder = 0;
+				bool mustRespace = false;
 				// Positions follow Compare's order. The arithmetic below assumes that order is
 				// ascending DispOrderTmp, which holds with ForceDispOrderSort set or sortOption 0.
 				Sort();
@@ -142,12 +142,12 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 					if (insertPos <= 0)
 					{
-						num = ((IDispOrder)_alObjects[0]).DispOrderTmp;
+						nextDispOrder = ((IDispOrder)_alObjects[0]).DispOrderTmp;
 						// Halving a first value below 1 gives no value strictly before it, since 0
 						// / 2 is 0.
-						if (num < 1)
+						if (nextDispOrder < 1)
 						{
-							flag = true;
+							mustRespace = true;
 						}
 					}
 				}
@@ -155,34 +155,34 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 					if (insertPos <= 0)
 					{
-						num2 = ((IDispOrder)_alObjects[0]).DispOrderTmp;
-						if (num2 < 1)
+						nextDispOrder = ((IDispOrder)_alObjects[0]).DispOrderTmp;
+						if (nextDispOrder < 1)
 						{
-							flag = true;
+							mustRespace = true;
 						}
 					}
 					else if (insertPos >= _alObjects.Count)
 					{
-						num = ((IDispOrder)_alObjects[_alObjects.Count - 1]).DispOrderTmp;
+						prevDispOrder = ((IDispOrder)_alObjects[_alObjects.Count - 1]).DispOrderTmp;
 						// A value of 2147483646 or above leaves no integer between it and
 						// int.MaxValue.
-						if (num >= 2147483646)
+						if (prevDispOrder >= 2147483646)
 						{
-							flag = true;
+							mustRespace = true;
 						}
 					}
 					else
 					{
-						num = ((IDispOrder)_alObjects[insertPos - 1]).DispOrderTmp;
-						num2 = ((IDispOrder)_alObjects[insertPos]).DispOrderTmp;
+						prevDispOrder = ((IDispOrder)_alObjects[insertPos - 1]).DispOrderTmp;
+						nextDispOrder = ((IDispOrder)_alObjects[insertPos]).DispOrderTmp;
 						// Neighbours less than two apart leave no room for a midpoint.
-						if (num2 - num < 2)
+						if (nextDispOrder - prevDispOrder < 2)
 						{
-							flag = true;
+							mustRespace = true;
 						}
 					}
 				}
-				if (flag)
+				if (mustRespace)
 				{
 					result = Respace();
 					if (result != EZRC.Successful)
@@ -199,44 +199,44 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 					if (insertPos <= 0)
 					{
-						num2 = ((IDispOrder)_alObjects[0]).DispOrderTmp;
+						nextDispOrder = ((IDispOrder)_alObjects[0]).DispOrderTmp;
 						// For example, a first value of 2,000,000 gives 1,000,000.
-						newDispOrder = num2 / 2;
+						newDispOrder = nextDispOrder / 2;
 					}
 					else
 					{
-						num = ((IDispOrder)_alObjects[0]).DispOrderTmp;
-						newDispOrder = num + 2000000;
+						prevDispOrder = ((IDispOrder)_alObjects[0]).DispOrderTmp;
+						newDispOrder = prevDispOrder + 2000000;
 						// Adding 2,000,000 here would overflow, so the code goes halfway to
 						// int.MaxValue instead. For example, 2,146,000,000 gives 2,146,741,823.
-						if (num > 2147483647 - 2000000)
+						if (prevDispOrder > 2147483647 - 2000000)
 						{
-							newDispOrder = num + (2147483647 - num) / 2;
+							newDispOrder = prevDispOrder + (2147483647 - prevDispOrder) / 2;
 						}
 					}
 				}
 				else if (insertPos <= 0)
 				{
-					num2 = ((IDispOrder)_alObjects[0]).DispOrderTmp;
-					newDispOrder = num2 / 2;
+					nextDispOrder = ((IDispOrder)_alObjects[0]).DispOrderTmp;
+					newDispOrder = nextDispOrder / 2;
 				}
 				else if (insertPos >= _alObjects.Count)
 				{
-					num = ((IDispOrder)_alObjects[_alObjects.Count - 1]).DispOrderTmp;
-					newDispOrder = num + 2000000;
-					if (num > 2147483647 - 2000000)
+					prevDispOrder = ((IDispOrder)_alObjects[_alObjects.Count - 1]).DispOrderTmp;
+					newDispOrder = prevDispOrder + 2000000;
+					if (prevDispOrder > 2147483647 - 2000000)
 					{
-						newDispOrder = num + (2147483647 - num) / 2;
+						newDispOrder = prevDispOrder + (2147483647 - prevDispOrder) / 2;
 					}
 				}
 				else
 				{
-					num = ((IDispOrder)_alObjects[insertPos - 1]).DispOrderTmp;
-					num2 = ((IDispOrder)_alObjects[insertPos]).DispOrderTmp;
-					// The midpoint is taken as num + (num2 - num) / 2 rather than (num + num2) /
-					// 2, whose sum can overflow. For example, 2,000,000 and 4,000,000 give
-					// 3,000,000.
-					newDispOrder = num + (num2 - num) / 2;
+					prevDispOrder = ((IDispOrder)_alObjects[insertPos - 1]).DispOrderTmp;
+					nextDispOrder = ((IDispOrder)_alObjects[insertPos]).DispOrderTmp;
+					// The midpoint is taken as prevDispOrder + (nextDispOrder - prevDispOrder) / 2
+					// rather than (prevDispOrder + nextDispOrder) / 2, whose sum can overflow. For
+					// example, 2,000,000 and 4,000,000 give 3,000,000.
+					newDispOrder = prevDispOrder + (nextDispOrder - prevDispOrder) / 2;
 				}
 			}
 			catch (Exception ex)
@@ -403,44 +403,44 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				return -1;
 			}
-			int num = 0;
+			int i1 = 0;
 			int i = 0;
-			int num2 = 0;
+			int cmp = 0;
 			while (i < s2.Length)
 			{
-				char c = s1[num];
+				char c = s1[i1];
 				char c2 = s2[i];
 				flag = char.IsDigit(c);
 				flag2 = char.IsDigit(c2);
 				if (!flag && !flag2)
 				{
-					bool flag3 = char.IsLetter(c);
-					bool flag4 = char.IsLetter(c2);
-					if (flag3 && flag4)
+					bool cIsLetter = char.IsLetter(c);
+					bool c2IsLetter = char.IsLetter(c2);
+					if (cIsLetter && c2IsLetter)
 					{
-						num2 = char.ToUpper(c).CompareTo(char.ToUpper(c2));
-						if (num2 != 0)
+						cmp = char.ToUpper(c).CompareTo(char.ToUpper(c2));
+						if (cmp != 0)
 						{
-							return num2;
+							return cmp;
 						}
 					}
-					else if (!flag3 && !flag4)
+					else if (!cIsLetter && !c2IsLetter)
 					{
 						// Two characters that are neither letters nor digits compare by char code.
-						num2 = c.CompareTo(c2);
-						if (num2 != 0)
+						cmp = c.CompareTo(c2);
+						if (cmp != 0)
 						{
-							return num2;
+							return cmp;
 						}
 					}
 					else
 					{
 						// Among non-digits, symbols come before letters.
-						if (!flag3 && flag4)
+						if (!cIsLetter && c2IsLetter)
 						{
 							return -1;
 						}
-						if (flag3 && !flag4)
+						if (cIsLetter && !c2IsLetter)
 						{
 							return 1;
 						}
@@ -450,10 +450,10 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 					// CompareNum leaves both indexes on the last digit of their runs, so the
 					// increments below step past the whole number.
-					num2 = DispOrderCollection.CompareNum(s1, ref num, s2, ref i);
-					if (num2 != 0)
+					cmp = DispOrderCollection.CompareNum(s1, ref i1, s2, ref i);
+					if (cmp != 0)
 					{
-						return num2;
+						return cmp;
 					}
 				}
 				else
@@ -468,14 +468,14 @@ namespace RENREVIO.EzFeed.EzUtility
 						return 1;
 					}
 				}
-				num++;
+				i1++;
 				i++;
-				if (num >= s1.Length && i >= s2.Length)
+				if (i1 >= s1.Length && i >= s2.Length)
 				{
 					return 0;
 				}
 				// If s1 runs out first it is a prefix of s2, so "Pen" comes before "Pen1".
-				if (num >= s1.Length)
+				if (i1 >= s1.Length)
 				{
 					return -1;
 				}
@@ -499,39 +499,39 @@ namespace RENREVIO.EzFeed.EzUtility
 			int i6 = i2;
 			DispOrderCollection.ScanNumEnd(s1, i1, ref i5, ref i3);
 			DispOrderCollection.ScanNumEnd(s2, i2, ref i6, ref i4);
-			int num = i1;
+			int start1 = i1;
 			i1 = i5 - 1;
-			int num2 = i2;
+			int start2 = i2;
 			i2 = i6 - 1;
-			int num3 = i5 - i3;
-			int num4 = i6 - i4;
-			if (num3 < num4)
+			int sigLen1 = i5 - i3;
+			int sigLen2 = i6 - i4;
+			if (sigLen1 < sigLen2)
 			{
 				return -1;
 			}
-			if (num3 > num4)
+			if (sigLen1 > sigLen2)
 			{
 				return 1;
 			}
-			int num5 = i3;
-			int num6 = i4;
-			while (num5 <= i1)
+			int pos1 = i3;
+			int pos2 = i4;
+			while (pos1 <= i1)
 			{
-				int num7 = s1[num5].CompareTo(s2[num6]);
-				if (num7 != 0)
+				int cmp = s1[pos1].CompareTo(s2[pos2]);
+				if (cmp != 0)
 				{
-					return num7;
+					return cmp;
 				}
-				num5++;
-				num6++;
+				pos1++;
+				pos2++;
 			}
-			int num8 = i5 - num;
-			int num9 = i6 - num2;
-			if (num8 == num9)
+			int len1 = i5 - start1;
+			int len2 = i6 - start2;
+			if (len1 == len2)
 			{
 				return 0;
 			}
-			if (num8 > num9)
+			if (len1 > len2)
 			{
 				return -1;
 			}
