@@ -123,13 +123,13 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						int key2 = (int)arrayList2[j];
 						sPenGroup sPenGroup = (sPenGroup)possSelections[key2];
-						string text = sPenGroup.name;
+						string grpName = sPenGroup.name;
 						// The "***" suffix marks bulk-tank groups in the list.
 						if (sPenGroup.bulkTankFlag == 1)
 						{
-							text += "***";
+							grpName += "***";
 						}
-						possSelections[key2] = text;
+						possSelections[key2] = grpName;
 					}
 					Hashtable hashtable;
 					ezrc = ezDB.GetRtnRecs_LastActive(startDate, endDate, RationType.Mix, out hashtable, true);
@@ -141,42 +141,42 @@ namespace RENREVIO.EzFeed.EzUtility
 					ArrayList arrayList3 = new ArrayList(hashtable.Keys);
 					for (int k = 0; k < arrayList3.Count; k++)
 					{
-						int num = (int)arrayList3[k];
+						int rtnId = (int)arrayList3[k];
 						// Mix rations join the same table under negated ids with a "**" suffix,
 						// which keeps them apart from the positive group ids.
-						string text2 = ((sRtn)hashtable[num]).name + "**";
+						string rtnName = ((sRtn)hashtable[rtnId]).name + "**";
 						// Hashtable.Add throws on a duplicate key, so an entry already present is
 						// kept. For example, a ration id 0 would meet group id 0.
-						if (!possSelections.ContainsKey(num * -1))
+						if (!possSelections.ContainsKey(rtnId * -1))
 						{
-							possSelections.Add(num * -1, text2);
+							possSelections.Add(rtnId * -1, rtnName);
 						}
 					}
 					Array values = Enum.GetValues(typeof(PenClassification));
 					// These are int.MinValue + 14 and int.MinValue + 15. Those two classifications
 					// get "***" in place of "*".
-					int num5 = -2147483634;
-					int num6 = -2147483633;
-					int num7 = 0;
-					while (num7 < values.Length)
+					int bulkTankKey = -2147483634;
+					int hospBulkTankKey = -2147483633;
+					int i = 0;
+					while (i < values.Length)
 					{
-						int num8 = (int)values.GetValue(num7);
+						int classValue = (int)values.GetValue(i);
 						// Classifications are keyed at int.MinValue plus their enum value, and
 						// only viewable ones are listed.
-						int num9 = int.MinValue + num8;
-						if (CustomAttrib.GetPenClassificationAttribute((PenClassification)num8).IsViewable)
+						int classKey = int.MinValue + classValue;
+						if (CustomAttrib.GetPenClassificationAttribute((PenClassification)classValue).IsViewable)
 						{
-							string text3 = CustomAttrib.GetPenClassificationAttribute((PenClassification)num8).Name + "*";
-							if (num9 == num5 || num9 == num6)
+							string className = CustomAttrib.GetPenClassificationAttribute((PenClassification)classValue).Name + "*";
+							if (classKey == bulkTankKey || classKey == hospBulkTankKey)
 							{
-								text3 += "**";
+								className += "**";
 							}
-							if (!possSelections.ContainsKey(num9))
+							if (!possSelections.ContainsKey(classKey))
 							{
-								possSelections.Add(num9, text3);
+								possSelections.Add(classKey, className);
 							}
 						}
-						num7++;
+						i++;
 					}
 					break;
 				}
@@ -230,22 +230,22 @@ namespace RENREVIO.EzFeed.EzUtility
 						possSelections[key5] = value4;
 					}
 					Array values2 = Enum.GetValues(typeof(IngrCategory));
-					int num13 = 0;
-					while (num13 < values2.Length)
+					int i = 0;
+					while (i < values2.Length)
 					{
-						int num14 = (int)values2.GetValue(num13);
+						int categoryValue = (int)values2.GetValue(i);
 						// Categories use the same int.MinValue-plus-value keys with a "*" suffix,
 						// and only viewable ones are listed.
-						int num15 = int.MinValue + num14;
-						if (CustomAttrib.GetIngrCategoryAttribute((IngrCategory)num14).IsViewable)
+						int categoryKey = int.MinValue + categoryValue;
+						if (CustomAttrib.GetIngrCategoryAttribute((IngrCategory)categoryValue).IsViewable)
 						{
-							string value5 = CustomAttrib.GetIngrCategoryAttribute((IngrCategory)num14).Name + "*";
-							if (!possSelections.ContainsKey(num15))
+							string categoryName = CustomAttrib.GetIngrCategoryAttribute((IngrCategory)categoryValue).Name + "*";
+							if (!possSelections.ContainsKey(categoryKey))
 							{
-								possSelections.Add(num15, value5);
+								possSelections.Add(categoryKey, categoryName);
 							}
 						}
-						num13++;
+						i++;
 					}
 					break;
 				}
@@ -258,9 +258,9 @@ namespace RENREVIO.EzFeed.EzUtility
 						return EZRC.RequestNotSuccessful;
 					}
 					ArrayList arrayList7 = new ArrayList(possSelections.Keys);
-					for (int num16 = 0; num16 < arrayList7.Count; num16++)
+					for (int i = 0; i < arrayList7.Count; i++)
 					{
-						int key6 = (int)arrayList7[num16];
+						int key6 = (int)arrayList7[i];
 						string value6 = ((sRtn)possSelections[key6]).name;
 						possSelections[key6] = value6;
 					}
@@ -275,9 +275,9 @@ namespace RENREVIO.EzFeed.EzUtility
 						return EZRC.RequestNotSuccessful;
 					}
 					ArrayList arrayList8 = new ArrayList(possSelections.Keys);
-					for (int num17 = 0; num17 < arrayList8.Count; num17++)
+					for (int i = 0; i < arrayList8.Count; i++)
 					{
-						int key7 = (int)arrayList8[num17];
+						int key7 = (int)arrayList8[i];
 						string value7 = ((sLoadTgt)possSelections[key7]).name;
 						possSelections[key7] = value7;
 					}
@@ -292,9 +292,9 @@ namespace RENREVIO.EzFeed.EzUtility
 						return EZRC.RequestNotSuccessful;
 					}
 					ArrayList arrayList9 = new ArrayList(possSelections.Keys);
-					for (int num18 = 0; num18 < arrayList9.Count; num18++)
+					for (int i = 0; i < arrayList9.Count; i++)
 					{
-						int key8 = (int)arrayList9[num18];
+						int key8 = (int)arrayList9[i];
 						string value8 = ((sUser)possSelections[key8]).name;
 						possSelections[key8] = value8;
 					}
@@ -309,9 +309,9 @@ namespace RENREVIO.EzFeed.EzUtility
 						return EZRC.RequestNotSuccessful;
 					}
 					ArrayList arrayList10 = new ArrayList(possSelections.Keys);
-					for (int num19 = 0; num19 < arrayList10.Count; num19++)
+					for (int i = 0; i < arrayList10.Count; i++)
 					{
-						int key9 = (int)arrayList10[num19];
+						int key9 = (int)arrayList10[i];
 						string value9 = ((sMixer)possSelections[key9]).name;
 						possSelections[key9] = value9;
 					}
