@@ -2551,18 +2551,18 @@ namespace RENREVIO.Common.Dpw.DrugTrack
             // The data buffer is copied, so writes to the clone do not reach this record. If this
             // record has no buffer, the clone has none either, and its getters throw until it is
             // written.
-            InvMast  obj2 = new InvMast();
-            obj2._DB4Rec_nVerN = _DB4Rec_nVerN;
-            obj2._DB4Rec_nRecLth = _DB4Rec_nRecLth;
+            InvMast  clone = new InvMast();
+            clone._DB4Rec_nVerN = _DB4Rec_nVerN;
+            clone._DB4Rec_nRecLth = _DB4Rec_nRecLth;
             if ( _DB4Rec_baDataRecord != null )
             {
-                obj2._DB4Rec_baDataRecord = (byte[])_DB4Rec_baDataRecord.Clone();
-                obj2._DB4Rec_ms = new System.IO.MemoryStream( obj2._DB4Rec_baDataRecord );
-                obj2._DB4Rec_br = new System.IO.BinaryReader( obj2._DB4Rec_ms );
-                obj2._DB4Rec_bw = new System.IO.BinaryWriter( obj2._DB4Rec_ms );
+                clone._DB4Rec_baDataRecord = (byte[])_DB4Rec_baDataRecord.Clone();
+                clone._DB4Rec_ms = new System.IO.MemoryStream( clone._DB4Rec_baDataRecord );
+                clone._DB4Rec_br = new System.IO.BinaryReader( clone._DB4Rec_ms );
+                clone._DB4Rec_bw = new System.IO.BinaryWriter( clone._DB4Rec_ms );
             }
 
-            return obj2;
+            return clone;
         }
 
         internal void _DB4Rec_ChkNullGets()
