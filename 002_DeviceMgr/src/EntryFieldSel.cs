@@ -243,12 +243,12 @@ namespace DeviceMgr
 					string winagent = Environment.GetEnvironmentVariable("windir");
 
 					// check the ini file
-					string udf1 = "c:\\Dhiplus\\Data";
-					string udf2 = "c:\\Dhiplus\\Data";
+					string lastpath = "c:\\Dhiplus\\Data";
+					string lastmachine = "c:\\Dhiplus\\Data";
 					// UDF captions are read from dpw.ini in the Windows directory.
 					IniFile dpwini = new IniFile(winagent + "\\dpw.ini");
-					udf1 = dpwini.IniReadValue("Last Access", "Path", udf1);
-					udf2 = dpwini.IniReadValue("Last Access", "Machine", udf2);
+					lastpath = dpwini.IniReadValue("Last Access", "Path", lastpath);
+					lastmachine = dpwini.IniReadValue("Last Access", "Machine", lastmachine);
 
 					// Udf description list
 					List<string> _UdfStrings = new List<string>();
@@ -256,14 +256,14 @@ namespace DeviceMgr
 					// check the dpw.ini to see if UDF fields have new descriptions
 					for (int i = 1; i <= 20; i++)
 					{
-						string num1 = string.Format("{0}", i);
-						string num2 = string.Format("{0}", i);
+						string udfkey = string.Format("{0}", i);
+						string udfnum = string.Format("{0}", i);
 						// Key i of the [udf] section names UDF i. An empty value falls back to
 						// "Udf" plus the number. For example, if key 3 is missing, the third
 						// caption is "Udf3".
-						string udfname = dpwini.IniReadValue("udf", num1, "");
+						string udfname = dpwini.IniReadValue("udf", udfkey, "");
 						if (udfname == "")	// if no custom one is produced, us the old one
-							udfname = "Udf" + num2;
+							udfname = "Udf" + udfnum;
 						_UdfStrings.Add(udfname);
 					}
 
