@@ -101,12 +101,12 @@ namespace RENREVIO.EzFeed.EzUtility
 					// Keys are copied first because assigning into the Hashtable while enumerating
 					// its own Keys would invalidate the enumerator. Each struct value is then
 					// replaced by its name.
-					ArrayList arrayList = new ArrayList(possSelections.Keys);
-					for (int i = 0; i < arrayList.Count; i++)
+					ArrayList keys = new ArrayList(possSelections.Keys);
+					for (int i = 0; i < keys.Count; i++)
 					{
-						int key = (int)arrayList[i];
-						string value = ((sPen)possSelections[key]).name;
-						possSelections[key] = value;
+						int key = (int)keys[i];
+						string name = ((sPen)possSelections[key]).name;
+						possSelections[key] = name;
 					}
 					break;
 				}
@@ -118,33 +118,33 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					ArrayList arrayList2 = new ArrayList(possSelections.Keys);
-					for (int j = 0; j < arrayList2.Count; j++)
+					ArrayList keys = new ArrayList(possSelections.Keys);
+					for (int j = 0; j < keys.Count; j++)
 					{
-						int key2 = (int)arrayList2[j];
-						sPenGroup sPenGroup = (sPenGroup)possSelections[key2];
+						int key = (int)keys[j];
+						sPenGroup sPenGroup = (sPenGroup)possSelections[key];
 						string grpName = sPenGroup.name;
 						// The "***" suffix marks bulk-tank groups in the list.
 						if (sPenGroup.bulkTankFlag == 1)
 						{
 							grpName += "***";
 						}
-						possSelections[key2] = grpName;
+						possSelections[key] = grpName;
 					}
-					Hashtable hashtable;
-					ezrc = ezDB.GetRtnRecs_LastActive(startDate, endDate, RationType.Mix, out hashtable, true);
+					Hashtable mixRtns;
+					ezrc = ezDB.GetRtnRecs_LastActive(startDate, endDate, RationType.Mix, out mixRtns, true);
 					if (ezrc != EZRC.Successful)
 					{
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					ArrayList arrayList3 = new ArrayList(hashtable.Keys);
-					for (int k = 0; k < arrayList3.Count; k++)
+					ArrayList rtnIds = new ArrayList(mixRtns.Keys);
+					for (int k = 0; k < rtnIds.Count; k++)
 					{
-						int rtnId = (int)arrayList3[k];
+						int rtnId = (int)rtnIds[k];
 						// Mix rations join the same table under negated ids with a "**" suffix,
 						// which keeps them apart from the positive group ids.
-						string rtnName = ((sRtn)hashtable[rtnId]).name + "**";
+						string rtnName = ((sRtn)mixRtns[rtnId]).name + "**";
 						// Hashtable.Add throws on a duplicate key, so an entry already present is
 						// kept. For example, a ration id 0 would meet group id 0.
 						if (!possSelections.ContainsKey(rtnId * -1))
@@ -188,12 +188,12 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					ArrayList arrayList4 = new ArrayList(possSelections.Keys);
-					for (int l = 0; l < arrayList4.Count; l++)
+					ArrayList keys = new ArrayList(possSelections.Keys);
+					for (int i = 0; i < keys.Count; i++)
 					{
-						int key3 = (int)arrayList4[l];
-						string value2 = ((sFdng)possSelections[key3]).name;
-						possSelections[key3] = value2;
+						int key = (int)keys[i];
+						string name = ((sFdng)possSelections[key]).name;
+						possSelections[key] = name;
 					}
 					break;
 				}
@@ -205,12 +205,12 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					ArrayList arrayList5 = new ArrayList(possSelections.Keys);
-					for (int m = 0; m < arrayList5.Count; m++)
+					ArrayList keys = new ArrayList(possSelections.Keys);
+					for (int i = 0; i < keys.Count; i++)
 					{
-						int key4 = (int)arrayList5[m];
-						string value3 = ((sIngr)possSelections[key4]).name;
-						possSelections[key4] = value3;
+						int key = (int)keys[i];
+						string name = ((sIngr)possSelections[key]).name;
+						possSelections[key] = name;
 					}
 					break;
 				}
@@ -222,18 +222,18 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					ArrayList arrayList6 = new ArrayList(possSelections.Keys);
-					for (int n = 0; n < arrayList6.Count; n++)
+					ArrayList keys = new ArrayList(possSelections.Keys);
+					for (int n = 0; n < keys.Count; n++)
 					{
-						int key5 = (int)arrayList6[n];
-						string value4 = ((sIngrGroup)possSelections[key5]).name;
-						possSelections[key5] = value4;
+						int key = (int)keys[n];
+						string name = ((sIngrGroup)possSelections[key]).name;
+						possSelections[key] = name;
 					}
-					Array values2 = Enum.GetValues(typeof(IngrCategory));
+					Array values = Enum.GetValues(typeof(IngrCategory));
 					int i = 0;
-					while (i < values2.Length)
+					while (i < values.Length)
 					{
-						int categoryValue = (int)values2.GetValue(i);
+						int categoryValue = (int)values.GetValue(i);
 						// Categories use the same int.MinValue-plus-value keys with a "*" suffix,
 						// and only viewable ones are listed.
 						int categoryKey = int.MinValue + categoryValue;
@@ -257,12 +257,12 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					ArrayList arrayList7 = new ArrayList(possSelections.Keys);
-					for (int i = 0; i < arrayList7.Count; i++)
+					ArrayList keys = new ArrayList(possSelections.Keys);
+					for (int i = 0; i < keys.Count; i++)
 					{
-						int key6 = (int)arrayList7[i];
-						string value6 = ((sRtn)possSelections[key6]).name;
-						possSelections[key6] = value6;
+						int key = (int)keys[i];
+						string name = ((sRtn)possSelections[key]).name;
+						possSelections[key] = name;
 					}
 					break;
 				}
@@ -274,12 +274,12 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					ArrayList arrayList8 = new ArrayList(possSelections.Keys);
-					for (int i = 0; i < arrayList8.Count; i++)
+					ArrayList keys = new ArrayList(possSelections.Keys);
+					for (int i = 0; i < keys.Count; i++)
 					{
-						int key7 = (int)arrayList8[i];
-						string value7 = ((sLoadTgt)possSelections[key7]).name;
-						possSelections[key7] = value7;
+						int key = (int)keys[i];
+						string name = ((sLoadTgt)possSelections[key]).name;
+						possSelections[key] = name;
 					}
 					break;
 				}
@@ -291,12 +291,12 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					ArrayList arrayList9 = new ArrayList(possSelections.Keys);
-					for (int i = 0; i < arrayList9.Count; i++)
+					ArrayList keys = new ArrayList(possSelections.Keys);
+					for (int i = 0; i < keys.Count; i++)
 					{
-						int key8 = (int)arrayList9[i];
-						string value8 = ((sUser)possSelections[key8]).name;
-						possSelections[key8] = value8;
+						int key = (int)keys[i];
+						string name = ((sUser)possSelections[key]).name;
+						possSelections[key] = name;
 					}
 					break;
 				}
@@ -308,12 +308,12 @@ namespace RENREVIO.EzFeed.EzUtility
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
 					}
-					ArrayList arrayList10 = new ArrayList(possSelections.Keys);
-					for (int i = 0; i < arrayList10.Count; i++)
+					ArrayList keys = new ArrayList(possSelections.Keys);
+					for (int i = 0; i < keys.Count; i++)
 					{
-						int key9 = (int)arrayList10[i];
-						string value9 = ((sMixer)possSelections[key9]).name;
-						possSelections[key9] = value9;
+						int key = (int)keys[i];
+						string name = ((sMixer)possSelections[key]).name;
+						possSelections[key] = name;
 					}
 					break;
 				}
