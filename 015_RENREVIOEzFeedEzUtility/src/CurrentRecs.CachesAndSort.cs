@@ -292,13 +292,13 @@ namespace RENREVIO.EzFeed.EzUtility
 						id = (int)IDs[i];
 
 						// Pen group lists mix three kinds of id: non-negative ids are pen groups,
-						// ids at or below -2147483633 are also pen group ids, used as they stand,
+						// ids at or below int.MinValue + 15 are also pen group ids, used as they stand,
 						// and any other negative id is a ration id with its sign flipped.
 						if (id < 0)
 						{
 							// Ids at or below this bound go to the pen group lookup with their
 							// sign kept; every other negative id is treated as a ration.
-							if (id <= -2147483633)
+							if (id <= int.MinValue + 15)
 							{
 								// Get the info about the Merged Pen
 								rc = CurrentRecs.GetCurrentPenGroupRec(ezDB, id, out penGrp);

@@ -166,7 +166,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						prevDispOrder = ((IDispOrder)_alObjects[_alObjects.Count - 1]).DispOrderTmp;
 						// A value of 2147483646 or above leaves no integer between it and
 						// int.MaxValue.
-						if (prevDispOrder >= 2147483646)
+						if (prevDispOrder >= int.MaxValue - 1)
 						{
 							mustRespace = true;
 						}
@@ -209,9 +209,9 @@ namespace RENREVIO.EzFeed.EzUtility
 						newDispOrder = prevDispOrder + 2000000;
 						// Adding 2,000,000 here would overflow, so the code goes halfway to
 						// int.MaxValue instead. For example, 2,146,000,000 gives 2,146,741,823.
-						if (prevDispOrder > 2147483647 - 2000000)
+						if (prevDispOrder > int.MaxValue - 2000000)
 						{
-							newDispOrder = prevDispOrder + (2147483647 - prevDispOrder) / 2;
+							newDispOrder = prevDispOrder + (int.MaxValue - prevDispOrder) / 2;
 						}
 					}
 				}
@@ -224,9 +224,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 					prevDispOrder = ((IDispOrder)_alObjects[_alObjects.Count - 1]).DispOrderTmp;
 					newDispOrder = prevDispOrder + 2000000;
-					if (prevDispOrder > 2147483647 - 2000000)
+					if (prevDispOrder > int.MaxValue - 2000000)
 					{
-						newDispOrder = prevDispOrder + (2147483647 - prevDispOrder) / 2;
+						newDispOrder = prevDispOrder + (int.MaxValue - prevDispOrder) / 2;
 					}
 				}
 				else

@@ -153,10 +153,9 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 					}
 					Array values = Enum.GetValues(typeof(PenClassification));
-					// These are int.MinValue + 14 and int.MinValue + 15. Those two classifications
-					// get "***" in place of "*".
-					int bulkTankKey = -2147483634;
-					int hospBulkTankKey = -2147483633;
+					// The two bulk-tank classifications get "***" in place of "*".
+					int bulkTankKey = int.MinValue + (int)PenClassification.BulkTank;
+					int hospBulkTankKey = int.MinValue + (int)PenClassification.AllHosp;
 					int i = 0;
 					while (i < values.Length)
 					{

@@ -288,7 +288,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			try
 			{
 				// Pen groups without their own prices use the prices stored under this ID instead.
-				int allPenGroupsID = -2147483634;
+				int allPenGroupsID = int.MinValue + 14;
 				dt = dt.Date;
 				result = Build(ezDB, buildStart, buildEnd);
 				if (result != 0)

@@ -96,7 +96,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // 2147483646 is the sentinel for the whole category rather than one
                             // record, so the label becomes "All <type>s" and no name lookup is
                             // done.
-                            if (iSelectionID == 2147483646)
+                            if (iSelectionID == int.MaxValue - 1)
                             {
                                 sSelectionName = string.Format("All {0}s", CustomAttrib.GetDisplayName(curEzRecType));
                             }

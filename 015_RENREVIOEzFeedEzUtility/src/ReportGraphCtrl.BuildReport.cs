@@ -190,7 +190,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                                         ArrayList listOfIngrGrpIDs = null; // list of Ingredient groups to check for
                                         // For this ID, null is passed to Get_IngrIDs instead of a
                                         // one-element list.
-                                        if (nIngrGrp != 2147483646) {
+                                        if (nIngrGrp != int.MaxValue - 1) {
                                             listOfIngrGrpIDs = new ArrayList();
                                             listOfIngrGrpIDs.Add(nIngrGrp);
                                         }
@@ -255,7 +255,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     // This ID is labeled "All Ingredients". Other IDs take their
                                     // names from _htPossSelections, and the label stays empty if
                                     // the ID is not found there.
-                                    if (nIngr == 2147483646) { //matches this : NILL_ID
+                                    if (nIngr == int.MaxValue - 1) { //matches this : NILL_ID
                                         strIngr = "All Ingredients";
                                     } else if (_htPossSelections.ContainsKey(EzRecType.Ingr) == true) {
                                         Hashtable htIngrs = (Hashtable)_htPossSelections[EzRecType.Ingr];
@@ -308,7 +308,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     string strIngrGrp = "";
                                     // This ID is labeled "All Ingredient Groups". Other IDs are
                                     // looked up by name, and an unknown ID gives an empty label.
-                                    if (nIngrGrp == 2147483646) { //matches this : NILL_ID
+                                    if (nIngrGrp == int.MaxValue - 1) { //matches this : NILL_ID
                                         strIngrGrp = "All Ingredient Groups";
                                     } else if (_htPossSelections.ContainsKey(EzRecType.IngrGrp) == true) {
                                         Hashtable htIngrGrps = (Hashtable)_htPossSelections[EzRecType.IngrGrp];
@@ -339,7 +339,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                                         ArrayList listOfPenGrpIDs = null; // list of Pen groups to check for
                                         // For this ID, null is passed to Get_PenIDs instead of a
                                         // one-element list.
-                                        if (nPenGrp != 2147483646) {
+                                        if (nPenGrp != int.MaxValue - 1) {
                                             listOfPenGrpIDs = new ArrayList();
                                             listOfPenGrpIDs.Add(nPenGrp);
                                         }
@@ -397,7 +397,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     string strPen = "";
                                     // This ID is labeled "All Pens". Other IDs are looked up by
                                     // name, and an unknown ID gives an empty label.
-                                    if (nPen == 2147483646) { //matches this : NILL_ID
+                                    if (nPen == int.MaxValue - 1) { //matches this : NILL_ID
                                         strPen = "All Pens";
                                     } else if (_htPossSelections.ContainsKey(EzRecType.Pen) == true) {
                                         Hashtable htPens = (Hashtable)_htPossSelections[EzRecType.Pen];
@@ -451,7 +451,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 
                                     // This ID is labeled "All Pen Groups". An unknown ID gives an
                                     // empty label.
-                                    if (nPenGrp == 2147483646) { //matches this : NILL_ID
+                                    if (nPenGrp == int.MaxValue - 1) { //matches this : NILL_ID
                                         strPenGrp = "All Pen Groups";
                                     } else if (_htPossSelections.ContainsKey(EzRecType.PenGrp) == true) {
                                         Hashtable htPenGrps = (Hashtable)_htPossSelections[EzRecType.PenGrp];
@@ -502,7 +502,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     string strRtn = "";
                                     // This ID is labeled "All Rations". Other IDs are looked up by
                                     // name.
-                                    if (nRtn == 2147483646) {
+                                    if (nRtn == int.MaxValue - 1) {
                                         strRtn = "All Rations";
                                     } else if (_htPossSelections.ContainsKey(EzRecType.Rtn) == true) {
                                         Hashtable htRtns = (Hashtable)_htPossSelections[EzRecType.Rtn];
@@ -556,7 +556,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     string strLoad = "";
                                     // This ID is labeled "All Loads". Other IDs are looked up by
                                     // name.
-                                    if (nLoad == 2147483646) {
+                                    if (nLoad == int.MaxValue - 1) {
                                         strLoad = "All Loads";
                                     } else if (_htPossSelections.ContainsKey(EzRecType.LoadTgt) == true) {
                                         Hashtable htLoads = (Hashtable)_htPossSelections[EzRecType.LoadTgt];
@@ -612,7 +612,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     string strFeeder = "";
                                     // This ID is labeled "All Feeders". Names come from the User
                                     // entry of _htPossSelections.
-                                    if (nFeeder == 2147483646) {
+                                    if (nFeeder == int.MaxValue - 1) {
                                         strFeeder = "All Feeders";
                                     } else if (_htPossSelections.ContainsKey(EzRecType.User) == true) {
                                         Hashtable htFeeders = (Hashtable)_htPossSelections[EzRecType.User];
@@ -667,7 +667,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     string strMixer = "";
                                     // This ID is labeled "All Mixers". Other IDs are looked up by
                                     // name.
-                                    if (nMixer == 2147483646) {
+                                    if (nMixer == int.MaxValue - 1) {
                                         strMixer = "All Mixers";
                                     } else if (_htPossSelections.ContainsKey(EzRecType.Mixer) == true) {
                                         Hashtable htMixers = (Hashtable)_htPossSelections[EzRecType.Mixer];

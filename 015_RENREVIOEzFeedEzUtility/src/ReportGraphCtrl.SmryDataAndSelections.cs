@@ -135,35 +135,35 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				// Any list containing 2147483646 is passed to _smry.Get as null. The lists are
 				// taken by value, so the caller's references are untouched.
-				if( alIngrs != null && alIngrs.Contains( 2147483646 ) )
+				if( alIngrs != null && alIngrs.Contains( int.MaxValue - 1 ) )
 				{
 					alIngrs = null;
 				}
-				if( alIngrGrps != null && alIngrGrps.Contains( 2147483646 ) )
+				if( alIngrGrps != null && alIngrGrps.Contains( int.MaxValue - 1 ) )
 				{
 					alIngrGrps = null;
 				}
-				if( alPens != null && alPens.Contains( 2147483646 ) )
+				if( alPens != null && alPens.Contains( int.MaxValue - 1 ) )
 				{
 					alPens = null;
 				}
-				if( alPenGrps != null && alPenGrps.Contains( 2147483646 ) )
+				if( alPenGrps != null && alPenGrps.Contains( int.MaxValue - 1 ) )
 				{
 					alPenGrps = null;
 				}
-				if( alRtns != null && alRtns.Contains( 2147483646 ) )
+				if( alRtns != null && alRtns.Contains( int.MaxValue - 1 ) )
 				{
 					alRtns = null;
 				}
-				if( alLoads != null && alLoads.Contains( 2147483646 ) )
+				if( alLoads != null && alLoads.Contains( int.MaxValue - 1 ) )
 				{
 					alLoads = null;
 				}
-				if( alFeeders != null && alFeeders.Contains( 2147483646 ) )
+				if( alFeeders != null && alFeeders.Contains( int.MaxValue - 1 ) )
 				{
 					alFeeders = null;
 				}
-				if( alMixers != null && alMixers.Contains( 2147483646 ) )
+				if( alMixers != null && alMixers.Contains( int.MaxValue - 1 ) )
 				{
 					alMixers = null;
 				}

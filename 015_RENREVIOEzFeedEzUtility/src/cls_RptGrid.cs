@@ -263,10 +263,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                             if (_rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag != null)
                             {
-                                // The ID -2147483647 (int.MinValue + 1) marks a date-only launch
+                                // The ID int.MinValue + 1 marks a date-only launch
                                 // with no load, pen, ration or ingredient, so handlers must not
                                 // look it up as a real ID.
-                                lea = new LaunchEventArgs(_rso.ReportType, -2147483647, (DateTime)_rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag);
+                                lea = new LaunchEventArgs(_rso.ReportType, int.MinValue + 1, (DateTime)_rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag);
                             }//if
                         }
 
@@ -298,7 +298,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (_rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag != null && _rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag is DateTime)
                             {
                                 DateTime dtGoTo = (DateTime)_rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag;
-                                lea = new LaunchEventArgs(_rso.ReportType, -2147483647, dtGoTo);
+                                lea = new LaunchEventArgs(_rso.ReportType, int.MinValue + 1, dtGoTo);
                             }//if
                         }
 
@@ -325,7 +325,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (_rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag != null && _rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag is DateTime)
                             {
                                 DateTime dtGoTo = (DateTime)_rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag;
-                                lea = new LaunchEventArgs(_rso.ReportType, -2147483647, dtGoTo);
+                                lea = new LaunchEventArgs(_rso.ReportType, int.MinValue + 1, dtGoTo);
                             }//if
                         }
 
@@ -352,7 +352,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (_rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag != null && _rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag is DateTime)
                             {
                                 DateTime dtGoTo = (DateTime)_rptGrid.Items[gle.Item].SubItems[gle.SubItem].Tag;
-                                lea = new LaunchEventArgs(_rso.ReportType, -2147483647, dtGoTo);
+                                lea = new LaunchEventArgs(_rso.ReportType, int.MinValue + 1, dtGoTo);
                             }//if
                         }
 
