@@ -456,7 +456,7 @@ namespace CustomControls.BaseClasses
         /// <summary>
         /// This font is created per instance and is not disposed here.
         /// </summary>
-        private Font _Font = new System.Drawing.Font("Tahoma", (float)10.25, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)), System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+        private Font _Font = new System.Drawing.Font("Tahoma", (float)10.25, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         private DataGridLineStyle _LineStyle = DataGridLineStyle.Solid;
         private int _Height = 20;
         #endregion

@@ -44,7 +44,7 @@ namespace CustomControls.BaseClasses {
 		/// Default font for the parameterless constructor. The public and private constructors with
 		/// parameters replace it with the caller's font.
 		/// </summary>
-		private Font _Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
+		private Font _Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		private Color _ForeColor = Color.Black;
 		private Color _BackColor = Color.White;
 		/// <summary>
@@ -330,7 +330,7 @@ namespace CustomControls.BaseClasses {
 		/// Evaluated when the object is created, not when it prints.
 		/// </summary>
 		private DateTime _Date = DateTime.Today;
-		private Font _Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
+		private Font _Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		private Color _Color = Color.Black;
 		private HorizontalAlignment _Alignment;
 		/// <summary>

@@ -58,7 +58,7 @@ namespace RENREVIO.Ctrls
 					item = new GridViewItem(new string[] { "", col.Text }, col.Index);
 				item.SubItems[0].IsChecked = col.IsColumnVisible;
 				item.SubItems[1].IsEditAble = false;
-				item.SubItems.Add((double)col.DisplayLocation);
+				item.SubItems.Add(col.DisplayLocation);
 				
 				// Columns at display positions 0 through MaxLevelEmbedded are locked, and their
 				// check box cannot be toggled.

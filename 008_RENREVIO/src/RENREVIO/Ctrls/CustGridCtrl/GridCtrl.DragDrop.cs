@@ -558,7 +558,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                         // The clone is what gets inserted here. The original is
                                         // removed from the grid that owned it.
                                         GridViewItem gviNewRow = (GridViewItem)this._gviDraggingItem.Clone();
-                                        (this._gviDraggingItem.GridCtrl as GridCtrl).Items.Remove(this._gviDraggingItem);
+                                        this._gviDraggingItem.GridCtrl.Items.Remove(this._gviDraggingItem);
 
                                         if (gviDestination != null)
                                             Items.Insert(nDestinationIndex, gviNewRow);

@@ -299,7 +299,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					_XColumnLocation.RemoveAt( _XColumnLocation.Count - 1 );
 				}
 
-                int nWidthToSpring = (int)(Columns[(int)colOrder[colOrder.Count - 1]].Width);
+                int nWidthToSpring = Columns[(int)colOrder[colOrder.Count - 1]].Width;
 				SpringColumns( false );
 
 				int nSpace = 0;
@@ -786,7 +786,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 			if ( nDropLocation <= 0 ) nDropLocation = 0;
 			// The drop point is clamped to the list.
 			if ( nDropLocation > colOrder.Count ) nDropLocation = colOrder.Count - 1;
-			colOrder.Insert ( nDropLocation, (object )DraggingColumn.OrginialLocal );
+			colOrder.Insert ( nDropLocation, DraggingColumn.OrginialLocal );
 			strColOrder = "";
 			for ( int nCol = 0; nCol < colOrder.Count; nCol++ )
 			{

@@ -550,7 +550,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 								ColArr[ncol] = Gch ;
 								continue;
 							}
-							ColArr[ncol] = (GridColumnHeader) this.TopLevelColumns[nIndex];
+							ColArr[ncol] = this.TopLevelColumns[nIndex];
 							nIndex++;
 						}
 						this.TopLevelColumns = new GridColumnHeader[ColArr.Length];
@@ -721,7 +721,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 							ColArr[ncol] = Gch ;
 							continue;
 						}
-						ColArr[ncol] = (GridColumnHeader) this.columnHeaders[nIndex];
+						ColArr[ncol] = this.columnHeaders[nIndex];
 						nIndex++;
 					}
 					this.columnHeaders = new GridColumnHeader[ColArr.Length];
@@ -1009,7 +1009,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 				{
 					this._dictTotals.Add(gvi, new GridCalcGroup(gvi));
 				}
-				(this._dictTotals[gvi] as GridCalcGroup).AddItem(item);
+				this._dictTotals[gvi].AddItem(item);
 			}
 
 			return item;

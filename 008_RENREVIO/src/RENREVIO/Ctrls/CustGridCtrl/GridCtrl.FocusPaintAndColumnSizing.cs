@@ -862,7 +862,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl {
 				// pixels. For example, 70000 is drawn as 32767, 32767 and 4466.
 				if (nOverrideWidth > MAX_PARAM) {
 				
-					double dls = ( (double)nOverrideWidth / (double)MAX_PARAM );
+					double dls = ( nOverrideWidth / (double)MAX_PARAM );
 					int ncl = (int)Math.Ceiling( dls );
 					
 					int nWidthCorrection = pt.X;

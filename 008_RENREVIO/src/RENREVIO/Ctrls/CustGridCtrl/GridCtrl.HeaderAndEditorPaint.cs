@@ -466,7 +466,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             float nStart = sz.Width / 2;
             float nX = (float)pt.X + 6 - nStart;
             nStart = sz.Height / 2;
-            float nY = (float)pt.Y;
+            float nY = pt.Y;
             // The glyph is drawn with the Marlett symbol font, about 6 pixels in from the button's
             // left edge. The vertical centre worked out above is not used.
             pe.Graphics.DrawString(s, myFont, System.Drawing.SystemBrushes.ControlText, new PointF(nX, nY));
@@ -503,7 +503,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             float nStart = sz.Width / 2;
             float nX = (float)pt.X + 6 - nStart;
             nStart = sz.Height / 2;
-            float nY = (float)pt.Y;
+            float nY = pt.Y;
             pe.Graphics.DrawString(s, myFont, System.Drawing.SystemBrushes.ControlText, new PointF(nX, nY));
 
             pt.Y += 6;
@@ -710,10 +710,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 nWidth = gch.TopLevelHeader ? GetColumnHeaderHeight(1) : GetColumnHeaderHeight(0);
 
                 RectangleF tHeaderRect = new RectangleF(
-                    (float)(_ptMouseLocation.X + 3),
-                    (float)(_ptMouseLocation.Y + 2),
-                    (float)(gch.Width - 3),
-                    (float)nWidth);
+                    _ptMouseLocation.X + 3,
+                    _ptMouseLocation.Y + 2,
+                    gch.Width - 3,
+                    nWidth);
 
                 ButtonState bstate = ButtonState.Normal;
                 if (HeaderStyle == RENREVIO.Ctrls.CustGridCtrl.HeaderStyle.NonClickable)

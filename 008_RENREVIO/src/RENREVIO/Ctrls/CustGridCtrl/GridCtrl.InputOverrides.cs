@@ -779,7 +779,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 			///<summary>
 			///include shift - in the case of having a (-)
 			///</summary>
-			if (ModifierKeys == Keys.Shift || (int)ModifierKeys == 0)
+			if (ModifierKeys == Keys.Shift || ModifierKeys == 0)
 			{
 				///<summary>
 				///get the edit box going when a char is pressed

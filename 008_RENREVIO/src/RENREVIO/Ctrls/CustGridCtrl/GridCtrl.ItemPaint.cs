@@ -330,7 +330,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					// recorded so hit testing matches what was painted.
 					ip.Displayed = false;
 				}
-				ImageProperties<GridColumnHeader> imgProps = (ImageProperties<GridColumnHeader>)gch.ImageProps[gch.BitMapIndex];		
+				ImageProperties<GridColumnHeader> imgProps = gch.ImageProps[gch.BitMapIndex];		
 				// The image is scaled down to the column width and cell height but never scaled
 				// up, except that Fill stretches it to the full column width.
 				int nWidthResize = (imgProps.Image.Width > gch.Width ? gch.Width : imgProps.Image.Width);
@@ -391,7 +391,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 						{
 							ip.Displayed = false;
 						}
-						ImageProperties<GridSubItem> imgProps = (ImageProperties<GridSubItem>)gsi.ImageProps[gsi.BitMapIndex];		
+						ImageProperties<GridSubItem> imgProps = gsi.ImageProps[gsi.BitMapIndex];		
 						nResizeWidth = (imgProps.Image.Width > gch.Width ? gch.Width : imgProps.Image.Width);
 						nResizeHeight = (imgProps.Image.Height > gsi.owner.ItemCellHeight ? gsi.owner.ItemCellHeight : imgProps.Image.Height);
 						if(imgProps.ImageDock == ButtonDockStyle.Fill)

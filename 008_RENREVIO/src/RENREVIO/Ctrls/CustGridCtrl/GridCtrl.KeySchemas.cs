@@ -303,7 +303,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                 // Plain Up/Down, or any Up/Down when multi-select is off, replaces the selection
                 // with a single row.
-                if((MultiSelect && (int)e.Modifiers == 0) || (!MultiSelect ))
+                if((MultiSelect && e.Modifiers == 0) || (!MultiSelect ))
                 {
                     // If no column is highlighted, column 0 is used.
                     int n = this.RetrieveSubItemHighLight() == -1 ? 0 : RetrieveSubItemHighLight();
@@ -387,7 +387,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             }
             else if(e.KeyCode == Keys.Space)
             {
-                if(e.KeyCode == Keys.Space && (int)e.Modifiers == 0)
+                if(e.KeyCode == Keys.Space && e.Modifiers == 0)
                 {
                     int nColumnHighlightedIndex = this.RetrieveSubItemHighLight();
                     // Space works on the first selected row and the highlighted column.
@@ -530,7 +530,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             {
                 // Home/End with Ctrl jumps to the first or last row. With Shift it extends the
                 // selection. Without modifiers it moves within the row.
-                if((int)Control.ModifierKeys != 0)
+                if(Control.ModifierKeys != 0)
                 {
                     if((Control.ModifierKeys & Keys.Control) == Keys.Control)
                     {
@@ -755,9 +755,9 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
             // PageDown is accepted with modifiers here, but the check below stops it; PageUp needs
             // no modifiers.
-            if(e.KeyCode == Keys.Next || (e.KeyCode== Keys.Prior  && (int)e.Modifiers == 0))
+            if(e.KeyCode == Keys.Next || (e.KeyCode== Keys.Prior  && e.Modifiers == 0))
             {
-                if((int)e.Modifiers != 0)
+                if(e.Modifiers != 0)
                     return;
 
                 // When every row fits on screen, paging has nothing to do.

@@ -438,7 +438,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 						bResumeSize = false;
 						for (int nLevel = 0; nLevel < MultiHeaders.Count; nLevel++)
 						{
-							MultiHeaderCollection headerCol = (MultiHeaderCollection)MultiHeaders[nLevel];
+							MultiHeaderCollection headerCol = MultiHeaders[nLevel];
 							if (headerCol.IsLastLevel)
 								break;
 							for (int nHdr = 0; nHdr < headerCol.Count; nHdr++)
@@ -588,7 +588,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 				{
 					nDropLocation--;
 					if (gchDropColumn.Index > 0)
-						gchDropColumn = (GridColumnHeader)MultiHeaders[gchDropColumn.Owner.Level][gchDropColumn.Index - 1];	// so it works correctly
+						gchDropColumn = MultiHeaders[gchDropColumn.Owner.Level][gchDropColumn.Index - 1];	// so it works correctly
 																  // based upon what I pass in later on.
 				}
 
@@ -618,13 +618,13 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 						nLeftLoc = (int)paintDisplayLoc[gchColumn.DisplayLocation + 1];
 
 					if (nRightLoc != -1 && gchTopDrop == null)
-						gchTopDrop = (GridColumnHeader)gridHeader[nRightLoc];
+						gchTopDrop = gridHeader[nRightLoc];
 
 					if (gchTopDrop != null)
 					{
 						// check to see if the moved column is the same column as the top column
 
-						if (gchTopDrop.OriginalIndex == gchColumn.OriginalIndex && ((object)gchTopDrop != (object)gchColumn))
+						if (gchTopDrop.OriginalIndex == gchColumn.OriginalIndex && (gchTopDrop != gchColumn))
 						{
 
 							// merge them here...
@@ -636,7 +636,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 								gchColumn.NumberColumnsToSpan += gchTopDrop.NumberColumnsToSpan;
 								while (gchTopDrop.Children.Count > 0)
 								{
-									GridColumnHeader gchChanged = (GridColumnHeader)gchTopDrop.Children[0];
+									GridColumnHeader gchChanged = gchTopDrop.Children[0];
 									gchTopDrop.Children.RemoveAt(0);
 									gchColumn.Children.Add(gchChanged, false);
 									gchChanged.in_ParentColumn = gchColumn;
@@ -675,7 +675,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 								gchTopDrop.NumberColumnsToSpan += gchColumn.NumberColumnsToSpan;
 								while (gchColumn.Children.Count > 0)
 								{
-									GridColumnHeader gchChanged = (GridColumnHeader)gchColumn.Children[0];
+									GridColumnHeader gchChanged = gchColumn.Children[0];
 									gchColumn.Children.RemoveAt(0);
 									gchTopDrop.Children.Add(gchChanged, false);
 									gchChanged.in_ParentColumn = gchTopDrop;
@@ -735,21 +735,21 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 							{
 								// The pair is found again through the paint list, because the
 								// removals above shifted the slots.
-								gchColumn = (GridColumnHeader)gchTopDrop.Owner[(int)paintDisplayLoc[gchColumn.DisplayLocation]];	// to find proper parent locations							
-								gchTopDrop = (GridColumnHeader)gchTopDrop.Owner[(int)paintDisplayLoc[gchColumn.DisplayLocation - 1]];	// to find proper parent locations							
+								gchColumn = gchTopDrop.Owner[(int)paintDisplayLoc[gchColumn.DisplayLocation]];	// to find proper parent locations							
+								gchTopDrop = gchTopDrop.Owner[(int)paintDisplayLoc[gchColumn.DisplayLocation - 1]];	// to find proper parent locations							
 							}
 						}						
 
 						
 						if (nLeftLoc != -1 && nLeftLoc < gridHeader.Count && gchTopDropPrev == null)
-							gchTopDropPrev = (GridColumnHeader)gridHeader[nLeftLoc];
+							gchTopDropPrev = gridHeader[nLeftLoc];
 
 						// if top is the same go back...
 						if (gchTopDropPrev != null && gchTopDropPrev.OriginalIndex == gchColumn.OriginalIndex)
 							return;
 						
 						// if the top if different insert a new one as the higher up as need be.
-						if ((object)gchColumn != (object)gchOriginalColHdr)
+						if (gchColumn != gchOriginalColHdr)
 						{
 							// The moved header's old parent no longer covers its new slot. A clone
 							// gets the same OriginalIndex so it can merge back later, and it
@@ -764,7 +764,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
 							paintDisplayLoc.Add(paintTemp.Count);
 							gchcl.NumberColumnsToSpan = 0;
-							if ((object)gchOriginalColHdr.ParentColumn == (object)gchColumn)
+							if (gchOriginalColHdr.ParentColumn == gchColumn)
 							{
 								MultiHeaderCollection gridCol = gchOriginalColHdr.Owner;
 								gchColumn.Children.Remove(gchOriginalColHdr);
@@ -788,7 +788,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 							// Dropping between two children of the same parent splits that parent.
 							// The children are sorted by display slot. Everything after the first
 							// gap in the slots moves to a new left copy.
-							if ((object)gchTopDrop == (object)gchTopDropPrev)
+							if (gchTopDrop == gchTopDropPrev)
 							{
 								// split it up here
 								GridColumnHeader gchLeft = (GridColumnHeader)gchTopDrop.Clone();
@@ -820,7 +820,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 								int nCount = gchTopDrop.Children.Count;
 								while (gchTopDrop.Children.Count > nMoveIndex)
 								{
-									GridColumnHeader gchTemp = (GridColumnHeader)gchTopDrop.Children[nMoveIndex];
+									GridColumnHeader gchTemp = gchTopDrop.Children[nMoveIndex];
 									MultiHeaderCollection gridTemp = gchTemp.Owner;
 									gchTopDrop.Children.Remove(gchTemp);
 									gchTopDrop.NumberColumnsToSpan--;
@@ -831,7 +831,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
 								if (gchTopDrop.ParentColumn != null && gchColumn.ParentColumn != null)
 								{
-									if ((object)gchTopDrop.ParentColumn == (object)gchColumn.ParentColumn)
+									if (gchTopDrop.ParentColumn == gchColumn.ParentColumn)
 									{
 										gchTopDrop.ParentColumn.Children.Add(gchLeft, false);
 										gchTopDrop.ParentColumn.Children.Add(gchcl, false);
@@ -870,13 +870,13 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					else
 					{
 						if (nLeftLoc != -1 && nLeftLoc < gridHeader.Count && gchTopDropPrev == null)
-							gchTopDropPrev = (GridColumnHeader)gridHeader[nLeftLoc];
+							gchTopDropPrev = gridHeader[nLeftLoc];
 
 						// if top is the same go back...
 						if (gchTopDropPrev != null && gchTopDropPrev.OriginalIndex == gchColumn.OriginalIndex)
 							return;
 
-						if ((object)gchColumn != (object)gchOriginalColHdr)
+						if (gchColumn != gchOriginalColHdr)
 						{
 							int nGet = 0;
 						}
@@ -889,7 +889,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					gchTopDrop = gchTopDrop != null ? gchTopDrop.ParentColumn : null;
 					gchTopDropPrev = gchTopDropPrev != null ? gchTopDropPrev.ParentColumn : null;
 					
-					if ((object)gchColumn == (object)gchTopDrop)
+					if (gchColumn == gchTopDrop)
 						break;
 				}
 
@@ -905,10 +905,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 					
 					while (nHdr < MultiHeaders[nRow].Count)
 					{
-						GridColumnHeader colCurrent = (GridColumnHeader)MultiHeaders[nRow][(int)arrayDisplayLocation[nHdr]];
+						GridColumnHeader colCurrent = MultiHeaders[nRow][(int)arrayDisplayLocation[nHdr]];
 						GridColumnHeader colNext = null;
 						if (nHdr < MultiHeaders[nRow].Count - 1)
-							colNext = (GridColumnHeader)MultiHeaders[nRow][(int)arrayDisplayLocation[nHdr + 1]];
+							colNext = MultiHeaders[nRow][(int)arrayDisplayLocation[nHdr + 1]];
 
 						if (colNext == null)
 							nHdr++;
@@ -920,7 +920,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
 								while (colNext.Children.Count > 0)
 								{
-									GridColumnHeader gchChanged = (GridColumnHeader)colNext.Children[0];
+									GridColumnHeader gchChanged = colNext.Children[0];
 									colNext.Children.RemoveAt(0);
 									colCurrent.Children.Add(gchChanged, false);
 									gchChanged.in_ParentColumn = colCurrent;

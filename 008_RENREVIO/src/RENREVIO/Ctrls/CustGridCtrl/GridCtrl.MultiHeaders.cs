@@ -737,7 +737,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 				{
                     // Shift the headers left by the scroll offset and keep the 2-pixel margin:
                     // -Value + 2.
-                    startPoint = ((int)HorzScrollBar.Value * -1);
+                    startPoint = (HorzScrollBar.Value * -1);
                     startPoint = startPoint - (- 2);
                 }
 				startHere = new Point (startPoint, nStartingRow);

@@ -652,7 +652,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 						// Example: 30 px over 3 children adds 10 to each. Integer division drops
 						// the remainder.
 						if(_DualSelColumn.NumberColumnsToSpan > 0)
-							nDivWidth = (int) (e.X - _ptMouseDrag.X) / _DualSelColumn.NumberColumnsToSpan;
+							nDivWidth = (e.X - _ptMouseDrag.X) / _DualSelColumn.NumberColumnsToSpan;
 	
 						ArrayList alSmallCol = new ArrayList();
 
@@ -804,7 +804,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 						int _nColTrueLocation;
 						GridColumnHeader hdr = GetMultiHeader(new Point(e.X, e.Y), out _nColTrueLocation, out _nColLevel);
 
-						args = (MultiHeaderCollection) MultiHeaders[_nColTrueLocation];
+						args = MultiHeaders[_nColTrueLocation];
 						if(!_htXColumnLocations.Contains(args.Level))
 							return;
 

@@ -524,7 +524,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             //points to the new location in subItem list
             for (int i = 0; i < Items.Count; i++)
             {
-                GridViewItem gLV = Items[i] as GridViewItem;
+                GridViewItem gLV = Items[i];
                 GridSubItem[] gsTot = new GridSubItem[Columns.Count];
                 int nCount = 0;
                 int nDstCount = 0;
@@ -1004,7 +1004,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                 {
                                     //if necessary, the columns should be grown by the same amount
                                     int growBy = (((int)Math.Ceiling((double)tSpecSize.Width)) - currWidth) + 10;
-                                    growBy /= (int)Columns[array[index]].ParentColumn.NumberColumnsToSpan;
+                                    growBy /= Columns[array[index]].ParentColumn.NumberColumnsToSpan;
 
                                     foreach (GridColumnHeader gch in childs)
                                     {

@@ -359,7 +359,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 {
                     foreach (GridSubItem gsi in item.SubItems)
                     {
-                        if (((bool)gsi.CalculateTotals) == true)
+                        if (gsi.CalculateTotals == true)
                         {
                             gsi.BackColor = Color.White;
                             gsi.ItemToolTip = "";
@@ -1384,7 +1384,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 // FillPercent is divided by 100 as a decimal, so 50 gives 0.5 and a 120-pixel
                 // column gives a 60-pixel button; 100 keeps the full column width.
                 Decimal percent = BtnProps.FillPercent / 100;
-                int buttonWidthTemp = (int)((Decimal)_GridButton.Width * percent);
+                int buttonWidthTemp = (int)(_GridButton.Width * percent);
 
                 int buttonWidthOriginal = _GridButton.Width;
                 _GridButton.Width = buttonWidthTemp;

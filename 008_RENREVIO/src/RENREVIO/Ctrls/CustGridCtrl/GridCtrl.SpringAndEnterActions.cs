@@ -50,7 +50,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
       int nLastVisibleColumn = 0;
       for( int nHdrCounter = 0; nHdrCounter < Columns.Count; nHdrCounter++ )
       {
-        GridColumnHeader hdr = Columns[nHdrCounter] as GridColumnHeader;
+        GridColumnHeader hdr = Columns[nHdrCounter];
         if( hdr.IsColumnVisible )
         {
           nSum += hdr.Width;
@@ -133,7 +133,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
       if( nItem < 0 || nSubItem < 0 )
         return 14;
 
-      GridColumnHeader ch = Columns[nSubItem] as GridColumnHeader;
+      GridColumnHeader ch = Columns[nSubItem];
       GridViewItem gvi = Items[nItem];
 
       if( ch == null || gvi == null )
@@ -141,7 +141,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
       // Measure within the column width and twice the row's current height, so the lines counted
       // are limited to what fits in that box.
-      System.Drawing.SizeF RectSize = new SizeF( (float) ch.Width, (float) (gvi.ItemCellHeight * 2) );
+      System.Drawing.SizeF RectSize = new SizeF( ch.Width, gvi.ItemCellHeight * 2 );
       int nChars = 0;
       int nLines = 0;
       _EditGraphics.MeasureString( sText, gvi.SubItems.GetItem(nSubItem).Font, RectSize, new StringFormat(), out nChars, out nLines );
@@ -1078,7 +1078,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
       for( int nColCounter = 0; nColCounter < nColumns; nColCounter++ )
       {
-        GridColumnHeader hdr = Columns[nColCounter] as GridColumnHeader;
+        GridColumnHeader hdr = Columns[nColCounter];
         
         if( hdr.ParentColumn == gchParent )
         {
@@ -1147,7 +1147,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
     private System.Drawing.Point GetCenterAlign( string sLongestText, 
       System.Drawing.Point ptLocation, int nColumn, int nRow )
     {
-      GridSubItem gsi = (GridSubItem)Items[nRow].SubItems.GetItem(nColumn);
+      GridSubItem gsi = Items[nRow].SubItems.GetItem(nColumn);
       string sResult = gsi.Text;
       System.Drawing.Font fLabelFont = DefaultGridFont;
       if( gsi.Font != null )
@@ -1197,10 +1197,10 @@ namespace RENREVIO.Ctrls.CustGridCtrl
               if( gch.TextAlignment == HorizontalAlignment.Center )
               {
                 string sResult = alItems[nCounter] as string;
-                GridViewItem gvi = Items[nCounter] as GridViewItem;
+                GridViewItem gvi = Items[nCounter];
                 if( nColumn < gvi.SubItems.SubItem_Count )
                 {
-                  gsi = (GridSubItem) gvi.SubItems.GetItem(nColumn);
+                  gsi = gvi.SubItems.GetItem(nColumn);
                   if( gsi.Font != null )
                   {
                     fLabel = gsi.Font;
@@ -1225,7 +1225,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             RectangleF rfResult = GetAlignmentLocation( sMaxTxt, HorizontalAlignment.Center, fLabel, ptLocation, 
               Columns[nColumn].Width, _nSpacing );
 
-            gsi = (GridSubItem) Items[nRow].SubItems.GetItem(nColumn);
+            gsi = Items[nRow].SubItems.GetItem(nColumn);
             string sOrigText = gsi.Text;
             if( gsi.Font != null )
             {

@@ -1871,7 +1871,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 {
                     for (; i < this.owner.SubItems.SubItem_Count; i++)
                     {
-                        if ((object)this.owner.SubItems.GetItem(i) == (object)this)
+                        if (this.owner.SubItems.GetItem(i) == this)
                             break;
                     }
                 }
@@ -1890,7 +1890,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 {
                     for (; i < this.owner.SubItems.SubItem_Count; i++)
                     {
-                        if (this._dValue == null || (((object)this.owner.SubItems.GetItem(i) == (object)this) && value == (double)this._dValue))
+                        if (this._dValue == null || ((this.owner.SubItems.GetItem(i) == this) && value == (double)this._dValue))
                             break;
                     }
                 }
@@ -1916,7 +1916,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                             int nCol;
                             for (nCol = 0; nCol < this.owner.SubItems.SubItem_Count; nCol++)
                             {
-                                if ((object)this.owner.SubItems.GetItem(nCol) == (object)this)
+                                if (this.owner.SubItems.GetItem(nCol) == this)
                                 {
                                     this.FormatText(this.owner.Index, nCol, ref s, true);
                                     break;
@@ -2391,7 +2391,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                 // Formatting applies only when this object really sits at that
                                 // position in its row and the column has a data type. Otherwise
                                 // the raw text is kept as entered.
-                                if (nCol < this.owner.SubItems.SubItem_Count && nCol >= 0 && (object)this.owner.SubItems.GetItem(nCol) == (object)this)
+                                if (nCol < this.owner.SubItems.SubItem_Count && nCol >= 0 && this.owner.SubItems.GetItem(nCol) == this)
                                 {
                                     if (nCol < this.owner.internalGrid.Columns.Count && nCol >= 0 && this.owner.internalGrid.Columns[nSubItem].ColumnDataType != ColumnTypes.None)
                                     {

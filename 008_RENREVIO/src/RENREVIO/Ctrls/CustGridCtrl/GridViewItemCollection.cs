@@ -532,7 +532,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
           // bottom summaries at 8 and 9, index 10 gives j = 2 and a capped index of 8.
           for (i = 0; i < owner.BottomSummaryItems.Count; i++)
           {
-            gvi = (GridViewItem)owner.BottomSummaryItems[i];
+            gvi = owner.BottomSummaryItems[i];
             if (gvi.Index >= 0)
               j++;
           }

@@ -161,7 +161,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             // expanded.
             for (Int32 i = index; i < index + count; i++)
             {
-                GridViewItem gviRemove = (GridViewItem)this[i];
+                GridViewItem gviRemove = this[i];
 
                 if (gviRemove.ParentItem.IsExpanded)
                 {
@@ -467,7 +467,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         {
             if (EmbeddedParent == null)
                 throw new Exception("GridViewItem Parent must not be null");
-            if ((Object)gvi.EParentItem == (Object)gvi)
+            if (gvi.EParentItem == gvi)
                 throw new Exception("GridViewItem Parent cannot be equal to the GridViewItem passed in");
 
             gvi.IsEmbedded = true;

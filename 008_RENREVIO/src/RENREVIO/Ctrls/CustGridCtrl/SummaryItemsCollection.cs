@@ -281,7 +281,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
 					if (grid.Items.Contains(this[currentIndex]))
 					{
-						GridViewItem item = (GridViewItem)this[currentIndex];
+						GridViewItem item = this[currentIndex];
 						grid.Items.Remove(item);
 						item.internalGrid = null;
 					}

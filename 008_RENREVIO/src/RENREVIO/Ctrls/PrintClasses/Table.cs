@@ -542,7 +542,7 @@ namespace RENREVIO.Ctrls.PrintClasses
 			{
 				while( item.SubItems.Count < Columns.Count )
 				{
-					((TItem)item).SubItems.Add( new TCell() );
+					item.SubItems.Add( new TCell() );
 				}
 			}
 				// Each item is placed directly below the previous one; with heights 20 and 20

@@ -1018,7 +1018,7 @@ namespace RENREVIO.Ctrls.PrintStuff
             int nTall = _customPgSettings.PagesTall;
             int nWide = _customPgSettings.PagesWide;
 						
-			_numPercentNorm.Value = (decimal)_customPgSettings.ScalePercentage;
+			_numPercentNorm.Value = _customPgSettings.ScalePercentage;
 			_numTall.Value = nTall;
 			_numWide.Value = nWide;
 			_radAdjustTo.Checked = scaling == Scaling.AdjustToFit;
@@ -1290,10 +1290,10 @@ namespace RENREVIO.Ctrls.PrintStuff
 			_customPgSettings.PagesWide = (int)settings.GetEntry("Print_Section", "Pages_Wide", 1);
 			_customPgSettings.PagesTall = (int)settings.GetEntry("Print_Section", "Pages_Tall", 1);
 
-			if((int)_customPgSettings.Scaling == 0)
+			if(_customPgSettings.Scaling == 0)
 			{
 				_radAdjustTo.Checked = true;
-				_numPercentNorm.Value = (decimal)_customPgSettings.ScalePercentage;
+				_numPercentNorm.Value = _customPgSettings.ScalePercentage;
 			}
 			else
 			{
@@ -1301,8 +1301,8 @@ namespace RENREVIO.Ctrls.PrintStuff
 				// so Wide is read before Tall is set and the second event leaves the restored pair.
 				int nWide = _customPgSettings.PagesWide;
 				_radFitTo.Checked = true;
-				_numTall.Value = (decimal)_customPgSettings.PagesTall;
-				_numWide.Value = (decimal)nWide;
+				_numTall.Value = _customPgSettings.PagesTall;
+				_numWide.Value = nWide;
 			}
 
 			// Margins are stored as "left,top,right,bottom" in hundredths of an inch, the order
@@ -1598,14 +1598,14 @@ namespace RENREVIO.Ctrls.PrintStuff
 
 				// Scaling 0 is the adjust-to mode. The percentage is clamped to the spin box range
 				// (10 to 400) because assigning an out-of-range Value throws.
-				if((int)_customPgSettings.Scaling == 0)
+				if(_customPgSettings.Scaling == 0)
 				{
 					_radAdjustTo.Checked = true;
-					if((decimal)_customPgSettings.ScalePercentage < _numPercentNorm.Minimum)
+					if(_customPgSettings.ScalePercentage < _numPercentNorm.Minimum)
 						_customPgSettings.ScalePercentage = System.Convert.ToInt32(_numPercentNorm.Minimum);
-					if((decimal)_customPgSettings.ScalePercentage > _numPercentNorm.Maximum)
+					if(_customPgSettings.ScalePercentage > _numPercentNorm.Maximum)
 						_customPgSettings.ScalePercentage = System.Convert.ToInt32(_numPercentNorm.Maximum);
-					_numPercentNorm.Value = (decimal)_customPgSettings.ScalePercentage;
+					_numPercentNorm.Value = _customPgSettings.ScalePercentage;
 				}
 				else
 				{
@@ -1614,8 +1614,8 @@ namespace RENREVIO.Ctrls.PrintStuff
 					// first, as setting Tall stores both counts from the boxes.
 					int nWide = _customPgSettings.PagesWide;
 					_radFitTo.Checked = true;
-					_numTall.Value = (decimal)_customPgSettings.PagesTall;
-					_numWide.Value = (decimal)nWide;
+					_numTall.Value = _customPgSettings.PagesTall;
+					_numWide.Value = nWide;
 				}
 				
 				_customPgSettings.Margins.Left = BitConverter.ToInt32(baData, offset);

@@ -919,7 +919,7 @@ namespace RENREVIO.Ctrls.PrintStuff
 				nTotalTableWidth += (cps.PagesWide-1)*nColsLocked;
 				// First estimate of the scale. For example, 700 usable per page on 2 pages gives
 				// 1400 / 1200 = 1.1667.
-				fScalePercentage = (nTotalTableWidth>0)?((float)nWidthMax/(float)nTotalTableWidth):0f;
+				fScalePercentage = (nTotalTableWidth>0)?(nWidthMax/(float)nTotalTableWidth):0f;
 				int nRemainedTableWidth = 0;
 				int nTmpTableWidth = 0;
 				int nPageBreaks = 0;
@@ -961,7 +961,7 @@ namespace RENREVIO.Ctrls.PrintStuff
 				//Instead, we want the element size the minute fraction larger to ensure value of
 				//	print stays relevant to datasource constraints
 				nTotalTableWidth += nExtraWidth;
-				fScalePercentage = (nTotalTableWidth>0)?((float)(nWidthMax)/(float)nTotalTableWidth):0f;
+				fScalePercentage = (nTotalTableWidth>0)?(nWidthMax/(float)nTotalTableWidth):0f;
 				for(int i=0;i<TableStyle.ColumnStyles.Count;i++)
 				{
 					ColumnStyle cs = TableStyle.ColumnStyles[i];
