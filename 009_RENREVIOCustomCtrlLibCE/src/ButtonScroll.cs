@@ -318,7 +318,7 @@ namespace RENREVIO.CustomCtrlLibCE
 				int iNumRemaining =  (_items.Count - i);
 				// Next is enabled while any item is left after this page; one leftover item in 3
 				// columns still rounds up to a row.
-				int iNumNextRows = System.Convert.ToInt32(((double)iNumRemaining / (double)_iColumns) + 0.5);
+				int iNumNextRows = System.Convert.ToInt32((iNumRemaining / (double)_iColumns) + 0.5);
 
 				_btnNext.Enabled = (iNumNextRows > 0);
 

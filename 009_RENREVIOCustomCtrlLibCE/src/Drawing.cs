@@ -199,7 +199,7 @@ namespace RENREVIO.CustomCtrlLibCE
           // expects, so the bits can be copied out unchanged.
           bmi.biHeight = nHeight;
           bmi.biWidth = nWidth;
-          bmi.biPlanes = (ushort)1;
+          bmi.biPlanes = 1;
           // Rows are padded to a 4-byte boundary, matching the layout of the DIB section.
           int nDibImageSize = bmi.biHeight * (((bmi.biWidth * bmi.biBitCount + 31) / 32) * 4);
           bmi.biSizeImage = (uint)nDibImageSize;
@@ -242,8 +242,8 @@ namespace RENREVIO.CustomCtrlLibCE
           bitmapFileHeader.bfSize = (UInt32)(nDibImageSize + 54);
           // 0x4D42 written little-endian gives the "BM" signature that Bitmap needs to recognise
           // the stream.
-          bitmapFileHeader.bfType = (ushort)0x4D42;
-          bitmapFileHeader.bfOffBits = (uint)54;
+          bitmapFileHeader.bfType = 0x4D42;
+          bitmapFileHeader.bfOffBits = 54;
           bitmapFileHeader.bfReserved1 = 0;
           bitmapFileHeader.bfReserved2 = 0;
 

@@ -429,7 +429,7 @@ namespace RENREVIO.CustomCtrlLibCE
             SizeF szf;
             szf = _grid.Graphics.MeasureString(_text, _grid.HeadingFont);
             // Rounds up by adding 0.5, e.g. text 41.6 wide with PadHSize 6 gives 48.
-            if (szf.Width + (float)_grid.PadHSize > iWidth)
+            if (szf.Width + _grid.PadHSize > iWidth)
                 iWidth = Convert.ToInt32(szf.Width + 0.5 + _grid.PadHSize);
             if (szf.Height > _grid.HeadingHeight)
             {
@@ -483,7 +483,7 @@ namespace RENREVIO.CustomCtrlLibCE
                                 {
                                     string strLargestCombo = gsi.ComboItems[j].ToString();
                                     szf = _grid.Graphics.MeasureString(strLargestCombo, _grid.GridFont);
-                                    if(szf.Width + (float)_grid.PadHSize > iWidth)
+                                    if(szf.Width + _grid.PadHSize > iWidth)
                                         iWidth = Convert.ToInt32(szf.Width + .5 + _grid.PadHSize + 15d);//account for the drop arrow
 
                                     if(szf.Height > _grid.ItemHeight)
@@ -512,7 +512,7 @@ namespace RENREVIO.CustomCtrlLibCE
                                         break;
                                 }
                                 szf = _grid.Graphics.MeasureString(strItem, _grid.GridFont);
-                                if(szf.Width + (float)_grid.PadHSize > iWidth)
+                                if(szf.Width + _grid.PadHSize > iWidth)
                                     iWidth = Convert.ToInt32(szf.Width + 0.5 + _grid.PadHSize);
                                 if(szf.Height > _grid.ItemHeight)
                                 {

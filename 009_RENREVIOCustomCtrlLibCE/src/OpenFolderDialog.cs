@@ -227,7 +227,7 @@ namespace RENREVIO.CustomCtrlLibCE
             // re-enabled.
             foreach (Control ctrl in Controls)
                 ctrl.Enabled = true;
-            TreeNode tn = _treeView.SelectedNode as TreeNode;
+            TreeNode tn = _treeView.SelectedNode;
             if (_createNewFolder.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
                 string _sFolderName = _createNewFolder.NewFolderName;

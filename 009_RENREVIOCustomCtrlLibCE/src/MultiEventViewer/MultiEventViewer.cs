@@ -244,10 +244,10 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 			{
 				if (EsiHighlighted.Index != 0)
 				{
-					EsiHighlighted = EiSelected.SubItems[EsiHighlighted.Index -1] as EventSubItem;
+					EsiHighlighted = EiSelected.SubItems[EsiHighlighted.Index -1];
 					if (EsiHighlighted.Parent != EiSelected)
 					{
-						EiSelected = (EventItem) EsiHighlighted.Parent;
+						EiSelected = EsiHighlighted.Parent;
 					}
 					this.EnsureVisible(EiSelected.Index,EsiHighlighted.Index);
 					this.Invalidate();
@@ -257,10 +257,10 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 			{
 				if (EsiHighlighted.Index != (EiSelected.SubItems.Count-1))
 				{
-					EsiHighlighted = EiSelected.SubItems[EsiHighlighted.Index +1] as EventSubItem;
+					EsiHighlighted = EiSelected.SubItems[EsiHighlighted.Index +1];
 					if (EsiHighlighted.Parent != EiSelected)
 					{
-						EiSelected = (EventItem) EsiHighlighted.Parent;
+						EiSelected = EsiHighlighted.Parent;
 					}
 					this.EnsureVisible(EiSelected.Index,EsiHighlighted.Index);
 
@@ -272,13 +272,13 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				if (EiSelected.Index != 0)
 				{
 					int i =  EsiHighlighted.Index;
-					EiSelected = EventItems[EiSelected.Index-1] as EventItem;
+					EiSelected = EventItems[EiSelected.Index-1];
 					// When the target row has fewer fields than the current column, the highlight
 					// falls back to the first field rather than the last.
 					EsiHighlighted = (i>= EiSelected.SubItems.Count)? EiSelected.SubItems[0] as EventSubItem:EiSelected.SubItems[i] as EventSubItem;
 					if (EsiHighlighted.Parent != EiSelected)
 					{
-						EiSelected = (EventItem) EsiHighlighted.Parent;
+						EiSelected = EsiHighlighted.Parent;
 					}
 					this.EnsureVisible(EiSelected.Index,EsiHighlighted.Index);
 
@@ -291,11 +291,11 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				if (EiSelected.Index < (EventItems.Count-1))
 				{
 					int i =  EsiHighlighted.Index;
-					EiSelected = EventItems[EiSelected.Index+1] as EventItem;
+					EiSelected = EventItems[EiSelected.Index+1];
 					EsiHighlighted = (i>= EiSelected.SubItems.Count)? EiSelected.SubItems[0] as EventSubItem:EiSelected.SubItems[i] as EventSubItem;
 					if (EsiHighlighted.Parent != EiSelected)
 					{
-						EiSelected = (EventItem) EsiHighlighted.Parent;
+						EiSelected = EsiHighlighted.Parent;
 					}
 					this.EnsureVisible(EiSelected.Index,EsiHighlighted.Index);
 
@@ -316,10 +316,10 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				{
 					temp = this.GetPreviousCell();
 				} 
-				EsiHighlighted = temp as EventSubItem;
+				EsiHighlighted = temp;
 				if (EsiHighlighted.Parent != EiSelected)
 				{
-					EiSelected = (EventItem) EsiHighlighted.Parent;
+					EiSelected = EsiHighlighted.Parent;
 				}
 				this.EnsureVisible(EiSelected.Index,EsiHighlighted.Index);
 				this.Invalidate();
@@ -332,13 +332,13 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 			}
 			else if (e.KeyCode == Keys.Home)
 			{
-				EsiHighlighted = EiSelected.SubItems[0] as EventSubItem;
+				EsiHighlighted = EiSelected.SubItems[0];
 				this.EnsureVisible(EiSelected.Index,EsiHighlighted.Index);
 				this.Invalidate();
 			}
 			else if (e.KeyCode == Keys.End)
 			{
-				EsiHighlighted = EiSelected.SubItems[EiSelected.SubItems.Count-1] as EventSubItem;
+				EsiHighlighted = EiSelected.SubItems[EiSelected.SubItems.Count-1];
 				this.EnsureVisible(EiSelected.Index,EsiHighlighted.Index);
 				this.Invalidate();
 			}
@@ -442,7 +442,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 
 					
 					esi.Parent.Selected = true;					
-					_eiSelected = (EventItem)  esi.Parent ;
+					_eiSelected = esi.Parent ;
 					this.Invalidate();
 				}				
 
@@ -571,15 +571,15 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 
 				for (int i=0; i< SubItem; i++)
 				{
-					EventSubItem esiTemp = EventItems[Item].SubItems[i] as EventSubItem;
+					EventSubItem esiTemp = EventItems[Item].SubItems[i];
 					pos += esiTemp.Width;
 				}
 
 				this._hScrollBar.Value = pos;
 			}
 
-			EiSelected = EventItems[Item] as EventItem; 
-			EsiHighlighted= EventItems[Item].SubItems[SubItem] as EventSubItem;
+			EiSelected = EventItems[Item]; 
+			EsiHighlighted= EventItems[Item].SubItems[SubItem];
 		}
 		
 		/// <summary>
@@ -592,7 +592,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 			
 			foreach (EventItem subEventItem in EventItems)
 			{
-				evi = subEventItem as EventItem;
+				evi = subEventItem;
 			
 				if (evi.Location.Contains(pt.X,pt.Y))
 				{
@@ -632,28 +632,28 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 					currItem--;
 					if (currItem >=0 && currItem < EventItems.Count)
 					{
-						if (currSubItem < ((EventItem) EventItems[currItem]).SubItems.Count)
+						if (currSubItem < EventItems[currItem].SubItems.Count)
 						{
-							esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+							esi = EventItems[currItem].SubItems[currSubItem];
 						}
 						else
 						{
-							esi = ((EventItem) EventItems[currItem]).SubItems[((EventItem) EventItems[currItem]).SubItems.Count-1] as EventSubItem;
+							esi = EventItems[currItem].SubItems[EventItems[currItem].SubItems.Count-1];
 						}
 					}
 					else
 					{
 						currItem = EventItems.Count-1 ;
 						currSubItem--;
-						if (currSubItem >=0 && currSubItem < ((EventItem) EventItems[currItem]).SubItems.Count)
+						if (currSubItem >=0 && currSubItem < EventItems[currItem].SubItems.Count)
 						{
-							if (currSubItem < ((EventItem) EventItems[currItem]).SubItems.Count)
+							if (currSubItem < EventItems[currItem].SubItems.Count)
 							{
-								esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+								esi = EventItems[currItem].SubItems[currSubItem];
 							}
 							else
 							{
-								esi = ((EventItem) EventItems[currItem]).SubItems[((EventItem) EventItems[currItem]).SubItems.Count-1] as EventSubItem;
+								esi = EventItems[currItem].SubItems[EventItems[currItem].SubItems.Count-1];
 							}
 							
 						}
@@ -661,22 +661,22 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 						{
 							currSubItem =0;
 							currItem = 0;
-							esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+							esi = EventItems[currItem].SubItems[currSubItem];
 						}
 					}
 					break;
 				case EnterKeyAction.Move_Right:
 					currSubItem --;
 					
-					if (currSubItem >=0 && currSubItem < ((EventItem) EventItems[currItem]).SubItems.Count)
+					if (currSubItem >=0 && currSubItem < EventItems[currItem].SubItems.Count)
 					{
-						if (currSubItem < ((EventItem) EventItems[currItem]).SubItems.Count)
+						if (currSubItem < EventItems[currItem].SubItems.Count)
 						{
-							esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+							esi = EventItems[currItem].SubItems[currSubItem];
 						}
 						else
 						{
-							esi = ((EventItem) EventItems[currItem]).SubItems[((EventItem) EventItems[currItem]).SubItems.Count-1] as EventSubItem;
+							esi = EventItems[currItem].SubItems[EventItems[currItem].SubItems.Count-1];
 						}
 					}
 					else
@@ -684,21 +684,21 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 						currItem --;
 						if (currItem >=0 && currItem < EventItems.Count)
 						{
-							currSubItem = ((EventItem) EventItems[currItem]).SubItems.Count -1;
-							if (currSubItem < ((EventItem) EventItems[currItem]).SubItems.Count)
+							currSubItem = EventItems[currItem].SubItems.Count -1;
+							if (currSubItem < EventItems[currItem].SubItems.Count)
 							{
-								esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+								esi = EventItems[currItem].SubItems[currSubItem];
 							}
 							else
 							{
-								esi = ((EventItem) EventItems[currItem]).SubItems[((EventItem) EventItems[currItem]).SubItems.Count-1] as EventSubItem;
+								esi = EventItems[currItem].SubItems[EventItems[currItem].SubItems.Count-1];
 							}
 						}
 						else
 						{
 							currItem=0;
 							currSubItem = 0;
-							esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+							esi = EventItems[currItem].SubItems[currSubItem];
 						}
 					}
 					break;
@@ -722,36 +722,36 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 					currItem ++;
 					if (currItem < EventItems.Count)
 					{
-						EventItem currentObject = (EventItem) EventItems[currItem];
+						EventItem currentObject = EventItems[currItem];
 						if (currSubItem < currentObject.SubItems.Count)
 						{
-							esi = currentObject.SubItems[currSubItem] as EventSubItem;
+							esi = currentObject.SubItems[currSubItem];
 						}
 						else
 						{
-							esi = currentObject.SubItems[currentObject.SubItems.Count-1] as EventSubItem;
+							esi = currentObject.SubItems[currentObject.SubItems.Count-1];
 						}
 					}
 					else
 					{
 						currItem = 0;
 						currSubItem ++;
-						if (currSubItem < ((EventItem) EventItems[currItem]).SubItems.Count)
+						if (currSubItem < EventItems[currItem].SubItems.Count)
 						{
-							esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+							esi = EventItems[currItem].SubItems[currSubItem];
 						}
 						else
 						{
 							currSubItem = 0;
-							esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+							esi = EventItems[currItem].SubItems[currSubItem];
 						}
 					}
 					break;
 				case EnterKeyAction.Move_Right:
 					currSubItem ++;					
-					if (currSubItem < ((EventItem) EventItems[currItem]).SubItems.Count)
+					if (currSubItem < EventItems[currItem].SubItems.Count)
 					{
-						esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+						esi = EventItems[currItem].SubItems[currSubItem];
 					}
 					else
 					{
@@ -759,19 +759,19 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 						currItem ++;
 						if (currItem < EventItems.Count)
 						{
-							if (currSubItem < ((EventItem) EventItems[currItem]).SubItems.Count)
+							if (currSubItem < EventItems[currItem].SubItems.Count)
 							{
-								esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+								esi = EventItems[currItem].SubItems[currSubItem];
 							}
 							else
 							{
-								esi = ((EventItem) EventItems[currItem]).SubItems[((EventItem) EventItems[currItem]).SubItems.Count-1] as EventSubItem;
+								esi = EventItems[currItem].SubItems[EventItems[currItem].SubItems.Count-1];
 							}
 						}
 						else
 						{
 							currItem=0;
-							esi = ((EventItem) EventItems[currItem]).SubItems[currSubItem] as EventSubItem;
+							esi = EventItems[currItem].SubItems[currSubItem];
 						}
 					}
 					break;
@@ -1040,7 +1040,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				itemXpos = hScrollPos + (5 );
 
 				ArrayList subList = new ArrayList();
-				evi = EventItems[itemCnt] as EventItem;
+				evi = EventItems[itemCnt];
 				evi.Visible = false;
 
 				int itemTotal = 0;
@@ -1064,7 +1064,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				evi.Location = new Rectangle(currY,currX,0,0);
 				for (int subItemCnt=0; subItemCnt < evi.SubItems.Count; subItemCnt++)
 				{
-					esi = evi.SubItems[subItemCnt] as EventSubItem;
+					esi = evi.SubItems[subItemCnt];
 
 					Font f = esi.Font;
 					if (f == null) f = _defaultFont;
@@ -1422,10 +1422,10 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				
 				// The setter commits the current editor. GetNextCell can return null for an
 				// unknown EnterResult, and the next line would then throw.
-				this.EsiHighlighted = esi as EventSubItem;
+				this.EsiHighlighted = esi;
 				if (esi.Parent != EiSelected)
 				{
-					EiSelected = (EventItem) esi.Parent;
+					EiSelected = esi.Parent;
 				}
 				this.EnsureVisible(EiSelected.Index,esi.Index);
 				this.Invalidate();
@@ -1474,7 +1474,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 		{
 			foreach (EventItem subEventItem in EventItems)
 			{
-				EventItem evi = subEventItem as EventItem;
+				EventItem evi = subEventItem;
 				if (evi.Visible == true)
 				{
 					// Sets Visible to false and then true. This only has an effect if the Visible
@@ -1493,7 +1493,7 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 			 
 			foreach (EventItem subEventItem in EventItems)
 			{
-				EventItem evi = subEventItem as EventItem;
+				EventItem evi = subEventItem;
 				
 				evi.Visible = false;
 			}

@@ -388,7 +388,7 @@ namespace RENREVIO.Priretra
                     CRC = (byte)(CRC & 127);
                 }
                 // Shifts the next bit of the input byte into position 0.
-                b = (byte)(((int)b / 2));
+                b = (byte)((b / 2));
             }
         }
 
