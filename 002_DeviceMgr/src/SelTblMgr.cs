@@ -243,8 +243,8 @@ namespace DeviceMgr
                 _GVI.SubItems.Add(_Gsi);
                 _Gsi = new GridSubItem(_GVI, _MacroList.ToArray());
                 _Gsi.IsComboBox = true;
-                ((System.Windows.Forms.ListControl)_Gsi.ItemCombo).SelectedIndex = _SelectedIndex;
-                ((System.Windows.Forms.ComboBox)_Gsi.ItemCombo).SelectedIndexChanged += ItemCombo_SelectedIndexChanged;
+                _Gsi.ItemCombo.SelectedIndex = _SelectedIndex;
+                _Gsi.ItemCombo.SelectedIndexChanged += ItemCombo_SelectedIndexChanged;
                 _GVI.SubItems.Add(_Gsi);
             }
         }
