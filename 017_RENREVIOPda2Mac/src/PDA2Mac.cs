@@ -1804,7 +1804,7 @@ namespace RENREVIO.Pda2Mac
 
 			for( int i = 0; i < grid.Items.Count; i++ )
 			{
-				item = (GridViewItem)grid.Items[i];
+				item = grid.Items[i];
 				sItem = item.Text;
 				sItem = sItem.Trim();
 				// Blank rows are dropped, so empty cells never reach the stored list.
@@ -1891,10 +1891,10 @@ namespace RENREVIO.Pda2Mac
 			for( int i = 0; i < grid.Items.Count; i++ )
 			{
 
-				GridViewItem item = (GridViewItem)grid.Items[i];
+				GridViewItem item = grid.Items[i];
 				for(int z = 0; z < item.SubItems.Count; z++ )
 				{
-					GridSubItem gsi = (GridSubItem)item.SubItems[z];
+					GridSubItem gsi = item.SubItems[z];
 					if( z == 0 )
 					{
 						sItem = item.Text;
