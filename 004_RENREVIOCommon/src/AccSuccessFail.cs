@@ -26,7 +26,7 @@ namespace RENREVIO.Common
 				// A zero Total reports 0 rather than dividing by zero.
 				if (this.Total > 0)
 				{
-					return ((this.Failed * 100.0d) / (double) this.Total);
+					return ((this.Failed * 100.0d) / this.Total);
 				}
 				return 0;
 			}
@@ -39,7 +39,7 @@ namespace RENREVIO.Common
 				// zero.
 				if (this.Total > 0 && this.Success > 0)
 				{
-					return ((this.Success * 100.0d) / (double) this.Total);
+					return ((this.Success * 100.0d) / this.Total);
 				}
 				return 0;
 			}

@@ -21,7 +21,7 @@ namespace RENREVIO.Common
 			ref ITSListColl ITSListColl, ref ArrayList dshArray, ref ArrayList ObArray)
 		{
 			_ObList = new ArrayList();
-			_iKindOfObj = (short) rdb.RecNo;  // set by the page's BuildListMember - 7 or 8...
+			_iKindOfObj = rdb.RecNo;  // set by the page's BuildListMember - 7 or 8...
 				Build(sRefName,ref rdb,_iKindOfObj,sList,iBuildToLevel,1,ref ITSListColl, ref dshArray,
 					ref ObArray);
 		}

@@ -350,7 +350,7 @@ namespace RENREVIO.Common
 												object oTs;
 												itsList.AddNew(out oTs);
 												ts = (TimeSeries)oTs;
-												((ITimeSeries)ts).TS_FieldID = childObject._sRefName;
+												ts.TS_FieldID = childObject._sRefName;
 
 												int iPos = _sHerdPath.IndexOf(":");
 												if (iPos > -1)
@@ -368,22 +368,22 @@ namespace RENREVIO.Common
 													// The nine-digit herd number is converted to an int.
 													// Values above Int32.MaxValue will throw.
 													long lHerdNo = Convert.ToInt32(sHerdNo);
-													((ITimeSeries)ts).put_TS_Data("Herd", lHerdNo);
-													((ITimeSeries)ts).put_TS_Data("Hdg1", sHerdName);
-													((ITimeSeries)ts).put_TS_Data("Hdg1Seq", iHerdListCnt);
-													((ITimeSeries)ts).put_TS_Data("Hdg2", childObject._sRefName);
-													((ITimeSeries)ts).put_TS_Data("Hdg2Seq", iThisHitSeq);
-													((ITimeSeries)ts).put_TS_Data("Path", sPath);
+													ts.put_TS_Data("Herd", lHerdNo);
+													ts.put_TS_Data("Hdg1", sHerdName);
+													ts.put_TS_Data("Hdg1Seq", iHerdListCnt);
+													ts.put_TS_Data("Hdg2", childObject._sRefName);
+													ts.put_TS_Data("Hdg2Seq", iThisHitSeq);
+													ts.put_TS_Data("Path", sPath);
 
 													long lDataSource = ((DDataPres)childObject)._lNameSpace;
-													((ITimeSeries)ts).put_TS_Data("DataSource", lDataSource);
+													ts.put_TS_Data("DataSource", lDataSource);
 
 													// The dates are stored as DateTime ticks converted
 													// to double, the form the time series fields take.
 													double dTicks = ((ResolveDate)dshTemp[1])._dateTime1.Ticks;
-													((ITimeSeries)ts).put_TS_Data("BegDate", dTicks);
+													ts.put_TS_Data("BegDate", dTicks);
 													dTicks = ((ResolveDate)dshTemp[1])._dateTime2.Ticks;
-													((ITimeSeries)ts).put_TS_Data("EndDate", dTicks);
+													ts.put_TS_Data("EndDate", dTicks);
 
 													// Only for an owner of kind 8 with a third ObArray
 													// entry, that entry supplies a separate statistics
@@ -391,9 +391,9 @@ namespace RENREVIO.Common
 													if (_iKindOfObj == 8 && ObArray.Count > 2)
 													{
 														dTicks = ((ResolveDate)ObArray[2])._dateTime1.Ticks;
-														((ITimeSeries)ts).put_TS_Data("Stat BegDate", dTicks);
+														ts.put_TS_Data("Stat BegDate", dTicks);
 														dTicks = ((ResolveDate)ObArray[2])._dateTime2.Ticks;
-														((ITimeSeries)ts).put_TS_Data("Stat EndDate", dTicks);
+														ts.put_TS_Data("Stat EndDate", dTicks);
 													}
 												}
 

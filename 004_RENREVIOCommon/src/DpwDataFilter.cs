@@ -314,8 +314,8 @@ namespace RENREVIO.Common
                     Master endMaster = new Master();
                     endMaster.herd = endHerd;
                     endMaster.hfr = Convert.ToByte(endHfrFlag);
-                    startRec = (IDB4Record)startMaster;
-                    endRec = (IDB4Record)endMaster;
+                    startRec = startMaster;
+                    endRec = endMaster;
                     break;
                 case "lannolor200r.rw":
                 case "arc200r.rw":
@@ -326,8 +326,8 @@ namespace RENREVIO.Common
                     Repro endRepro = new Repro();
                     endRepro.herd = endHerd;
                     endRepro.hfr = endHfrFlag;
-                    startRec = (IDB4Record)startRepro;
-                    endRec = (IDB4Record)endRepro;
+                    startRec = startRepro;
+                    endRec = endRepro;
                     break;
                 case "lannolor200p.pw":
                 case "arc200p.pw":
@@ -339,8 +339,8 @@ namespace RENREVIO.Common
                     Prod0 endProd = new Prod0();
                     endProd.herd = endHerd;
                     endProd.ctl = Int32.MaxValue;
-                    startRec = (IDB4Record)startProd;
-                    endRec = (IDB4Record)endProd;
+                    startRec = startProd;
+                    endRec = endProd;
                     break;
                 case "lannolor200l.lw":
                 case "arc200l.lw":
@@ -350,8 +350,8 @@ namespace RENREVIO.Common
                     PLact endPLact = new PLact();
                     endPLact.herd = endHerd;
                     endPLact.ctl = Int32.MaxValue;
-                    startRec = (IDB4Record)startPLact;
-                    endRec = (IDB4Record)endPLact;
+                    startRec = startPLact;
+                    endRec = endPLact;
                     break;
                 case "lannolor230s.sw":
                     // This file is global, not keyed by herd, so nothing is deleted.
@@ -364,8 +364,8 @@ namespace RENREVIO.Common
                     UDef1 endUDef1 = new UDef1();
                     endUDef1.herd = endHerd;
                     endUDef1.hfr = Convert.ToByte(endHfrFlag);
-                    startRec = (IDB4Record)startUDef1;
-                    endRec = (IDB4Record)endUDef1;
+                    startRec = startUDef1;
+                    endRec = endUDef1;
                     break;
             }
             if (startRec != null && endRec != null)

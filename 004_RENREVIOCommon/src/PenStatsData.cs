@@ -90,7 +90,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lDimC / (double)lCount;
+                return lDimC / (double)lCount;
             }
         }
 
@@ -128,7 +128,7 @@ namespace RENREVIO.Common
             {
                 Int64 ageCount = lAgeCountC + lAgeCountH;
                 if (ageCount <= 0) return null;
-                return (double)(lAgeC + lAgeH) / (double)ageCount;
+                return (lAgeC + lAgeH) / (double)ageCount;
             }
         }
 
@@ -137,7 +137,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lLactNoC / (double)lCount;
+                return lLactNoC / (double)lCount;
             }
         }
 
@@ -236,7 +236,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lLact1Dim40 / (double)lCount;
+                return lLact1Dim40 / (double)lCount;
             }
         }
 
@@ -245,7 +245,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lLact1Dim105 / (double)lCount;
+                return lLact1Dim105 / (double)lCount;
             }
         }
 
@@ -254,7 +254,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lLact1Dim106Plus / (double)lCount;
+                return lLact1Dim106Plus / (double)lCount;
             }
         }
 
@@ -263,7 +263,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lLact2PlusDim40 / (double)lCount;
+                return lLact2PlusDim40 / (double)lCount;
             }
         }
 
@@ -272,7 +272,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lLact2PlusDim105 / (double)lCount;
+                return lLact2PlusDim105 / (double)lCount;
             }
         }
 
@@ -281,7 +281,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lLact2PlusDim106Plus / (double)lCount;
+                return lLact2PlusDim106Plus / (double)lCount;
             }
         }
 
@@ -290,7 +290,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lLact1DCC191Plus / (double)lCount;
+                return lLact1DCC191Plus / (double)lCount;
             }
         }
 
@@ -303,7 +303,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lLact1DCC191Plus <= 0) return null;
-                return (double)lLact1DCC191PlusDCC / (double)lLact1DCC191Plus;
+                return lLact1DCC191PlusDCC / (double)lLact1DCC191Plus;
             }
         }
 
@@ -312,7 +312,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lCount <= 0) return null;
-                return (double)lLact2PlusDCC191Plus / (double)lCount;
+                return lLact2PlusDCC191Plus / (double)lCount;
             }
         }
 
@@ -321,7 +321,7 @@ namespace RENREVIO.Common
             get
             {
                 if (lLact2PlusDCC191Plus <= 0) return null;
-                return (double)lLact2PlusDCC191PlusDCC / (double)lLact2PlusDCC191Plus;
+                return lLact2PlusDCC191PlusDCC / (double)lLact2PlusDCC191Plus;
             }
         }
 

@@ -99,7 +99,7 @@ namespace RENREVIO.Common
         /// </summary>
         public static double CalcFCM(int lMilk, int iFat)
         {
-            return (0.4318 * lMilk + 16.2338 * ((double)iFat / 1000.0) * lMilk) / 10.0;
+            return (0.4318 * lMilk + 16.2338 * (iFat / 1000.0) * lMilk) / 10.0;
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace RENREVIO.Common
                 scs = 0;
             else
             {
-                scs = Math.Log((double)SCC) / 0.6931 - 3.6439;
+                scs = Math.Log(SCC) / 0.6931 - 3.6439;
                 if (scs < 0)
                     scs = 0;
             }
@@ -216,7 +216,7 @@ namespace RENREVIO.Common
                     age_vasc_mon = (total_vasc_day
                         / 30.4 + 0.05);
                     iMom1 = (int)(age_vasc_mon * 10.0);
-                    age_vasc_mon = (double)iMom1 * 0.1;
+                    age_vasc_mon = iMom1 * 0.1;
                     iAgeMon = (int)age_vasc_mon;
                 }
             }
@@ -385,11 +385,11 @@ namespace RENREVIO.Common
             }
             if (master.hfr != 72)
             {
-                return today - (int)master.calvdte;
+                return today - master.calvdte;
             }
             else
             {
-                return today - (int)master.birthd;
+                return today - master.birthd;
             }
         }
 
@@ -417,7 +417,7 @@ namespace RENREVIO.Common
                 }
                 if (bNeedCalcDays)
                 {
-                    DaysBred = today - (int)m.lbrddte;
+                    DaysBred = today - m.lbrddte;
                 }
             }
             return (short)DaysBred;

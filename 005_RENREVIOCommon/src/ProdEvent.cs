@@ -51,7 +51,7 @@ namespace RENREVIO.Common
             // The stored date is a numeric code that the shared date routine turns into a
             // DateTime. Dim and Interval are never set here, so they stay 0 until the caller fills
             // them.
-            date_Time = RENREVIO.Common.DateRoutine.Dates.ConvertToDateTime((long)p.date);
+            date_Time = RENREVIO.Common.DateRoutine.Dates.ConvertToDateTime(p.date);
             // ProdType 0 marks a single daily record. CompareTo uses it to put this record ahead
             // of per-milking records that fall on the same day.
             ProdType = 0;
@@ -89,7 +89,7 @@ namespace RENREVIO.Common
 
         public ProdEvent(Prod1 p)
         {
-            date_Time = RENREVIO.Common.DateRoutine.Dates.ConvertToDateTime((long)p.date);
+            date_Time = RENREVIO.Common.DateRoutine.Dates.ConvertToDateTime(p.date);
             // ProdType takes the milking number, so on one date the records sort by milking.
             ProdType = p.mno;
             State = "";

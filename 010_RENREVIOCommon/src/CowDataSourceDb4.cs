@@ -490,10 +490,10 @@ namespace RENREVIO.Common
 									cv.Ctl = cow.ctl;
 									break;
 								case Mne2.tstrng:
-									cv.tstrng = (short)cow.tstrng;
+									cv.tstrng = cow.tstrng;
 									break;
 								case Mne2.lactno:
-									cv.Lactno = (short)cow.lactno;
+									cv.Lactno = cow.lactno;
 									break;
 								case Mne2.Calvdte:
 									cv.Calvdte = Dates.ConvertToDateTime(cow.calvdte);
@@ -521,7 +521,7 @@ namespace RENREVIO.Common
 									cv.PrevDaysDry = cow.prevdry;
 									break;
 								case Mne2.lbrdno:
-									cv.lbrdno = (short)cow.lbrdno;
+									cv.lbrdno = cow.lbrdno;
 									break;
 								case Mne2.lbrddte:
 									cv.lbrddte = Dates.ConvertToDateTime(cow.lbrddte);
@@ -568,11 +568,11 @@ namespace RENREVIO.Common
 								getcowCnt += Db.GetReproHealthList(Herd, hfr, cv.Ctl, ref REB, ref HH, startDate, endDate, ebVersion, logicalType);
 
 								// return a copy of the retrieved objects
-								((Dictionary<Mne2, object>)cv.Data)[Mne2.BreedingData] = new List<BreedingEvent>(REB);
-								((Dictionary<Mne2, object>)cv.Data)[Mne2.HealthData] = new List<HealthEvent>(HH);
+								cv.Data[Mne2.BreedingData] = new List<BreedingEvent>(REB);
+								cv.Data[Mne2.HealthData] = new List<HealthEvent>(HH);
 
-								getcowCnt += ((List<BreedingEvent>)((Dictionary<Mne2, object>)cv.Data)[Mne2.BreedingData]).Count;
-								getcowCnt += ((List<HealthEvent>)((Dictionary<Mne2, object>)cv.Data)[Mne2.HealthData]).Count;
+								getcowCnt += ((List<BreedingEvent>)cv.Data[Mne2.BreedingData]).Count;
+								getcowCnt += ((List<HealthEvent>)cv.Data[Mne2.HealthData]).Count;
 							}
 							break;
 						case 7000:
@@ -619,7 +619,7 @@ namespace RENREVIO.Common
 								// Daily test records are appended after sample-one records, and a
 								// copy of the combined list is stored.
 								testSampleOne.AddRange(testDaily);
-								((Dictionary<Mne2, object>)cv.Data)[Mne2.ProdData] = new List<ProdEvent>(testSampleOne);
+								cv.Data[Mne2.ProdData] = new List<ProdEvent>(testSampleOne);
 							}
 							break;
 						case 16000:

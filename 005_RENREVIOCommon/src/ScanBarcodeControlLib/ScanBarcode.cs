@@ -1398,7 +1398,7 @@ namespace ScanBarcodeControlLib
             {
                 pBufferParams = Marshal.AllocHGlobal((4 + ScanBarcode.NUM_DECODER_SPECIFIC_BYTES) * 4);
                 Marshal.WriteInt32(pBufferParams, 0 * 4, (Int32)Params.dwReserved);
-                Marshal.WriteInt32(pBufferParams, 1 * 4, (Int32)Params.cDecoder);
+                Marshal.WriteInt32(pBufferParams, 1 * 4, Params.cDecoder);
                 Marshal.WriteInt32(pBufferParams, 2 * 4, (Int32)Params.dwMinLength);
                 Marshal.WriteInt32(pBufferParams, 3 * 4, (Int32)Params.dwMaxLength);
 
@@ -1807,7 +1807,7 @@ namespace ScanBarcodeControlLib
                     Marshal.WriteByte(buffer, length + 6, (Byte)ss.paramType);
                     // Offset 7 is cleared first, so types other than byte send a zero pad byte
                     // there. A byte setting overwrites it with its value in the next step.
-                    Marshal.WriteByte(buffer, length + 7, (Byte)0);
+                    Marshal.WriteByte(buffer, length + 7, 0);
                     switch (ss.paramType)
                     {
                         case SETTING_TYPE.ST_BYTE: Marshal.WriteByte(buffer, length + 7, (Byte)ss.value); break;
@@ -1816,7 +1816,7 @@ namespace ScanBarcodeControlLib
                             // UInt32 for a dword setting. Unboxing as any other type throws, and
                             // the caller reports NOTSUPPORTED.
                             Marshal.WriteInt16(buffer, length + 8, (Int16)(UInt16)ss.value);
-                            Marshal.WriteInt16(buffer, length + 10, (Int16)0);
+                            Marshal.WriteInt16(buffer, length + 10, 0);
                             break;
                         case SETTING_TYPE.ST_DWORD: Marshal.WriteInt32(buffer, length + 8, (Int32)(UInt32)ss.value); break;
                         case SETTING_TYPE.ST_STRING:
@@ -1827,7 +1827,7 @@ namespace ScanBarcodeControlLib
                                 // The bytes after the text are zeroed up to the rounded length.
                                 // This writes the NUL terminator and the alignment padding that
                                 // ExtractSetting later trims.
-                                for (int i = 8 + byteArray.GetLength(0); i < Length; i++) Marshal.WriteByte(buffer, length + i, (Byte)0);
+                                for (int i = 8 + byteArray.GetLength(0); i < Length; i++) Marshal.WriteByte(buffer, length + i, 0);
                                 break;
                             }
                         case SETTING_TYPE.ST_WSTRING:
@@ -1837,7 +1837,7 @@ namespace ScanBarcodeControlLib
                                 Marshal.Copy(charArray, 0, pBufferData, charArray.GetLength(0));
                                 // The offset counts bytes, so the character count is doubled to
                                 // skip past the copied UTF-16 text before zero-filling.
-                                for (int i = 8 + charArray.GetLength(0) * 2; i < Length; i++) Marshal.WriteByte(buffer, length + i, (Byte)0);
+                                for (int i = 8 + charArray.GetLength(0) * 2; i < Length; i++) Marshal.WriteByte(buffer, length + i, 0);
                                 break;
                             }
                         default: break;

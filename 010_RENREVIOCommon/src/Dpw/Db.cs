@@ -1751,7 +1751,7 @@ namespace RENREVIO.Common.Dpw
                             bool contains = HealthList.ContainsKey(BVsum);
                             if (!contains)
                             {
-                                HealthList[BVsum] = (int)(1);
+                                HealthList[BVsum] = 1;
                             }
                             else
                             {
@@ -1784,7 +1784,7 @@ namespace RENREVIO.Common.Dpw
                                         contains = CloseupList.ContainsKey(Status);
                                         if (!contains)
                                         {
-                                            CloseupList[Status] = (int)(1);
+                                            CloseupList[Status] = 1;
                                         }
                                         else
                                         {
@@ -1853,16 +1853,16 @@ namespace RENREVIO.Common.Dpw
             udef.ctl = Cow.ctl;
             udef.hfr = (Cow.hfr == (byte)(' ')) ? (byte)(' ') : (byte)('H');
             udef.date = BegDate;
-            udef.type = (short)(0);
-            udef.seq = (byte)(0);
+            udef.type = 0;
+            udef.seq = 0;
             var RetCode = DB4RC.OK;
             var MstRC = DB4RC.NOFIND;
             // RecType 1 keys the read on the UDef11 start record (herd, ctl 0, hfr, BegDate, type
             // 0, seq 0).
-            RetCode = GetUdef(ref dbUdef, ref dprSet, (int)(0), false, ref strType, 1);
+            RetCode = GetUdef(ref dbUdef, ref dprSet, 0, false, ref strType, 1);
             do
             {
-                RetCode = GetUdef(ref dbUdef, ref dprSet, (int)(-1), false, ref strType, 1);
+                RetCode = GetUdef(ref dbUdef, ref dprSet, -1, false, ref strType, 1);
                 if (RetCode == DB4RC.OK)
                 {
                     try
@@ -1902,7 +1902,7 @@ namespace RENREVIO.Common.Dpw
                                 bool contains = EventList.ContainsKey(evt);
                                 if (!contains)
                                 {
-                                    EventList[evt] = (int)(1);
+                                    EventList[evt] = 1;
                                 }
                                 else
                                 {
@@ -1923,7 +1923,7 @@ namespace RENREVIO.Common.Dpw
                                         contains = CloseupList.ContainsKey(Status);
                                         if (!contains)
                                         {
-                                            CloseupList[Status] = (int)(1);
+                                            CloseupList[Status] = 1;
                                         }
                                         else
                                         {

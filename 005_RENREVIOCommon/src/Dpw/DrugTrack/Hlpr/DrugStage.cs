@@ -1150,7 +1150,7 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
             // Whole treatment days, rounded up with +.99, then scaled by the interval. Example: 5
             // doses at 2 a day is 2.5 + .99, truncated to 3 days. Stopping early shortens this,
             // because the count comes from StoppedAfterTreatmentNumber when it is not -1.
-            this.DurationInDays = this.Freq_EveryXXDays * (int)((double)iStoppedTrtNo / (double)this.FreqPerDay + .99);
+            this.DurationInDays = this.Freq_EveryXXDays * (int)(iStoppedTrtNo / (double)this.FreqPerDay + .99);
 
             // The last dose falls on the first day of its interval, not the last. Example: 3 doses
             // every 3 days is 3 * 3 = 9, minus 2 = 7, for doses on days 1, 4 and 7.
@@ -1288,7 +1288,7 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                 int iStoppedTrtNo = (this.StoppedAfterTreatmentNumber != -1) ? this.StoppedAfterTreatmentNumber : this.TotalNoTreatments;
 
                 int add = (this.iStartWithTreatment > 0 && this.FreqPerDay > 1 && iStoppedTrtNo % this.FreqPerDay == 0) ? 1 : 0;
-                this.DurationInDays = this.Freq_EveryXXDays * (int)((double)iStoppedTrtNo / (double)this.FreqPerDay + .99);
+                this.DurationInDays = this.Freq_EveryXXDays * (int)(iStoppedTrtNo / (double)this.FreqPerDay + .99);
 
                 if (this.Freq_EveryXXDays > 1) this.DurationInDays -= this.Freq_EveryXXDays - 1;
 
@@ -1703,8 +1703,8 @@ namespace RENREVIO.Common.Dpw.DrugTrack.Hlpr
                 sbldr.Append(sCondition + ":");
                 // A quote stands for "same as parent". DecompressName turns a bare quote back into
                 // the whole parent, so this round-trips.
-                sbldr.Append((sProtocol == (string)sCondition ? @"""" : sProtocol) + ".");
-                sbldr.Append((sRxName == (string)sProtocol ? @"""" : sRxName));
+                sbldr.Append((sProtocol == sCondition ? @"""" : sProtocol) + ".");
+                sbldr.Append((sRxName == sProtocol ? @"""" : sRxName));
                 this.CompressionType = (int)CompressionTypeEnum.Ditto;
             }
             else
