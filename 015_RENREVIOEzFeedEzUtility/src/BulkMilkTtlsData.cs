@@ -619,7 +619,7 @@ namespace RENREVIO.EzFeed.EzUtility {
       get {
         // At 41 F or above there is no cold loss. With no temperature, the cold chain below
         // decides, and it also needs the temperature.
-        return (AvgTemp != null && (int?)AvgTemp >= 41) ? 0 : (ZnEcmLossForColdStressKgPerDay != null) ? (ZnEcmLossForColdStressKgPerDay / PoundsToKgConversionFactor_0d4536) * -1 : (double?)null;
+        return (AvgTemp != null && AvgTemp >= 41) ? 0 : (ZnEcmLossForColdStressKgPerDay != null) ? (ZnEcmLossForColdStressKgPerDay / PoundsToKgConversionFactor_0d4536) * -1 : (double?)null;
       }
     }
 
@@ -779,7 +779,7 @@ namespace RENREVIO.EzFeed.EzUtility {
     public double? ZnWindChillTemp {
       get {
         return (AvgTemp != null && AvgWindSpeed != null)
-                 ? ((int?)AvgTemp >= 50)
+                 ? (AvgTemp >= 50)
                      ? (double)AvgTemp
                      : ((WindChillConstantA_35d74 + (WindChillConstantB_0d6215 * (double)AvgTemp)) -
                         (WindChillConstantC_35d75 * Math.Pow(Convert.ToDouble(AvgWindSpeed), WindChillConstantSpeedPwr_0d16))) +

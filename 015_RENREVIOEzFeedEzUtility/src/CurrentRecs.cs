@@ -850,7 +850,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // reads these IDs back as classifications must subtract int.MinValue.
                             sRec.penGroupID = i + (int.MinValue);
                             if(sRec.penGroupID == ibulkTankFlagVal1 || sRec.penGroupID == ibulkTankFlagVal2) {
-                                sRec.bulkTankFlag = (byte)1;
+                                sRec.bulkTankFlag = 1;
                             }
                             sRec.name = CustomAttrib.GetPenClassificationAttribute((PenClassification)i).Name;
                             // The display order comes from the classification attribute, so

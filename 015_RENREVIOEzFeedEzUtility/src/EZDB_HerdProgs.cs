@@ -29,8 +29,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Reading at Int32.MaxValue puts the cursor past every program ID so Prev
                         // returns the highest stored one.
                         herdProg.herdProgID = Int32.MaxValue;
-                        DB4RC rcDB4 = _database.Read((IDB4Record)herdProg);
-                        rcDB4 = _database.Prev((IDB4Record)herdProg);
+                        DB4RC rcDB4 = _database.Read(herdProg);
+                        rcDB4 = _database.Prev(herdProg);
                         // The result is the highest stored ID plus one; with no records it stays
                         // 0.
                         if (rcDB4 == DB4RC.Success)
@@ -130,7 +130,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         herdProg.dateTime = dt.Ticks * -1;
                         // The key is ID plus negated ticks, so KeyNotFound is normal for any date
                         // not matching a stored stamp exactly.
-                        DB4RC rcDB4 = _database.Read((IDB4Record)herdProg);
+                        DB4RC rcDB4 = _database.Read(herdProg);
                         if ((rcDB4 != DB4RC.Success) || ((!returnDeletedRecords) && (herdProg.deletedFlag != 0)))
                         {
                             // Record known will be (key - not found) - should be next grp in file,
@@ -139,7 +139,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 // Next gives the newest record at or before dt for this ID, or a
                                 // record of a higher ID when none exists.
-                                rcDB4 = _database.Next((IDB4Record)herdProg);
+                                rcDB4 = _database.Next(herdProg);
                                 if ((rcDB4 != DB4RC.Success) || (herdProg.herdProgID != test) 
                                     || ((!returnDeletedRecords) && (herdProg.deletedFlag != 0)))
                                 {
@@ -293,16 +293,16 @@ namespace RENREVIO.EzFeed.EzUtility
                         // record set the key to -ve to signify the record is being updated
                         // - if the record has been retrieved use the update function instead
                         herdProg.dateTime *= -1;
-                        DB4RC rcDB4 = _database.Add((IDB4Record)herdProg);
+                        DB4RC rcDB4 = _database.Add(herdProg);
                         // attempt to update record if values changed
                         if (rcDB4 == DB4RC.DuplicateRecord)
                         {
                             // The clone is read into so the values being written in herdProg are
                             // not overwritten by the stored record.
                             sHerdProgram testHerdProg = (sHerdProgram)herdProg.Clone();
-                            rcDB4 = _database.Read((IDB4Record)testHerdProg, true);
+                            rcDB4 = _database.Read(testHerdProg, true);
                             if (rcDB4 == DB4RC.Success)
-                                rcDB4 = _database.Update((IDB4Record)herdProg);
+                                rcDB4 = _database.Update(herdProg);
                         }
                         if (rcDB4 != DB4RC.Success)
                         {

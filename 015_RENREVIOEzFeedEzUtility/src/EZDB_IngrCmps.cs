@@ -86,7 +86,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // The key is the record ID plus the negated ticks, so an exact match is a
                         // record stamped at exactly dt; any other date lands on KeyNotFound and
                         // the cursor sits before the next key.
-                        DB4RC rcDB4 = _database.Read((IDB4Record)ingrCmp);
+                        DB4RC rcDB4 = _database.Read(ingrCmp);
                         // A read that hits a deleted record exactly, with deletions unwanted, is
                         // not retried with Next and fails as it stands.
                         if ((rcDB4 != DB4RC.Success) || ((!returnDeletedRecords) && (ingrCmp.deletedFlag != 0)))
@@ -98,7 +98,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // Negated ticks sort newest first within an ID, so the next key
                                 // after -dt.Ticks is the newest record at or before dt, or the
                                 // first key of a higher ID if this ID has none that old.
-                                rcDB4 = _database.Next((IDB4Record)ingrCmp);
+                                rcDB4 = _database.Next(ingrCmp);
                                 // A record of a different ID, or a deleted one when deletions are
                                 // unwanted, is reported as not found for this ID rather than as
                                 // the end of the file.
@@ -266,7 +266,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         ingrCmp.dateTime *= -1;
                         // The key is stored as negated ticks so that, per ID, the newest record
                         // sorts first.
-                        DB4RC rcDB4 = _database.Add((IDB4Record)ingrCmp);
+                        DB4RC rcDB4 = _database.Add(ingrCmp);
                         if (rcDB4 != DB4RC.Success)
                         {                            
                             Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace,

@@ -29,8 +29,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Reading at Int32.MaxValue places the cursor past every real group ID so
                         // that Prev lands on the last stored record.
                         ingrGrp.ingrGroupID = Int32.MaxValue;
-                        DB4RC rcDB4 = _database.Read((IDB4Record)ingrGrp);
-                        rcDB4 = _database.Prev((IDB4Record)ingrGrp);
+                        DB4RC rcDB4 = _database.Read(ingrGrp);
+                        rcDB4 = _database.Prev(ingrGrp);
                         // The next ID is one above the highest ID stored; with no records Prev
                         // fails and grpID stays 0.
                         if (rcDB4 == DB4RC.Success)
@@ -128,7 +128,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         // MACHINE - DATE - backwards
                         ingrGrp.dateTime = dt.Ticks * -1;
-                        DB4RC rcDB4 = _database.Read((IDB4Record)ingrGrp);
+                        DB4RC rcDB4 = _database.Read(ingrGrp);
                         if ((rcDB4 == DB4RC.Success) && ((returnDeletedRecords) || (ingrGrp.deletedFlag == 0)))
                         {
                             // MACHINE - DATE - backwards
@@ -143,7 +143,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // Next moves to the newest record at or before dt for this ID, or
                                 // to the first record of a higher ID when this ID has none that
                                 // old.
-                                rcDB4 = _database.Next((IDB4Record)ingrGrp);
+                                rcDB4 = _database.Next(ingrGrp);
                                 // The ID check stops a record of the following group being
                                 // returned under the requested ID.
                                 if ((rcDB4 == DB4RC.Success) && (ingrGrp.ingrGroupID == test) 
@@ -297,7 +297,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // if storing as an update to an existing record use a negative value
                         // for key1
                         ingrGrp.dateTime *= -1;
-                        DB4RC rcDB4 = _database.Add((IDB4Record)ingrGrp);
+                        DB4RC rcDB4 = _database.Add(ingrGrp);
                         if (rcDB4 != DB4RC.Success)
                         {
                             // The sign is forced positive before building the DateTime, since a
@@ -367,9 +367,9 @@ namespace RENREVIO.EzFeed.EzUtility
                             ingrGrp.ingrGroupID = id;
                             // MACHINE - DATE - backwards
                             ingrGrp.dateTime = end.Ticks * -1;
-                            rcDB4 = _database.Read((IDB4Record)ingrGrp);
+                            rcDB4 = _database.Read(ingrGrp);
                             if (rcDB4 != DB4RC.Success)
-                                rcDB4 = _database.Next((IDB4Record)ingrGrp);
+                                rcDB4 = _database.Next(ingrGrp);
                             while (rcDB4 == DB4RC.Success)
                             {
                                 // The ID is taken from the record found, so IDs with no records
@@ -400,7 +400,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                                 // MACHINE - DATE - reading backwards
                                 if ((ingrGrp.dateTime * -1) >= start.Ticks)
-                                    rcDB4 = _database.Next((IDB4Record)ingrGrp);
+                                    rcDB4 = _database.Next(ingrGrp);
                                 else // all done
                                 {
                                     // Moving on means a fresh keyed read for the next ID; when no
@@ -460,7 +460,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             ingrGrp.ingrGroupID = id;
                             // MACHINE - DATE - backwards, current recs only
                             ingrGrp.dateTime = DateTime.Now.Ticks * -1;
-                            rcDB4 = _database.Read((IDB4Record)ingrGrp);
+                            rcDB4 = _database.Read(ingrGrp);
                             if (rcDB4 == DB4RC.Success)
                             {
                                 ingrGrp.dateTime *= -1;
@@ -468,7 +468,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                             else if (rcDB4 == DB4RC.KeyNotFound)
                             {
-                                rcDB4 = _database.Next((IDB4Record)ingrGrp);
+                                rcDB4 = _database.Next(ingrGrp);
                                 if (rcDB4 == DB4RC.Success)
                                 {
                                     // Next may land on a higher ID, so the counter jumps to that

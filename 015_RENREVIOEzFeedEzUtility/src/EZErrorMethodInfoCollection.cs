@@ -12,7 +12,7 @@ namespace RENREVIO.EzFeed.EzUtility
       /// </summary>
       public int Add(EZErrorMethodInfo value)
       {
-         return List.Add(value as object);
+         return List.Add(value);
       }
 		
       /// <summary>
@@ -20,7 +20,7 @@ namespace RENREVIO.EzFeed.EzUtility
       /// </summary>
       public void Remove(EZErrorMethodInfo value)
       {
-         List.Remove(value as object);
+         List.Remove(value);
       }
 		
       /// <summary>
@@ -28,7 +28,7 @@ namespace RENREVIO.EzFeed.EzUtility
       /// </summary>
       public void Insert(int index, EZErrorMethodInfo value)
       {
-         List.Insert(index, value as object);
+         List.Insert(index, value);
       }
 		
       /// <summary>
@@ -36,7 +36,7 @@ namespace RENREVIO.EzFeed.EzUtility
       /// </summary>
       public bool Contains(EZErrorMethodInfo value)
       {
-         return List.Contains(value as object);
+         return List.Contains(value);
       }
 		
       /// <summary>

@@ -12,7 +12,7 @@ namespace RENREVIO.EzFeed.EzUtility
       /// </summary>
       public int Add(EZStackTraceError value)
       {
-         return List.Add(value as object);
+         return List.Add(value);
       }
          
       /// <summary>
@@ -20,7 +20,7 @@ namespace RENREVIO.EzFeed.EzUtility
       /// </summary>
       public void Remove(EZStackTraceError value)
       {
-         List.Remove(value as object);
+         List.Remove(value);
       }
          
       /// <summary>
@@ -28,7 +28,7 @@ namespace RENREVIO.EzFeed.EzUtility
       /// </summary>
       public void Insert(int index, EZStackTraceError value)
       {
-         List.Insert(index, value as object);
+         List.Insert(index, value);
       }
          
       /// <summary>
@@ -36,7 +36,7 @@ namespace RENREVIO.EzFeed.EzUtility
       /// </summary>
       public bool Contains(EZStackTraceError value)
       {
-         return List.Contains(value as object);
+         return List.Contains(value);
       }
          
       /// <summary>

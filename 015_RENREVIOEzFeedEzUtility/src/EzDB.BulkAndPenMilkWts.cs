@@ -198,7 +198,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                             // Deleted records (flag 1) are skipped, but the scan continues past
                             // them.
-                            if (keyRec.deletedFlag != (byte)1)
+                            if (keyRec.deletedFlag != 1)
                             {
                                 // The loop reuses keyRec as the cursor buffer, so each result must
                                 // be a clone. Its date is flipped back to positive ticks.
@@ -407,7 +407,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         // Stamps the current user and device on every save.
                         bulkMilkWt.userID = this.UserID;
-                        bulkMilkWt.devicID = (short)this.DeviceID; 
+                        bulkMilkWt.devicID = this.DeviceID; 
                         // Only the date part is kept, so two saves on the same day with different
                         // times hit the same key.
                         bulkMilkWt.date = (dtDate.Date.Ticks * -1);
@@ -830,7 +830,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                keyRec.date * -1 >= start.Date.Ticks &&
                                keyRec.date * -1 <= end.Date.Ticks)
                         {
-                            if (keyRec.deletedFlag != (byte)1)
+                            if (keyRec.deletedFlag != 1)
                             {
                                 // The date part is used as the key, so every pen on the same day
                                 // shares one inner table.
@@ -894,7 +894,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     try
                     {
                         penMilkWt.userID = this.UserID;
-                        penMilkWt.devicID = (short)this.DeviceID;
+                        penMilkWt.devicID = this.DeviceID;
                         penMilkWt.date = (dtDate.Date.Ticks * -1);
 
                         var savedRC = this._database.Add(penMilkWt, false);

@@ -683,7 +683,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 					foreach (sDevice device in devices) {
 						try
 						{
-							if (rec[7] == (byte)68) //Identify device record pushed down from SyncP
+							if (rec[7] == 68) //Identify device record pushed down from SyncP
 							{
 								if (device.deviceID == DeviceID)
 								{ 

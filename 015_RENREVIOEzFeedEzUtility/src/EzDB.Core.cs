@@ -109,7 +109,7 @@ namespace RENREVIO.EzFeed.EzUtility
             PutRation(rtn);
             sLoadTgt loadTgt = new sLoadTgt();
             loadTgt.name = rtn.name;
-            loadTgt.type = (byte)5;
+            loadTgt.type = 5;
             loadTgt.dateTime = dt.Ticks;
             PutLoadTgt(ref loadTgt);
             PenTgtData.AddPen(this, dt, "(none)", "-", 0, 0, out _);

@@ -93,7 +93,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                         }
                         // Sync updates are queued only after the record is stored. A failure here
                         // is logged and its code is returned, although the record stays written.
-                        result_ = CreateSyncUpdates((IDB4Record)system);
+                        result_ = CreateSyncUpdates(system);
                         if (result_ != EZRC.Successful)
                             Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                     }

@@ -108,9 +108,9 @@ namespace RENREVIO.EzFeed.EzUtility
 						// version dated on or before dt. For example, with dt at tick 1000 and
 						// versions at 900 and 1100, the stored keys are -1100 and -900, so Next
 						// after -1000 lands on the 900 version.
-						fdngScen.dateTime = (long) dt.Ticks * -1;
-						ezDB = (DB4RC) this._database.Read((IDB4Record)fdngScen);
-						if ((ezDB == DB4RC.Successful) && ((returnDeletedRecords == true) || (fdngScen.deletedFlag == (short) 0)))
+						fdngScen.dateTime = dt.Ticks * -1;
+						ezDB = this._database.Read(fdngScen);
+						if ((ezDB == DB4RC.Successful) && ((returnDeletedRecords == true) || (fdngScen.deletedFlag == 0)))
 						{
 							// Turns the stored negated ticks back into a real date before the
 							// record goes back to the caller.
@@ -128,11 +128,11 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						if (ezDB == DB4RC.NotFoundForInsert)
 						{
-							ezDB = (DB4RC) this._database.Next((IDB4Record)fdngScen);
+							ezDB = this._database.Next(fdngScen);
 							// Next can step past the last version of this ID into the next ID, so
 							// the ID must match before the record counts as found.
 							if ((ezDB == DB4RC.Successful) && (fdngScnrID == fdngScen.fdngScnrID)
-								&& ((returnDeletedRecords == true) || (fdngScen.deletedFlag == (short) 0)))
+								&& ((returnDeletedRecords == true) || (fdngScen.deletedFlag == 0)))
 							{
 								fdngScen.dateTime = fdngScen.dateTime * -1;
 								goto _Return;
@@ -157,7 +157,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(),
 								Environment.StackTrace, 
 								string.Format("Date: {0}, FdngScenID: {1}",
-								dt.ToString("G"), fdngScnrID), (DB4RC)ezDB, EZErrorLevel.cCritical);
+								dt.ToString("G"), fdngScnrID), ezDB, EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
 						}
 					}
@@ -307,13 +307,13 @@ namespace RENREVIO.EzFeed.EzUtility
 						fdngScen.devicID = this.DeviceID;
 						// Each Add writes one dated version, stamped with the current user and
 						// device.
-						DB4RC ezDB = (DB4RC) this._database.Add(fdngScen);
+						DB4RC ezDB = this._database.Add(fdngScen);
 						if (ezDB != DB4RC.Successful)
 						{
 							this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(),
 								Environment.StackTrace, 
 								string.Format("Date: {0}, FdngScenID: {1}",
-								dt.ToString("G"), fdngScen.fdngScnrID), (DB4RC)ezDB, EZErrorLevel.cCritical);
+								dt.ToString("G"), fdngScen.fdngScnrID), ezDB, EZErrorLevel.cCritical);
 							fdngScen.dateTime = fdngScen.dateTime * -1;
 							return EZRC.RequestNotSuccessful;
 						}
@@ -384,7 +384,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							// "Current" means the newest version on or before the moment of each
 							// probe.
 							fdngScen.dateTime = DateTime.Now.Ticks * -1;
-							ezDB = this._database.Read((IDB4Record) fdngScen);
+							ezDB = this._database.Read(fdngScen);
 							if (ezDB == DB4RC.Successful)
 							{
 								fdngScen.dateTime = fdngScen.dateTime * -1;
@@ -394,7 +394,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 							else if (ezDB == DB4RC.NotFoundForInsert)
 							{
-								ezDB = this._database.Next((IDB4Record) fdngScen);
+								ezDB = this._database.Next(fdngScen);
 								if (ezDB == DB4RC.Successful)
 								{
 									// When Next lands on a higher ID, the counter jumps to it, so
@@ -521,11 +521,11 @@ namespace RENREVIO.EzFeed.EzUtility
 					int subFdngID = fsPenFdng.subFdngID; int penID = fsPenFdng.penID;
 					try
 					{
-						fsPenFdng.dateTime = (long) dt.Ticks * -1;
-						ezDB = (DB4RC) this._database.Read((IDB4Record)fsPenFdng);
+						fsPenFdng.dateTime = dt.Ticks * -1;
+						ezDB = this._database.Read(fsPenFdng);
 						// An exact-date hit counts only if it is not deleted or deleted records
 						// were asked for.
-						if ((ezDB == DB4RC.Successful) && ((returnDeletedRecords == true) || (fsPenFdng.deletedFlag == (short) 0)))
+						if ((ezDB == DB4RC.Successful) && ((returnDeletedRecords == true) || (fsPenFdng.deletedFlag == 0)))
 						{
 							fsPenFdng.dateTime = fsPenFdng.dateTime * -1;
 							goto _Return;
@@ -537,12 +537,12 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						if (ezDB == DB4RC.NotFoundForInsert)
 						{
-							ezDB = (DB4RC) this._database.Next((IDB4Record)fsPenFdng);
+							ezDB = this._database.Next(fsPenFdng);
 							// After Next, all four key parts must still match, or the record
 							// belongs to another pen feeding.
 							if (ezDB == DB4RC.Successful && fsPenFdng.fdngScnrID == scnrID && fsPenFdng.fdngID == fdngID &&
 								fsPenFdng.subFdngID == subFdngID && fsPenFdng.penID == penID
-								&& ((returnDeletedRecords == true) || (fsPenFdng.deletedFlag == (short) 0)))
+								&& ((returnDeletedRecords == true) || (fsPenFdng.deletedFlag == 0)))
 							{
 								fsPenFdng.dateTime = fsPenFdng.dateTime * -1;
 								goto _Return;
@@ -562,7 +562,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(),
 								Environment.StackTrace, 
 								string.Format("Date: {0}, FdngScenID: {1} FdngID: {2}, SubFdngID: {3}, PenID: {4}",
-								dt.ToString("G"), scnrID, fdngID, fsPenFdng.subFdngID, penID), (DB4RC)ezDB, EZErrorLevel.cCritical);
+								dt.ToString("G"), scnrID, fdngID, fsPenFdng.subFdngID, penID), ezDB, EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
 						}
 					}
@@ -651,12 +651,12 @@ namespace RENREVIO.EzFeed.EzUtility
 							bool bFdngIDReached = false;
 							fsPenFdng.fdngScnrID = fdngScnrID; fsPenFdng.fdngID = fdngID;
 							fsPenFdng.subFdngID = subFdngID; fsPenFdng.penID = penID; 
-							fsPenFdng.dateTime = (long) dt.Ticks * -1;
-							ezDB = (DB4RC) this._database.Read((IDB4Record)fsPenFdng);
+							fsPenFdng.dateTime = dt.Ticks * -1;
+							ezDB = this._database.Read(fsPenFdng);
 							if (ezDB == DB4RC.Successful)
 							{
 								bFdngIDReached = true;
-								if((returnDeletedRecords == true) || (fsPenFdng.deletedFlag == (short) 0))
+								if((returnDeletedRecords == true) || (fsPenFdng.deletedFlag == 0))
 								{
 									fsPenFdng.dateTime = fsPenFdng.dateTime * -1;
 									results.Add(fsPenFdng.Clone());
@@ -664,7 +664,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 							else if (ezDB == DB4RC.NotFoundForInsert)
 							{
-								ezDB = (DB4RC) this._database.Next((IDB4Record)fsPenFdng);
+								ezDB = this._database.Next(fsPenFdng);
 								DateTime date = new DateTime(fsPenFdng.dateTime * -1);
 								// Next may land on a different pen, feeding or sub-feeding key
 								// whose newest version is later than dt. That record is taken only
@@ -673,7 +673,7 @@ namespace RENREVIO.EzFeed.EzUtility
 								if(ezDB == DB4RC.Successful && date <= dt && fsPenFdng.fdngScnrID == fdngScnrID)
 								{
 									bFdngIDReached = true;
-									if((returnDeletedRecords == true) || (fsPenFdng.deletedFlag == (short) 0))
+									if((returnDeletedRecords == true) || (fsPenFdng.deletedFlag == 0))
 									{
 										fsPenFdng.dateTime = fsPenFdng.dateTime * -1;
 										results.Add(fsPenFdng.Clone());
@@ -761,7 +761,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							// int.MaxValue is above every real sequence number, so the probe sits
 							// just past this device's last update record.
 							update.seqNum = int.MaxValue;
-							ezDB = (DB4RC) this._updateDB.Read((IDB4Record)update);
+							ezDB = this._updateDB.Read(update);
 							if ((ezDB == DB4RC.EndOfFile) && (bReopened == false))
 							{
 								// The first EndOfFile on the probe makes the code reopen the updates
@@ -776,7 +776,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 							// Stepping back reaches the highest existing key. It is this device's
 							// last sequence number only if the device ID still matches.
-							ezDB = (DB4RC) this._updateDB.Prev((IDB4Record)update);
+							ezDB = this._updateDB.Prev(update);
 							if ((ezDB == DB4RC.Successful) && (update.deviceID == deviceID))
 							{
 								// For example, if the last update for the device is 41, the next
@@ -841,13 +841,13 @@ namespace RENREVIO.EzFeed.EzUtility
 						fsPenFdng.dateTime = fsPenFdng.dateTime * -1;
 						fsPenFdng.userID = this.UserID;
 						fsPenFdng.devicID = this.DeviceID;
-						DB4RC ezDB = (DB4RC) this._database.Add(fsPenFdng);
+						DB4RC ezDB = this._database.Add(fsPenFdng);
 						if (ezDB != DB4RC.Successful)
 						{
 							this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(), Environment.StackTrace,
 								String.Format("Date: {0}, FdngScenID: {1} FdngID: {2}, SubFdngID: {3}, PenID: {4}",
 								dt.ToString("G"), fsPenFdng.fdngScnrID, fsPenFdng.fdngID, fsPenFdng.subFdngID,
-								fsPenFdng.penID), (DB4RC)ezDB, EZErrorLevel.cCritical);
+								fsPenFdng.penID), ezDB, EZErrorLevel.cCritical);
 							fsPenFdng.dateTime = fsPenFdng.dateTime * -1;
 							return EZRC.RequestNotSuccessful;
 						}
@@ -906,8 +906,8 @@ namespace RENREVIO.EzFeed.EzUtility
 						// Probing above the highest possible ID puts the cursor after the last
 						// broker record. The Read result is ignored on purpose.
 						broker.brokerID = int.MaxValue; 
-						DB4RC ezDB = (DB4RC) this._database.Read((IDB4Record)broker);
-						ezDB = (DB4RC) this._database.Prev((IDB4Record)broker);
+						DB4RC ezDB = this._database.Read(broker);
+						ezDB = this._database.Prev(broker);
 						if (ezDB == DB4RC.Successful)
 						{
 							// The next ID is one more than the highest stored broker ID, so an
@@ -1030,11 +1030,11 @@ namespace RENREVIO.EzFeed.EzUtility
 					int brokerID = broker.brokerID;
 					try
 					{
-						broker.dateTime = (long) dt.Ticks * -1;
-						ezDB = (DB4RC) this._database.Read((IDB4Record)broker);
+						broker.dateTime = dt.Ticks * -1;
+						ezDB = this._database.Read(broker);
 						// An exact-date hit counts only if it is not deleted or deleted records
 						// were asked for.
-						if ((ezDB == DB4RC.Successful) && (returnDeletedRecords == false) && (broker.deletedFlag != (short) 0))
+						if ((ezDB == DB4RC.Successful) && (returnDeletedRecords == false) && (broker.deletedFlag != 0))
 						{
 							ezDB = DB4RC.NotFoundForInsert;
 						}
@@ -1044,9 +1044,9 @@ namespace RENREVIO.EzFeed.EzUtility
 						}
 						else if (ezDB == DB4RC.NotFoundForInsert)
 						{
-							ezDB = (DB4RC) this._database.Next((IDB4Record)broker);
+							ezDB = this._database.Next(broker);
 							if (!((ezDB == DB4RC.Successful) && (broker.brokerID == brokerID)
-								&& ((returnDeletedRecords == true) || (broker.deletedFlag == (short) 0))))
+								&& ((returnDeletedRecords == true) || (broker.deletedFlag == 0))))
 							{
 								if (ezDB == DB4RC.Successful)
 								{
@@ -1066,7 +1066,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							this.Errors.Add(System.Reflection.MethodInfo.GetCurrentMethod(),
 								Environment.StackTrace, 
 								string.Format("Date: {0}, BrokerID: {1}",
-								dt.ToString("G"), brokerID), (DB4RC)ezDB, EZErrorLevel.cCritical);
+								dt.ToString("G"), brokerID), ezDB, EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
 						}
 						// Turns the ticks back into a real date only once the lookup has
@@ -1223,7 +1223,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							// The probe date is taken fresh for each ID, as in the feeding
 							// scenario walk.
 							broker.dateTime = DateTime.Now.Ticks * -1;
-							ezDB = this._database.Read((IDB4Record) broker);
+							ezDB = this._database.Read(broker);
 							if (ezDB == DB4RC.Successful)
 							{
 								broker.dateTime = broker.dateTime * -1;
@@ -1232,7 +1232,7 @@ namespace RENREVIO.EzFeed.EzUtility
 							}
 							else if (ezDB == DB4RC.NotFoundForInsert)
 							{
-								ezDB = this._database.Next((IDB4Record) broker);
+								ezDB = this._database.Next(broker);
 								if (ezDB == DB4RC.Successful)
 								{
 									// Jumps the counter to the ID Next landed on, so gaps are

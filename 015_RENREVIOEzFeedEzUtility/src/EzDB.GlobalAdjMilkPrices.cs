@@ -35,14 +35,14 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         // A record is added only when the seek key matches exactly; otherwise Next
                         // moves on to the following key.
-                        var db4RC = (DB4RC) _database.Read(rec);
+                        var db4RC = _database.Read(rec);
                         if (db4RC == DB4RC.Successful)
                         {
                             rec.dateTime = rec.dateTime*-1;
                             manureScoreRecs.Add(rec.Clone());
                         }
 
-                        while ((db4RC = (DB4RC) _database.Next(rec)) == DB4RC.Successful)
+                        while ((db4RC = _database.Next(rec)) == DB4RC.Successful)
                         {
                             // Keys are ordered by pen first, so the first record of another pen
                             // marks the end of this pen's data.
@@ -107,9 +107,9 @@ namespace RENREVIO.EzFeed.EzUtility
 
                             // With no exact match, Next lands on the first key after the seek key.
                             // That may be a later pen.
-                            db4RC = (DB4RC) _database.Read(rec);
+                            db4RC = _database.Read(rec);
                             if (db4RC != DB4RC.Successful)
-                                db4RC = (DB4RC) _database.Next(rec);
+                                db4RC = _database.Next(rec);
 
                             while (db4RC == DB4RC.Successful)
                             {
@@ -142,7 +142,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     break;
                                 }
 
-                                db4RC = (DB4RC) _database.Next(rec);
+                                db4RC = _database.Next(rec);
                             }
                         }
                     }
@@ -189,7 +189,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // given day the key is -(next midnight - 1 tick), so the day's latest
                         // record comes first in key order.
                         globalAdjRec.dateTime = dateTime.Date.AddDays(1).AddTicks(-1).Ticks*-1;
-                        var db4Rc = (DB4RC) _database.Read(globalAdjRec, true);
+                        var db4Rc = _database.Read(globalAdjRec, true);
                         if (db4Rc == DB4RC.Successful)
                         {
                             tempDateTime = new DateTime(globalAdjRec.dateTime*-1);
@@ -206,7 +206,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // NotFound leaves the cursor before the next key. Next then gives the
                             // newest record at or before the end of the day, which may be on an
                             // earlier day.
-                            db4Rc = (DB4RC) _database.Next(globalAdjRec);
+                            db4Rc = _database.Next(globalAdjRec);
                             if (db4Rc == DB4RC.Successful)
                             {
                                 tempDateTime = new DateTime(globalAdjRec.dateTime*-1);
@@ -276,7 +276,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         var dateTime = endDate.Date.AddDays(1).AddTicks(-1);
                         var globalAdjRec = new sGlobalAdj();
                         globalAdjRec.dateTime = dateTime.Ticks*-1;
-                        db4RC = (DB4RC) _database.Read(globalAdjRec);
+                        db4RC = _database.Read(globalAdjRec);
                         // Deleted records are skipped but still walked over, so they never end the
                         // scan.
                         if ((db4RC == DB4RC.Successful) && (globalAdjRec.deletedFlag == (byte) eDeleted.No))
@@ -287,7 +287,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         // Next is called even when Read missed, which moves from the insertion
                         // point to the first older key.
-                        db4RC = (DB4RC) _database.Next(globalAdjRec);
+                        db4RC = _database.Next(globalAdjRec);
                         while (db4RC == DB4RC.Successful)
                         {
                             // The range is inclusive of startDate midnight. The first record
@@ -300,7 +300,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 sGlobalAdj.dateTime *= -1;
                                 results.Add(sGlobalAdj);
                             }
-                            db4RC = (DB4RC) _database.Next(globalAdjRec);
+                            db4RC = _database.Next(globalAdjRec);
                         }
                     }
                     catch (DB4Exception ex)
@@ -349,14 +349,14 @@ namespace RENREVIO.EzFeed.EzUtility
                         // The time is kept to the tick, not truncated to the day. GetGlobalAdj's
                         // exact-hit path only matches records saved at midnight.
                         globalAdjRec.dateTime = dateTime.Ticks*-1;
-                        var db4RC = (DB4RC) _database.Add(globalAdjRec, false);
+                        var db4RC = _database.Add(globalAdjRec, false);
                         // An existing key is overwritten. The Read positions on the old record
                         // first, and only the Update's result decides success.
                         if (db4RC == DB4RC.DuplicateKey)
                         {
                             var oldGlobalAdjRec = (sGlobalAdj) globalAdjRec.Clone();
-                            db4RC = (DB4RC) _database.Read(oldGlobalAdjRec, true);
-                            db4RC = (DB4RC) _database.Update(globalAdjRec, false);
+                            db4RC = _database.Read(oldGlobalAdjRec, true);
+                            db4RC = _database.Update(globalAdjRec, false);
                         }
                         if (db4RC != DB4RC.Successful)
                         {
@@ -416,9 +416,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         milkPrice.penGroupID = penGroupID;
                         // Only the calendar day is used; the time of day is dropped.
                         milkPrice.date = date.Date.Ticks*-1;
-                        var db4Rc = (DB4RC) _database.Read(milkPrice, true);
+                        var db4Rc = _database.Read(milkPrice, true);
                         if (db4Rc == DB4RC.NotFound)
-                            db4Rc = (DB4RC) _database.Next(milkPrice);
+                            db4Rc = _database.Next(milkPrice);
                         if (db4Rc != DB4RC.Successful)
                         {
                             Errors.Add(MethodBase.GetCurrentMethod(), Environment.StackTrace,
@@ -483,9 +483,9 @@ namespace RENREVIO.EzFeed.EzUtility
                             // which truncates to midnight.
                             rec.date = end.Ticks*-1;
 
-                            db4RC = (DB4RC) _database.Read(rec);
+                            db4RC = _database.Read(rec);
                             if (db4RC != DB4RC.Successful)
-                                db4RC = (DB4RC) _database.Next(rec);
+                                db4RC = _database.Next(rec);
 
                             while (db4RC == DB4RC.Successful)
                             {
@@ -518,7 +518,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // Records dated after end cannot belong to the current group at
                                 // this point. They only appear when the cursor crosses into
                                 // another group.
-                                db4RC = (DB4RC) _database.Next(rec);
+                                db4RC = _database.Next(rec);
                             }
                         }
                     }
@@ -563,14 +563,14 @@ namespace RENREVIO.EzFeed.EzUtility
                         milkPrice.userID = UserID;
                         milkPrice.devicID = DeviceID;
                         milkPrice.date = dateTime.Date.Ticks*-1;
-                        var db4RC = (DB4RC) _database.Add(milkPrice, false);
+                        var db4RC = _database.Add(milkPrice, false);
                         if (db4RC == DB4RC.DuplicateKey)
                         {
                             // The read result is overwritten by the Update's result. Only the
                             // Update decides success.
                             var oldMilkPriceRec = (sMilkPrice) milkPrice.Clone();
-                            db4RC = (DB4RC) _database.Read(oldMilkPriceRec, true);
-                            db4RC = (DB4RC) _database.Update(milkPrice, false);
+                            db4RC = _database.Read(oldMilkPriceRec, true);
+                            db4RC = _database.Update(milkPrice, false);
                         }
                         if (db4RC != DB4RC.Successful)
                         {
@@ -631,11 +631,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         // DateTime.Now is the newest possible edit time, so no edit on this date
                         // sorts before the seek key.
                         milkPrice.editDateTime = DateTime.Now.Ticks*-1;
-                        var db4Rc = (DB4RC) _database.Read(milkPrice, true);
+                        var db4Rc = _database.Read(milkPrice, true);
                         // Without an exact hit, Next returns the newest edit on or before date.
                         // That may be from an earlier day.
                         if (db4Rc == DB4RC.NotFound)
-                            db4Rc = (DB4RC) _database.Next(milkPrice);
+                            db4Rc = _database.Next(milkPrice);
                         if (db4Rc != DB4RC.Successful)
                         {
                             // The edit time may still be negated, depending on whether the read
@@ -701,9 +701,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         startRec.date = end.Date.Ticks*-1;
                         // Seeking from now includes every edit made on end's day.
                         startRec.editDateTime = DateTime.Now.Ticks*-1;
-                        var db4RC = (DB4RC) _database.Read(startRec);
+                        var db4RC = _database.Read(startRec);
                         if (db4RC != DB4RC.Successful)
-                            db4RC = (DB4RC) _database.Next(startRec);
+                            db4RC = _database.Next(startRec);
                         while (db4RC == DB4RC.Successful)
                         {
                             // Records before start's day end the loop, and that record is handled
@@ -718,7 +718,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             tempRec.date = tempRec.date*-1;
                             tempRec.editDateTime = tempRec.editDateTime*-1;
                             results.Add(tempRec);
-                            db4RC = (DB4RC) _database.Next(startRec);
+                            db4RC = _database.Next(startRec);
                         }
                         // The record that stopped the loop is still added. It is usually the
                         // newest price before start, so the price in force at start is part of the
@@ -775,7 +775,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         milkPrice.date = dateTime.Date.Ticks*-1;
                         // Two saves of the same day within one tick would share a key.
                         milkPrice.editDateTime = DateTime.Now.Ticks*-1;
-                        var db4RC = (DB4RC) _database.Add(milkPrice, false);
+                        var db4RC = _database.Add(milkPrice, false);
                         if (db4RC != DB4RC.Successful)
                         {
                             // On failure the edit time is still negated, so it is flipped back for
@@ -843,10 +843,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Seeking at int.MaxValue places the cursor after every subID for that day
                         // and group.
                         bulkMilkWt.subID = int.MaxValue;
-                        var db4RC = (DB4RC) _database.Read(bulkMilkWt);
+                        var db4RC = _database.Read(bulkMilkWt);
                         // Prev then steps back to the highest existing subID. The Read result is
                         // not used.
-                        db4RC = (DB4RC) _database.Prev(bulkMilkWt);
+                        db4RC = _database.Prev(bulkMilkWt);
                         // The previous record may belong to another group or day; in that case
                         // subID stays 0.
                         if (db4RC == DB4RC.Successful && (bulkMilkWt.penGroupID == penGroupID))
@@ -948,10 +948,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         bulkMilkWt.subID = subID;
                         // The deleted filter below applies on both paths. An exact hit from Read
                         // that is marked deleted is dropped unless returnDeletedRecords is true.
-                        var db4Rc = (DB4RC) _database.Read(bulkMilkWt, true);
+                        var db4Rc = _database.Read(bulkMilkWt, true);
                         if (db4Rc == DB4RC.NotFound)
                         {
-                            db4Rc = (DB4RC) _database.Next(bulkMilkWt);
+                            db4Rc = _database.Next(bulkMilkWt);
                             // After Next, the record must match date, group and subID exactly;
                             // when returnDeletedRecords is false, it must also be undeleted.
                             if ((db4Rc != DB4RC.Successful) ||

@@ -32,8 +32,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Type 0 and SeqNum 0 form the lowest key for this graph. An exact hit is
                         // added here, and a miss still leaves the cursor positioned so that Next
                         // walks through this graph's records in key order.
-                        rec.EzFeedRecType = (short)0;
-                        rec.SeqNum = (short)0;
+                        rec.EzFeedRecType = 0;
+                        rec.SeqNum = 0;
                         DB4RC rtn = _reportCDB.Read(rec);
                         if (rtn == DB4RC.SUCCESS)
                         {
@@ -205,8 +205,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         sGraphSelectionRec rec = new sGraphSelectionRec();
                         rec.GraphID = GraphID;
-                        rec.EzFeedRecType = (short)0;
-                        rec.SeqNum = (short)0;
+                        rec.EzFeedRecType = 0;
+                        rec.SeqNum = 0;
                         // This uses the same scan pattern as GetGraphFilters, but it runs over
                         // selection records.
                         DB4RC rtn = _reportCDB.Read(rec);
@@ -583,7 +583,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // selection of a type gets sequence number 0.
                             if ((rec.GraphID == iGraphID) && (rec.EzFeedRecType == iRecType))
                             {
-                                iSeqNum = (short)(++rec.SeqNum);
+                                iSeqNum = ++rec.SeqNum;
                             }
                         }
                     }

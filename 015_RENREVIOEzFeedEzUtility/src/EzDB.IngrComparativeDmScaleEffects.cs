@@ -471,7 +471,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 
                      // A deleted Micro2 record that is in effect at dt means this mixer has no
                      // active target. A Micro2 record newer than dt is skipped.
-                     if(recDate <= dt && rec.deletedFlag == (byte)1) {
+                     if(recDate <= dt && rec.deletedFlag == 1) {
                         break;
                      }
                      else if(recDate <= dt) {
@@ -519,7 +519,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                      ExternalSystemType externalSystemType;
                      if(externalSystemTypeIds.TryGetValue(rec.externalSystemId, out externalSystemType) && externalSystemType == ExternalSystemType.Micro2) {
 
-                        if(recDate <= dt && rec.deletedFlag == (byte)1) {
+                        if(recDate <= dt && rec.deletedFlag == 1) {
                            break;
                         }
                         else if(recDate <= dt) {

@@ -41,9 +41,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         // the first version of the lowest ID that is at or before now.
                         ingr.dateTime = System.DateTime.Now.Ticks * -1;
                         ingr.ingrID = 0;
-                        DB4RC db4RC = _database.Read((IDB4Record)ingr);
+                        DB4RC db4RC = _database.Read(ingr);
                         if (db4RC != DB4RC.SUCCESS)
-                            db4RC = _database.Next((IDB4Record)ingr);
+                            db4RC = _database.Next(ingr);
 
                         while (db4RC == DB4RC.SUCCESS)
                         {
@@ -68,7 +68,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // versions of a skipped deleted ID are ignored as well.
                                 nLastIngrID = ingr.ingrID;
                             }
-                            db4RC = _database.Next((IDB4Record)ingr);
+                            db4RC = _database.Next(ingr);
                         }
                     }
                     catch (DB4Exception ex)
@@ -108,8 +108,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 // Key -1 sorts after every real negated timestamp for this ID. Read therefore
                 // misses or lands past the ID, and Prev steps back onto the last, oldest version.
                 ingr.dateTime = -1;
-                DB4RC db4RC = _database.Read((IDB4Record)ingr);
-                db4RC = _database.Prev((IDB4Record)ingr);
+                DB4RC db4RC = _database.Read(ingr);
+                db4RC = _database.Prev(ingr);
 
                 // The ID check matters because Prev may land on a different ingredient when this
                 // ID has no records. In that case the result stays RequestNotSuccessful with
@@ -267,7 +267,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Negated date key. Because the newest versions sort first, Next from a
                         // missed key moves to the next older version.
                         dm.dateTime = dt.Ticks * -1;
-                        DB4RC db4RC = _database.Read((IDB4Record)dm);
+                        DB4RC db4RC = _database.Read(dm);
                         // On an exact match a deleted record counts as not found unless the caller
                         // allowed it.
                         if (db4RC == DB4RC.SUCCESS && (returnDeletedRecords || (dm.deletedFlag == 0))) // Record exists
@@ -279,7 +279,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
                         else if (db4RC == DB4RC.NOT_FOUND)
                         {
-                            db4RC = _database.Next((IDB4Record)dm);
+                            db4RC = _database.Next(dm);
                             // Next may move onto another ingredient, so the ID must match. A
                             // deleted version is rejected here unless the caller allowed it.
                             if ((db4RC == DB4RC.SUCCESS) && (dm.ingrID == ingrID) && (returnDeletedRecords || (dm.deletedFlag == 0)))
@@ -521,17 +521,17 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         // Add first; an existing key for the same ingredient and date makes this
                         // an update instead.
-                        db4RC = _database.Add((IDB4Record)ttht);
+                        db4RC = _database.Add(ttht);
                         if (db4RC == DB4RC.ALREADY_EXISTS)
                         {
-                            db4RC = _database.Read((IDB4Record)ttht, true);
+                            db4RC = _database.Read(ttht, true);
                             if (db4RC == DB4RC.SUCCESS)
                             {
                                 // Values are compared at 10 decimal places so floating-point noise
                                 // does not cause writes. When nothing changed, no sync update is
                                 // made either.
                                 if ((Math.Round(ttht.dataValue, 10) != Math.Round(ingrDm.dataValue, 10)) || ingrDm.deletedFlag != ttht.deletedFlag)
-                                    db4RC = _database.Update((IDB4Record)ingrDm);
+                                    db4RC = _database.Update(ingrDm);
                                 else
                                     bCreateSyncUpdates = false;
                             }
@@ -700,7 +700,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         ingrDm.dateTime = end.Ticks * -1;
                         // An exact match at end is taken directly. On a miss, the loop's first
                         // Next moves to the newest version before end.
-                        DB4RC db4RC = _database.Read((IDB4Record)ingrDm);
+                        DB4RC db4RC = _database.Read(ingrDm);
                         if (db4RC == DB4RC.SUCCESS)
                         {
                             sIngrDm tempDm = (sIngrDm)ingrDm.Clone();
@@ -719,7 +719,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // is just a sanity layer.
                         do
                         {
-                            db4RC = _database.Next((IDB4Record)ingrDm);
+                            db4RC = _database.Next(ingrDm);
                             // The loop stops on another ingredient or at the end of the data, so
                             // records from neighbouring IDs are never added.
                             if (db4RC != DB4RC.SUCCESS || ingrDm.ingrID != ingrID)
@@ -783,12 +783,12 @@ namespace RENREVIO.EzFeed.EzUtility
                             ingrDm.ingrID = ingrID;
                             ingrDm.dateTime = end.Ticks * -1;
 
-                            db4RC = _database.Read((IDB4Record)ingrDm);
+                            db4RC = _database.Read(ingrDm);
                             // On a miss, Next moves to the next key. This may be an older version
                             // of the same ID or a higher ID, and that ID's records then get picked
                             // up.
                             if (db4RC != DB4RC.SUCCESS)
-                                db4RC = _database.Next((IDB4Record)ingrDm);
+                                db4RC = _database.Next(ingrDm);
 
                             // Get all data for this ingredient ID, then go on to the next ingredient ID
                             // Retrieve all records that are greater than the start of the requested date
@@ -833,7 +833,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // The start date of this query is adjusted before this method is called. This
                                 // is just a sanity layer.
                                 if (ingrDm.dateTime * -1 >= start.Ticks)
-                                    db4RC = _database.Next((IDB4Record)ingrDm);
+                                    db4RC = _database.Next(ingrDm);
                                 else
                                 {
                                     // After the first record older than start has been added, move
@@ -891,9 +891,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Seeks from tomorrow, so today's records sort before the key and are
                         // still found. Next covers the case where ID 1 has none.
                         TempRec.dateTime = DateTime.Today.AddDays(1).Ticks * -1;
-                        DB4RC db4RC = _database.Read((IDB4Record)TempRec);
+                        DB4RC db4RC = _database.Read(TempRec);
                         if (db4RC != DB4RC.SUCCESS)
-                            db4RC = _database.Next((IDB4Record)TempRec);
+                            db4RC = _database.Next(TempRec);
 
                         // If the first comparative record exists - don't need to check the rest
                         if (db4RC == DB4RC.SUCCESS)
@@ -910,8 +910,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         sIngrDm ingrDm = new sIngrDm();
                         ingrDm.ingrID = ingrID;
                         ingrDm.dateTime = maxVerDateTime;
-                        DB4RC db4RC = _database.Read((IDB4Record)ingrDm);
-                        db4RC = _database.Next((IDB4Record)ingrDm);
+                        DB4RC db4RC = _database.Read(ingrDm);
+                        db4RC = _database.Next(ingrDm);
 
                         // Cycle through the ingredient IDs, collecting deleted records and the
                         // first record of each ID.
@@ -942,14 +942,14 @@ namespace RENREVIO.EzFeed.EzUtility
 
                                     DMrecs_comparative.Add(TempIngrDm);
                                 }
-                                db4RC = _database.Next((IDB4Record)ingrDm);
+                                db4RC = _database.Next(ingrDm);
                             }
 
                             // Position past the current ID and step back to its first record
                             ingrDm.ingrID = ingrID + 1;
                             ingrDm.dateTime = maxVerDateTime;
-                            db4RC = _database.Read((IDB4Record)ingrDm);
-                            db4RC = _database.Prev((IDB4Record)ingrDm);
+                            db4RC = _database.Read(ingrDm);
+                            db4RC = _database.Prev(ingrDm);
 
                             // Add the first record of the current ID
                             if (db4RC == DB4RC.SUCCESS && ingrDm.ingrID == ingrID)
@@ -964,7 +964,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 DMrecs_comparative.Add(TempIngrDm);
 
                                 // Advance to the next record
-                                db4RC = _database.Next((IDB4Record)ingrDm);
+                                db4RC = _database.Next(ingrDm);
                             }
 
                             // When the oldest record was added, Next has already moved to a higher
@@ -1039,9 +1039,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Higher IDs are reached through Next starting from their newest version.
                         dm.dateTime = System.DateTime.Now.Ticks * -1;
                         dm.ingrID = 0;
-                        DB4RC db4RC = _database.Read((IDB4Record)dm);
+                        DB4RC db4RC = _database.Read(dm);
                         if (db4RC != DB4RC.SUCCESS)
-                            db4RC = _database.Next((IDB4Record)dm);
+                            db4RC = _database.Next(dm);
 
                         while (db4RC == DB4RC.SUCCESS)
                         {
@@ -1074,7 +1074,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     bLastWasFine = true;
                             }
 
-                            db4RC = _database.Next((IDB4Record)dm);
+                            db4RC = _database.Next(dm);
                         }
                     }
                     catch (DB4Exception ex)

@@ -44,7 +44,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // -1 is the highest value a dated record can hold, and the seed sorts
                         // after every record of the previous ID. If iPenID is int.MinValue, the
                         // subtraction wraps to int.MaxValue.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         // This only positions the cursor. Its return code is replaced by the first
                         // Next before anything checks it.
                         DB4RC rc = _database.Read(recFind);
@@ -127,7 +127,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.penID = iPenID - 1;
                         // The seed key (iPenID - 1, -1) puts the cursor so that the first Next
                         // lands on the newest record of iPenID.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -197,7 +197,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.penID = iPenID - 1;
                         // The seed key (iPenID - 1, -1) sorts after every record of the previous
                         // pen, so the walk starts at this pen's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -264,7 +264,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.penID = iPenID - 1;
                         // The seed key (iPenID - 1, -1) places the cursor just before this pen's
                         // newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -332,7 +332,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // The seed key (iIngrID - 1, -1) sorts after every record of the previous
                         // ingredient, so the first Next reaches this ingredient's newest record.
                         // If iIngrID is int.MinValue, the subtraction wraps.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -400,7 +400,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.ingrID = iIngrID - 1;
                         // The seed key (iIngrID - 1, -1) places the cursor just before this
                         // ingredient's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -468,7 +468,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.ingrID = iIngrID - 1;
                         // The seed key (iIngrID - 1, -1) places the cursor just before this
                         // ingredient's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -542,7 +542,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.ingrID = iIngrID - 1;
                         // The seed key (iIngrID - 1, -1) places the cursor just before this
                         // ingredient's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -610,7 +610,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.ingrID = iIngrID - 1;
                         // The seed key (iIngrID - 1, -1) places the cursor just before this
                         // ingredient's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -676,7 +676,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.ingrID = iIngrID - 1;
                         // The seed key (iIngrID - 1, -1) places the cursor just before this
                         // ingredient's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -742,7 +742,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.ingrID = iIngrID - 1;
                         // The seed key (iIngrID - 1, -1) places the cursor just before this
                         // ingredient's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -810,7 +810,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.ingrID = iIngrID - 1;
                         // The seed key (iIngrID - 1, -1) places the cursor just before this
                         // ingredient's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -880,7 +880,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // The seed key (iPenGroupID - 1, -1) sorts after every record of the
                         // previous group, so the first Next lands on this group's newest record.
                         // If iPenGroupID is int.MinValue, the subtraction wraps.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -950,7 +950,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.penGroupID = iPenGroupID - 1;
                         // The seed key (iPenGroupID - 1, -1) places the cursor just before this
                         // group's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -1017,7 +1017,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.penGroupID = iPenGroupID - 1;
                         // The seed key (iPenGroupID - 1, -1) places the cursor just before this
                         // group's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -1083,7 +1083,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.penGroupID = iPenGroupID - 1;
                         // The seed key (iPenGroupID - 1, -1) places the cursor just before this
                         // group's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {
@@ -1149,7 +1149,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         recFind.penGroupID = iPenGroupID - 1;
                         // The seed key (iPenGroupID - 1, -1) places the cursor just before this
                         // group's newest record.
-                        recFind.dateTime = (long)-1;
+                        recFind.dateTime = -1;
                         DB4RC rc = _database.Read(recFind);
                         while (true)
                         {

@@ -71,7 +71,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // date first, otherwise the nearest earlier version.
                             rtnIngrTolItem.dateTime = dt.Ticks * -1;
 
-                            readRc = _database.Read((IDB4Record)rtnIngrTolItem);
+                            readRc = _database.Read(rtnIngrTolItem);
                             if (readRc == 0)
                             {
                                 if (returnDeletedRecords || rtnIngrTolItem.deletedFlag == 0)
@@ -87,7 +87,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                             else if (readRc == DB4RC.NotFound)
                             {
-                                readRc = _database.Next((IDB4Record)rtnIngrTolItem);
+                                readRc = _database.Next(rtnIngrTolItem);
                                 // Next may land on a different ration, ingredient or sub-ration
                                 // key; that ends the scan through the else branch.
                                 if ((readRc == 0) &&
@@ -167,7 +167,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // pass positive ticks.
                         rtnIngrTolItem.dateTime *= -1;
 
-                        addRC = _database.Add((IDB4Record)rtnIngrTolItem);
+                        addRC = _database.Add(rtnIngrTolItem);
                         if (addRC != 0)
                         {
                             // Undoes the negation so the caller's record and the logged date show
@@ -250,8 +250,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         // Reading with penID = Int32.MaxValue positions past the last pen. Its
                         // return code is ignored, and Prev then steps back to the highest existing
                         // pen record.
-                        DB4RC readRc = _database.Read((IDB4Record)pen);
-                        readRc = _database.Prev((IDB4Record)pen);
+                        DB4RC readRc = _database.Read(pen);
+                        readRc = _database.Prev(pen);
                         if (readRc == DB4RC.Successful)
                         {
                             // With no pen records, penID stays 0 and the call still returns
@@ -354,7 +354,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // dated exactly dt or fails with NotFound.
                         pen.dateTime = dt.Ticks * -1;
 
-                        DB4RC readRc = _database.Read((IDB4Record)pen);
+                        DB4RC readRc = _database.Read(pen);
                         if (readRc == DB4RC.Successful)
                         {
                             if (returnDeletedRecords || pen.deletedFlag == 0)
@@ -373,7 +373,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // latest record dated before dt, or, if the pen has none, the newest
                             // record of a higher pen ID. The penIDCheck comparison tells the two
                             // apart.
-                            readRc = _database.Next((IDB4Record)pen);
+                            readRc = _database.Next(pen);
                             if (readRc == DB4RC.Successful && pen.penID == penIDCheck)
                             {
                                 if (returnDeletedRecords || pen.deletedFlag == 0)
@@ -543,7 +543,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         pen.devicID = DeviceID;
                         pen.dateTime *= -1;
 
-                        addRc = _database.Add((IDB4Record)pen);
+                        addRc = _database.Add(pen);
                         // A record with the same pen ID and date already exists, so it is
                         // overwritten instead of failing.
                         if (addRc == DB4RC.DuplicateRecord) // Replace dup record
@@ -552,8 +552,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             // replaced. Read only positions the cursor for Update, and its return
                             // code is overwritten by Update's.
                             sPen readPen = (sPen)pen.Clone(); // Save pen data to be replaced
-                            addRc = _database.Read((IDB4Record)readPen, true); // Position to read record
-                            addRc = _database.Update((IDB4Record)pen);
+                            addRc = _database.Read(readPen, true); // Position to read record
+                            addRc = _database.Update(pen);
                         }
 
                         if (addRc != 0)
@@ -636,7 +636,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // included because no deletedFlag check is made.
                             pen.dateTime = System.DateTime.Now.Ticks * -1;
 
-                            readRc = _database.Read((IDB4Record)pen);
+                            readRc = _database.Read(pen);
                             if (readRc == 0)
                             {
                                 pen.dateTime *= -1;
@@ -644,7 +644,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                             else if (readRc == DB4RC.NotFound)
                             {
-                                readRc = _database.Next((IDB4Record)pen);
+                                readRc = _database.Next(pen);
                                 if (readRc == 0)
                                 {
                                     // When Next lands on a higher pen ID, the index jumps to it,
@@ -838,7 +838,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         pen.penID = penID;
                         pen.dateTime = end.Ticks * -1;
 
-                        DB4RC readRc = _database.Read((IDB4Record)pen);
+                        DB4RC readRc = _database.Read(pen);
                         if (readRc == 0)
                         {
                             pen.dateTime *= -1;
@@ -851,7 +851,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         // with start = day 3 and end = day 8 give days 5 and 1.
                         do
                         {
-                            readRc = _database.Next((IDB4Record)pen);
+                            readRc = _database.Next(pen);
                             if ((readRc != 0) || (penID != pen.penID))
                             {
                                 break;
@@ -906,10 +906,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         // positioning.
                         pen.penID = iPenID - 1;
                         pen.dateTime = -1;
-                        DB4RC readRc = _database.Read((IDB4Record)pen);
+                        DB4RC readRc = _database.Read(pen);
                         while (true)
                         {
-                            readRc = _database.Next((IDB4Record)pen, true);
+                            readRc = _database.Next(pen, true);
                             if ((readRc != 0) || (iPenID != pen.penID))
                             {
                                 break;
@@ -934,15 +934,15 @@ namespace RENREVIO.EzFeed.EzUtility
                                 case PenClassification.Faroff:
                                     {
                                         // Zero all "importTd" properties since not the correct classification
-                                        pen.importDIM = (byte)0;
-                                        pen.importTdMilk = (byte)0;
-                                        pen.importTdBf = (byte)0;
-                                        pen.importTdProt = (byte)0;
-                                        pen.importTdSnf = (byte)0;
-                                        pen.importTdLactose = (byte)0;
-                                        pen.importTdOs = (byte)0;
-                                        pen.importTdScc = (byte)0;
-                                        pen.importTdMun = (byte)0;
+                                        pen.importDIM = 0;
+                                        pen.importTdMilk = 0;
+                                        pen.importTdBf = 0;
+                                        pen.importTdProt = 0;
+                                        pen.importTdSnf = 0;
+                                        pen.importTdLactose = 0;
+                                        pen.importTdOs = 0;
+                                        pen.importTdScc = 0;
+                                        pen.importTdMun = 0;
                                         break;
                                     }
                                 case PenClassification.HfrBreedAge:
@@ -952,22 +952,22 @@ namespace RENREVIO.EzFeed.EzUtility
                                     {
                                         // Zero all "import" properties since not the correct classification
                                         pen.importLact = 0;
-                                        pen.importDIM = (byte)0;
-                                        pen.importTdMilk = (byte)0;
-                                        pen.importTdBf = (byte)0;
-                                        pen.importTdProt = (byte)0;
-                                        pen.importTdSnf = (byte)0;
-                                        pen.importTdLactose = (byte)0;
-                                        pen.importTdOs = (byte)0;
-                                        pen.importTdScc = (byte)0;
-                                        pen.importTdMun = (byte)0;
+                                        pen.importDIM = 0;
+                                        pen.importTdMilk = 0;
+                                        pen.importTdBf = 0;
+                                        pen.importTdProt = 0;
+                                        pen.importTdSnf = 0;
+                                        pen.importTdLactose = 0;
+                                        pen.importTdOs = 0;
+                                        pen.importTdScc = 0;
+                                        pen.importTdMun = 0;
                                         break;
                                     }
                             }
                             // The record still carries its negated stored date, which Update
                             // writes back unchanged. A failed Update is logged, the loop goes on,
                             // and the method still returns Successful.
-                            readRc = _database.Update((IDB4Record)pen);
+                            readRc = _database.Update(pen);
                             if (readRc != DB4RC.Successful)
                             {
                                 this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, readRc, EZErrorLevel.cCritical);
@@ -1012,10 +1012,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         sPen pen = new sPen();
                         pen.penID = iPenID - 1;
                         pen.dateTime = -1;
-                        DB4RC readRc = _database.Read((IDB4Record)pen);
+                        DB4RC readRc = _database.Read(pen);
                         while (true)
                         {
-                            readRc = _database.Next((IDB4Record)pen, true);
+                            readRc = _database.Next(pen, true);
                             if ((readRc != 0) || (iPenID != pen.penID))
                             {
                                 break;
@@ -1025,7 +1025,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 break;
                             }
                             pen.valuePerHd = dValuePerHd;
-                            readRc = _database.Update((IDB4Record)pen);
+                            readRc = _database.Update(pen);
                             if (readRc != DB4RC.Successful)
                             {
                                 this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, readRc, EZErrorLevel.cCritical);
@@ -1071,10 +1071,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         sPen pen = new sPen();
                         pen.penID = iPenID - 1;
                         pen.dateTime = -1;
-                        DB4RC readRc = _database.Read((IDB4Record)pen);
+                        DB4RC readRc = _database.Read(pen);
                         while (true)
                         {
-                            readRc = _database.Next((IDB4Record)pen, true);
+                            readRc = _database.Next(pen, true);
                             if ((readRc != 0) || (iPenID != pen.penID))
                             {
                                 break;
@@ -1084,7 +1084,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 break;
                             }
                             pen.capacity = capacity;
-                            readRc = _database.Update((IDB4Record)pen);
+                            readRc = _database.Update(pen);
                             if (readRc != DB4RC.Successful)
                             {
                                 this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, readRc, EZErrorLevel.cCritical);
@@ -1130,10 +1130,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         sPen pen = new sPen();
                         pen.penID = iPenID - 1;
                         pen.dateTime = -1;
-                        DB4RC readRc = _database.Read((IDB4Record)pen);
+                        DB4RC readRc = _database.Read(pen);
                         while (true)
                         {
-                            readRc = _database.Next((IDB4Record)pen, true);
+                            readRc = _database.Next(pen, true);
                             if ((readRc != 0) || (iPenID != pen.penID))
                             {
                                 break;
@@ -1143,7 +1143,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 break;
                             }
                             pen.milkingsPerDay = milkingsPerDay;
-                            readRc = _database.Update((IDB4Record)pen);
+                            readRc = _database.Update(pen);
                             if (readRc != DB4RC.Successful)
                             {
                                 this.Errors.Add(System.Reflection.MethodBase.GetCurrentMethod(), System.Environment.StackTrace, readRc, EZErrorLevel.cCritical);

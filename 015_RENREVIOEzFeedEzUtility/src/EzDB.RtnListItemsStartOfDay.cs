@@ -736,11 +736,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         ++st.lastTicketUsed;
                         if (st.lastTicketUsed > Settings.maxOnsiteTicketNum)
                         {
-                            st.lastTicketUsed = (int)Settings.minOnsiteTicketNum;
+                            st.lastTicketUsed = Settings.minOnsiteTicketNum;
                         }
                         if (st.lastTicketUsed < Settings.minOnsiteTicketNum)
                         {
-                            st.lastTicketUsed = (int)Settings.minOnsiteTicketNum;
+                            st.lastTicketUsed = Settings.minOnsiteTicketNum;
                         }
                         nextTicketNum = st.lastTicketUsed;
 

@@ -132,11 +132,11 @@ namespace RENREVIO.EzFeed.EzUtility
                 try
                 {
                     //save id's because we need to know (later) when we have passed the last record of this combintation of values
-                    int saveEzDataValueID = (int)tol.ezDataValueID;
+                    int saveEzDataValueID = tol.ezDataValueID;
                     // Next overwrites tol's fields with whatever record follows, so the requested
                     // IDs are copied first. They are the only way to tell afterwards whether Next
                     // left this series.
-                    int saveTolIdentID = (int)tol.tolIdentID;
+                    int saveTolIdentID = tol.tolIdentID;
 
                     //reverse the date time for quickest search (db4 indexes items in a binary tree)
                     tol.dateTime = dt.Ticks * -1L;
@@ -610,7 +610,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 try
                 {
                     //save id's because we need to know (later) when we have passed the last record of this combintation
-                    int saveEzTolerance_IdentID = (int)tolIdent.tolIdentID;
+                    int saveEzTolerance_IdentID = tolIdent.tolIdentID;
 
                     //reverse the date time for quickest search (db4 indexes items in a binary tree)
                     tolIdent.dateTime = dt.Ticks * -1L;
@@ -949,8 +949,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 try
                 {
                     //set audit values
-                    tolIdent.userID = (int)UserID;
-                    tolIdent.devicID = (short)DeviceID;
+                    tolIdent.userID = UserID;
+                    tolIdent.devicID = DeviceID;
 
                     //cause add of a new record	
                     tolIdent.dateTime *= -1L;			// reverse datetime to speed up lookups
@@ -1168,14 +1168,14 @@ namespace RENREVIO.EzFeed.EzUtility
                 try
                 {
                     //save id's because we need to know (later) when we have passed the last record of this combintation
-                    int saveEzDataValueID = (int)tolItem.ezDataValueID;
+                    int saveEzDataValueID = tolItem.ezDataValueID;
                     // All key fields are copied because Next overwrites tolItem with whatever
                     // record follows.
-                    int saveTolIdentID = (int)tolItem.tolIdentID;
-                    int saveObjType = (int)tolItem.objType;
-                    int saveObjID = (int)tolItem.objID;
-                    int saveSubObjID1 = (int)tolItem.objSubID1;
-                    int saveSubObjID2 = (int)tolItem.objSubID2;
+                    int saveTolIdentID = tolItem.tolIdentID;
+                    int saveObjType = tolItem.objType;
+                    int saveObjID = tolItem.objID;
+                    int saveSubObjID1 = tolItem.objSubID1;
+                    int saveSubObjID2 = tolItem.objSubID2;
 
                     //reverse the date time for quickest search (db4 indexes items in a binary tree)
                     tolItem.dateTime = dt.Ticks * -1L;

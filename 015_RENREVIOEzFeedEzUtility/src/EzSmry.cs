@@ -225,7 +225,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // Pen loop
                             for (int i1PenGrp = 0; i1PenGrp < penGroupRecsUsed.Count; i1PenGrp++)
                             {
-                                int penGroupID = (int)penGroupRecsUsed[i1PenGrp];
+                                int penGroupID = penGroupRecsUsed[i1PenGrp];
                                 if (!penGroupRecsUsedList.Contains(penGroupID))
                                     penGroupRecsUsedList.Add(penGroupID);
 
@@ -1472,7 +1472,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             sLine = string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}", exportID, ezDataValueID, sDate, penID, fmID, ingrGroupID, ingrID, rtnID, value);
                             outFile.WriteLine(sLine);
                         }
-                        else if (ezSmryObjType1 == EzSmryObjType.PenGroup && (byte)ezSmryObjType2 == (byte)EzSmryObjType.NA)
+                        else if (ezSmryObjType1 == EzSmryObjType.PenGroup && ezSmryObjType2 == (byte)EzSmryObjType.NA)
                         {
                             penID = ezSmryObjType1ID;
                             sLine = string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}", exportID, ezDataValueID, sDate, penID, fmID, ingrGroupID, ingrID, rtnID, value);

@@ -212,8 +212,8 @@ namespace RENREVIO.EzFeed.EzUtility {
       /// </summary>
       public int Compare(sEzSmryDescriptor x, sEzSmryDescriptor y) {
         if ((x != null) && (y != null)) {
-          sEzSmryDescriptor d1 = (sEzSmryDescriptor)x;
-          sEzSmryDescriptor d2 = (sEzSmryDescriptor)y;
+          sEzSmryDescriptor d1 = x;
+          sEzSmryDescriptor d2 = y;
           int dt1 = d1.descriptorType;
           int dt2 = d2.descriptorType;
           int dispOrder1 = d1.dispOrder;

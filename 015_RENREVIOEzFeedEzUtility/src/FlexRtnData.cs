@@ -651,7 +651,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
                 catch (Exception ex)
                 {
-                    ezDB.Errors.Add(MethodBase.GetCurrentMethod(), String.Format("Unable to sort.", (object[])null), ex, EZErrorLevel.cCritical);
+                    ezDB.Errors.Add(MethodBase.GetCurrentMethod(), String.Format("Unable to sort.", null), ex, EZErrorLevel.cCritical);
                     ezrc = EZRC.Successful;
                 }
 

@@ -178,7 +178,7 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             // These settings do not apply to ration scale effects; reads give zero and writes are
             // ignored.
-            get { return (byte)0; }
+            get { return 0; }
             set { return; }
         }
         public override int ExternalSystemId

@@ -321,7 +321,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                 chart1.Titles.Clear();
                 System.Drawing.Font ft = new Font("Microsoft Sans Serif", (float)10.25, FontStyle.Bold,
-                                                  GraphicsUnit.Point, ((byte)(0)));
+                                                  GraphicsUnit.Point, 0);
 
                 // The title shows one date when the range begins and ends on the same calendar
                 // day, and "begin - end" otherwise. With several ranges it shows only the graph

@@ -497,7 +497,7 @@ public class HistIngrGroupData {
 			if( HistIngrGroupData._allHistIngrGroupDatasHT.ContainsKey( dt.Date ) ) {
 				Hashtable ht = (Hashtable) HistIngrGroupData._allHistIngrGroupDatasHT[ dt.Date ];
 				foreach( HistIngrGroupData hID in ( new ArrayList( ht.Values ) ) ) {
-					results.Add( (HistIngrGroupData) hID );
+					results.Add(hID);
 				}
 			}
 		}

@@ -243,7 +243,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     // Example: per-ingredient percentages of 0.30 and 0.50 total 0.80. Divided by
                     // 2 ingredients, this gives 0.40.
-                    return _numIngrs_Ttl4Avg == 0 ? 0 : _dmPerc_Ttl4Avg / (double)_numIngrs_Ttl4Avg;
+                    return _numIngrs_Ttl4Avg == 0 ? 0 : _dmPerc_Ttl4Avg / _numIngrs_Ttl4Avg;
                 }
             }
         }
@@ -266,7 +266,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 else
                 {
                     // Divides by the same ingredient count as the non-comparative value.
-                    return _numIngrs_Ttl4Avg == 0 ? 0 : _dmPerc_Ttl4Avg_Comparative / (double)_numIngrs_Ttl4Avg;
+                    return _numIngrs_Ttl4Avg == 0 ? 0 : _dmPerc_Ttl4Avg_Comparative / _numIngrs_Ttl4Avg;
                 }
             }
         }
@@ -288,7 +288,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
                 else
                 {
-                    return _numIngrs_Ttl4Avg == 0 ? 0 : _asFed_UnitCost_Ttl4Avg / (double)_numIngrs_Ttl4Avg;
+                    return _numIngrs_Ttl4Avg == 0 ? 0 : _asFed_UnitCost_Ttl4Avg / _numIngrs_Ttl4Avg;
                 }
             }
         }
@@ -321,7 +321,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
                 else
                 {
-                    return _numIngrs_Ttl4Avg == 0 ? 0 : _asFed_UnitCost_Ttl4Avg_Comparative / (double)_numIngrs_Ttl4Avg;
+                    return _numIngrs_Ttl4Avg == 0 ? 0 : _asFed_UnitCost_Ttl4Avg_Comparative / _numIngrs_Ttl4Avg;
                 }
             }
         }
@@ -350,7 +350,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
                 else
                 {
-                    return _numIngrs_Ttl4Avg == 0 ? 0 : _dmFed_UnitCost_Ttl4Avg / (double)_numIngrs_Ttl4Avg;
+                    return _numIngrs_Ttl4Avg == 0 ? 0 : _dmFed_UnitCost_Ttl4Avg / _numIngrs_Ttl4Avg;
                 }
             }
         }
@@ -380,7 +380,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
                 else
                 {
-                    return _numIngrs_Ttl4Avg == 0 ? 0 : _asFed_UnitMCost_Ttl4Avg / (double)_numIngrs_Ttl4Avg;
+                    return _numIngrs_Ttl4Avg == 0 ? 0 : _asFed_UnitMCost_Ttl4Avg / _numIngrs_Ttl4Avg;
                 }
             }
         }
@@ -409,7 +409,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
                 else
                 {
-                    return _numIngrs_Ttl4Avg == 0 ? 0 : _asFed_UnitMCost_Ttl4Avg_Comparative / (double)_numIngrs_Ttl4Avg;
+                    return _numIngrs_Ttl4Avg == 0 ? 0 : _asFed_UnitMCost_Ttl4Avg_Comparative / _numIngrs_Ttl4Avg;
                 }
             }
         }
@@ -438,7 +438,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
                 else
                 {
-                    return _numIngrs_Ttl4Avg == 0 ? 0 : _dmFed_UnitMCost_Ttl4Avg / (double)_numIngrs_Ttl4Avg;
+                    return _numIngrs_Ttl4Avg == 0 ? 0 : _dmFed_UnitMCost_Ttl4Avg / _numIngrs_Ttl4Avg;
                 }
             }
         }

@@ -761,7 +761,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				if(_ingrLdingDevToleranceDatas != null && _ingrLdingDevToleranceDatas.ContainsKey(IngrID))
 				{
-					LdingDevToleranceData lddd = (LdingDevToleranceData)_ingrLdingDevToleranceDatas[IngrID];
+					LdingDevToleranceData lddd = _ingrLdingDevToleranceDatas[IngrID];
 					return lddd.Tolerance_IngrLdingAsFedDevAvg;
 				}
 				return 0;
@@ -772,7 +772,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		{
 			// The excess is zero when the record is exempt or no tolerance is set. Example:
 			// deviation -60 with tolerance 50 gives an excess of 10.
-			get{if(Math.Abs(AsFedDev) > AsFedDev_Tolerance && AsFedDev_Tolerance > 0 && DevExempt == (byte)0){return (Math.Abs(AsFedDev) - AsFedDev_Tolerance);} return 0;}
+			get{if(Math.Abs(AsFedDev) > AsFedDev_Tolerance && AsFedDev_Tolerance > 0 && DevExempt == 0){return (Math.Abs(AsFedDev) - AsFedDev_Tolerance);} return 0;}
 		}
 		[EZDevInfo("The dollar amount of the excess of the as-fed deviation value over the mixer loading deviation tolerance for this ingredient in this mixer.")]
 		public double AsFedDev_ExcessOfTolerance_Cost
@@ -797,7 +797,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				if(_ingrLdingDevToleranceDatas != null && _ingrLdingDevToleranceDatas.ContainsKey(IngrID))
 				{
-					LdingDevToleranceData lddd = (LdingDevToleranceData)_ingrLdingDevToleranceDatas[IngrID];
+					LdingDevToleranceData lddd = _ingrLdingDevToleranceDatas[IngrID];
 					// The stored tolerance is a percentage; it is scaled to a fraction to match
 					// AsFedPercDev. Example: 5 becomes 0.05.
 					return (lddd.Tolerance_IngrLdingAsFedPercDevAvg)*.01;
@@ -808,7 +808,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZDevInfo("The excess of the as-fed percent deviation value over the mixer loading deviation tolerance for this ingredient in this mixer.")]
 		public double AsFedPercDev_ExcessOfTolerance
 		{
-			get{if(Math.Abs(AsFedPercDev) > AsFedPercDev_Tolerance && AsFedPercDev_Tolerance > 0 && DevExempt == (byte)0){return (Math.Abs(AsFedPercDev) - AsFedPercDev_Tolerance);} return 0;}
+			get{if(Math.Abs(AsFedPercDev) > AsFedPercDev_Tolerance && AsFedPercDev_Tolerance > 0 && DevExempt == 0){return (Math.Abs(AsFedPercDev) - AsFedPercDev_Tolerance);} return 0;}
 		}
 		[EZDevInfo("The dollar amount of the excess of the as-fed percent deviation value over the mixer loading deviation " + 
 			"tolerance for this ingredient in this mixer.")]
@@ -913,7 +913,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				if(_ingrLdingDevToleranceDatas != null && _ingrLdingDevToleranceDatas.ContainsKey(IngrID))
 				{
-					LdingDevToleranceData lddd = (LdingDevToleranceData)_ingrLdingDevToleranceDatas[IngrID];
+					LdingDevToleranceData lddd = _ingrLdingDevToleranceDatas[IngrID];
 					return lddd.Tolerance_IngrLdingDmFedDevAvg;
 				}
 				return 0;
@@ -922,7 +922,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZDevInfo("The excess of the dm-fed deviation value over the mixer loading deviation tolerance for this ingredient in this mixer.")]
 		public double DmFedDev_ExcessOfTolerance
 		{
-			get{if(Math.Abs(DmFedDev) > DmFedDev_Tolerance && DmFedDev_Tolerance > 0 && DevExempt == (byte)0){return (Math.Abs(DmFedDev) - DmFedDev_Tolerance);} return 0;}
+			get{if(Math.Abs(DmFedDev) > DmFedDev_Tolerance && DmFedDev_Tolerance > 0 && DevExempt == 0){return (Math.Abs(DmFedDev) - DmFedDev_Tolerance);} return 0;}
 		}
 		[EZDevInfo("The dollar amount of the excess of the dm-fed deviation value over the mixer loading deviation tolerance for this ingredient in this mixer.")]
 		public double DmFedDev_ExcessOfTolerance_Cost
@@ -1793,7 +1793,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					lad.HistLdingActDatas.Add(newHistLdingActData);
 					// The load's feeder becomes the feeder of the last added record whose feeder
 					// is not zero.
-					if(newHistLdingActData.FeederID != (byte)0)
+					if(newHistLdingActData.FeederID != 0)
 					{
 						lad.FeederLoadingId = newHistLdingActData.FeederID;
 					}
@@ -1868,7 +1868,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					sla.actLoadedAct = 0;
 					// These records have no actual amount, so they are marked deviation-exempt to
 					// keep them out of the tolerance excess figures.
-					sla.devExempt = (byte)1;
+					sla.devExempt = 1;
 					// StartTime holds the return ingredient's dispense order here, not a time, so
 					// that sorting by StartTime keeps the dispensing order.
 					sla.startTime = rid.SRtnIngr.dispOrder;
@@ -1938,7 +1938,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
 					ht2.Add(loadDate, newHistLdingActData);
 					lad.HistLdingActDatas.Add(newHistLdingActData);
-					if(newHistLdingActData.FeederID != (byte)0)
+					if(newHistLdingActData.FeederID != 0)
 					{
 						lad.FeederLoadingId = newHistLdingActData.FeederID;
 					}

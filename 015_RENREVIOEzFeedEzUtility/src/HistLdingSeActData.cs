@@ -296,7 +296,7 @@ namespace RENREVIO.EzFeed.EzUtility
       _sLdingSeAct = ldingSeAct;
       // A deep snapshot of the loaded record. UpdateDb compares against it to find the fields the
       // user edited.
-      _sLdingSeActOrig = (ES.sLdingSeAct)((ES.sLdingSeAct)ldingSeAct.Clone());
+      _sLdingSeActOrig = (ES.sLdingSeAct)ldingSeAct.Clone();
     }
     #endregion
 
@@ -671,7 +671,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
           // Re-snapshot after a successful write so later edits are diffed against what was just
           // saved, and clear the pending flag so a second call does nothing to the database.
-          _sLdingSeActOrig = (ES.sLdingSeAct)((ES.sLdingSeAct)_sLdingSeAct.Clone()); // for comparison purposes
+          _sLdingSeActOrig = (ES.sLdingSeAct)_sLdingSeAct.Clone(); // for comparison purposes
           _updateLdingSeAct = false;
         }
 

@@ -182,8 +182,8 @@ namespace RENREVIO.EzFeed.EzUtility
 			EZRC rc = EZRC.Successful;
 			try
 			{
-				DateTime date = new DateTime((long)loadAct.date).Date;
-				DateTime dateTime = new DateTime((long)loadAct.dateTime);
+				DateTime date = new DateTime(loadAct.date).Date;
+				DateTime dateTime = new DateTime(loadAct.dateTime);
 				// Loads of type 2 and loads with status 5 keep their own recorded date. Other
 				// loads are moved to their start-of-day adjusted date, but only when adjustment
 				// records exist.
@@ -215,12 +215,12 @@ namespace RENREVIO.EzFeed.EzUtility
 					loadsByDateTime.Add(dateTime, histLoadActData);
 					return EZRC.Successful;
 				}
-				ezDB.Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Cannot add - already exists.  Date: {0}, LoadID: {1}", new DateTime((long)loadAct.dateTime), loadAct.loadID), EZErrorLevel.cCritical);
+				ezDB.Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Cannot add - already exists.  Date: {0}, LoadID: {1}", new DateTime(loadAct.dateTime), loadAct.loadID), EZErrorLevel.cCritical);
 				rc = EZRC.RequestNotSuccessful;
 			}
 			catch (Exception ex)
 			{
-				ezDB.Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, LoadID: {1}", new DateTime((long)loadAct.dateTime), loadAct.loadID), ex, EZErrorLevel.bException);
+				ezDB.Errors.Add(MethodBase.GetCurrentMethod(), string.Format("Date: {0}, LoadID: {1}", new DateTime(loadAct.dateTime), loadAct.loadID), ex, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
 			return rc;
@@ -242,7 +242,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				// Placeholder keys are tiny tick values such as 0 or 1. Real actual loads have
 				// full timestamps, which is why the count below treats anything above 255 ticks as
 				// an actual.
-				DateTime slotDateTime = new DateTime((long)numExpected);
+				DateTime slotDateTime = new DateTime(numExpected);
 				if (!HistLoadActData._allHistLoadActDatasHT.ContainsKey(loadDate))
 				{
 					HistLoadActData._allHistLoadActDatasHT.Add(loadDate, new Hashtable());

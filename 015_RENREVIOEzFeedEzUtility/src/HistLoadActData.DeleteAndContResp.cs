@@ -641,7 +641,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                   // one. When StabilityVerification_AgainstNextResponse is set, the first
                   // following reading is always checked even if it is later than that, so the drop
                   // can still be confirmed when readings are sparse.
-                  if (timeDiff > ContRespData.StabiltySeconds * (long)TimeSpan.TicksPerSecond && (!ContResponseData.StabilityVerification_AgainstNextResponse || nTmp > (sContRespListIndex + 1))) break;
+                  if (timeDiff > ContRespData.StabiltySeconds * TimeSpan.TicksPerSecond && (!ContResponseData.StabilityVerification_AgainstNextResponse || nTmp > (sContRespListIndex + 1))) break;
                   if (sTmp.deviceID != curDeviceID && sTmp.deviceID != curTranferredLoad_Lding_DeviceID) break;
                   // Only readings from the same load and time window count; the first reading from
                   // another load ends the look-ahead, and with no qualifying readings at all

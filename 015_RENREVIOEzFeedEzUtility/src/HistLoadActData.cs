@@ -1144,7 +1144,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 
         public int UnldingGross
         {
-            get { return (int) (_sLoadAct.endGross - _sLoadAct.ldingEndGross); }
+            get { return _sLoadAct.endGross - _sLoadAct.ldingEndGross; }
         }
 
         public double UnldingGross_Avg
@@ -1218,7 +1218,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 
 		public int LdingRevs
 		{
-			get {  return (int) (_sLoadAct.ldingEndRevs - _sLoadAct.startRevs);  }
+			get {  return _sLoadAct.ldingEndRevs - _sLoadAct.startRevs;  }
 		}
 
 		public double LdingRevs_Avg
@@ -1245,7 +1245,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 
 		public int UnldingRevs
 		{
-			get {  return (int) (_sLoadAct.endRevs - _sLoadAct.ldingEndRevs);  }
+			get {  return _sLoadAct.endRevs - _sLoadAct.ldingEndRevs;  }
 		}
 
 		public double UnldingRevs_Avg

@@ -293,10 +293,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 		/// This is the mean absolute deviation per non-exempt action. With no non-exempt actions it
 		/// returns 0 rather than dividing by zero.
 		/// </summary>
-		public double Lding_AsFedDev_Avg { get { if ((int)(_lding_NumActions - _lding_NumExemptActions) != 0) return _lding_AsFedDev / (_lding_NumActions - _lding_NumExemptActions); return 0; } }
+		public double Lding_AsFedDev_Avg { get { if (_lding_NumActions - _lding_NumExemptActions != 0) return _lding_AsFedDev / (_lding_NumActions - _lding_NumExemptActions); return 0; } }
 		public double Lding_AsFedPercDev_Avg { get { 
 				int numActions = _lding_NumActions - _lding_NumExemptActions;
-				if ((int)(numActions) != 0) return _lding_AsFedPercDev / numActions; return 0; } 
+				if (numActions != 0) return _lding_AsFedPercDev / numActions; return 0; } 
 		}
 		/// <summary>
 		/// This is a ratio of totals, not a mean of per-action percentages. For example, a
@@ -335,10 +335,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 		public double Lding_DmFedAdj_Tons { get { return Lding_DmFedAdj_Units / EzDB.LbsPerTon; } }
 		public double Lding_DmFedAct_Tons { get { return Lding_DmFedAct_Units / EzDB.LbsPerTon; } }
 		public double Lding_DmFedDev_Tons { get { return Lding_DmFedDev_Units / EzDB.LbsPerTon; } }
-		public double Lding_DmFedDev_Avg { get { if ((int)(_lding_NumActions - _lding_NumExemptActions) != 0) return _lding_DmFedDev / (_lding_NumActions - _lding_NumExemptActions); return 0; } }
+		public double Lding_DmFedDev_Avg { get { if (_lding_NumActions - _lding_NumExemptActions != 0) return _lding_DmFedDev / (_lding_NumActions - _lding_NumExemptActions); return 0; } }
 		public double Lding_DmFedPercDev_Avg { get { 
 				int numActions = _lding_NumActions - _lding_NumExemptActions; 
-				if ((int)(numActions) != 0) return _lding_DmFedPercDev / numActions; return 0; } 
+				if (numActions != 0) return _lding_DmFedPercDev / numActions; return 0; } 
 		}
 		public double Lding_DmFedPercDev_Ttl {
 			get {
@@ -362,10 +362,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 		public double Lding_CostAdj { get { return _lding_CostAdj; } }
 		public double Lding_CostAct { get { return _lding_CostAct; } }
 		public double Lding_CostDev { get { return _lding_CostDev; } }
-		public double Lding_CostDev_Avg { get { if ((int)(_lding_NumActions - _lding_NumExemptActions) != 0) return (_lding_CostDev) / (_lding_NumActions - _lding_NumExemptActions); return 0; } }
+		public double Lding_CostDev_Avg { get { if (_lding_NumActions - _lding_NumExemptActions != 0) return (_lding_CostDev) / (_lding_NumActions - _lding_NumExemptActions); return 0; } }
 		public double Lding_CostPercDev_Avg { get { 
 				int numActions = _lding_NumActions - _lding_NumExemptActions; 
-				if ((int)(numActions) != 0) return _lding_CostPercDev / numActions; return 0; } 
+				if (numActions != 0) return _lding_CostPercDev / numActions; return 0; } 
 		}
 		public double Lding_CostPercDev_Ttl {
 			get {
@@ -395,10 +395,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 		public double Lding_MCostAdj { get { return _lding_MCostAdj; } }
 		public double Lding_MCostAct { get { return _lding_MCostAct; } }
 		public double Lding_MCostDev { get { return _lding_MCostDev; } }
-		public double Lding_MCostDev_Avg { get { if ((int)(_lding_NumActions - _lding_NumExemptActions) != 0) return (_lding_MCostDev) / (_lding_NumActions - _lding_NumExemptActions); return 0; } }
+		public double Lding_MCostDev_Avg { get { if (_lding_NumActions - _lding_NumExemptActions != 0) return (_lding_MCostDev) / (_lding_NumActions - _lding_NumExemptActions); return 0; } }
 		public double Lding_MCostPercDev_Avg { get { 
 				int numActions = _lding_NumActions - _lding_NumExemptActions; 
-				if ((int)(numActions) != 0) return _lding_MCostPercDev / numActions; return 0; } 
+				if (numActions != 0) return _lding_MCostPercDev / numActions; return 0; } 
 		}
 		public double Lding_MCostPercDev_Ttl {
 			get {
@@ -529,10 +529,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 		/// This follows the same rule as loading: the mean is over non-exempt unloading actions,
 		/// and it returns 0 when there are none.
 		/// </summary>
-		public double Unlding_AsFedDev_Avg { get { if ((int)(_unlding_NumActions - _unlding_NumExemptActions) != 0) return _unlding_AsFedDev / (_unlding_NumActions - _unlding_NumExemptActions); return 0; } }
+		public double Unlding_AsFedDev_Avg { get { if (_unlding_NumActions - _unlding_NumExemptActions != 0) return _unlding_AsFedDev / (_unlding_NumActions - _unlding_NumExemptActions); return 0; } }
 		public double Unlding_AsFedPercDev_Avg { get { 
 				int numActions = _unlding_NumActions - _unlding_NumExemptActions; 
-				if ((int)(numActions) != 0) return _unlding_AsFedPercDev / numActions; return 0; } 
+				if (numActions != 0) return _unlding_AsFedPercDev / numActions; return 0; } 
 		}
 		/// <summary>
 		/// This is a ratio of total unloading deviation to the non-exempt adjusted unloading
@@ -569,10 +569,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 		public double Unlding_DmFedAdj_Tons { get { return Unlding_DmFedAdj_Units / EzDB.LbsPerTon; } }
 		public double Unlding_DmFedAct_Tons { get { return Unlding_DmFedAct_Units / EzDB.LbsPerTon; } }
 		public double Unlding_DmFedDev_Tons { get { return Unlding_DmFedDev_Units / EzDB.LbsPerTon; } }
-		public double Unlding_DmFedDev_Avg { get { if ((int)(_unlding_NumActions - _unlding_NumExemptActions) != 0) return _unlding_DmFedDev / (_unlding_NumActions - _unlding_NumExemptActions); return 0; } }
+		public double Unlding_DmFedDev_Avg { get { if (_unlding_NumActions - _unlding_NumExemptActions != 0) return _unlding_DmFedDev / (_unlding_NumActions - _unlding_NumExemptActions); return 0; } }
 		public double Unlding_DmFedPercDev_Avg { get { 
 				int numActions = _unlding_NumActions - _unlding_NumExemptActions; 
-				if ((int)(numActions) != 0) return _unlding_DmFedPercDev / numActions; return 0; } 
+				if (numActions != 0) return _unlding_DmFedPercDev / numActions; return 0; } 
 		}
 		public double Unlding_DmFedPercDev_Ttl {
 			get {
@@ -601,10 +601,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 		public double Unlding_CostAdj { get { return _unlding_CostAdj; } }
 		public double Unlding_CostAct { get { return _unlding_CostAct; } }
 		public double Unlding_CostDev { get { return _unlding_CostDev; } }
-		public double Unlding_CostDev_Avg { get { if ((int)(_unlding_NumActions - _unlding_NumExemptActions) != 0) return (_unlding_CostDev) / (_unlding_NumActions - _unlding_NumExemptActions); return 0; } }
+		public double Unlding_CostDev_Avg { get { if (_unlding_NumActions - _unlding_NumExemptActions != 0) return (_unlding_CostDev) / (_unlding_NumActions - _unlding_NumExemptActions); return 0; } }
 		public double Unlding_CostPercDev_Avg { get { 
 				int numActions = _unlding_NumActions - _unlding_NumExemptActions; 
-				if ((int)(numActions) != 0) return _unlding_CostPercDev / numActions; return 0; } 
+				if (numActions != 0) return _unlding_CostPercDev / numActions; return 0; } 
 		}
 		public double Unlding_CostPercDev_Ttl {
 			get {
@@ -629,10 +629,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 		public double Unlding_MCostAdj { get { return _unlding_MCostAdj; } }
 		public double Unlding_MCostAct { get { return _unlding_MCostAct; } }
 		public double Unlding_MCostDev { get { return _unlding_MCostDev; } }
-		public double Unlding_MCostDev_Avg { get { if ((int)(_unlding_NumActions - _unlding_NumExemptActions) != 0) return (_unlding_MCostDev) / (_unlding_NumActions - _unlding_NumExemptActions); return 0; } }
+		public double Unlding_MCostDev_Avg { get { if (_unlding_NumActions - _unlding_NumExemptActions != 0) return (_unlding_MCostDev) / (_unlding_NumActions - _unlding_NumExemptActions); return 0; } }
 		public double Unlding_MCostPercDev_Avg { get { 
 				int numActions = _unlding_NumActions - _unlding_NumExemptActions; 
-				if ((int)(numActions) != 0) return _unlding_MCostPercDev / numActions; return 0; } 
+				if (numActions != 0) return _unlding_MCostPercDev / numActions; return 0; } 
 		}
 		public double Unlding_MCostPercDev_Ttl {
 			get {
@@ -725,9 +725,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 		/// The combined average divides the summed deviations by all non-exempt actions from both
 		/// sides.
 		/// </summary>
-		public double Smry_AsFedDev_Avg { get { if ((int)(Smry_NumNonExemptActions) != 0) return Smry_AsFedDev_Units / Smry_NumNonExemptActions; return 0; } }
+		public double Smry_AsFedDev_Avg { get { if (Smry_NumNonExemptActions != 0) return Smry_AsFedDev_Units / Smry_NumNonExemptActions; return 0; } }
 		public double Smry_AsFedPercDev_Avg { get {
-				if ((int)(Smry_NumNonExemptActions) != 0) return (_lding_AsFedPercDev + _unlding_AsFedPercDev) / Smry_NumNonExemptActions;
+				if (Smry_NumNonExemptActions != 0) return (_lding_AsFedPercDev + _unlding_AsFedPercDev) / Smry_NumNonExemptActions;
 				return 0;
 			}
 		}
@@ -762,9 +762,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 		}
 		public double Smry_DmFedDev_Units { get { return _lding_DmFedDev + _unlding_DmFedDev; } }
 		public double Smry_DmFedDev_Tons { get { return Smry_DmFedDev_Units / EzDB.LbsPerTon; } }
-		public double Smry_DmFedDev_Avg { get { if ((int)(Smry_NumNonExemptActions) != 0) return Smry_DmFedDev_Units / Smry_NumNonExemptActions; return 0; } }
+		public double Smry_DmFedDev_Avg { get { if (Smry_NumNonExemptActions != 0) return Smry_DmFedDev_Units / Smry_NumNonExemptActions; return 0; } }
 		public double Smry_DmFedPercDev_Avg { get {
-				if ((int)(Smry_NumNonExemptActions) != 0) return (_lding_DmFedPercDev + _unlding_DmFedPercDev) / Smry_NumNonExemptActions;
+				if (Smry_NumNonExemptActions != 0) return (_lding_DmFedPercDev + _unlding_DmFedPercDev) / Smry_NumNonExemptActions;
 				return 0;
 			}
 		}
@@ -786,9 +786,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 			}
 		}
 		public double Smry_CostDev { get { return _lding_CostDev + _unlding_CostDev; } }
-		public double Smry_CostDev_Avg { get { if ((int)(Smry_NumNonExemptActions) != 0) return Smry_CostDev / Smry_NumNonExemptActions; return 0; } }
+		public double Smry_CostDev_Avg { get { if (Smry_NumNonExemptActions != 0) return Smry_CostDev / Smry_NumNonExemptActions; return 0; } }
 		public double Smry_CostPercDev_Avg { get {
-				if ((int)(Smry_NumNonExemptActions) != 0) return (_lding_CostPercDev + _unlding_CostPercDev) / Smry_NumNonExemptActions;
+				if (Smry_NumNonExemptActions != 0) return (_lding_CostPercDev + _unlding_CostPercDev) / Smry_NumNonExemptActions;
 				return 0;
 			}
 		}
@@ -810,9 +810,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 			}
 		}
 		public double Smry_MCostDev { get { return _lding_MCostDev + _unlding_MCostDev; } }
-		public double Smry_MCostDev_Avg { get { if ((int)(Smry_NumNonExemptActions) != 0) return Smry_MCostDev / Smry_NumNonExemptActions; return 0; } }
+		public double Smry_MCostDev_Avg { get { if (Smry_NumNonExemptActions != 0) return Smry_MCostDev / Smry_NumNonExemptActions; return 0; } }
 		public double Smry_MCostPercDev_Avg { get {
-				if ((int)(Smry_NumNonExemptActions) != 0) return (_lding_MCostPercDev + _unlding_MCostPercDev) / Smry_NumNonExemptActions;
+				if (Smry_NumNonExemptActions != 0) return (_lding_MCostPercDev + _unlding_MCostPercDev) / Smry_NumNonExemptActions;
 				return 0;
 			}
 		}

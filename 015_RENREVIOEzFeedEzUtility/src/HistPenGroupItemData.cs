@@ -87,7 +87,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 // final day are fetched.
                 eZRCRetVal = ezDB.GetPenGroupItemRecs_All(RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtStartDate, RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtEndDate.AddDays(1).AddTicks(-1), out penGroupItemsHT);
 
-                if ((int)(eZRCRetVal) != 0)
+                if (eZRCRetVal != 0)
                 {
                     // The flag must be cleared before this early return, or every later Build
                     // would return at once without loading anything.
@@ -120,7 +120,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // before its own date, so the pen is absent from its deletion day
                                 // onward, and earlier records resume filling from there. A record
                                 // dated 10 Mar moves the cursor to 9 Mar.
-                                if (penGroupItem.deletedFlag == (short)1)
+                                if (penGroupItem.deletedFlag == 1)
                                 {
                                     curDateTime = new DateTime(penGroupItem.dateTime).Date;
                                     curDateTime = curDateTime.AddDays(-1);
@@ -135,7 +135,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     if (penGroupItemDate > curDateTime) { break; }
 
                                     eZRCRetVal = Add(ezDB, curDateTime, penGroupItem);
-                                    if ((int)(eZRCRetVal) != 0)
+                                    if (eZRCRetVal != 0)
                                     {
                                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         eZRCRetVal = EZRC.Successful;
@@ -192,7 +192,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     HistPenGroupData hpgd;
                     eZRCRetVal = HistPenGroupData.Get(RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtStartDate, RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtEndDate, ezDB, putDate, rec.penGroupID, out hpgd);
-                    if ((int)(eZRCRetVal) != 0)
+                    if (eZRCRetVal != 0)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -205,7 +205,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     // the end of that day. For putDate 1 Jan 00:00 it is 1 Jan 23:59:59.9999999.
                     DateTime penDate = new DateTime(putDate.AddDays(1).Ticks - 1);
                     eZRCRetVal = HistPenData.Get(RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtStartDate, RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtEndDate, ezDB, penDate, rec.penID, HistPenData.GetActualInfo, HistPenData.GetSpreadRfsl, out histPenData);
-                    if ((int)(eZRCRetVal) != 0)
+                    if (eZRCRetVal != 0)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -261,7 +261,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     HistPenGroupData hpgd;
                     eZRCRetVal = HistPenGroupData.Get(RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtStartDate, RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtEndDate, ezDB, putDate, rtnID, out hpgd);
-                    if ((int)(eZRCRetVal) != 0)
+                    if (eZRCRetVal != 0)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -278,7 +278,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     HistPenData histPenData;
                     DateTime penDate = new DateTime(putDate.AddDays(1).Ticks - 1);
                     eZRCRetVal = HistPenData.Get(RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtStartDate, RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtEndDate, ezDB, penDate, rec.penID, HistPenData.GetActualInfo, HistPenData.GetSpreadRfsl, out histPenData);
-                    if ((int)(eZRCRetVal) != 0)
+                    if (eZRCRetVal != 0)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -365,7 +365,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     HistPenGroupData hpgd;
                     eZRCRetVal = HistPenGroupData.Get(RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtStartDate, RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtEndDate, ezDB, putDate, idForPenClassification, out hpgd);
-                    if ((int)(eZRCRetVal) != 0)
+                    if (eZRCRetVal != 0)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -382,7 +382,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     HistPenData histPenData;
                     DateTime penDate = new DateTime(putDate.AddDays(1).Ticks - 1);
                     eZRCRetVal = HistPenData.Get(RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtStartDate, RENREVIO.EzFeed.EzUtility.HistPenGroupData.HtEndDate, ezDB, penDate, rec.penID, HistPenData.GetActualInfo, HistPenData.GetSpreadRfsl, out histPenData);
-                    if ((int)(eZRCRetVal) != 0)
+                    if (eZRCRetVal != 0)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -405,28 +405,28 @@ namespace RENREVIO.EzFeed.EzUtility
                     case PenClassification.Milking:
                     case PenClassification.Fresh:
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.BulkTank);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
                         }
 
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.MilkingWithFreshHosp);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
                         }
 
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.MilkingWithFresh);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
                         }
 
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.AllPens);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
@@ -437,21 +437,21 @@ namespace RENREVIO.EzFeed.EzUtility
                     // bulk tank.
                     case PenClassification.Hospital:
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.MilkingWithFreshHosp);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
                         }
 
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.AllPens);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
                         }
 
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.AllHosp);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
@@ -461,14 +461,14 @@ namespace RENREVIO.EzFeed.EzUtility
                     case PenClassification.Faroff:
                     case PenClassification.CloseUp:
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.Dry);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
                         }
 
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.AllPens);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
@@ -478,14 +478,14 @@ namespace RENREVIO.EzFeed.EzUtility
                     case PenClassification.HfrPreBreed:
                     case PenClassification.HfrBreedAge:
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.Heifers);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
                         }
 
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.AllPens);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;
@@ -495,7 +495,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     case PenClassification.None:
                     case PenClassification.Other:
                         eZRCRetVal = Add(ezDB, putDate, rec, PenClassification.AllPens);
-                        if ((int)(eZRCRetVal) != 0)
+                        if (eZRCRetVal != 0)
                         {
                             ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                             eZRCRetVal = EZRC.Successful;

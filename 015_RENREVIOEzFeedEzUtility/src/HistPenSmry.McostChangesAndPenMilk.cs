@@ -994,8 +994,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 else if (_penMilk_NumAmts == 0) return 1.0;
                 else
                 {
-                    double x = (double)(_penMilk_NumAmts + _penMilk_NumMissingAmts);
-                    double y = (double)_penMilk_NumMissingAmts;
+                    double x = _penMilk_NumAmts + _penMilk_NumMissingAmts;
+                    double y = _penMilk_NumMissingAmts;
                     return y / x;
                 }
             }
@@ -1063,7 +1063,7 @@ namespace RENREVIO.EzFeed.EzUtility
             get
             {
                 if (this.PenMilk_NumDays == 0) return 0;
-                return _penMilk_Units / (double)this.PenMilk_NumDays;
+                return _penMilk_Units / this.PenMilk_NumDays;
             }
         }
 
@@ -1137,7 +1137,7 @@ namespace RENREVIO.EzFeed.EzUtility
             get
             {
                 if (this.PenMilk_NumDays == 0) return 0;
-                return _penMilk_Cost / (double)this.PenMilk_NumDays;
+                return _penMilk_Cost / this.PenMilk_NumDays;
             }
         }
 

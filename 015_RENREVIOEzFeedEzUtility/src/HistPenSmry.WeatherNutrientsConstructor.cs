@@ -64,9 +64,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.LowTemperature_Avg != double.MinValue && ((HistPenSmry) _prevSmry).LowTemperature_Avg != double.MinValue)
+					if(this.LowTemperature_Avg != double.MinValue && _prevSmry.LowTemperature_Avg != double.MinValue)
 						{
-						return this.LowTemperature_Avg - ((HistPenSmry) _prevSmry).LowTemperature_Avg;
+						return this.LowTemperature_Avg - _prevSmry.LowTemperature_Avg;
 						}
 					}
 				return double.MinValue;
@@ -89,9 +89,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.AvgTemperature_Avg != double.MinValue && ((HistPenSmry) _prevSmry).AvgTemperature_Avg != double.MinValue)
+					if(this.AvgTemperature_Avg != double.MinValue && _prevSmry.AvgTemperature_Avg != double.MinValue)
 						{
-						return this.AvgTemperature_Avg - ((HistPenSmry) _prevSmry).AvgTemperature_Avg;
+						return this.AvgTemperature_Avg - _prevSmry.AvgTemperature_Avg;
 						}
 					}
 				return double.MinValue;
@@ -114,9 +114,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.HighHeatIndex_Avg != double.MinValue && ((HistPenSmry) _prevSmry).HighHeatIndex_Avg != double.MinValue)
+					if(this.HighHeatIndex_Avg != double.MinValue && _prevSmry.HighHeatIndex_Avg != double.MinValue)
 						{
-						return this.HighHeatIndex_Avg - ((HistPenSmry) _prevSmry).HighHeatIndex_Avg;
+						return this.HighHeatIndex_Avg - _prevSmry.HighHeatIndex_Avg;
 						}
 					}
 				return double.MinValue;
@@ -139,9 +139,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.LowHeatIndex_Avg != double.MinValue && ((HistPenSmry) _prevSmry).LowHeatIndex_Avg != double.MinValue)
+					if(this.LowHeatIndex_Avg != double.MinValue && _prevSmry.LowHeatIndex_Avg != double.MinValue)
 						{
-						return this.LowHeatIndex_Avg - ((HistPenSmry) _prevSmry).LowHeatIndex_Avg;
+						return this.LowHeatIndex_Avg - _prevSmry.LowHeatIndex_Avg;
 						}
 					}
 				return double.MinValue;
@@ -164,9 +164,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.HighWindChillTemperature_Avg != double.MinValue && ((HistPenSmry) _prevSmry).HighWindChillTemperature_Avg != double.MinValue)
+					if(this.HighWindChillTemperature_Avg != double.MinValue && _prevSmry.HighWindChillTemperature_Avg != double.MinValue)
 						{
-						return this.HighWindChillTemperature_Avg - ((HistPenSmry) _prevSmry).HighWindChillTemperature_Avg;
+						return this.HighWindChillTemperature_Avg - _prevSmry.HighWindChillTemperature_Avg;
 						}
 					}
 				return double.MinValue;
@@ -189,9 +189,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.LowWindChillTemperature_Avg != double.MinValue && ((HistPenSmry) _prevSmry).LowWindChillTemperature_Avg != double.MinValue)
+					if(this.LowWindChillTemperature_Avg != double.MinValue && _prevSmry.LowWindChillTemperature_Avg != double.MinValue)
 						{
-						return this.LowWindChillTemperature_Avg - ((HistPenSmry) _prevSmry).LowWindChillTemperature_Avg;
+						return this.LowWindChillTemperature_Avg - _prevSmry.LowWindChillTemperature_Avg;
 						}
 					}
 				return double.MinValue;
@@ -214,9 +214,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.AvgWindChillTemperature_Avg != double.MinValue && ((HistPenSmry) _prevSmry).AvgWindChillTemperature_Avg != double.MinValue)
+					if(this.AvgWindChillTemperature_Avg != double.MinValue && _prevSmry.AvgWindChillTemperature_Avg != double.MinValue)
 						{
-						return this.AvgWindChillTemperature_Avg - ((HistPenSmry) _prevSmry).AvgWindChillTemperature_Avg;
+						return this.AvgWindChillTemperature_Avg - _prevSmry.AvgWindChillTemperature_Avg;
 						}
 					}
 				return double.MinValue;
@@ -239,9 +239,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.AvgRelativeHumidity_Avg != double.MinValue && ((HistPenSmry) _prevSmry).AvgRelativeHumidity_Avg != double.MinValue)
+					if(this.AvgRelativeHumidity_Avg != double.MinValue && _prevSmry.AvgRelativeHumidity_Avg != double.MinValue)
 						{
-						return this.AvgRelativeHumidity_Avg - ((HistPenSmry) _prevSmry).AvgRelativeHumidity_Avg;
+						return this.AvgRelativeHumidity_Avg - _prevSmry.AvgRelativeHumidity_Avg;
 						}
 					}
 				return double.MinValue;
@@ -264,9 +264,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.AvgWindSpeed_Avg != double.MinValue && ((HistPenSmry) _prevSmry).AvgWindSpeed_Avg != double.MinValue)
+					if(this.AvgWindSpeed_Avg != double.MinValue && _prevSmry.AvgWindSpeed_Avg != double.MinValue)
 						{
-						return this.AvgWindSpeed_Avg - ((HistPenSmry) _prevSmry).AvgWindSpeed_Avg;
+						return this.AvgWindSpeed_Avg - _prevSmry.AvgWindSpeed_Avg;
 						}
 					}
 				return double.MinValue;
@@ -289,9 +289,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.PercentSunshine_Avg != double.MinValue && ((HistPenSmry) _prevSmry).PercentSunshine_Avg != double.MinValue)
+					if(this.PercentSunshine_Avg != double.MinValue && _prevSmry.PercentSunshine_Avg != double.MinValue)
 						{
-						return this.PercentSunshine_Avg - ((HistPenSmry) _prevSmry).PercentSunshine_Avg;
+						return this.PercentSunshine_Avg - _prevSmry.PercentSunshine_Avg;
 						}
 					}
 				return double.MinValue;
@@ -314,9 +314,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.TotalHoursSunshine_Avg != double.MinValue && ((HistPenSmry) _prevSmry).TotalHoursSunshine_Avg != double.MinValue)
+					if(this.TotalHoursSunshine_Avg != double.MinValue && _prevSmry.TotalHoursSunshine_Avg != double.MinValue)
 						{
-						return this.TotalHoursSunshine_Avg - ((HistPenSmry) _prevSmry).TotalHoursSunshine_Avg;
+						return this.TotalHoursSunshine_Avg - _prevSmry.TotalHoursSunshine_Avg;
 						}
 					}
 				return double.MinValue;
@@ -339,9 +339,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.TotalPrecipitation_Avg != double.MinValue && ((HistPenSmry) _prevSmry).TotalPrecipitation_Avg != double.MinValue)
+					if(this.TotalPrecipitation_Avg != double.MinValue && _prevSmry.TotalPrecipitation_Avg != double.MinValue)
 						{
-						return this.TotalPrecipitation_Avg - ((HistPenSmry) _prevSmry).TotalPrecipitation_Avg;
+						return this.TotalPrecipitation_Avg - _prevSmry.TotalPrecipitation_Avg;
 						}
 					}
 				return double.MinValue;
@@ -371,9 +371,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.CrudeProtein != double.MinValue && ((HistPenSmry) _prevSmry).CrudeProtein != double.MinValue)
+					if(this.CrudeProtein != double.MinValue && _prevSmry.CrudeProtein != double.MinValue)
 						{
-						return this.CrudeProtein - ((HistPenSmry) _prevSmry).CrudeProtein;
+						return this.CrudeProtein - _prevSmry.CrudeProtein;
 						}
 					}
 				return double.MinValue;
@@ -405,9 +405,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.CrudeProtein_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).CrudeProtein_PercComplete != double.MinValue)
+					if(this.CrudeProtein_PercComplete != double.MinValue && _prevSmry.CrudeProtein_PercComplete != double.MinValue)
 						{
-						return this.CrudeProtein_PercComplete - ((HistPenSmry) _prevSmry).CrudeProtein_PercComplete;
+						return this.CrudeProtein_PercComplete - _prevSmry.CrudeProtein_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -434,9 +434,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Nel != double.MinValue && ((HistPenSmry) _prevSmry).Nel != double.MinValue)
+					if(this.Nel != double.MinValue && _prevSmry.Nel != double.MinValue)
 						{
-						return this.Nel - ((HistPenSmry) _prevSmry).Nel;
+						return this.Nel - _prevSmry.Nel;
 						}
 					}
 				return double.MinValue;
@@ -462,9 +462,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Nel_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Nel_PercComplete != double.MinValue)
+					if(this.Nel_PercComplete != double.MinValue && _prevSmry.Nel_PercComplete != double.MinValue)
 						{
-						return this.Nel_PercComplete - ((HistPenSmry) _prevSmry).Nel_PercComplete;
+						return this.Nel_PercComplete - _prevSmry.Nel_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -492,9 +492,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Adf != double.MinValue && ((HistPenSmry) _prevSmry).Adf != double.MinValue)
+					if(this.Adf != double.MinValue && _prevSmry.Adf != double.MinValue)
 						{
-						return this.Adf - ((HistPenSmry) _prevSmry).Adf;
+						return this.Adf - _prevSmry.Adf;
 						}
 					}
 				return double.MinValue;
@@ -517,9 +517,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Adf_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Adf_PercComplete != double.MinValue)
+					if(this.Adf_PercComplete != double.MinValue && _prevSmry.Adf_PercComplete != double.MinValue)
 						{
-						return this.Adf_PercComplete - ((HistPenSmry) _prevSmry).Adf_PercComplete;
+						return this.Adf_PercComplete - _prevSmry.Adf_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -547,9 +547,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Ndf != double.MinValue && ((HistPenSmry) _prevSmry).Ndf != double.MinValue)
+					if(this.Ndf != double.MinValue && _prevSmry.Ndf != double.MinValue)
 						{
-						return this.Ndf - ((HistPenSmry) _prevSmry).Ndf;
+						return this.Ndf - _prevSmry.Ndf;
 						}
 					}
 				return double.MinValue;
@@ -572,9 +572,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Ndf_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Ndf_PercComplete != double.MinValue)
+					if(this.Ndf_PercComplete != double.MinValue && _prevSmry.Ndf_PercComplete != double.MinValue)
 						{
-						return this.Ndf_PercComplete - ((HistPenSmry) _prevSmry).Ndf_PercComplete;
+						return this.Ndf_PercComplete - _prevSmry.Ndf_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -602,9 +602,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Nfc != double.MinValue && ((HistPenSmry) _prevSmry).Nfc != double.MinValue)
+					if(this.Nfc != double.MinValue && _prevSmry.Nfc != double.MinValue)
 						{
-						return this.Nfc - ((HistPenSmry) _prevSmry).Nfc;
+						return this.Nfc - _prevSmry.Nfc;
 						}
 					}
 				return double.MinValue;
@@ -627,9 +627,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Nfc_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Nfc_PercComplete != double.MinValue)
+					if(this.Nfc_PercComplete != double.MinValue && _prevSmry.Nfc_PercComplete != double.MinValue)
 						{
-						return this.Nfc_PercComplete - ((HistPenSmry) _prevSmry).Nfc_PercComplete;
+						return this.Nfc_PercComplete - _prevSmry.Nfc_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -657,9 +657,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Calcium != double.MinValue && ((HistPenSmry) _prevSmry).Calcium != double.MinValue)
+					if(this.Calcium != double.MinValue && _prevSmry.Calcium != double.MinValue)
 						{
-						return this.Calcium - ((HistPenSmry) _prevSmry).Calcium;
+						return this.Calcium - _prevSmry.Calcium;
 						}
 					}
 				return double.MinValue;
@@ -682,9 +682,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Calcium_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Calcium_PercComplete != double.MinValue)
+					if(this.Calcium_PercComplete != double.MinValue && _prevSmry.Calcium_PercComplete != double.MinValue)
 						{
-						return this.Calcium_PercComplete - ((HistPenSmry) _prevSmry).Calcium_PercComplete;
+						return this.Calcium_PercComplete - _prevSmry.Calcium_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -712,9 +712,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Phosphorus != double.MinValue && ((HistPenSmry) _prevSmry).Phosphorus != double.MinValue)
+					if(this.Phosphorus != double.MinValue && _prevSmry.Phosphorus != double.MinValue)
 						{
-						return this.Phosphorus - ((HistPenSmry) _prevSmry).Phosphorus;
+						return this.Phosphorus - _prevSmry.Phosphorus;
 						}
 					}
 				return double.MinValue;
@@ -737,9 +737,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Phosphorus_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Phosphorus_PercComplete != double.MinValue)
+					if(this.Phosphorus_PercComplete != double.MinValue && _prevSmry.Phosphorus_PercComplete != double.MinValue)
 						{
-						return this.Phosphorus_PercComplete - ((HistPenSmry) _prevSmry).Phosphorus_PercComplete;
+						return this.Phosphorus_PercComplete - _prevSmry.Phosphorus_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -767,9 +767,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Fat != double.MinValue && ((HistPenSmry) _prevSmry).Fat != double.MinValue)
+					if(this.Fat != double.MinValue && _prevSmry.Fat != double.MinValue)
 						{
-						return this.Fat - ((HistPenSmry) _prevSmry).Fat;
+						return this.Fat - _prevSmry.Fat;
 						}
 					}
 				return double.MinValue;
@@ -792,9 +792,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Fat_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Fat_PercComplete != double.MinValue)
+					if(this.Fat_PercComplete != double.MinValue && _prevSmry.Fat_PercComplete != double.MinValue)
 						{
-						return this.Fat_PercComplete - ((HistPenSmry) _prevSmry).Fat_PercComplete;
+						return this.Fat_PercComplete - _prevSmry.Fat_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -822,9 +822,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Magnesium != double.MinValue && ((HistPenSmry) _prevSmry).Magnesium != double.MinValue)
+					if(this.Magnesium != double.MinValue && _prevSmry.Magnesium != double.MinValue)
 						{
-						return this.Magnesium - ((HistPenSmry) _prevSmry).Magnesium;
+						return this.Magnesium - _prevSmry.Magnesium;
 						}
 					}
 				return double.MinValue;
@@ -847,9 +847,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Magnesium_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Magnesium_PercComplete != double.MinValue)
+					if(this.Magnesium_PercComplete != double.MinValue && _prevSmry.Magnesium_PercComplete != double.MinValue)
 						{
-						return this.Magnesium_PercComplete - ((HistPenSmry) _prevSmry).Magnesium_PercComplete;
+						return this.Magnesium_PercComplete - _prevSmry.Magnesium_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -877,9 +877,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Potassium != double.MinValue && ((HistPenSmry) _prevSmry).Potassium != double.MinValue)
+					if(this.Potassium != double.MinValue && _prevSmry.Potassium != double.MinValue)
 						{
-						return this.Potassium - ((HistPenSmry) _prevSmry).Potassium;
+						return this.Potassium - _prevSmry.Potassium;
 						}
 					}
 				return double.MinValue;
@@ -902,9 +902,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Potassium_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Potassium_PercComplete != double.MinValue)
+					if(this.Potassium_PercComplete != double.MinValue && _prevSmry.Potassium_PercComplete != double.MinValue)
 						{
-						return this.Potassium_PercComplete - ((HistPenSmry) _prevSmry).Potassium_PercComplete;
+						return this.Potassium_PercComplete - _prevSmry.Potassium_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -932,9 +932,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Sodium != double.MinValue && ((HistPenSmry) _prevSmry).Sodium != double.MinValue)
+					if(this.Sodium != double.MinValue && _prevSmry.Sodium != double.MinValue)
 						{
-						return this.Sodium - ((HistPenSmry) _prevSmry).Sodium;
+						return this.Sodium - _prevSmry.Sodium;
 						}
 					}
 				return double.MinValue;
@@ -957,9 +957,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Sodium_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Sodium_PercComplete != double.MinValue)
+					if(this.Sodium_PercComplete != double.MinValue && _prevSmry.Sodium_PercComplete != double.MinValue)
 						{
-						return this.Sodium_PercComplete - ((HistPenSmry) _prevSmry).Sodium_PercComplete;
+						return this.Sodium_PercComplete - _prevSmry.Sodium_PercComplete;
 						}
 					}
 				return double.MinValue;
@@ -987,9 +987,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Nitrogen != double.MinValue && ((HistPenSmry) _prevSmry).Nitrogen != double.MinValue)
+					if(this.Nitrogen != double.MinValue && _prevSmry.Nitrogen != double.MinValue)
 						{
-						return this.Nitrogen - ((HistPenSmry) _prevSmry).Nitrogen;
+						return this.Nitrogen - _prevSmry.Nitrogen;
 						}
 					}
 				return double.MinValue;
@@ -1012,9 +1012,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 				if(_prevSmry != null)
 					{
-					if(this.Nitrogen_PercComplete != double.MinValue && ((HistPenSmry) _prevSmry).Nitrogen_PercComplete != double.MinValue)
+					if(this.Nitrogen_PercComplete != double.MinValue && _prevSmry.Nitrogen_PercComplete != double.MinValue)
 						{
-						return this.Nitrogen_PercComplete - ((HistPenSmry) _prevSmry).Nitrogen_PercComplete;
+						return this.Nitrogen_PercComplete - _prevSmry.Nitrogen_PercComplete;
 						}
 					}
 				return double.MinValue;

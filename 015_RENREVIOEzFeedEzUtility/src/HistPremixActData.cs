@@ -378,7 +378,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				Hashtable	htHistPreIngrActDatas;
 				// A null filter asks for every plain ingredient, with sub-premixes expanded.
-				ezrc = GetSelected_HistPreIngrActDatas((ArrayList)null, out htHistPreIngrActDatas);
+				ezrc = GetSelected_HistPreIngrActDatas(null, out htHistPreIngrActDatas);
 				if (ezrc	!=	EZRC.Successful)
 				{
 					ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);

@@ -269,7 +269,7 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             // Int32.MaxValue is treated as the NULLTIME marker and maps to zero duration rather
             // than about 68 years.
-            if (seconds == (double)Int32.MaxValue)
+            if (seconds == Int32.MaxValue)
             {
                 return TimeSpan.Zero;
             }

@@ -1568,8 +1568,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     alad.subFdngID = unldingTgtRec.SubFdngID;
                     // The display order is stored as the start time so the unloading sorter puts
                     // target-only records in planned order.
-                    alad.startTime = (Int64)unldingTgtRec.SUnldingTgt.dispOrder;   //  Need this for sorting to work.
-                    alad.devExempt = (byte)1;
+                    alad.startTime = unldingTgtRec.SUnldingTgt.dispOrder;   //  Need this for sorting to work.
+                    alad.devExempt = 1;
 
                     HistPenFdngData hpfDt;
                     rc = HistPenFdngData.Get(HistLoadActData.HtStartDate, HistLoadActData.HtEndDate, ezDB, putDate, unldingTgtRec.PenID, unldingTgtRec.FdngID, unldingTgtRec.SubFdngID, false,
@@ -1584,7 +1584,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     // The per-pen target is rounded to a whole pound. For example, 1234.5 + 0.5 =
                     // 1235.0, which truncates to 1235. Likewise 1234.4 becomes 1234.
-                    alad.actUnloadedTgt = (double)((int)(hpfDt.AsFedTgtPerPen + 0.50));
+                    alad.actUnloadedTgt = (int)(hpfDt.AsFedTgtPerPen + 0.50);
 
                     // A GetRfsl load starts with an adjusted amount of 0. Other loads take the
                     // target as the adjusted amount. The actual is always 0, since nothing was
@@ -1602,7 +1602,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     alad.count = hpfDt.Count;
 
-                    alad.devExempt = (byte)1;    //  If it was not included in the device deviation when unloading the device then lets exempt it for now.
+                    alad.devExempt = 1;    //  If it was not included in the device deviation when unloading the device then lets exempt it for now.
 
                     HistUnldingActData hlaud = new HistUnldingActData(ezDB, lad, alad);
 
@@ -1902,7 +1902,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 rc = ezDB.GetUnldingSeAct(loadDateTime, ref seAct);
                 if (rc == EZRC.Successful)
                 {
-                    seAct.deletedFlag = (byte)1;    //  Deleted
+                    seAct.deletedFlag = 1;    //  Deleted
 
                     _ezDB.Errors.SupressErrors = false;
 

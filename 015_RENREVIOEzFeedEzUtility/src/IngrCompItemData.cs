@@ -402,7 +402,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 relatedDeletesMsg = " Records to be deleted:\n";
                 if (operation == Operation.Delete)
                 {
-                    _sIngrComponentItem.deletedFlag = (Byte)1;
+                    _sIngrComponentItem.deletedFlag = 1;
                     // The delete stamps the row like a save, so other copies holding an older
                     // stamp see it as changed elsewhere when they next save.
                     _sIngrComponentItem.dateTime = dt.Ticks;

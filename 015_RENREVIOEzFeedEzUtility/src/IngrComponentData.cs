@@ -519,7 +519,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 					// Deletion is a soft delete: the flag is set and a new timestamp is stamped,
 					// and the record itself stays.
-					_sIngrComponent.deletedFlag = (byte) 1;
+					_sIngrComponent.deletedFlag = 1;
 					_sIngrComponent.dateTime = dt.Ticks;
 
 					ezrc = ezDB.PutIngrComponent(ref _sIngrComponent);

@@ -3815,10 +3815,10 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				for (int c = 0; c < TalratixFeedCategory.Categories.Count; c++)
 				{
-					TalratixFeedCategory kfc = (TalratixFeedCategory)TalratixFeedCategory.Categories[c];
+					TalratixFeedCategory kfc = TalratixFeedCategory.Categories[c];
 					for (int s = 0; s < kfc.SubCategories.Count; s++)
 					{
-						TalratixFeedSubCategory kfsc = (TalratixFeedSubCategory)kfc.SubCategories[s];
+						TalratixFeedSubCategory kfsc = kfc.SubCategories[s];
 						string msg				   = string.Format("Category ID: {0}, Category Name:{1}, SubCategory Description:{2}, SubCategoryID:{3}", kfc.CategoryID, kfc.Name, kfsc.Description, kfsc.SubCategoryID);
 					}
 				}

@@ -161,7 +161,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZMethodInfo("Clearing all ingredient group information")]
 		public static EZRC ClearAll(EzDB ezDB)
 		{
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				_allIngrGroupDatasHT.Clear();
@@ -179,13 +179,13 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZMethodInfo("Building/retrieving records for all ingr groups")]
 		private static EZRC Build(EzDB ezDB, DateTime dt)
 		{
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				// Get ingredient groups
 				ArrayList ingrGroupDatas = new ArrayList();
 				rc = ezDB.GetIngrGroups(dt, ref ingrGroupDatas);
-				if (rc != (EZRC)EZRC.Successful)
+				if (rc != EZRC.Successful)
 				{
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
@@ -276,7 +276,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		public static EZRC Get(EzDB ezDB, DateTime dt, out ArrayList ingrGroupDatas)
 		{
 			ingrGroupDatas = new ArrayList();
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				// The cache holds groups for a single day; asking for another day throws it away
@@ -290,7 +290,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				if (!_haveAllData)
 				{
 					rc = Build(ezDB, dt);
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
@@ -314,7 +314,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		public static EZRC Get(EzDB ezDB, DateTime dt, int ingrGroupID,  out IngrGroupData ingrGroupData)
 		{
 			ingrGroupData=null;
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				if (dt.Date != _hashDateTime.Date)
@@ -326,7 +326,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				if (!_haveAllData)
 				{
 					rc = Build(ezDB, dt);
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
@@ -359,7 +359,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		public static EZRC Get_ForIngr(EzDB ezDB, DateTime dt, int ingrID, out ArrayList ingrGroupDatas)
 		{
 			ingrGroupDatas = new ArrayList();
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				if (dt.Date != _hashDateTime.Date)
@@ -371,7 +371,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				if (!_haveAllData)
 				{
 					rc = Build(ezDB, dt);
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
@@ -387,7 +387,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					// Each group id from the item table must already exist in this cache,
 					// otherwise the whole lookup fails.
 					rc = IngrGroupData.Get(ezDB, dt, grpItem.IngrGroupID, out ingrGroupData);
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
@@ -407,11 +407,11 @@ namespace RENREVIO.EzFeed.EzUtility
 		public EZRC Get(out ArrayList ingrGroupItemDatas)
 		{
 			ingrGroupItemDatas = new ArrayList();
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				rc = IngrGroupItemData.Get(_ezDB, dateTime, IngrGroupID, out ingrGroupItemDatas);
-                if (rc != (EZRC)EZRC.Successful)
+                if (rc != EZRC.Successful)
                 {
                     ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                     return EZRC.RequestNotSuccessful;
@@ -428,7 +428,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZMethodInfo("Adding a new auto ingr (category) group")]
 		internal static EZRC Add_AutoCatGroup(EzDB ezDB, DateTime dt, sIngr ingrRec)
 		{
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				IngrCategory cat = (IngrCategory)ingrRec.category;
@@ -479,7 +479,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZMethodInfo("Removing an auto ingr (category) group")]
 		internal static EZRC Remove_AutoCatGroup(EzDB ezDB, DateTime dt, sIngr ingrRec)
 		{
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				if ((AllIngrGroupDatasHT == null) &&
@@ -494,7 +494,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				ArrayList ingrs = new ArrayList();
 				rc = ezDB.GetIngredients(ref ingrs, dt);
 
-				if (rc != (EZRC)EZRC.Successful)
+				if (rc != EZRC.Successful)
 				{
 					ezDB.Errors.Add (MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
@@ -550,13 +550,13 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZMethodInfo("Refreshing ingredient group information")]
 		public override EZRC Refresh()
 		{
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				// Reloads using the timestamp of the last retrieve or save, then resets the
 				// baseline so later saves compare against the reloaded record.
 				rc = _ezDB.GetIngrGroup(new DateTime(_sIngrGroupOrig.dateTime), ref _sIngrGroup);
-				if(rc != (EZRC)EZRC.Successful)
+				if(rc != EZRC.Successful)
 				{
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), $"The record may have been deleted since last retrieved.  IngrGroupID: {_sIngrGroupOrig.ingrGroupID}, IngrGroup name: {_sIngrGroupOrig.name}", EZErrorLevel.cCritical);						 
 					return EZRC.RequestNotSuccessful;
@@ -574,7 +574,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZMethodInfo("Saving changed ingredient group information to the database")]
 		public EZRC UpdateDb(DateTime dt, UpdateRec updateRec)
 		{
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				if (_updateSIngrGroup)
@@ -584,7 +584,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
 					rc = _ezDB.GetIngrGroup(dt, ref sDBIngrGroup);
 					
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), $"The record may have been deleted since last retrieved.  IngrGroupID: {_sIngrGroupOrig.ingrGroupID}, IngrGroup name: {_sIngrGroupOrig.name}", EZErrorLevel.cCritical);						 
 						return EZRC.RequestNotSuccessful;
@@ -684,7 +684,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					_sIngrGroup.dateTime = dt.Ticks;
 
 					rc = _ezDB.PutIngrGroup(ref _sIngrGroup);
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
@@ -709,7 +709,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZMethodInfo("Saving changed ingredient group information to the database")]
 		public EZRC UpdateDb(UpdateRec updateRec)
 		{
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				// A date set through the dateTime property is used as the save time once, then the
@@ -722,7 +722,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				{
 					rc = UpdateDb(DateTime.Now, updateRec);					
 				}
-				if (rc != (EZRC)EZRC.Successful)
+				if (rc != EZRC.Successful)
 				{						
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
@@ -744,7 +744,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		public static EZRC AddIngrGroup(EzDB ezDB, DateTime dt, string name, out IngrGroupData ingrGroupData)
 		{
 			ingrGroupData=null;
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			try
 			{
 				if (dt.Date != _hashDateTime.Date)
@@ -756,7 +756,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				if (!_haveAllData)
 				{
 					rc = Build(ezDB, dt);
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
@@ -765,7 +765,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
 				ArrayList oldIngrGroupDatas;
 				rc = Get(ezDB, dt, out oldIngrGroupDatas);
-				if (rc != (EZRC)EZRC.Successful)
+				if (rc != EZRC.Successful)
 				{						
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
@@ -775,7 +775,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				int newDispOrder;
 				// Asks for the display slot after the existing groups, so a new group sorts last.
 				rc = dispOrderCol.GetDispOrder(oldIngrGroupDatas.Count, out newDispOrder);
-				if (rc != (EZRC)EZRC.Successful)
+				if (rc != EZRC.Successful)
 				{						
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
@@ -783,7 +783,7 @@ namespace RENREVIO.EzFeed.EzUtility
 
 				int ingrGroupID;
 				rc = ezDB.GetNextAvailableIngrGroupID(out ingrGroupID);
-				if (rc != (EZRC)EZRC.Successful)
+				if (rc != EZRC.Successful)
 				{						
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
@@ -799,7 +799,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					sIngrGroup.dateTime = dt.Ticks;
 					sIngrGroup.name = name;
 					rc = ezDB.PutIngrGroup(ref sIngrGroup);
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
@@ -825,7 +825,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZMethodInfo("Deleting an ingredient group")]
 		public EZRC DeleteIngrGroup(EzDB ezDB, DateTime dt, Operation operation, out bool okToDelete, out string relatedDeletesMsg)
 		{
-			EZRC rc = (EZRC)EZRC.Successful;
+			EZRC rc = EZRC.Successful;
 			okToDelete = true;
 			relatedDeletesMsg="";
 			try
@@ -835,7 +835,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				// Get Ingredient Groups
 				ArrayList ingrGroupItemDatas;
 				rc = Get(out ingrGroupItemDatas);
-				if (rc != (EZRC)EZRC.Successful)
+				if (rc != EZRC.Successful)
 				{						
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
@@ -848,7 +848,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					string deleteMsg="";
 					IngrGroupItemData ingrGroupItemData = (IngrGroupItemData)ingrGroupItemDatas[i];
 					rc = ingrGroupItemData.DeleteGroupItem(_ezDB, dt, operation, out checkDelete, out deleteMsg);
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;
@@ -864,7 +864,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				// Get Tolerance Identifiers
 				ArrayList tolItems;
 				rc = TolItemData.Get(ezDB, TolObjType.IngrGroup, IngrGroupID, out tolItems);
-				if (rc != (EZRC)EZRC.Successful)
+				if (rc != EZRC.Successful)
 				{						
 					ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 					return EZRC.RequestNotSuccessful;
@@ -879,7 +879,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					if (tolItem.TolIdentID != 0 && operation == Operation.Delete)
 					{
 						rc = tolItem.DeleteTolItem();
-						if (rc != (EZRC)EZRC.Successful)
+						if (rc != EZRC.Successful)
 						{						
 							ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 							return EZRC.RequestNotSuccessful;
@@ -890,11 +890,11 @@ namespace RENREVIO.EzFeed.EzUtility
 				if (operation == Operation.Delete)
 				{
 					// Set Delete Flag
-					_sIngrGroup.deletedFlag = (byte)1;
+					_sIngrGroup.deletedFlag = 1;
 					_sIngrGroup.dateTime = dt.Ticks;
 
 					rc = ezDB.PutIngrGroup(ref _sIngrGroup);
-					if (rc != (EZRC)EZRC.Successful)
+					if (rc != EZRC.Successful)
 					{						
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
 						return EZRC.RequestNotSuccessful;

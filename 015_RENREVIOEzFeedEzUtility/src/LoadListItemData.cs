@@ -416,7 +416,7 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 // The record is re-read at the request time _dateTime. A failure here is
                 // reported as the record having been deleted.
-                ezrc = _ezDB.GetLoadListItem(_dateTime, LoadListID, (CombListItemDefType)DefinitionType, ItemID, SubItemID, ref _sLoadListItem);
+                ezrc = _ezDB.GetLoadListItem(_dateTime, LoadListID, DefinitionType, ItemID, SubItemID, ref _sLoadListItem);
                 if (ezrc != EZRC.Successful)
                 {
                     ezDB.Errors.Add(MethodBase.GetCurrentMethod(), string.Format("The record has been deleted since it was last retrieved.  LoadListID: {0}, definition type: {1}, ItemID: {2}, SubItemID: {3}", _sLoadListItemOrig.loadListID, _sLoadListItemOrig.defType.ToString(), _sLoadListItemOrig.itemID, _sLoadListItemOrig.subItemID), EZErrorLevel.cCritical);

@@ -1510,7 +1510,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				_sLoadTgt.dispOrder = dispOrder;
 				_sLoadTgt.type = (byte)loadType;
 				// New loads start with expected set to 1.
-				_sLoadTgt.expected = (byte)1;
+				_sLoadTgt.expected = 1;
 				ezrc = ezDB.PutLoadTgt(ref _sLoadTgt);
 				if(ezrc != EZRC.Successful)
 				{

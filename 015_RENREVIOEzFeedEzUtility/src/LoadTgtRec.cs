@@ -141,7 +141,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch(Exception ex)
 			{
-				loadTgtRec = (LoadTgtRec) null;
+				loadTgtRec = null;
 				ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), string.Format("Date: {0}, LoadID: {1}", dt.ToString("G"), loadID), ex, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
@@ -295,7 +295,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				if(!_allLoadTgtRecsHT.ContainsKey(loadTgt.loadID))
 				{
 					LoadTgtRec loadTgtRec = new LoadTgtRec(ezDB, dt, loadTgt);
-					_allLoadTgtRecsHT.Add(loadTgt.loadID, (LoadTgtRec) loadTgtRec);
+					_allLoadTgtRecsHT.Add(loadTgt.loadID, loadTgtRec);
 				}
 			}
 			catch(Exception ex)

@@ -476,7 +476,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				// Always reads 0. The value set is not kept in the record, but setting it still
 				// marks the record for saving.
-				return (short)0;
+				return 0;
 			}
 			set
 			{

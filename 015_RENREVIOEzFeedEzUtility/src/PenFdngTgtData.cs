@@ -1543,7 +1543,7 @@ public class PenFdngTgtData : BaseUtility
                     // Only the other feedings flagged ChangeWithTtls take part. Zero-amount and
                     // nonzero ones are counted apart so the spread below can pick proportional or
                     // even shares.
-                    if (((object)this != (object)pftd) && (pftd.ChangeWithTtls == 1))
+                    if ((this != pftd) && (pftd.ChangeWithTtls == 1))
                     {
                         amtUnlocked += pftd.DmFedPerHd;
                         if (pftd.DmFedPerHd == 0)
@@ -1583,7 +1583,7 @@ public class PenFdngTgtData : BaseUtility
                         // zero-amount feedings each get one third.
                         if ((penFdngsUnlocked == 0) && (penFdngsUnlockedWithZeroAmt > 0))
                         {
-                            percOfAmountToAdd = 1.0 / ((double)penFdngsUnlockedWithZeroAmt);
+                            percOfAmountToAdd = 1.0 / penFdngsUnlockedWithZeroAmt;
                         }
                         else
                         {

@@ -395,7 +395,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				// Deletion is soft: the row is rewritten with the flag set and the delete time.
 				// Any other operation only builds the message and keeps okToDelete true.
 				if(operation == Operation.Delete) {
-					_sPenFdngTolItem.deletedFlag = (byte)1;
+					_sPenFdngTolItem.deletedFlag = 1;
 					_sPenFdngTolItem.dateTime    = dt.Ticks;
 					ezrc = ezDB.PutPenFdngTolItem(ref _sPenFdngTolItem);
 					if(ezrc != EZRC.Successful) {

@@ -344,7 +344,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 _allPenGroupDatasHT.Clear();		
                 // Tick 0 never matches a real date, so the next Get always finds a different day
                 // and rebuilds.
-                _hashDateTime = (DateTime)(new System.DateTime(0));
+                _hashDateTime = new System.DateTime(0);
                 _haveAllData = false;
                 _showUnusedAutoClassGroups = false;
             }
@@ -464,7 +464,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             // For example, a classification with value 5 gets ID -2147483643.
                             // Add_AutoClassGroup and Remove_AutoClassGroup use the same formula
                             // and must stay in step with this one.
-                            int penGroupID = (int)Int32.MinValue + (int)classification;
+                            int penGroupID = Int32.MinValue + (int)classification;
                             if (!_allPenGroupDatasHT.ContainsKey(penGroupID))
                             {
                                 int bulkTankPenGroupID = (int)PenGroupIDSpecial.BulkTank;
@@ -825,7 +825,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 // This uses the same ID formula as Build. Unlike Build, it does not check
                 // IsViewable and never sets bulkTankFlag, so a group created here for BulkTank or
                 // AllHosp is not marked as a bulk-tank group.
-                int penGroupID = (int)Int32.MinValue + (int)penClassification;
+                int penGroupID = Int32.MinValue + (int)penClassification;
 
                 if (AllPenGroupDatasHT != null && !AllPenGroupDatasHT.ContainsKey(penGroupID))
                 {
@@ -891,7 +891,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     if (rec.penClassification == (int)penClassification)
                         foundPenClass = true;
                 }
-                int penGroupID = (int)Int32.MinValue + (int)penClassification;
+                int penGroupID = Int32.MinValue + (int)penClassification;
                 if (!foundPenClass)
                 {
                     // Removing the group together with its item table stops a later lookup by pen
@@ -928,7 +928,7 @@ namespace RENREVIO.EzFeed.EzUtility
             EZRC retVal = EZRC.Successful;            
             try
             {                   
-                int penGroupID = (int)penFdngTgtRtn.rtnID * -1;
+                int penGroupID = penFdngTgtRtn.rtnID * -1;
 
                 if (AllPenGroupDatasHT != null && !AllPenGroupDatasHT.ContainsKey(penGroupID))
                 {
@@ -1003,7 +1003,7 @@ namespace RENREVIO.EzFeed.EzUtility
                             foundPenAlso = true;
                     }
                 }
-                int penGroupID = (int)rtnID * -1;
+                int penGroupID = rtnID * -1;
                 if (!foundRtn)
                 {
                     if (AllPenGroupDatasHT != null && AllPenGroupDatasHT.ContainsKey(penGroupID))

@@ -2191,7 +2191,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			get
 			{
 				// An average of 41 °F or above counts as no cold stress and gives 0.
-				if (AvgTemp != null && (int?)AvgTemp >= 41)
+				if (AvgTemp != null && AvgTemp >= 41)
 				{
 					return 0;
 				}
@@ -2589,7 +2589,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				// At 50 °F or more the air temperature is used as it is. Wind speed must still be
 				// present.
-				if (AvgTemp != null && AvgWindSpeed != null && (int?)AvgTemp >= 50)
+				if (AvgTemp != null && AvgWindSpeed != null && AvgTemp >= 50)
 				{
 					return (Double)AvgTemp;
 				}

@@ -114,9 +114,9 @@ namespace RENREVIO.EzFeed.EzUtility
 		/// </summary>
 		public bool		BunkProfileActive		{ get { if (_sPen.bunkProfileActive == 0) { return false; } else { return true; } }
 													set { if (value == true) {
-															_sPen.bunkProfileActive = (byte)1;
+															_sPen.bunkProfileActive = 1;
 														} else {
-															_sPen.bunkProfileActive = (byte)0;
+															_sPen.bunkProfileActive = 0;
 														}
 															_updateSPen = true;
 															_updateBunkInfo = true;
@@ -168,9 +168,9 @@ namespace RENREVIO.EzFeed.EzUtility
 		/// </summary>
 		public byte		AllowPenMilkWtEntry		{ get { if (_sPen.disAllowPenMilkWtEntry == 0) { return 1; } else { return 0; } }
 													set { if (value == 0) {
-															_sPen.disAllowPenMilkWtEntry = (byte)1;
+															_sPen.disAllowPenMilkWtEntry = 1;
 														} else {
-															_sPen.disAllowPenMilkWtEntry = (byte)0;
+															_sPen.disAllowPenMilkWtEntry = 0;
 														}
 															_updateSPen = true;
 															_updateAllowPenMilkWtEntry = true;

@@ -392,7 +392,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // clicked column or the last grouping column, whichever is
                                 // smaller. It stops once both the nearest date column and the
                                 // nearest object column have been found.
-                                for (int i = (int)Math.Min(_gridReport.ColumnClicked, _specData.SubTotals.Count + _specData.NonSubTotals.Count - 1); i >= 0; --i)
+                                for (int i = Math.Min(_gridReport.ColumnClicked, _specData.SubTotals.Count + _specData.NonSubTotals.Count - 1); i >= 0; --i)
                                 {
                                     // Convert the grid column clicked to the selected row column
                                     int iCol = _gridReport.EmbeddedTreeView ?

@@ -830,7 +830,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					_nudEndNumBack.Enabled = false;
 					_lblEndRollingDate.Visible = false;
 					_lblEndNumBack.Enabled = false;
-					DateTime dtTime = (DateTime) _specData.AdvancedDateEnd.Date;
+					DateTime dtTime = _specData.AdvancedDateEnd.Date;
 					if (dtTime < _dtpEndFixed.MinDate)
 						dtTime = DateTime.Today;
 					_dtpEndFixed.Value = dtTime.Date;

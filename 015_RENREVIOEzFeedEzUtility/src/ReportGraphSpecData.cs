@@ -994,7 +994,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     if (SubTotals.Contains(EzRecType.DateRange) == true)
                     {
                         ArrayList al = SubTotals;
-                        al.Remove((EzRecType)EzRecType.DateRange);
+                        al.Remove(EzRecType.DateRange);
                         // Goes through the setter so Changed_Set fires. The list is the same
                         // instance and is edited in place.
                         SubTotals = al;
@@ -1002,7 +1002,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     if (NonSubTotals.Contains(EzRecType.DateRange) == true)
                     {
                         ArrayList al = NonSubTotals;
-                        al.Remove((EzRecType)EzRecType.DateRange);
+                        al.Remove(EzRecType.DateRange);
                         NonSubTotals = al;
                     }
                 }
@@ -1185,19 +1185,19 @@ namespace RENREVIO.EzFeed.EzUtility
                 // subtotalled per day.
                 long date = 7;
                 byte[] bytes = BitConverter.GetBytes(date);
-                Array.Copy((Array)bytes, 0, (Array)values, index, bytes.Length);
+                Array.Copy(bytes, 0, values, index, bytes.Length);
                 index += bytes.Length;
 
                 values[index++] = System.Convert.ToByte(DateType.TimeOfDay);
                 date = 0;
                 bytes = BitConverter.GetBytes(date);
-                Array.Copy((Array)bytes, 0, (Array)values, index, bytes.Length);
+                Array.Copy(bytes, 0, values, index, bytes.Length);
                 index += bytes.Length;
 
                 values[index++] = System.Convert.ToByte(DateType.Day);
                 date = 1;
                 bytes = BitConverter.GetBytes(date);
-                Array.Copy((Array)bytes, 0, (Array)values, index, bytes.Length);
+                Array.Copy(bytes, 0, values, index, bytes.Length);
                 index += bytes.Length;
 
                 // The type goes at index 27, straight after the three blocks. Initialize reads it
@@ -1762,9 +1762,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     // The array keeps the stored length. The three serialized blocks must together
                     // fit before the final byte, or Array.Copy throws and the save fails.
                     byte[] values = new byte[_spec.dateRangeAdvanced.Length];
-                    Array.Copy((Array)bBeg, 0, (Array)values, 0, bBeg.Length);
-                    Array.Copy((Array)bEnd, 0, (Array)values, bBeg.Length, bEnd.Length);
-                    Array.Copy((Array)bSum, 0, (Array)values, bBeg.Length + bEnd.Length, bSum.Length);
+                    Array.Copy(bBeg, 0, values, 0, bBeg.Length);
+                    Array.Copy(bEnd, 0, values, bBeg.Length, bEnd.Length);
+                    Array.Copy(bSum, 0, values, bBeg.Length + bEnd.Length, bSum.Length);
                     // Written to the final byte so Initialize reads it back from the same place.
                     values[values.Length - 1] = System.Convert.ToByte(_dateAdvancedType);
                     _spec.dateRangeAdvanced = values;

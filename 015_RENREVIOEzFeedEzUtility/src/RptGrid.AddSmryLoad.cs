@@ -358,10 +358,10 @@ namespace RENREVIO.EzFeed.EzUtility
                             gvi.SubItems.Add(loadSmry.Smry_MCostPercDev_Ttl);
                             break;
                         case FeederMixerLoadDataValues.SmryNumActions:
-                            gvi.SubItems.Add((Double)loadSmry.Smry_NumActions);
+                            gvi.SubItems.Add(loadSmry.Smry_NumActions);
                             break;
                         case FeederMixerLoadDataValues.SmryNumExemptActions:
-                            gvi.SubItems.Add((Double)loadSmry.Smry_NumExemptActions);
+                            gvi.SubItems.Add(loadSmry.Smry_NumExemptActions);
                             break;
                         case FeederMixerLoadDataValues.SmryNumLoads:
                             // The number of loads and the number of missing loads are both counts,
@@ -555,13 +555,13 @@ namespace RENREVIO.EzFeed.EzUtility
                             gvi.SubItems.Add(loadSmry.Unlding_MCostTgt);
                             break;
                         case FeederMixerLoadDataValues.UnldingNumActions:
-                            gvi.SubItems.Add((Double)loadSmry.Unlding_NumActions);
+                            gvi.SubItems.Add(loadSmry.Unlding_NumActions);
                             break;
                         case FeederMixerLoadDataValues.UnldingNumExemptActions:
-                            gvi.SubItems.Add((Double)loadSmry.Unlding_NumExemptActions);
+                            gvi.SubItems.Add(loadSmry.Unlding_NumExemptActions);
                             break;
                         case FeederMixerLoadDataValues.UnldingNumNonExemptActions:
-                            gvi.SubItems.Add((Double)loadSmry.Unlding_NumNonExemptActions);
+                            gvi.SubItems.Add(loadSmry.Unlding_NumNonExemptActions);
                             break;
                         case FeederMixerLoadDataValues.UnldingRevsTtl:
                             gvi.SubItems.Add(loadSmry.Unlding_Revs_Ttl);

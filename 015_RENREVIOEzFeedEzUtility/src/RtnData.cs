@@ -1506,7 +1506,7 @@ namespace RENREVIO.EzFeed.EzUtility
 				// A ration's load target gets the negated ration ID so it cannot collide with real
 				// loads, which are checked elsewhere as LoadID > 0.
 				loadTgt.loadID = rtnData.RtnID * -1;
-				loadTgt.type = (byte)5;
+				loadTgt.type = 5;
 				loadTgt.expected = 0;
 				loadTgt.dateTime = dt.Ticks;
 				rc = ezDB.PutLoadTgt(ref loadTgt);

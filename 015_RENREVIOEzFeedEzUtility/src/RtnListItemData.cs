@@ -733,7 +733,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                     _rtnListData.RtnListItemDatas.Remove(this);
                 }
 
-                relatedDeletesMsg += String.Format("RtnListItem record for rtnListID:{0}\n", (int) RtnListID);
+                relatedDeletesMsg += String.Format("RtnListItem record for rtnListID:{0}\n", RtnListID);
             }
 
             catch (Exception e) {

@@ -35,7 +35,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		}
 		public int EzDataValueID
 		{
-			get { return (int)_sTolerance.ezDataValueID; }
+			get { return _sTolerance.ezDataValueID; }
 			set { _sTolerance.ezDataValueID = value; }
 		}
 		public EzDataValues EzDataValue
