@@ -45,7 +45,7 @@ namespace LANNOLOR.DB4CLR
 			{
 				// The same shim object is cast to the encrypting interface. The create call is
 				// chosen by which interface is used, not by a flag.
-				IDB4Encrypt db4e = (IDB4Encrypt) (IDB4) db4;
+				IDB4Encrypt db4e = (IDB4Encrypt) db4;
 				db4e.CreateDatabaseEncrypt(
 					m_strDatabaseName, 
 					(uint)m_nKeyLth, 
@@ -67,7 +67,7 @@ namespace LANNOLOR.DB4CLR
 			else if ( m_strRecLogFileName != null 
 					&& m_strRecLogFileName.Length > 0 )
 			{
-				IDB4SetRecordLogging db4l = (IDB4SetRecordLogging) (IDB4) db4;
+				IDB4SetRecordLogging db4l = (IDB4SetRecordLogging) db4;
 				db4l.CreateDatabaseRecordLogging(
 					m_strDatabaseName, 
 					(uint)m_nKeyLth, 
@@ -873,7 +873,7 @@ namespace LANNOLOR.DB4CLR
 			if ( m_bRecLogUserDataWritten || !m_bRecLogActive )
 			{
 				IDB4UpdateEx db4u = (IDB4UpdateEx) m_db4;
-				db4u.Add(aKeyRec, (uint)uRecLth, 
+				db4u.Add(aKeyRec, uRecLth, 
 					(byte)(bProtect ? 1 : 0), 
 					(byte)(m_bSuppressRecLog ? 1 : 0),
 					(byte)(m_bNonUpdRange ? 1 : 0), 
@@ -886,7 +886,7 @@ namespace LANNOLOR.DB4CLR
 
 				IDB4SetRecordLogUserDataUpdate db4rlu = 
 					(IDB4SetRecordLogUserDataUpdate) m_db4;
-				db4rlu.Add(aKeyRec, (uint)uRecLth, 
+				db4rlu.Add(aKeyRec, uRecLth, 
 					(byte)(bProtect ? 1 : 0), 
 					(byte)(m_bSuppressRecLog ? 1 : 0),
 					(byte)(m_bNonUpdRange ? 1 : 0),
@@ -1164,8 +1164,8 @@ namespace LANNOLOR.DB4CLR
 			{
 				short sSize;
 				byte[] baRec = rec.GetByteArray(out sSize);
-				baRecs[nCount] = new byte[(int)sSize];
-				Array.Copy(baRec, 0, baRecs[nCount], 0, (int)sSize);
+				baRecs[nCount] = new byte[sSize];
+				Array.Copy(baRec, 0, baRecs[nCount], 0, sSize);
 				nCount++;
 			}
 
@@ -1456,8 +1456,8 @@ namespace LANNOLOR.DB4CLR
 			{
 				short sSize;
 				byte[] baRec = rec.GetByteArray(out sSize);
-				baRecs[nCount] = new byte[(int)sSize];
-				Array.Copy(baRec, 0, baRecs[nCount], 0, (int)sSize);
+				baRecs[nCount] = new byte[sSize];
+				Array.Copy(baRec, 0, baRecs[nCount], 0, sSize);
 				nCount++;
 			}
 

@@ -283,7 +283,7 @@ public partial class DB4 : IDisposable
         uint nClosed;
         // The shim is released right after the call, before the return code is looked at, so it is
         // freed even when an exception follows.
-        IDB4Exclusive db4Exclusive = (IDB4Exclusive)new DB4Shim();
+        IDB4Exclusive db4Exclusive = new DB4Shim();
         db4Exclusive.CloseAllUsers(m_strDatabaseName, m_strMachine == null ? "" : m_strMachine, out nClosed, out nCloseAllRC);
         //
         ReleaseHelper.Release((DB4Shim)db4Exclusive);
@@ -330,7 +330,7 @@ public partial class DB4 : IDisposable
         }
 
         short nMarkROr;
-        IDB4 db4 = (IDB4)new DB4Shim();
+        IDB4 db4 = new DB4Shim();
         db4.MarkReadOnly(m_strDatabaseName, (byte)(bRO ? 1 : 0), out nMarkROr, 
                          m_strMachine == null ? "" : m_strMachine);
         ReleaseHelper.Release((DB4Shim)db4);
@@ -387,12 +387,12 @@ public partial class DB4 : IDisposable
         {
             // The locking shim is kept in m_db4, which makes the object count as open. Other admin
             // calls then fail with ObjectOpen until the server is unlocked.
-            m_db4 = (IDB4)new DB4Shim();
-            m_db4.LockServer((byte)1, out nRC, m_strMachine == null ? "" : m_strMachine);
+            m_db4 = new DB4Shim();
+            m_db4.LockServer(1, out nRC, m_strMachine == null ? "" : m_strMachine);
         }
         else
         {
-            m_db4.LockServer((byte)0, out nRC, m_strMachine == null ? "" : m_strMachine);
+            m_db4.LockServer(0, out nRC, m_strMachine == null ? "" : m_strMachine);
             // Cleanup
             m_db4 = null;
         }
@@ -426,7 +426,7 @@ public partial class DB4 : IDisposable
         //
         short nRecoverRC;
         byte nCompressFlag;
-        IDB4 db4 = (IDB4)new DB4Shim();
+        IDB4 db4 = new DB4Shim();
         db4.RecoverCompress(m_strDatabaseName, out nCompressFlag, out nRecoverRC, 
                             m_strMachine == null ? "" : m_strMachine);
         ReleaseHelper.Release((DB4Shim)db4);
@@ -481,7 +481,7 @@ public partial class DB4 : IDisposable
         }
         //
         short nRecoverRC;
-        IDB4 db4 = (IDB4)new DB4Shim();
+        IDB4 db4 = new DB4Shim();
         db4.RecoverHiSpeed(m_strDatabaseName, out nRecoverRC, m_strMachine == null ? "" : m_strMachine);
         ReleaseHelper.Release((DB4Shim)db4);
         db4 = null;	// get rid of it before we try to use it again
@@ -525,7 +525,7 @@ public partial class DB4 : IDisposable
             throw new DB4Exception(m_rm.GetString("MissingDBName"));
         }
         short nRenameRC;
-        IDB4SetRecordLogging db4SetRecLoging = (IDB4SetRecordLogging)new DB4Shim();
+        IDB4SetRecordLogging db4SetRecLoging = new DB4Shim();
         db4SetRecLoging.RenameDatabase(m_strDatabaseName, strNewDatabaseName, 
                                        strNewRecLogFileName == null ? "" : strNewRecLogFileName, 
                                        astrArchivedRecLogFiles == null ? new string[]{""} : astrArchivedRecLogFiles,
@@ -565,7 +565,7 @@ public partial class DB4 : IDisposable
         {
             throw new DB4Exception(m_rm.GetString("ObjectOpen"));
         }
-        IDB4 db4 = (IDB4)new DB4Shim();
+        IDB4 db4 = new DB4Shim();
         short nServStatRC;
         byte[] aStatData = new byte[1];
         short nAskVer = 3; // always try to get data on current version first
@@ -577,7 +577,7 @@ public partial class DB4 : IDisposable
 
         fixed(byte* pStatData = &aStatData[0])
         {
-            db4.ServerStats(pStatData, (uint)1, out nActualLth, out nNumFiles, nAskVer,
+            db4.ServerStats(pStatData, 1, out nActualLth, out nNumFiles, nAskVer,
                             out nServStatRC, m_strMachine == null ? "" : m_strMachine);
         }
         rc = (DB4RETCODES)nServStatRC;
@@ -591,7 +591,7 @@ public partial class DB4 : IDisposable
             nAskVer = 2;
             fixed(byte* pStatData = &aStatData[0])
             {
-                db4.ServerStats(pStatData, (uint)1, out nActualLth, out nNumFiles, nAskVer,
+                db4.ServerStats(pStatData, 1, out nActualLth, out nNumFiles, nAskVer,
                                 out nServStatRC, m_strMachine == null ? "" : m_strMachine);
             }
             rc = (DB4RETCODES)nServStatRC;
@@ -605,7 +605,7 @@ public partial class DB4 : IDisposable
                 nAskVer = 1;
                 fixed(byte* pStatData = &aStatData[0])
                 {
-                    db4.ServerStats(pStatData, (uint)1, out nActualLth, out nNumFiles, nAskVer,
+                    db4.ServerStats(pStatData, 1, out nActualLth, out nNumFiles, nAskVer,
                                     out nServStatRC, m_strMachine == null ? "" : m_strMachine);
                 }
                 rc = (DB4RETCODES)nServStatRC;
@@ -822,7 +822,7 @@ public partial class DB4 : IDisposable
         uint nChallenge = (uint)ecIn.nChallenge;
         //
         short nRC;
-        IDB4Encrypt db4Encrypt = (IDB4Encrypt)new DB4Shim();
+        IDB4Encrypt db4Encrypt = new DB4Shim();
         short nBufferLth;
         // The engine may write at most 100 characters. nBufferLth gives the real length, so only
         // that prefix becomes the token.
@@ -903,7 +903,7 @@ public partial class DB4 : IDisposable
         uint nChallenge = (uint)ecIn.nChallenge;
         //
         short nRC;
-        IDB4Encrypt db4Encrypt = (IDB4Encrypt)new DB4Shim();
+        IDB4Encrypt db4Encrypt = new DB4Shim();
         short nBufferLth;
         char[] aToken = new char[100];
         fixed(char* pToken = &aToken[0])

@@ -39,10 +39,10 @@ namespace LANNOLOR.DB4CLR
 		{
 			// Every accessor seeks absolutely before touching the stream, so callers need not
 			// track the shared position left by the previous call.
-			ms.Seek((long)(offset), System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// BinaryWriter writes Int32 little-endian, four bytes, overwriting rather than
 			// inserting within the page.
-			wr.Write((int)(val));
+			wr.Write(val);
 		}
 		/// <summary>
 		/// Write (an array of) Int32s
@@ -69,7 +69,7 @@ namespace LANNOLOR.DB4CLR
 		{
 			// Absolute seek keeps reads independent of where the last write left the stream
 			// position.
-			ms.Seek((long)(offset), System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			return br.ReadInt64();
 		}
 		/// <summary>
@@ -94,8 +94,8 @@ namespace LANNOLOR.DB4CLR
 		/// <param name="val">Int64 to be written to MemoryStream to which BinaryWriter connects</returns>
 		public static void PutLong(short offset, MemoryStream ms, BinaryWriter wr, long val)
 		{
-			ms.Seek((long)(offset), System.IO.SeekOrigin.Begin);
-			wr.Write((long)(val));
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
+			wr.Write(val);
 		}
 		/// <summary>
 		/// Write (an array of) Int64s
@@ -121,7 +121,7 @@ namespace LANNOLOR.DB4CLR
 		[CLSCompliant(false)]
 		public static ulong GetULong(short offset, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)(offset), System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			return br.ReadUInt64();
 		}
 		/// <summary>
@@ -148,8 +148,8 @@ namespace LANNOLOR.DB4CLR
 		[CLSCompliant(false)]
 		public static void PutULong(short offset, MemoryStream ms, BinaryWriter wr, ulong val)
 		{
-			ms.Seek((long)(offset), System.IO.SeekOrigin.Begin);
-			wr.Write((ulong)(val));
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
+			wr.Write(val);
 		}
 		/// <summary>
 		/// Write (an array of) UInt64s
@@ -175,7 +175,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>byte at offset in MemoryStream to which BinaryReader connects</returns>
 		public static byte GetByte(short offset, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			return br.ReadByte();
 		}
 		/// <summary>
@@ -200,8 +200,8 @@ namespace LANNOLOR.DB4CLR
 		/// <param name="val">byte to be written to MemoryStream to which BinaryWriter connects</returns>
 		public static void PutByte(short offset, MemoryStream ms, BinaryWriter wr, byte val)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
-			wr.Write((byte)val);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
+			wr.Write(val);
 		}
 		/// <summary>
 		/// Write (an array of) byte
@@ -227,7 +227,7 @@ namespace LANNOLOR.DB4CLR
 		[CLSCompliant(false)]
 		public static sbyte GetSByte(short offset, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			return br.ReadSByte();
 		}
 		/// <summary>
@@ -254,8 +254,8 @@ namespace LANNOLOR.DB4CLR
 		[CLSCompliant(false)]
 		public static void PutSByte(short offset, MemoryStream ms, BinaryWriter wr, sbyte val)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
-			wr.Write((sbyte)val);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
+			wr.Write(val);
 		}
 		/// <summary>
 		/// Write (an array of) sbyte
@@ -281,7 +281,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>char at offset in MemoryStream to which BinaryReader connects</returns>
 		public static char GetChar(short offset, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// ReadChar decodes using the reader's encoding, so the byte count consumed depends on
 			// how br was built; PutChar only stores chars that encode to one UTF-8 byte.
 			return br.ReadChar();
@@ -314,9 +314,9 @@ namespace LANNOLOR.DB4CLR
 			// slot of a one-byte-per-char array; 'A' passes, a character outside ASCII throws.
 			if (System.Text.Encoding.UTF8.GetByteCount(aChr) != 1)
 				throw new DB4Exception(m_rm.GetString("CharTooBig"));
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// Single-byte chars keep the written length at one byte, as the check above requires.
-			wr.Write((char)val);
+			wr.Write(val);
 		}
 		/// <summary>
 		/// Write (an array of) chars
@@ -349,7 +349,7 @@ namespace LANNOLOR.DB4CLR
 				return;
 			}
 			// Repeated char fields are written as one run of spaces starting at the field offset.
-			ms.Seek((long)aFlds[nIndex].nOffset,System.IO.SeekOrigin.Begin);
+			ms.Seek(aFlds[nIndex].nOffset,System.IO.SeekOrigin.Begin);
 			// One char per repetition; each space encodes as a single byte, so the run covers
 			// nReps bytes.
 			char[] aCh = new char[aFlds[nIndex].nReps];
@@ -366,7 +366,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>Decimal at offset in MemoryStream to which BinaryReader connects</returns>
 		public static decimal GetDecimal(short offset, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// Decimal layout is whatever DB4CLRUtil.ReadDecimal reads; the indexed overload
 			// assumes the element size reported by Marshal.SizeOf.
 			return DB4CLRUtil.ReadDecimal(br);
@@ -394,7 +394,7 @@ namespace LANNOLOR.DB4CLR
 		/// <param name="val">Decimal to be written to MemoryStream to which BinaryWriter connects</param>
 		public static void PutDecimal(short offset, MemoryStream ms, BinaryWriter wr, decimal val)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			DB4CLRUtil.WriteDecimal(wr, val);
 		}
 		/// <summary>
@@ -442,7 +442,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>Float at offset in MemoryStream to which BinaryReader connects</returns>
 		public static float GetFloat(short offset, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			return br.ReadSingle();
 		}
 		/// <summary>
@@ -467,7 +467,7 @@ namespace LANNOLOR.DB4CLR
 		/// <param name="val">Float to be written to MemoryStream to which BinaryWriter connects</param>
 		public static void PutFloat(short offset, MemoryStream ms, BinaryWriter wr, float val)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			wr.Write((float)val);
 		}
 		/// <summary>
@@ -513,7 +513,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>Double at offset in MemoryStream to which BinaryReader connects</returns>
 		public static double GetDouble(short offset, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			return br.ReadDouble();
 		}
 		/// <summary>
@@ -538,7 +538,7 @@ namespace LANNOLOR.DB4CLR
 		/// <param name="val">Double to be written to MemoryStream to which BinaryWriter connects</param>
 		public static void PutDouble(short offset, MemoryStream ms, BinaryWriter wr, double val)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			wr.Write((double)val);
 		}
 		/// <summary>
@@ -589,7 +589,7 @@ namespace LANNOLOR.DB4CLR
 			// value throws.
 			if (bit >= 0)
 				throw new DB4Exception(m_rm.GetString("BadBitFlgValue"));
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			byte b = br.ReadByte();
 			// Negating restores the mask, for example bit -4 tests mask 0x04.
 			byte test = (byte)(-bit);
@@ -631,7 +631,7 @@ namespace LANNOLOR.DB4CLR
 			// Same negative-mask rule as GetBitFlag.
 			if (bit >= 0)
 				throw new DB4Exception(m_rm.GetString("BadBitFlgValue"));
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// Read-modify-write: the byte holds other flags, so it is read first and only the
 			// masked bits change.
 			byte b = br.ReadByte();
@@ -700,7 +700,7 @@ namespace LANNOLOR.DB4CLR
 		public static void InitZero(DB4Fld[] aFlds, short nIndex, MemoryStream ms, BinaryReader br, BinaryWriter wr, IDB4Record rec)
 		{
 			// Move to the beginning of the field
-			ms.Seek((long)aFlds[nIndex].nOffset, System.IO.SeekOrigin.Begin);
+			ms.Seek(aFlds[nIndex].nOffset, System.IO.SeekOrigin.Begin);
 			// Field size is nLth * nReps bytes; a new byte array already holds zeros, so the whole
 			// span is written as zero.
 			byte[] a = new byte[aFlds[nIndex].nLth * aFlds[nIndex].nReps];
@@ -721,7 +721,7 @@ namespace LANNOLOR.DB4CLR
 		public static void InitBlankASCIIString(DB4Fld[] aFlds, short nIndex, MemoryStream ms, BinaryReader br, BinaryWriter wr, IDB4Record rec)
 		{
 			// Move to the beginning of the field
-			ms.Seek((long)aFlds[nIndex].nOffset, System.IO.SeekOrigin.Begin);
+			ms.Seek(aFlds[nIndex].nOffset, System.IO.SeekOrigin.Begin);
 			// Fills nLth * nReps bytes with ASCII spaces, the padding PutASCIIString writes.
 			for (int k = 0; k < (aFlds[nIndex].nLth * aFlds[nIndex].nReps); k++)
 				wr.Write((byte)(32));
@@ -738,7 +738,7 @@ namespace LANNOLOR.DB4CLR
 		public static void InitString(DB4Fld[] aFlds, short nIndex, MemoryStream ms, BinaryReader br, BinaryWriter wr, IDB4Record rec)
 		{
 			// Move to the beginning of the field
-			ms.Seek((long)aFlds[nIndex].nOffset, System.IO.SeekOrigin.Begin);
+			ms.Seek(aFlds[nIndex].nOffset, System.IO.SeekOrigin.Begin);
 			// Fills nLth * nReps bytes with zero, so GetString reads a zero leader and returns an
 			// empty string.
 			for (int k = 0; k < (aFlds[nIndex].nLth * aFlds[nIndex].nReps); k++)
@@ -758,7 +758,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>String at offset in MemoryStream to which BinaryReader connects</returns>
 		public static string GetString(short offset, short length, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// A two-byte little-endian leader gives the count of chars that follow.
 			uint nb = br.ReadUInt16();
 			// A zero leader, as left by InitString, yields an empty string.
@@ -806,10 +806,10 @@ namespace LANNOLOR.DB4CLR
 		{
 			// The UTF-8 byte count plus the two-byte leader must fit in length; for example "abc"
 			// needs 5 bytes.
-			int bytes = (int)(System.Text.Encoding.UTF8.GetByteCount(val));
+			int bytes = System.Text.Encoding.UTF8.GetByteCount(val);
 			if (bytes + 2 > length)
 				throw new DB4Exception(m_rm.GetString("StringTooLong"));
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// An empty string is stored as just a zero leader.
 			if (val.Length == 0)
 			{
@@ -856,7 +856,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>String at offset in MemoryStream to which BinaryReader connects</returns>
 		public static string GetASCIIString(short offset, short length, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// Reads exactly length bytes; a stream ending early gives a shorter array and so a
 			// shorter string.
 			byte[] arr = br.ReadBytes(length);
@@ -896,7 +896,7 @@ namespace LANNOLOR.DB4CLR
 		public static void PutASCIIString(short offset, short length, MemoryStream ms, BinaryWriter wr, string val)
 		{
 			// The field is overwritten whole: the value followed by space padding up to length.
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// String read are pretty-ed with all TRAILING spaces removed;
 			// e.g., "Yes  " is read to be "Yes"
 			// Now put the string back out with trailing spaces to 
@@ -945,7 +945,7 @@ namespace LANNOLOR.DB4CLR
 		/// <returns>String at offset in MemoryStream to which BinaryReader connects</returns>
 		public static string GetASCIIZString(short offset, short length, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// Reads the whole field, then cuts at the first zero.
 			byte[] arr = br.ReadBytes(length);
 			int k = 0;
@@ -988,7 +988,7 @@ namespace LANNOLOR.DB4CLR
 		/// <param name="val">String at offset to MemoryStream to which BinaryWriter connects</param>
 		public static void PutASCIIZString(short offset, short length, MemoryStream ms, BinaryWriter wr, string val)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// No terminator is appended; a string filling the field exactly has no zero after it,
 			// which GetASCIIZString accepts.
 			byte[] arr = Encoding.ASCII.GetBytes(val);
@@ -1031,7 +1031,7 @@ namespace LANNOLOR.DB4CLR
 		[CLSCompliant(false)]
 		public static uint GetUIntBE(short offset, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// t starts at the weight of the first, most significant byte; bytes 01 02 03 04 give
 			// 0x01020304.
 			uint	 n = 0,t = 1<<24;
@@ -1076,7 +1076,7 @@ namespace LANNOLOR.DB4CLR
 				arr[k] = (byte)((val) % (1<<8));
 				val >>= 8;
 			}
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			wr.Write(arr);
 		}
 		/// <summary>
@@ -1108,7 +1108,7 @@ namespace LANNOLOR.DB4CLR
 			BinaryReader tmp_br = new BinaryReader(tmp_ms);
 			// Starts at the last byte of the field and walks backward, so arr holds the bytes
 			// reversed into little-endian order.
-			ms.Seek((long)(offset+7), System.IO.SeekOrigin.Begin);
+			ms.Seek(offset+7, System.IO.SeekOrigin.Begin);
 			for(int k = 0;k < 8;k++)
 			{
 				arr[k] = br.ReadByte();
@@ -1152,7 +1152,7 @@ namespace LANNOLOR.DB4CLR
 				arr[k] = (byte)((val) % (1<<8));
 				val >>= 8;
 			}
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			wr.Write(arr);
 		}
 		/// <summary>
@@ -1179,7 +1179,7 @@ namespace LANNOLOR.DB4CLR
 		[CLSCompliant(false)]
 		public static ushort GetUShortBE(short offset, MemoryStream ms, BinaryReader br)
 		{
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// First byte weighs 256, second 1; bytes 12 34 give 0x1234.
 			ushort	 n = 0,t = 1<<8;
 			for (int k = 0; k < 2; k++)
@@ -1221,7 +1221,7 @@ namespace LANNOLOR.DB4CLR
 				arr[k] = (byte)((val) % (1<<8));
 				val >>= 8;
 			}
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			wr.Write(arr);
 		}
 		/// <summary>
@@ -1253,7 +1253,7 @@ namespace LANNOLOR.DB4CLR
 			BinaryReader tmp_br = new BinaryReader(tmp_ms);
 			// Reads from the last byte backward, reversing the big-endian bytes into little-endian
 			// arr.
-			ms.Seek((long)(offset+1), System.IO.SeekOrigin.Begin);
+			ms.Seek(offset+1, System.IO.SeekOrigin.Begin);
 			for(int k = 0;k < 2;k++)
 			{
 				arr[k] = br.ReadByte();
@@ -1294,7 +1294,7 @@ namespace LANNOLOR.DB4CLR
 			// BinaryWriter places the little-endian bytes in arr; writing them from last to first
 			// gives big-endian.
 			tmp_wr.Write(val);
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// The high byte arr[1] goes first.
 			for(int k = 1;k >= 0;k--)
 			{
@@ -1329,7 +1329,7 @@ namespace LANNOLOR.DB4CLR
 			BinaryReader tmp_br = new BinaryReader(tmp_ms);
 			// Starts at the last of four bytes and walks backward, reversing into little-endian
 			// order.
-			ms.Seek((long)(offset+3), System.IO.SeekOrigin.Begin);
+			ms.Seek(offset+3, System.IO.SeekOrigin.Begin);
 			for(int k = 0;k < 4;k++)
 			{
 				arr[k] = br.ReadByte();
@@ -1370,7 +1370,7 @@ namespace LANNOLOR.DB4CLR
 			BinaryWriter tmp_wr = new BinaryWriter(tmp_ms);
 			// arr receives the little-endian bytes; they are written out last to first.
 			tmp_wr.Write(val);
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// arr[3], the high byte, is written first.
 			for(int k = 3;k >= 0;k--)
 			{
@@ -1404,7 +1404,7 @@ namespace LANNOLOR.DB4CLR
 			MemoryStream tmp_ms = new MemoryStream(arr);
 			BinaryReader tmp_br = new BinaryReader(tmp_ms);
 			// Walks backward from the eighth byte to reverse into little-endian.
-			ms.Seek((long)(offset+7), System.IO.SeekOrigin.Begin);
+			ms.Seek(offset+7, System.IO.SeekOrigin.Begin);
 			for(int k = 0;k < 8;k++)
 			{
 				arr[k] = br.ReadByte();
@@ -1443,7 +1443,7 @@ namespace LANNOLOR.DB4CLR
 			BinaryWriter tmp_wr = new BinaryWriter(tmp_ms);
 			// arr receives the little-endian bytes, written out in reverse below.
 			tmp_wr.Write(val);
-			ms.Seek((long)offset, System.IO.SeekOrigin.Begin);
+			ms.Seek(offset, System.IO.SeekOrigin.Begin);
 			// arr[7], the high byte, is written first.
 			for(int k = 7;k >= 0;k--)
 			{

@@ -31,7 +31,7 @@ public partial class DB4 : IDisposable
                 break;
             default:
                 oSource = new object[fld.nReps];
-                Array.Copy((Array)(fld.oConstData), 0, (Array)oSource, 0, oSource.Length);
+                Array.Copy((Array)(fld.oConstData), 0, oSource, 0, oSource.Length);
                 break;
             }
 
@@ -383,8 +383,8 @@ public partial class DB4 : IDisposable
         // in. aRec must be at least nKeyLth bytes long.
         obj.InitKey();
 
-        byte[] abRC = new byte[(Int16)nKeyLth];
-        Array.Copy(aRec, 0, abRC, 0, (Int16)nKeyLth);
+        byte[] abRC = new byte[nKeyLth];
+        Array.Copy(aRec, 0, abRC, 0, nKeyLth);
 
         return abRC;
     }
@@ -536,7 +536,7 @@ public partial class DB4 : IDisposable
 
         for ( ; nCntr < nLen; nCntr++)
             {
-            abRC[nCntr] = (byte)32;
+            abRC[nCntr] = 32;
             }
 
         return abRC;

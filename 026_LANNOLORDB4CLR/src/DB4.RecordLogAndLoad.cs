@@ -30,7 +30,7 @@ namespace LANNOLOR.DB4CLR {
 
             // A fresh shim is created for this one call because this operation requires that no
             // database or record log object is open on this instance.
-            IDB4Encrypt db4 = (IDB4Encrypt)new DB4Shim();
+            IDB4Encrypt db4 = new DB4Shim();
             byte[] baBuffer = new byte[250];
             uint lTmp;
             short nRetCode;
@@ -236,7 +236,7 @@ namespace LANNOLOR.DB4CLR {
                 throw new DB4Exception(m_rm.GetString("MissingDBName"));
 
             short nRetCode;
-            IDB4SetRecordLogging db4 = (IDB4SetRecordLogging)new DB4Shim();
+            IDB4SetRecordLogging db4 = new DB4Shim();
             // An empty or null archive name is passed as null to the native side.
             db4.ResetRecordLog(m_strDatabaseName, 
                                 strArchive == null || strArchive.Length == 0 ? null : strArchive,
@@ -306,7 +306,7 @@ namespace LANNOLOR.DB4CLR {
                 throw new DB4Exception(m_rm.GetString("MissingDBName"));
 
             short nRetCode;
-            IDB4SetRecordLogging db4 = (IDB4SetRecordLogging)new DB4Shim();
+            IDB4SetRecordLogging db4 = new DB4Shim();
             db4.SetRecordLogging(m_strDatabaseName, (byte) (bActive ? 1 : 0), out nRetCode,
                 m_strMachine == null ? "" : m_strMachine);
             ReleaseHelper.Release((DB4Shim)db4);
@@ -377,7 +377,7 @@ namespace LANNOLOR.DB4CLR {
                 throw new DB4Exception(m_rm.GetString("MissingRecLogName"));
 
             short nRetCode;
-            IDB4SetRecordLogging2 db4 = (IDB4SetRecordLogging2)new DB4Shim();
+            IDB4SetRecordLogging2 db4 = new DB4Shim();
             // The create-new flag is passed to the native call as byte 1 or 0.
             db4.AttachRecLogFile(m_strDatabaseName, m_strRecLogFileName, 
                                     (byte) (bCreateNew ? 1 : 0), out nRetCode,
@@ -428,7 +428,7 @@ namespace LANNOLOR.DB4CLR {
                 throw new DB4Exception(m_rm.GetString("MissingDBName"));
 
             short nRetCode;
-            IDB4SetRecordLogging2 db4 = (IDB4SetRecordLogging2)new DB4Shim();
+            IDB4SetRecordLogging2 db4 = new DB4Shim();
             db4.DetachRecLogFile(m_strDatabaseName, out nRetCode,
                                     m_strMachine == null ? "" : m_strMachine);
             ReleaseHelper.Release((DB4Shim)db4);
@@ -482,7 +482,7 @@ namespace LANNOLOR.DB4CLR {
                 throw new DB4Exception(m_rm.GetString("MissingDBName"));
 
             short nRetCode;
-            IDB4Encrypt db4 = (IDB4Encrypt)new DB4Shim();
+            IDB4Encrypt db4 = new DB4Shim();
             db4.ChangeSecToken(m_strDatabaseName, strOldToken, strNewToken, out nRetCode,
                                 m_strMachine == null ? "" : m_strMachine);
             ReleaseHelper.Release((DB4Shim)db4);
@@ -529,7 +529,7 @@ namespace LANNOLOR.DB4CLR {
                 throw new DB4Exception(m_rm.GetString("MissingRecLogName"));
 
             short nRetCode;
-            IDB4Encrypt db4 = (IDB4Encrypt)new DB4Shim();
+            IDB4Encrypt db4 = new DB4Shim();
             db4.ChangeSecTokenLogFile(m_strRecLogFileName, strOldToken, strNewToken, out nRetCode,
                                         m_strMachine == null ? "" : m_strMachine);
             ReleaseHelper.Release((DB4Shim)db4);
@@ -741,7 +741,7 @@ namespace LANNOLOR.DB4CLR {
             if(nMaxBufSize > uint.MaxValue)
                 throw new DB4Exception(m_rm.GetString("MaxBuffTooLong"));
 
-            IDB4Encrypt db4 = (IDB4Encrypt)new DB4Shim();
+            IDB4Encrypt db4 = new DB4Shim();
             SDateTime sdtStart = new SDateTime(), sdtOnFile = new SDateTime();
             sdtStart.nYear = (short)dtStart.Year;
             sdtStart.nMonth = (sbyte)dtStart.Month;
@@ -916,7 +916,7 @@ namespace LANNOLOR.DB4CLR {
         // Loads a array of records. Records copied before insertion.
         private DB4RC Load(byte[] baRecs, byte nSizeFldLth, bool bCopy, 
                             out DB4LOADRESPONSE lrOut, bool bOutputWanted, bool bExcpOnly) {
-            return Load(baRecs, (long)baRecs.Length, nSizeFldLth, bCopy, out lrOut, bOutputWanted, bExcpOnly);
+            return Load(baRecs, baRecs.Length, nSizeFldLth, bCopy, out lrOut, bOutputWanted, bExcpOnly);
         }
         //----------------------------------------------------------
         private DB4RC Load(byte[] baRecs, long nBytesInArray, byte nSizeFldLth, bool bCopy, 
@@ -1070,7 +1070,7 @@ namespace LANNOLOR.DB4CLR {
             }
 
             // The size field length of 4 must match the 4-byte prefixes written above.
-            return Load(baAllRecs, (byte)4, bCopy, out lrOut, bOutputWanted, bExcpOnly);
+            return Load(baAllRecs, 4, bCopy, out lrOut, bOutputWanted, bExcpOnly);
         }
         //----------------------------------------------------------
         // This function takes an array of the simple DB4 Record objects and calls

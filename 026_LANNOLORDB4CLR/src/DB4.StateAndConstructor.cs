@@ -230,7 +230,7 @@ namespace LANNOLOR.DB4CLR
 		private string m_strMachine = "";
 		
 		// Recover stale locks option
-		private short m_nStaleTime = (short) 5;
+		private short m_nStaleTime = 5;
 
 		// Small Index and Free chain options
 		protected short m_nPercFreeData = -1;

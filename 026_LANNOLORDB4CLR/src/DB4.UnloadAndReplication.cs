@@ -959,7 +959,7 @@ namespace LANNOLOR.DB4CLR
             }
             catch (Exception e)
             {
-                throw new DB4Exception(m_rm.GetString("FailGettingLastestInterface"), (Exception)e);
+                throw new DB4Exception(m_rm.GetString("FailGettingLastestInterface"), e);
             }
             m_bCurrentDB4 = bR;
             return bR;

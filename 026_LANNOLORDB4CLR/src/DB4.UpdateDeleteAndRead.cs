@@ -259,7 +259,7 @@ namespace LANNOLOR.DB4CLR
 			{
 				IDB4UpdateEx iupdateRec;
 				iupdateRec= (IDB4UpdateEx) m_db4;
-				iupdateRec.Update( aKeyRec, (uint) uRecLth, (byte)( bProtect ? 1 : 0 ), (byte)( m_bSuppressRecLog ? 1 : 0 ), (byte)( m_bNonUpdRange ? 1 : 0 ), out nLogUserData );
+				iupdateRec.Update( aKeyRec, uRecLth, (byte)( bProtect ? 1 : 0 ), (byte)( m_bSuppressRecLog ? 1 : 0 ), (byte)( m_bNonUpdRange ? 1 : 0 ), out nLogUserData );
 			}
 			else
 			{
@@ -268,7 +268,7 @@ namespace LANNOLOR.DB4CLR
 				// A null user-data buffer is passed as a zero-length array, so the length cast and
 				// the call always get an array.
 				byte[] aUserData= m_abRecLogUserData == null ? new byte[0] : m_abRecLogUserData;
-				isetrlud.Update( aKeyRec, (uint) uRecLth, (byte)( bProtect ? 1 : 0 ), (byte)( m_bSuppressRecLog ? 1 : 0 ), (byte)( m_bNonUpdRange ? 1 : 0 ), (short) aUserData.Length, aUserData, out nLogUserData );
+				isetrlud.Update( aKeyRec, uRecLth, (byte)( bProtect ? 1 : 0 ), (byte)( m_bSuppressRecLog ? 1 : 0 ), (byte)( m_bNonUpdRange ? 1 : 0 ), (short) aUserData.Length, aUserData, out nLogUserData );
 				// The written flag is set only when the engine reports 0. If the call fails, the
 				// same user data is offered again on the next change.
 				if( nLogUserData == 0 )
@@ -332,7 +332,7 @@ namespace LANNOLOR.DB4CLR
 			// length) plus its own bytes. For example, records of 10 and 12 bytes need
 			// (5+10)+(5+12) = 32 bytes.
 			foreach( byte[] aKeyRec in baRecs )
-				nRecsLth+= (int) ( sizeof( uint ) + sizeof( byte ) + aKeyRec.Length );
+				nRecsLth+= sizeof( uint ) + sizeof( byte ) + aKeyRec.Length;
 
 			// The total is 0 only for an empty array, because every entry adds at least 5.
 			// Returning early here keeps the bulk call from pinning element 0 of an empty buffer,
@@ -496,7 +496,7 @@ namespace LANNOLOR.DB4CLR
 			if( uErrOffset == uint.MaxValue )
 				lErrOffset= -1;
 			else
-				lErrOffset= (long) uErrOffset;
+				lErrOffset= uErrOffset;
 
 			DB4RETCODES dr= (DB4RETCODES) nLogUserData;
 
@@ -1229,7 +1229,7 @@ namespace LANNOLOR.DB4CLR
 			{
 				// The record is written starting at nOffset, and the room given to the engine is
 				// whatever remains after that point. nOffset must lie inside aRecord.
-				byte* ptrBaRead= (byte*) ( pBaRead + nOffset );
+				byte* ptrBaRead= pBaRead + nOffset;
 				uint uRead;
 				m_db4.Read( (uint) m_nKeyLth, aKey2, ptrBaRead, out uRead, (uint) (aRecord.Length - nOffset), bProtect ? (byte) 1 : (byte) 0, out nReturnCode );
 				nRecLth= (int) uRead;
@@ -1797,7 +1797,7 @@ namespace LANNOLOR.DB4CLR
 			short nReturnCode;
 			fixed( byte* pBaRead= &aRecord[0] )
 			{
-				byte* ptrBaRead= (byte*) ( pBaRead + nOffset );
+				byte* ptrBaRead= pBaRead + nOffset;
 				uint uRecLth;
 				
 				// The space given to the engine is the array length minus nOffset. For example, a

@@ -56,8 +56,8 @@ namespace LANNOLOR.DB4CLR
                 // The elements are copied into an object array so that each one is boxed and
                 // Convert can accept whatever element type the constant array was built with.
                 // Array.Copy throws if the source holds fewer than nReps elements.
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutByte((short)(aFlds[nIndex].nOffset + i), ms, wr, Convert.ToByte(Convert.ToUInt16(ao[i])));
@@ -69,8 +69,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutChar(aFlds[nIndex].nOffset, ms, wr, (char)aFlds[nIndex].oConstData);
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutChar((short)(aFlds[nIndex].nOffset + i), ms, wr, Convert.ToChar(ao[i]));
@@ -82,8 +82,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutSByte(aFlds[nIndex].nOffset, ms, wr, (sbyte)aFlds[nIndex].oConstData);
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutSByte((short)(aFlds[nIndex].nOffset + i), ms, wr, Convert.ToSByte(Convert.ToInt32(ao[i])));
@@ -95,8 +95,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutShort(aFlds[nIndex].nOffset, ms, wr, (short)aFlds[nIndex].oConstData);
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutShort((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(short))), ms , wr, Convert.ToInt16(Convert.ToInt32(ao[i])));
@@ -108,8 +108,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutUShort(aFlds[nIndex].nOffset, ms, wr, Convert.ToUInt16(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutUShort((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(ushort))), ms, wr, Convert.ToUInt16(ao[i]));
@@ -121,8 +121,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutInt(aFlds[nIndex].nOffset, ms, wr, Convert.ToInt32(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutInt((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(int))), ms, wr, Convert.ToInt32(ao[i]));
@@ -134,8 +134,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutUInt(aFlds[nIndex].nOffset, ms, wr, Convert.ToUInt32(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutUInt((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(uint))), ms, wr, Convert.ToUInt32(ao[i]));
@@ -147,8 +147,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutLong(aFlds[nIndex].nOffset, ms, wr, Convert.ToInt64(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutLong((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(long))), ms, wr, Convert.ToInt64(ao[i]));
@@ -160,8 +160,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutULong(aFlds[nIndex].nOffset, ms, wr, Convert.ToUInt64(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutULong((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(ulong))), ms, wr, Convert.ToUInt64(ao[i]));
@@ -173,8 +173,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutShortBE(aFlds[nIndex].nOffset, ms, wr, (short)aFlds[nIndex].oConstData);
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutShortBE((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(short))), ms, wr, Convert.ToInt16(Convert.ToInt32(ao[i])));
@@ -186,8 +186,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutUShortBE(aFlds[nIndex].nOffset, ms, wr, Convert.ToUInt16(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutUShortBE((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(ushort))), ms, wr, Convert.ToUInt16(ao[i]));
@@ -199,8 +199,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutIntBE(aFlds[nIndex].nOffset, ms, wr, Convert.ToInt32(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutIntBE((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(int))), ms, wr, Convert.ToInt32(ao[i]));
@@ -212,8 +212,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutUIntBE(aFlds[nIndex].nOffset, ms, wr, Convert.ToUInt32(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutUIntBE((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(uint))), ms, wr, Convert.ToUInt32(ao[i]));
@@ -225,8 +225,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutLongBE(aFlds[nIndex].nOffset, ms, wr, Convert.ToInt64(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutLongBE((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(long))), ms, wr, Convert.ToInt64(ao[i]));
@@ -238,8 +238,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutULongBE(aFlds[nIndex].nOffset, ms, wr, Convert.ToUInt64(aFlds[nIndex].oConstData));
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutULongBE((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(ulong))), ms, wr, Convert.ToUInt64(ao[i]));
@@ -271,8 +271,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutDecimal(aFlds[nIndex].nOffset, ms, wr, (decimal)aFlds[nIndex].oConstData);
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutDecimal((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(decimal))), ms, wr, Convert.ToDecimal(ao[i]));
@@ -284,8 +284,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutDouble(aFlds[nIndex].nOffset, ms, wr, (double)aFlds[nIndex].oConstData);
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutDouble((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(double))), ms, wr, Convert.ToDouble(ao[i]));
@@ -297,8 +297,8 @@ namespace LANNOLOR.DB4CLR
                 DB4.PutFloat(aFlds[nIndex].nOffset, ms, wr, (float)aFlds[nIndex].oConstData);
             else
             {
-                object[] ao = new object[(int)aFlds[nIndex].nReps];
-                Array.Copy((Array)aFlds[nIndex].oConstData, (Array)ao, ao.Length);
+                object[] ao = new object[aFlds[nIndex].nReps];
+                Array.Copy((Array)aFlds[nIndex].oConstData, ao, ao.Length);
 
                 for (int i = 0; i < aFlds[nIndex].nReps; i++)
                     DB4.PutFloat((short)(aFlds[nIndex].nOffset + i * Marshal.SizeOf(typeof(float))), ms, wr, Convert.ToSingle(ao[i]));
@@ -376,7 +376,7 @@ namespace LANNOLOR.DB4CLR
         internal static short BytesOfBits(short nBits)
         {
             if (nBits < 1)
-                return (short)0;
+                return 0;
 
             return (short)((nBits - 1) / 8 + 1);
         }
@@ -398,7 +398,7 @@ namespace LANNOLOR.DB4CLR
                 // repetitions clear 2 bytes.
                 for (j = 0; j < DB4.BytesOfBits(aFlds[nIndex].nReps); j++)
                 {
-                    DB4.PutByte((short)(aFlds[nIndex].nOffset + j), ms, wr, (byte)0);
+                    DB4.PutByte((short)(aFlds[nIndex].nOffset + j), ms, wr, 0);
                 }
 
                 bool[] abFlag = (bool[])aFlds[nIndex].oConstData;
@@ -406,7 +406,7 @@ namespace LANNOLOR.DB4CLR
                 // therefore lands in byte i / 8 under mask 0x80 >> (i % 8). With 10 flags, flags 0
                 // to 7 use the first byte and flags 8 and 9 use masks 0x80 and 0x40 of the next
                 // byte.
-                byte uMask = (byte)0x80;
+                byte uMask = 0x80;
 
                 short nByteOffset = aFlds[nIndex].nOffset;
 
@@ -422,7 +422,7 @@ namespace LANNOLOR.DB4CLR
                     if (uMask == 0)
                     {
                         ++nByteOffset;
-                        uMask = (byte)0x80;
+                        uMask = 0x80;
                     }
                 }
             }
@@ -436,7 +436,7 @@ namespace LANNOLOR.DB4CLR
         /// </summary>
         public static DateTime GetDateTime(short offset, MemoryStream ms, BinaryReader br)
         {
-            ms.Seek((long)offset, SeekOrigin.Begin);
+            ms.Seek(offset, SeekOrigin.Begin);
             // The 8 bytes are read as ticks, which mirrors PutDateTime. Fewer than 8 bytes left in
             // the stream throws EndOfStreamException.
             return new DateTime(br.ReadInt64());
@@ -454,7 +454,7 @@ namespace LANNOLOR.DB4CLR
 
         public static void PutDateTime(short offset, MemoryStream ms, BinaryWriter wr, DateTime val)
         {
-            ms.Seek((long)offset, SeekOrigin.Begin);
+            ms.Seek(offset, SeekOrigin.Begin);
             wr.Write(val.Ticks);
         }
 
@@ -465,7 +465,7 @@ namespace LANNOLOR.DB4CLR
 
          public static short GetShort(short offset, MemoryStream ms, BinaryReader br)
         {
-            ms.Seek((long)offset, SeekOrigin.Begin);
+            ms.Seek(offset, SeekOrigin.Begin);
             return br.ReadInt16();
         }
 
@@ -476,7 +476,7 @@ namespace LANNOLOR.DB4CLR
 
         public static void PutShort(short offset, MemoryStream ms, BinaryWriter wr, short val)
         {
-            ms.Seek((long)offset, SeekOrigin.Begin);
+            ms.Seek(offset, SeekOrigin.Begin);
             wr.Write(val);
         }
 
@@ -489,7 +489,7 @@ namespace LANNOLOR.DB4CLR
         [CLSCompliant(false)]
         public static ushort GetUShort(short offset, MemoryStream ms, BinaryReader br)
         {
-            ms.Seek((long)offset, SeekOrigin.Begin);
+            ms.Seek(offset, SeekOrigin.Begin);
             return br.ReadUInt16(); 
         }
 
@@ -502,7 +502,7 @@ namespace LANNOLOR.DB4CLR
         [CLSCompliant(false)]
         public static void PutUShort(short offset, MemoryStream ms, BinaryWriter wr, ushort val)
         {
-            ms.Seek((long)offset, SeekOrigin.Begin);
+            ms.Seek(offset, SeekOrigin.Begin);
             wr.Write(val);
         }
 
@@ -515,7 +515,7 @@ namespace LANNOLOR.DB4CLR
         [CLSCompliant(false)]
         public static uint GetUInt(short offset, MemoryStream ms, BinaryReader br)
         {
-            ms.Seek((long)offset, SeekOrigin.Begin);
+            ms.Seek(offset, SeekOrigin.Begin);
             return br.ReadUInt32();
         }
 
@@ -528,7 +528,7 @@ namespace LANNOLOR.DB4CLR
         [CLSCompliant(false)]
         public static void PutUInt(short offset, MemoryStream ms, BinaryWriter wr, uint val)
         {
-            ms.Seek((long)offset, SeekOrigin.Begin);
+            ms.Seek(offset, SeekOrigin.Begin);
             wr.Write(val);
         }
 
@@ -545,7 +545,7 @@ namespace LANNOLOR.DB4CLR
         /// </summary>
         public static char[] GetCharArray(short nOffset, short nLth, MemoryStream ms, BinaryReader br)
         {
-            ms.Seek((long)nOffset, SeekOrigin.Begin);
+            ms.Seek(nOffset, SeekOrigin.Begin);
             // Near the end of the stream ReadChars can return fewer than nLth characters. How many
             // bytes nLth characters span depends on the reader's encoding.
             return br.ReadChars(nLth);
@@ -568,7 +568,7 @@ namespace LANNOLOR.DB4CLR
             // written and then padded.
             if (nLth < value.Length)
                 throw new DB4Exception(LookUpExpString("SetArrayTooLong"));
-            ms.Seek((long)nOffset, SeekOrigin.Begin);
+            ms.Seek(nOffset, SeekOrigin.Begin);
             // n is the smaller of nLth and the value length. Because of the check above, n always
             // equals value.Length here.
             int n = nLth;
@@ -603,7 +603,7 @@ namespace LANNOLOR.DB4CLR
         /// </summary>
         public static byte[] GetByteArray(short nOffset, short nLth, MemoryStream ms, BinaryReader br)
         {
-            ms.Seek((long)nOffset, SeekOrigin.Begin);
+            ms.Seek(nOffset, SeekOrigin.Begin);
             return br.ReadBytes(nLth);
         }
 
@@ -624,7 +624,7 @@ namespace LANNOLOR.DB4CLR
             // with zero bytes up to nLth.
             if (nLth < value.Length)
                 throw new DB4Exception(LookUpExpString("SetArrayTooLong"));
-            ms.Seek((long)nOffset, SeekOrigin.Begin);
+            ms.Seek(nOffset, SeekOrigin.Begin);
             int n = nLth;
             if (nLth > value.Length)
                 n = value.Length;
@@ -674,7 +674,7 @@ namespace LANNOLOR.DB4CLR
         public static int GetInt(short offset, MemoryStream ms, BinaryReader br)
         {
             // Reads 4 bytes. If fewer remain in the stream, this throws EndOfStreamException.
-            ms.Seek((long)offset, SeekOrigin.Begin);
+            ms.Seek(offset, SeekOrigin.Begin);
             return br.ReadInt32();
         }
     }

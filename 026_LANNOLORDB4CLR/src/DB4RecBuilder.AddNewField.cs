@@ -96,11 +96,11 @@ namespace LANNOLOR.DB4CLR
                             // BooleanString accepts strings that match the false or true value
                             // lists. Matched strings become real bools, so the stored constant has
                             // the same form as for Boolean.
-                            var bfArr = new object[(int)ffa.nReps];
+                            var bfArr = new object[ffa.nReps];
                             if (ffa.nReps < 2)
                                 bfArr[0] = ffa.oConst;
                             else
-                                Array.Copy((Array)ffa.oConst, bfArr, (int)ffa.nReps);
+                                Array.Copy((Array)ffa.oConst, bfArr, ffa.nReps);
 
                             bool bComplete = false;
                             for (int i = 0; i < bfArr.Length; i++)
@@ -235,7 +235,7 @@ namespace LANNOLOR.DB4CLR
                             else
                             {
                                 arDcml = new object[ffa.nReps];
-                                Array.Copy((Array)ffa.oConst, 0, arDcml, 0, (int)ffa.nReps);
+                                Array.Copy((Array)ffa.oConst, 0, arDcml, 0, ffa.nReps);
                             }
                             foreach (object o in arDcml)
                             {
@@ -253,7 +253,7 @@ namespace LANNOLOR.DB4CLR
                             if (ffa.nReps < 2)
                                 arFltDbl[0] = ffa.oConst;
                             else
-                                Array.Copy((Array)ffa.oConst, 0, arFltDbl, 0, (int)ffa.nReps);
+                                Array.Copy((Array)ffa.oConst, 0, arFltDbl, 0, ffa.nReps);
 
                             foreach (object o in arFltDbl)
                             {
@@ -280,7 +280,7 @@ namespace LANNOLOR.DB4CLR
                             if (ffa.nReps < 2)
                                 oaEV[0] = ffa.oConst;
                             else
-                                Array.Copy((Array)ffa.oConst, 0, oaEV, 0, (int)ffa.nReps);
+                                Array.Copy((Array)ffa.oConst, 0, oaEV, 0, ffa.nReps);
 
                             for (int i = 0; i < ffa.nReps; i++)
                             {
@@ -348,7 +348,7 @@ namespace LANNOLOR.DB4CLR
                             if (ffa.nReps < 2)
                                 aofInt[0] = ffa.oConst;
                             else
-                                Array.Copy((Array)ffa.oConst, 0, aofInt, 0, (int)ffa.nReps);
+                                Array.Copy((Array)ffa.oConst, 0, aofInt, 0, ffa.nReps);
 
                             foreach (object o in aofInt)
                             {

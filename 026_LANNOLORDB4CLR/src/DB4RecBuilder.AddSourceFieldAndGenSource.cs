@@ -90,7 +90,7 @@ namespace LANNOLOR.DB4CLR
 				if( bFound)
 				{
 					string strError = "Field {0}:  Type {1} not allowed in key fields.  In class defined starting at {2}[{3}]";
-					object [] oaErrorData = { fi.Name, FldTypeName(fldAttr.FieldType), strSrc, (object) nLine};
+					object [] oaErrorData = { fi.Name, FldTypeName(fldAttr.FieldType), strSrc, nLine};
 					Console.WriteLine( strError, oaErrorData);
 					return 2;
 				}
@@ -181,7 +181,7 @@ namespace LANNOLOR.DB4CLR
 				// A repeated boolean occupies whole bytes computed from the bit count by
 				// DB4.BytesOfBits; a single boolean gets nLen 0 and takes no bytes of its own.
 				if( fldAttr.Reps >= 2)
-					fb.nLen = (short) DB4.BytesOfBits( fldAttr.Reps);
+					fb.nLen = DB4.BytesOfBits( fldAttr.Reps);
 				else
 					fb.nLen = 0;
 				break;
@@ -600,7 +600,7 @@ namespace LANNOLOR.DB4CLR
 					if( null != astrValues[0])
 					{
 						string strError = "Multiple {0} PrimaryValue attributes specified for field {1}.  Class defined starting at {2}[{3}]";
-						object [] oaErrorData = { astrDefaults[0], fi.Name, strSrc, (object) nLine};
+						object [] oaErrorData = { astrDefaults[0], fi.Name, strSrc, nLine};
 						Console.WriteLine( strError, oaErrorData);
 						return 2;
 					}
@@ -611,7 +611,7 @@ namespace LANNOLOR.DB4CLR
 			if( null == astrValues[0])
 			{
 				string strError = "{0} PrimaryValue attribute missing for field {1}.  Class defined starting at {2}[{3}]";
-				object [] oaErrorData = { astrDefaults[0], fi.Name, strSrc, (object) nLine};
+				object [] oaErrorData = { astrDefaults[0], fi.Name, strSrc, nLine};
 				Console.WriteLine( strError, oaErrorData);
 				return 2;
 			}

@@ -519,7 +519,7 @@ public partial class DB4RecBuilder {
 				if ( asmFld.nReps < 2 )
 					bSaved = (bool)genFld.oConst;
 				else
-					bSaved = (bool)((bool[])genFld.oConst)[i];
+					bSaved = ((bool[])genFld.oConst)[i];
 
 				//  Convert string to boolean if possible
 				bool bNew = false;

@@ -154,27 +154,27 @@ namespace LANNOLOR.DB4CLR
       /// <summary>
       /// The file is a directory.
       /// </summary>
-      eDirectory = (byte)0x01,
+      eDirectory = 0x01,
       /// <summary>
       /// The file is remote.
       /// </summary>
-      eRemote = (byte)0x02,
+      eRemote = 0x02,
       /// <summary>
       /// The file is hidden.
       /// </summary>
-      eHidden = (byte)0x04,
+      eHidden = 0x04,
       /// <summary>
       /// The file is a system file.
       /// </summary>
-      eSystem = (byte)0x08,
+      eSystem = 0x08,
       /// <summary>
       /// The file is read-only.
       /// </summary>
-      eReadOnly = (byte)0x10,
+      eReadOnly = 0x10,
       /// <summary>
       /// The file has the archive flag set.
       /// </summary>
-      eArchive = (byte)0x20
+      eArchive = 0x20
     }
     /// <summary>
     /// File name.
