@@ -452,7 +452,7 @@ namespace LANNOLOR.Common
 				// Each packed field begins with one header byte: bits 7-5 hold the packed type,
 				// bit 4 says a second length byte follows, and bits 3-0 hold the length or its
 				// high nibble. For example, 0xB2 0x14 is type 5 with length (2 << 8) | 0x14 = 532.
-				int type = (int) (b & 224);
+				int type = b & 224;
 				byte ext = (byte) ( b & 16);
 				int len = b & 15;
 				type >>= 5;
@@ -1259,7 +1259,7 @@ namespace LANNOLOR.Common
 			_rec_ms.Seek(field_offset, SeekOrigin.Begin);
 			// With Encoding.Default, one character per byte is assumed. Multi-byte characters
 			// would throw off reads that depend on field width.
-			string s = new string(_rec_br.ReadChars((int)mi.len));;
+			string s = new string(_rec_br.ReadChars(mi.len));;
 			// Blank or all-NUL text reads as 0, so a cleared Number field gives 0.
 			string d = s.TrimEnd(' ', '\0');
 			if (d.Length > 0) 
@@ -1293,11 +1293,11 @@ namespace LANNOLOR.Common
 			// field width.
 			if (_trim_strings)
 			{
-				s = new string(_rec_br.ReadChars((int)mi.len)).TrimEnd(' ', '\0');
+				s = new string(_rec_br.ReadChars(mi.len)).TrimEnd(' ', '\0');
 			}
 			else
 			{
-				s = new string(_rec_br.ReadChars((int)mi.len));
+				s = new string(_rec_br.ReadChars(mi.len));
 				s = s.Replace('\0', ' ');
 			}
 			return s;
@@ -1319,7 +1319,7 @@ namespace LANNOLOR.Common
 			}
 			int field_offset = _offsets[field_id][repeat_number];
 			_rec_ms.Seek(field_offset, SeekOrigin.Begin);
-			return _rec_br.ReadBytes((int)mi.len);
+			return _rec_br.ReadBytes(mi.len);
 		}
 
 		/// <summary> Retrieve a date field from the native form of this record.
@@ -1371,7 +1371,7 @@ namespace LANNOLOR.Common
 					}
 					else if (mi.len == 4)
 					{
-						val = (int)0;
+						val = 0;
 					}
 					else if (mi.len == 8)
 					{
@@ -1386,7 +1386,7 @@ namespace LANNOLOR.Common
 					val = new byte[mi.len];
 					break;
 				case FieldType.Character:
-					val = new string(' ', (int)mi.len);
+					val = new string(' ', mi.len);
 					break;
 				case FieldType.Date:
 					val = DateTime.MinValue;				
@@ -2154,7 +2154,7 @@ namespace LANNOLOR.Common
 					if ((r < repeat_groups - 1) || (i < field_id - repeat_to_id - 1))
 					{
 						byte b = br.ReadByte();
-						int type = (int) (b & 224);
+						int type = b & 224;
 						byte ext = (byte) ( b & 16);
 						int len = b & 15;
 						type >>= 5;

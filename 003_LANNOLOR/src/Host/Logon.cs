@@ -20,7 +20,7 @@ namespace LANNOLOR.Host
 				do {
 					prev_handler = LogonDelegates;
 					handler = (LogonEventCallback)System.Delegate.Combine(prev_handler,value);
-					handler = (LogonEventCallback)System.Threading.Interlocked.CompareExchange(ref LogonDelegates,handler,prev_handler);
+					handler = System.Threading.Interlocked.CompareExchange(ref LogonDelegates,handler,prev_handler);
 				} while (handler != prev_handler);
 			}
 			remove {
@@ -28,7 +28,7 @@ namespace LANNOLOR.Host
 				do {
 					prev_handler = LogonDelegates;
 					handler = (LogonEventCallback)System.Delegate.Remove(prev_handler,value);
-					handler = (LogonEventCallback)System.Threading.Interlocked.CompareExchange(ref LogonDelegates,handler,prev_handler);
+					handler = System.Threading.Interlocked.CompareExchange(ref LogonDelegates,handler,prev_handler);
 				} while (handler != prev_handler);
 			}
 		}
@@ -534,7 +534,7 @@ namespace LANNOLOR.Host
                     using (var bw = new BinaryWriter(ms, Encoding.ASCII))
                     {
                         bw.Write((byte)100);              //get 100 record
-                        bw.Write(System.Net.IPAddress.HostToNetworkOrder((short)inst));
+                        bw.Write(System.Net.IPAddress.HostToNetworkOrder(inst));
                         bw.Write(padded_user_id.ToCharArray());
                         bw.Close();
                         ms.Close();

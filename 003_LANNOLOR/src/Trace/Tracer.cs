@@ -596,7 +596,7 @@ namespace LANNOLOR.Trace
 				Marshal.Copy(msg, 0, new IntPtr(memPool + offset + 4), len);
 
 				// null-terminate the array
-				pLen = (int*)((byte*)(memPool + offset + 4) + len);
+				pLen = (int*)((memPool + offset + 4) + len);
 				*pLen = 0;
 			}
 

@@ -665,7 +665,7 @@ namespace LANNOLOR.Database.Conversion {
 
 			for (int i = 0; i < ds.RecordTypes.Length; i++)
 			{
-				ISQLLoader sl = (ISQLLoader)new SQLLoader();
+				ISQLLoader sl = new SQLLoader();
 
 				string tablename = (string)(ds.RecordTypes[i].Properties[OutputTableNameProp]);
 
