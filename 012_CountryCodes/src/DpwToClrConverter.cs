@@ -305,9 +305,9 @@ namespace CountryCodes
                                 if (tstrCounts.ContainsKey(dpw.herd))
                                 {
                                     SortedDictionary<short, Dictionary<string, int>> hrd = tstrCounts[dpw.herd];
-                                    if (hrd.ContainsKey((short)dpw.tstrng))
+                                    if (hrd.ContainsKey(dpw.tstrng))
                                     {
-                                        Dictionary<string, int> str = hrd[(short)dpw.tstrng];
+                                        Dictionary<string, int> str = hrd[dpw.tstrng];
                                         if (str.ContainsKey(ss))
                                         {
                                             str[ss]++;
@@ -321,7 +321,7 @@ namespace CountryCodes
                                     {
                                         Dictionary<string, int> str = new Dictionary<string, int>();
                                         str.Add(ss, 1);
-                                        hrd.Add((short)dpw.tstrng, str); 
+                                        hrd.Add(dpw.tstrng, str); 
                                     }
                                 }
                                 else
@@ -329,7 +329,7 @@ namespace CountryCodes
                                     SortedDictionary<short, Dictionary<string, int>> hrd = new SortedDictionary<short, Dictionary<string, int>>();
                                     Dictionary<string, int> str = new Dictionary<string, int>();
                                     str.Add(ss, 1);
-                                    hrd.Add((short)dpw.tstrng, str);
+                                    hrd.Add(dpw.tstrng, str);
                                     tstrCounts.Add(dpw.herd, hrd);
                                 }
                                 
@@ -650,7 +650,7 @@ namespace CountryCodes
                 mx.Hfr = hfrc;
                 mx.Ctl = mw.ctl;
                 mx.versn = mw.versn;
-                mx.clvpstr = (short)mw.clvpstr;
+                mx.clvpstr = mw.clvpstr;
                 mx.tstdt = mw.tstdt;
                 mx.ptstdt = mw.ptstdt;
                 mx.lastdt = mw.lastdt;
@@ -659,9 +659,9 @@ namespace CountryCodes
                 mx.tstrg = mw.tstrg;
                 mx.pstrg_h = mw.pstrg_h;
                 mx.tstrg_h = mw.tstrg_h;
-                mx.drystr = (short)mw.drystr;
-                mx.fshstr = (short)mw.fshstr;
-                mx.fshstr_h = (short)mw.fshstr_h;
+                mx.drystr = mw.drystr;
+                mx.fshstr = mw.fshstr;
+                mx.fshstr_h = mw.fshstr_h;
                 mx.tstday = mw.tstday;
                 mx.relval = mw.relval;
                 mx.dysopn = mw.dysopn;
@@ -880,8 +880,8 @@ namespace CountryCodes
                 mx.dayscc = mw.dayscc;
                 mx.verconc = 0;
                 mx.ltstdte = mw.ltstdte;
-                mx.pstrng = (short)mw.pstrng;
-                mx.tstrng = (short)mw.tstrng;
+                mx.pstrng = mw.pstrng;
+                mx.tstrng = mw.tstrng;
                 mx.lastupd = mw.lastupd;
                 mx.birthd = mw.birthd;
                 mx.lactno = mw.lactno;
@@ -1661,9 +1661,9 @@ namespace CountryCodes
                     dpxProd.Ctl = pv0.ctl;
                     dpxProd.date = pv0.date;
                     dpxProd.mno = pv0.mno;
-                    dpxProd.tstr = (short)pv0.tstr;
-                    dpxProd.fat = (short)pv0.fat;
-                    dpxProd.pro = (short)pv0.pro;
+                    dpxProd.tstr = pv0.tstr;
+                    dpxProd.fat = pv0.fat;
+                    dpxProd.pro = pv0.pro;
                     dpxProd.scc = pv0.scc;
                     dpxProd.pcar = pv0.pcar;
                     dpxProd.tcar = pv0.tcar;
@@ -1700,7 +1700,7 @@ namespace CountryCodes
                     dpxProd.Ctl = pv1.ctl;
                     dpxProd.date = pv1.date;
                     dpxProd.mno = pv1.mno;
-                    dpxProd.tstr = (short)pv1.tstr;
+                    dpxProd.tstr = pv1.tstr;
                     dpxProd.mlk1 = pv1.mlk1;
                     dpxProd.mlk2 = pv1.mlk2;
                     dpxProd.mlk3 = pv1.mlk3;
@@ -1751,7 +1751,7 @@ namespace CountryCodes
                     dpxProd.Ctl = pv.lCtl;
                     dpxProd.date = pv.lDate;
                     dpxProd.MilkingTime = pv.MilkingTime;
-                    dpxProd.tstr = (short)pv.tstr;
+                    dpxProd.tstr = pv.tstr;
                     dpxProd.milk = pv.Milk;
                     dpxProd.AvgMilk = pv.AvgMilk;
                     dpxProd.TimeId = pv.TimeId;
@@ -2135,7 +2135,7 @@ namespace CountryCodes
                                                 errf = dpuMaster.Read(dpw);
                                                 if (errf == DB4RC.SUCCESS)
                                                 {
-                                                    rfid.tstrng = (short)dpw.tstrng;
+                                                    rfid.tstrng = dpw.tstrng;
                                                 }
                                             }
                                             if (errf == DB4RC.SUCCESS)
@@ -2228,7 +2228,7 @@ namespace CountryCodes
                                             errf = dpuMaster.Read(dpw);
                                             if (errf == DB4RC.SUCCESS)
                                             {
-                                                rfid.tstrng = (short)dpw.tstrng;
+                                                rfid.tstrng = dpw.tstrng;
                                             }
                                         }
                                         if (errf == DB4RC.SUCCESS)
@@ -2346,7 +2346,7 @@ namespace CountryCodes
                 else if (ndx[0] == 12 && ndx[14] == 0 && ndx[15] == 22)
                 {
                     udfType = new RENREVIO.Common.Dpw.Cow.DB4Recs.UDef12();
-                    udfType.SetByteArray(ndx, (short)19);
+                    udfType.SetByteArray(ndx, 19);
                 }
             }
             catch (DB4Exception)
