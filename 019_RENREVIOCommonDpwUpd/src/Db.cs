@@ -572,7 +572,7 @@ namespace RENREVIO.Common.Dpw.Upd
                     UEnr record = (UEnr) dbRecord[4];
                     if (StartDateTime > DateTime.MinValue)
                     {
-                        time = DateMethods.ClaToDateTime((int) record.lDate);
+                        time = DateMethods.ClaToDateTime(record.lDate);
                         // lTime is multiplied by 1000 before it is added as ticks, where 1 tick is
                         // 100 ns. That means one unit of lTime is 100 µs, so 10,000,000 adds one
                         // second.
@@ -588,7 +588,7 @@ namespace RENREVIO.Common.Dpw.Upd
                     }
                     if (EndDateTime > DateTime.MinValue)
                     {
-                        time = DateMethods.ClaToDateTime((int) record.lDate);
+                        time = DateMethods.ClaToDateTime(record.lDate);
                         var ticks = Convert.ToInt64(record.lTime);
                         ticks *= 1000L;
                         time = time.AddTicks(ticks);
@@ -623,7 +623,7 @@ namespace RENREVIO.Common.Dpw.Upd
                     UDefLC rc2 = (UDefLC) dbRecord[8];
                     if (StartDateTime > DateTime.MinValue)
                     {
-                        time = DateMethods.ClaToDateTime((int) rc2.lDate);
+                        time = DateMethods.ClaToDateTime(rc2.lDate);
                         if (time < StartDateTime)
                         {
                             continue;
@@ -631,7 +631,7 @@ namespace RENREVIO.Common.Dpw.Upd
                     }
                     if (EndDateTime > DateTime.MinValue)
                     {
-                        time = DateMethods.ClaToDateTime((int) rc2.lDate);
+                        time = DateMethods.ClaToDateTime(rc2.lDate);
                         if (time > EndDateTime)
                         {
                             continue;
