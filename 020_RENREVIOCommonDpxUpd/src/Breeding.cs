@@ -130,7 +130,7 @@ namespace RENREVIO.Common.DpxUpd
 				health.Add(3, note);
 				health.Add(2, brdDate);
 				health.Add(4, tech);
-				health.Apply(ref cow, ref dbCow, ref dbRepro, Dates.ConvertToDateTime((long)brdDateInt), note);
+				health.Apply(ref cow, ref dbCow, ref dbRepro, Dates.ConvertToDateTime(brdDateInt), note);
 			}
 
 			undoRec.Add(199, "U");

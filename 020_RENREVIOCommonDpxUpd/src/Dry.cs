@@ -172,7 +172,7 @@ namespace RENREVIO.Common.DpxUpd
                 if (CowStatus == Cow_Status.Dry || CowStatus == Cow_Status.PurchasedDry || CowStatus == Cow_Status.PurchasedInMilk)
                 {
                     pMaster.status = "6";
-                    string strCalvingDate = Dates.ConvertToText(1, (long)pMaster.calvdte);
+                    string strCalvingDate = Dates.ConvertToText(1, pMaster.calvdte);
                     string sDryDate = GetField(12);
                     // The dry-off date is stored as the lactation end, which Undo clears back to
                     // 0.

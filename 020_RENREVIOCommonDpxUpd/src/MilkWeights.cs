@@ -32,7 +32,7 @@ namespace RENREVIO.Common.DpxUpd
 			else prod= (DpxProd)rec;
 			for(int i=0;i<Fields.Count;i++)
 			{
-				Field curFld = (Field)Fields[i];
+				Field curFld = Fields[i];
 				string Data = curFld._Data;
 				if(Data.Trim()=="") continue;
 				switch (curFld._FldNo)
@@ -63,8 +63,8 @@ namespace RENREVIO.Common.DpxUpd
 						if(Data.Trim()!="")
 						{
 							// The test strength must fit in 0 to 255, or Convert.ToByte throws.
-							if(prod1 !=null)prod1.tstr = (short)Convert.ToByte(Data);
-							else  prod.tstr = (short)Convert.ToByte(Data);
+							if(prod1 !=null)prod1.tstr = Convert.ToByte(Data);
+							else  prod.tstr = Convert.ToByte(Data);
 						}
 						break;
 					case 7:  // TCAR
@@ -100,7 +100,7 @@ namespace RENREVIO.Common.DpxUpd
 				// Without a test date no key can be built, so the method returns 1 and writes no
 				// output line.
 				if(sDate.Trim()=="") return 1;
-				aProd.date =(int)Dates.ConvertTextToInt(2, sDate);
+				aProd.date =Dates.ConvertTextToInt(2, sDate);
 				
 				LANNOLOR.DB4CLR.DB4 dbProd = (LANNOLOR.DB4CLR.DB4)dbObj._Obj;
 				// The key always uses mno 1, so every update lands on the same production record

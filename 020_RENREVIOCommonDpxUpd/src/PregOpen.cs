@@ -87,7 +87,7 @@ namespace RENREVIO.Common.DpxUpd
             if (podt != null && podt.Trim() != "")
             {
                 int itm = Dates.ConvertTextToInt(1, podt);
-                DateTime dtPo = Dates.ConvertToDateTime((long)itm);
+                DateTime dtPo = Dates.ConvertToDateTime(itm);
                 EventDate = dtPo;
             }
             if (sPgDt == "")
@@ -113,7 +113,7 @@ namespace RENREVIO.Common.DpxUpd
                 int iLbrdte = cowMaster.lbrddte;
                 // dtEffective starts at the last breeding date. It is used to count days pregnant
                 // as of the check date.
-                DateTime dtEffective = Dates.ConvertToDateTime((long)cowMaster.lbrddte);
+                DateTime dtEffective = Dates.ConvertToDateTime(cowMaster.lbrddte);
 
                 Boolean bVerConecting = false;
                 Boolean bBackVerConing = false;

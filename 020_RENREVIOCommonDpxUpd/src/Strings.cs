@@ -125,14 +125,14 @@ namespace RENREVIO.Common.DpxUpd
                         // occurrence wins.
                         for (int i = 0; i < Fields.Count; i++)
                         {
-                            if (((Field)Fields[i])._FldNo == 102)
+                            if (Fields[i]._FldNo == 102)
                             {
                                 pos = i;
                             }
                         }
                         if (pos > -1)
                         {
-                            string sMMO = ((Field)Fields[pos])._Data;
+                            string sMMO = Fields[pos]._Data;
                             int iMMO = Dates.ConvertTextToInt(1, sMMO);
                             // Dates are held as day counts from 28 Dec 1800. For example, a count
                             // of 3 gives 31 Dec 1800.
@@ -168,7 +168,7 @@ namespace RENREVIO.Common.DpxUpd
                     // The record is re-read with lock before any field is set, so the read
                     // overwrites the counter bumped above; that is why lastupd is only restored
                     // when bApplyUpdateNoHistory is true.
-                    rc = ((DB4)dbCow._Obj).Read((IDB4Record)recMaster, true);
+                    rc = ((DB4)dbCow._Obj).Read(recMaster, true);
                     if (rc != DB4RC.S_OK) return rc; // return if error occurred
 
                     recMaster.tstrng = (Int16)newTString;
@@ -176,7 +176,7 @@ namespace RENREVIO.Common.DpxUpd
 
                     if (dbCow._Type == Upd.DBObjType.DpxDB)
                     {
-                        rc = ((DB4)dbCow._Obj).Update((IDB4Record)recMaster);
+                        rc = ((DB4)dbCow._Obj).Update(recMaster);
                         if (rc != DB4RC.S_OK) 
                         {
                             return rc;					// return if error occurred
@@ -241,11 +241,11 @@ namespace RENREVIO.Common.DpxUpd
                 {
                     DB4 db = (DB4)dbCow._Obj;
                     Master recMasterSave = (Master)recMaster.Clone();
-                    rc = db.Read((IDB4Record)recMaster, true);
+                    rc = db.Read(recMaster, true);
                     if (rc == DB4RC.S_OK)
                     {
                         recMaster = recMasterSave;
-                        rc = ((DB4)dbCow._Obj).Update((IDB4Record)recMaster);
+                        rc = ((DB4)dbCow._Obj).Update(recMaster);
                         if (rc != DB4RC.S_OK) 
                         {
                           return rc;					

@@ -345,7 +345,7 @@ namespace RENREVIO.Common.DpxUpd
 
 				if (Db4 != null && Db4.Connected)
 				{
-					rc = Db4.Read((LANNOLOR.DB4CLR.IDB4Record)rfid, true);
+					rc = Db4.Read(rfid, true);
 					rfid.type = sType;
 					
 					// "~-1-~" keeps the stored data and changes only the type and tag string.
@@ -400,7 +400,7 @@ namespace RENREVIO.Common.DpxUpd
 
 				if (Db4 != null && Db4.Connected)
 				{
-					rc = Db4.Read((LANNOLOR.DB4CLR.IDB4Record)rfid, true);
+					rc = Db4.Read(rfid, true);
 
 					// A row is deleted only when the read found it; otherwise the read's return
 					// code is handed back.
@@ -408,7 +408,7 @@ namespace RENREVIO.Common.DpxUpd
 					{
 						LANNOLOR.DB4CLR.IDB4Record[] dbRecs = new LANNOLOR.DB4CLR.IDB4Record[1];
 						dbRecs[0] = rfid;
-						rc = Db4.Delete((LANNOLOR.DB4CLR.IDB4Record)rfid);
+						rc = Db4.Delete(rfid);
 					}
 				}
 			}

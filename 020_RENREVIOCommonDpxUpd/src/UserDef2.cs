@@ -266,12 +266,12 @@ namespace RENREVIO.Common.DpxUpd
                     lastUpd = ++C.lastupd;
 
                     Master c = (Master)cow._Obj;
-                    DB4RC rc = ((DB4)dbCow._Obj).Read((IDB4Record)c, true);
+                    DB4RC rc = ((DB4)dbCow._Obj).Read(c, true);
                     if (rc != DB4RC.EOK)
                         return 1;
                     if (bGetMasterLastUpd)
                         c.lastupd = (byte)lastUpd;
-                    if (dbCow._Type == Upd.DBObjType.DpxDB && ((DB4)dbCow._Obj).Update((IDB4Record)c) != DB4RC.EOK)
+                    if (dbCow._Type == Upd.DBObjType.DpxDB && ((DB4)dbCow._Obj).Update(c) != DB4RC.EOK)
                     {
                         return 1;
                     }
@@ -869,7 +869,7 @@ namespace RENREVIO.Common.DpxUpd
                             // logged the matched record was new, so it is deleted.
                             if (Convert.ToInt32(sCode) < 21 && sData.Trim() == "")
                             { // Actual UDF Data...
-                                rc = db4.Delete((IDB4Record)(RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]);
+                                rc = db4.Delete((RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]);
                                 break; // Do only once since data type
                             }
 
@@ -881,7 +881,7 @@ namespace RENREVIO.Common.DpxUpd
                                 // A newly added type 21 record has no old data, so it is deleted.
                                 if (sData.Trim() == "")
                                 {
-                                    rc = db4.Delete((IDB4Record)(RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]);
+                                    rc = db4.Delete((RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]);
                                     break;
                                 }
                                 string sDataFirstHalf = sData;
@@ -896,7 +896,7 @@ namespace RENREVIO.Common.DpxUpd
                                 }
                                 ((RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]).Data = sDataFirstHalf;
                                 ((RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]).Data2 = sDataSecondHalf;
-                                rc = db4.Update((IDB4Record)(RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]);
+                                rc = db4.Update((RENREVIO.Common.Dpx.Cow.DB4Recs.UDef11)KeyBuffer[1]);
                                 break;
                             }
                         }
