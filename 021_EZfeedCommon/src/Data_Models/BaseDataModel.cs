@@ -416,7 +416,7 @@ namespace EZfeed.Common.Data_Models
                 case Enums.FieldDataType.Bool: result = false; break;
                 case Enums.FieldDataType.Byte: result = (byte)0; break;
                 case Enums.FieldDataType.Int16: result = (Int16)0; break;
-                case Enums.FieldDataType.Int32: result = (Int32)0; break;
+                case Enums.FieldDataType.Int32: result = 0; break;
                 case Enums.FieldDataType.Int64: result = (Int64)0; break;
                 case Enums.FieldDataType.DateTime: result = new DateTime(); break;
                 case Enums.FieldDataType.Double: result = (double)0; break;
