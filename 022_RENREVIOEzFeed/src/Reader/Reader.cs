@@ -479,7 +479,7 @@ namespace RENREVIO.EzFeed.Reader
 				string[] args = Environment.GetCommandLineArgs();
 				if (args.Length > 1)
 				{
-					string sPathAndFilename = (string)args[1];
+					string sPathAndFilename = args[1];
 					bool bError = false;
 					try
 					{
@@ -520,7 +520,7 @@ namespace RENREVIO.EzFeed.Reader
 			string[] args = Environment.GetCommandLineArgs();
 			if (args.Length > 1)
 			{
-				string sPathAndFilename = (string)args[1];
+				string sPathAndFilename = args[1];
 				// A file passed on the first launch is stored before the tree is built, so it
 				// appears in the tree and can be selected.
 				_sSelectedFilename = StoreFile(sPathAndFilename);
@@ -623,7 +623,7 @@ namespace RENREVIO.EzFeed.Reader
 										files2.CopyTo(files, files1.Length);
 										for (int i = 0; i < files.Length; i++)
 										{
-											string filename = (string)files[i];
+											string filename = files[i];
 											DateTime dtCreated = System.IO.File.GetCreationTime(filename);
 											if (dtCreated > dateCreated)
 											{
