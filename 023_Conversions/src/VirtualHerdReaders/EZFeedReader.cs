@@ -290,7 +290,7 @@ namespace Conversions.VirtualHerdReaders
                 feedGroup.Description = ezPen.CurrentName;
                 feedGroup.HeadCount = ezPen.Count;
                 // Enum.GetName returns null when the classification has no FeedGroupType value.
-                feedGroup.PenType = Enum.GetName(typeof(FeedGroupType), (object) ezPen.SPen.penClassification);
+                feedGroup.PenType = Enum.GetName(typeof(FeedGroupType), ezPen.SPen.penClassification);
                 VirtualHerd.FeedGroups.Add(feedGroup);
             }
         }
@@ -446,7 +446,7 @@ namespace Conversions.VirtualHerdReaders
                     ingredientStock.PurchaseReceived = new DateTime?(new DateTime(ezIngredientInv.date));
                     int weightDivisor = 1000;
                     // The unit value is divided by 1000, so 25000 becomes 25.
-                    ingredientStock.Weight = new decimal?((decimal)ezIngredientInv.unitValue / (decimal)weightDivisor);
+                    ingredientStock.Weight = new decimal?((decimal)ezIngredientInv.unitValue / weightDivisor);
                     ingredientStock.PricePerUnit = new decimal?((decimal)ezIngredientInv.unitCost);
                     bool hasCostAndValue;
                     // The total price is set only when both cost and value are above zero;
