@@ -42,7 +42,7 @@ namespace Renrevio.SecurityMgr.Bus
             {
                 byte c = data[i];
 
-                int b = (int)c;
+                int b = c;
                 int lowNibble = b & 0x0f;
                 int hiNibble = (b >> 4) & 0x0f;
 
