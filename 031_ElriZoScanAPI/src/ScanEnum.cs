@@ -252,7 +252,7 @@ namespace ElriZo.ScanAPI
             {
                 get
                 {
-                    return innerWindow as IScanWindow;
+                    return innerWindow;
                 }
             }
         }

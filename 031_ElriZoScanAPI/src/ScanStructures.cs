@@ -88,7 +88,7 @@ namespace ElriZo.NET_CF.ScanAPI
                 tagId1 = tagId2 = tagId3 = tagId4 = 
                     tagId5 = tagId6 = tagId7 = tagId8 = 
                     tagId9 = tagId10 = tagId11 = tagId12 = 
-                    tagId13 = tagId14 = tagId15 = tagId16 = (byte)0x00;
+                    tagId13 = tagId14 = tagId15 = tagId16 = 0x00;
                 if (tagId != null)
                 {
                     // Ids longer than 16 bytes are rejected; shorter ids are zero-padded in the
@@ -123,7 +123,7 @@ namespace ElriZo.NET_CF.ScanAPI
                 
                 }
                 structSize = 32;
-                this.rfidAfi = (int)rfidAfi;
+                this.rfidAfi = rfidAfi;
                 this.rfidTagIdLength = rfidTagIdLength;
                 this.rfidTagType = rfidTagType;
             }

@@ -219,7 +219,7 @@ namespace ElriZo.ScanAPI
 
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator)scanners.GetEnumerator();
+            return scanners.GetEnumerator();
         }
     }
 }

@@ -48,7 +48,7 @@ namespace ElriZo.ScanAPI
 			{
 				throw new SocketScannerException(ScanResult.SR_SUCCESS, "Tagid cannot be longer than " + RfidResponse.MaxTagIdSize + " bytes");
 			}
-			lastError = (uint)0;
+			lastError = 0;
 			this.tagType = tagType;
 			// Copying into a zeroed 10-byte buffer pads short ids. For example, a 4-byte id leaves
 			// tagId5 through tagId10 at 0.
@@ -57,7 +57,7 @@ namespace ElriZo.ScanAPI
 
 
 			// A struct constructor must assign every field before it returns.
-			dataLength = (uint)0;;
+			dataLength = 0;;
 			
 			tagId1 = tempTagId[0];
 			tagId2 = tempTagId[1];;
