@@ -256,7 +256,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						int iPenId = 0;
 						// Entering the outer loop relies on (DB4RC)0 being DB4RC.SUCCESS. The loop
 						// ends once a Read and its fallback Next both fail.
-						DB4RC drc = 0;
+						DB4RC drc = DB4RC.OK;
 						while (drc == DB4RC.SUCCESS)
 						{
 							// Read first record for this type
@@ -849,7 +849,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					{
 						// Read all group records of the correct type
 						int iPenId = 0;
-						DB4RC drc = 0;
+						DB4RC drc = DB4RC.OK;
 						while (drc == DB4RC.SUCCESS)
 						{
 							// Read first record for this type

@@ -380,7 +380,7 @@ namespace RENREVIO.Common.DpxUpd
             ref DBObj dbRef,
             short iUdfNoRFID)
         {
-            DB4RC reply = 0;
+            DB4RC reply = DB4RC.OK;
             try
             {
                 // Field 3 is the event code. GetField also accepts it from an ED or ES mnemonic.
@@ -447,7 +447,7 @@ namespace RENREVIO.Common.DpxUpd
                         // values on file. A failed read is reported as code 3, not as the read's
                         // own code.
                         reply = dp.Read(m, true);
-                        if (reply != 0)
+                        if (reply != DB4RC.OK)
                         {
                             return ((DB4RC)3);
                         }
@@ -485,27 +485,27 @@ namespace RENREVIO.Common.DpxUpd
                             // then always have a master to point at, and the old master is removed
                             // only after every move has succeeded.
                             reply = ((DB4)dbCow._Obj).Add(oldmas);
-                            if (reply != 0)
+                            if (reply != DB4RC.OK)
                             {
                                 return reply;
                             }
 
                             //Then move the repro from the old row to the new row
                             reply = MoveRepro(dbHealth, ref m, ref oldmas, sRecordRevision);
-                            if (reply != 0)
+                            if (reply != DB4RC.OK)
                             {
                                 return reply;
                             }
 
                             //Move the udef rows from the old master to the new
                             reply = MoveUdf(dbUdef, ref m, ref oldmas, sRecordRevision);
-                            if (reply != 0)
+                            if (reply != DB4RC.OK)
                             {
                                 return reply;
                             }
 
                             reply = MoveLact(dbLact, ref m, ref oldmas, sRecordRevision);
-                            if (reply != 0)
+                            if (reply != DB4RC.OK)
                             {
                                 return reply;
                             }
@@ -514,7 +514,7 @@ namespace RENREVIO.Common.DpxUpd
                             if ((sRecordRevision == "X") && (m.Hfr[0] != 'H'))
                             {
                                 reply = MoveProd(dbProd, ref m, ref oldmas, sRecordRevision);
-                                if (reply != 0)
+                                if (reply != DB4RC.OK)
                                 {
                                     return reply;
                                 }
@@ -523,10 +523,10 @@ namespace RENREVIO.Common.DpxUpd
                             // The old record is read again before the delete because the moves in
                             // between used the same table handle.
                             reply = ((DB4)dbCow._Obj).Read(m, true);
-                            if (reply == 0)
+                            if (reply == DB4RC.OK)
                             {
                                 reply = ((DB4)dbCow._Obj).Delete(m);
-                                if (reply != 0)
+                                if (reply != DB4RC.OK)
                                 {
                                     return reply;
                                 }
@@ -549,7 +549,7 @@ namespace RENREVIO.Common.DpxUpd
                             //in the master (m) and update it in the cow file.
                             int notest2 = ApplyFields(m);
                             reply = ((DB4)dbCow._Obj).Update(m);
-                            if (reply != 0)
+                            if (reply != DB4RC.OK)
                             {
                                 return reply;
                             }
@@ -597,7 +597,7 @@ namespace RENREVIO.Common.DpxUpd
                         m.Ctl_Instance = 0;
                         m.lastupd = 1;
                         reply = ((DB4)dbCow._Obj).Add(m);
-                        if (reply != 0)
+                        if (reply != DB4RC.OK)
                         {
                             return reply;
                         }
@@ -636,7 +636,7 @@ namespace RENREVIO.Common.DpxUpd
         /// </summary>
         private DB4RC MoveRepro(DBObj _dbRepro, ref Master oldMaster, ref Master newMaster, string sEnrollTypeCd)
         {
-            DB4RC reply = 0;
+            DB4RC reply = DB4RC.OK;
             try
             {
                 Db db = new Db();
@@ -661,12 +661,12 @@ namespace RENREVIO.Common.DpxUpd
                             brd = (Dpw.Cow.DB4Recs.Breeding)breedingArray[i];
                             IDB4Record[] repArr ={brd, new Health()};
                             reply = db.GetRepro(ref dpReproDB, ref repArr, 2, true, ref rectypes);
-                            if (reply == 0)
+                            if (reply == DB4RC.OK)
                             {
                                 // A failed breeding delete is passed over, and the loop goes on to
                                 // the next row.
                                 reply = dpReproDB.Delete(repArr[0]);
-                                if (reply == 0)
+                                if (reply == DB4RC.OK)
                                 {
                                     // For T the breeding rows are deleted and not added again, so
                                     // a transferred heifer's breeding history does not follow it.
@@ -677,7 +677,7 @@ namespace RENREVIO.Common.DpxUpd
                                         ((Dpw.Cow.DB4Recs.Breeding)repArr[0]).hfr = (byte)newMaster.Hfr[0];
                                         ((Dpw.Cow.DB4Recs.Breeding)repArr[0]).ctl = newMaster.Ctl;
                                         reply = dpReproDB.Add(repArr[0]);
-                                        if (reply != 0)
+                                        if (reply != DB4RC.OK)
                                             return reply;
                                     }
                                 }
@@ -698,16 +698,16 @@ namespace RENREVIO.Common.DpxUpd
                             hlh = (Health)healthArray[i];
                             IDB4Record[] repArr ={ new Dpw.Cow.DB4Recs.Breeding(), hlh };
                             reply = db.GetRepro(ref dpReproDB, ref repArr, 2, true, ref rectypes);
-                            if (reply == 0)
+                            if (reply == DB4RC.OK)
                             {
                                 reply = dpReproDB.Delete(repArr[1]);
-                                if (reply == 0)
+                                if (reply == DB4RC.OK)
                                 {
                                     ((Health)repArr[1]).herd = newMaster.Herd;
                                     ((Health)repArr[1]).hfr = (byte)newMaster.Hfr[0];
                                     ((Health)repArr[1]).ctl = newMaster.Ctl;
                                     reply = dpReproDB.Add(repArr[1]);
-                                    if (reply != 0)
+                                    if (reply != DB4RC.OK)
                                         return reply;
                                 }
                                 else
@@ -743,7 +743,7 @@ namespace RENREVIO.Common.DpxUpd
         {
             //Move udf rows to the new location.
             //Query based on the HFR CTL.
-            DB4RC reply = 0;
+            DB4RC reply = DB4RC.OK;
             Db db = new Db();
             try
             {
@@ -769,7 +769,7 @@ namespace RENREVIO.Common.DpxUpd
                     do
                     {
                         reply = db.GetUdef(ref dbDpwDB, ref udefArray, -1, false, ref rectypes, 0);
-                        if (reply == 0)
+                        if (reply == DB4RC.OK)
                         {
                             try
                             {
@@ -795,16 +795,16 @@ namespace RENREVIO.Common.DpxUpd
 
                         }
                     }
-                    while (reply == 0);
+                    while (reply == DB4RC.OK);
 
                     foreach (IDB4Record updRec in arlUdfs)
                     {
                         // Each gathered row is read again with the lock flag before it is deleted.
                         reply = dbDpwDB.Read(updRec, true);
-                        if (reply == 0)
+                        if (reply == DB4RC.OK)
                         {
                             reply = dbDpwDB.Delete(updRec);
-                            if (reply == 0)
+                            if (reply == DB4RC.OK)
                             {
                                 if (updRec is UDef1)
                                 {
@@ -820,7 +820,7 @@ namespace RENREVIO.Common.DpxUpd
                                 }
 
                                 reply = dbDpwDB.Add(updRec);
-                                if (reply != 0)
+                                if (reply != DB4RC.OK)
                                     return reply;
                             }
                             else
@@ -852,7 +852,7 @@ namespace RENREVIO.Common.DpxUpd
         /// </summary>
         private DB4RC MoveProd(DBObj _dbProd, ref Master oldMaster, ref Master newMaster, string sEnrollTypeCd)
         {
-            DB4RC reply = 0;
+            DB4RC reply = DB4RC.OK;
             int iRet = 0;
             //Two arrays of prod records.
             //Read all of the prod records off the old master row,  deleting one by one, then Add one by one to
@@ -878,15 +878,15 @@ namespace RENREVIO.Common.DpxUpd
                             //Need the sibling to find the primary key in the next call.
                             IDB4Record[] idArr ={ prod, new DpxProd() };
                             reply = db.GetProd(ref dpProdDB, ref idArr, 0, true, ref rectype);
-                            if (reply == 0)
+                            if (reply == DB4RC.OK)
                             {
                                 reply = dpProdDB.Delete(idArr[0]);
-                                if (reply == 0)
+                                if (reply == DB4RC.OK)
                                 {
                                     ((DpxProd)idArr[0]).Herd = newMaster.Herd;
                                     ((DpxProd)idArr[0]).Ctl = newMaster.Ctl;
                                     reply = dpProdDB.Add(idArr[0]);
-                                    if (reply != 0)
+                                    if (reply != DB4RC.OK)
                                         return reply;
                                 }
                             }
@@ -902,15 +902,15 @@ namespace RENREVIO.Common.DpxUpd
                             //Need the sibling to find the primary key in the next call.
                             IDB4Record[] idArr1 ={ new DpxProd(), sprod };
                             reply = db.GetProd(ref dpProdDB, ref idArr1, 1, true, ref rectype);
-                            if (reply == 0)
+                            if (reply == DB4RC.OK)
                             {
                                 reply = dpProdDB.Delete(idArr1[1]);
-                                if (reply == 0)
+                                if (reply == DB4RC.OK)
                                 {
                                     ((DpxProd)idArr1[1]).Herd = newMaster.Herd;
                                     ((DpxProd)idArr1[1]).Ctl = newMaster.Ctl;
                                     reply = dpProdDB.Add(idArr1[1]);
-                                    if (reply != 0)
+                                    if (reply != DB4RC.OK)
                                         return reply;
                                 }
                                 else
@@ -945,7 +945,7 @@ namespace RENREVIO.Common.DpxUpd
         /// </summary>
         private DB4RC MoveLact(DBObj _dbLact, ref Master oldMaster, ref Master newMaster, string sEnrollTypeCd)
         {
-            DB4RC reply = 0;
+            DB4RC reply = DB4RC.OK;
 
             try
             {
@@ -979,15 +979,15 @@ namespace RENREVIO.Common.DpxUpd
                             pLact = l_placts[i];
                             IDB4Record[] idArr1 = { pLact, new PLact() };
                             reply = db.GetLact(ref dp, ref idArr1, 0, true, ref rectypes);
-                            if (reply == 0)
+                            if (reply == DB4RC.OK)
                             {
                                 reply = dp.Delete(idArr1[0]);
-                                if (reply == 0)
+                                if (reply == DB4RC.OK)
                                 {
                                     ((PLact)idArr1[0]).herd = newMaster.Herd;
                                     ((PLact)idArr1[0]).ctl = newMaster.Ctl;
                                     reply = dp.Add(idArr1[0]);
-                                    if (reply != 0)
+                                    if (reply != DB4RC.OK)
                                         return reply;
                                 }
                             }
@@ -1003,10 +1003,10 @@ namespace RENREVIO.Common.DpxUpd
                             usla = lst_usdaeta[i];
                             IDB4Record[] lactEta = { new PLact(), usla };
                             reply = db.GetLact(ref dp, ref lactEta, 1, true, ref rectypes);
-                            if (reply == 0)
+                            if (reply == DB4RC.OK)
                             {
                                 reply = dp.Delete(lactEta[1]);
-                                if (reply == 0)
+                                if (reply == DB4RC.OK)
                                 {
                                     //Set LNO to 30 for T enrolls.
 
@@ -1016,7 +1016,7 @@ namespace RENREVIO.Common.DpxUpd
                                     if (sEnrollTypeCd == "T")
                                         ((UsdaEta)lactEta[1]).lno = 30;
                                     reply = dp.Add(lactEta[1]);
-                                    if (reply != 0)
+                                    if (reply != DB4RC.OK)
                                         return reply;
                                 }
                                 else
@@ -1033,15 +1033,15 @@ namespace RENREVIO.Common.DpxUpd
                             pLactS = lsOld[i];
                             IDB4Record[] idArr1 = { pLactS, new PLact() };
                             reply = db.GetLact(ref dp, ref idArr1, 0, true, ref rectypes);
-                            if (reply == 0)
+                            if (reply == DB4RC.OK)
                             {
                                 reply = dp.Delete(idArr1[0]);
-                                if (reply == 0)
+                                if (reply == DB4RC.OK)
                                 {
                                     ((PLact)idArr1[0]).herd = newMaster.Herd;
                                     ((PLact)idArr1[0]).ctl = newMaster.Ctl;
                                     reply = dp.Add(idArr1[0]);
-                                    if (reply != 0)
+                                    if (reply != DB4RC.OK)
                                         return reply;
                                 }
                             }
@@ -1490,7 +1490,7 @@ namespace RENREVIO.Common.DpxUpd
         /// </summary>
         public DB4RC Undo(string sUpdate, string sRestore, ref DBObj cow, ref DBObj dbCow)
         {
-            DB4RC rc = 0;
+            DB4RC rc = DB4RC.OK;
             if (cow._Type == Upd.DBObjType.DpxMaster)
             {
                 DB4 dp = (DB4)dbCow._Obj;
@@ -1518,12 +1518,12 @@ namespace RENREVIO.Common.DpxUpd
                             // m with the stored row, and the clone is then written back over it.
                             Master oldMaster = (Master)m.Clone();
                             rc = dp.Read(m, true);
-                            if (rc == 0)
+                            if (rc == DB4RC.OK)
                             {
                                 m = oldMaster;
 
                                 rc = ((DB4)dbCow._Obj).Update(m);
-                                if (rc != 0)
+                                if (rc != DB4RC.OK)
                                 {
                                     return rc;
                                 }
@@ -1540,7 +1540,7 @@ namespace RENREVIO.Common.DpxUpd
                         {
                             Master oldMaster = (Master)m.Clone();
                             rc = dp.Read(m, true);
-                            if (rc == 0)
+                            if (rc == DB4RC.OK)
                             {
                                 // The sub code is read again at 43, here as the last record type,
                                 // with the transfer code at 44.
@@ -1554,7 +1554,7 @@ namespace RENREVIO.Common.DpxUpd
                                         if (sLastRec == "A")
                                         {
                                             rc = dp.Delete(m);
-                                            if (rc != 0)
+                                            if (rc != DB4RC.OK)
                                             {
                                                 return rc;
                                             }
@@ -1581,7 +1581,7 @@ namespace RENREVIO.Common.DpxUpd
                                         }
 
                                         rc = ((DB4)dbCow._Obj).Update(m);
-                                        if (rc != 0)
+                                        if (rc != DB4RC.OK)
                                         {
                                             return rc;
                                         }
