@@ -73,7 +73,7 @@ namespace RENREVIO.Common
 		}
         public int Close()
         {
-            DB4RC iRetCode = 0;
+            DB4RC iRetCode = DB4RC.OK;
             if (_db != null)
                 iRetCode = _db.Close();
 
@@ -90,7 +90,7 @@ namespace RENREVIO.Common
 		/// </summary>
 		public int Get(ref RENREVIO.Common.Dictionary2Recs.Master MRec, Boolean bProtect)
 		{
-            DB4RC iRetCode = 0;
+            DB4RC iRetCode = DB4RC.OK;
 			try {
                 iRetCode=_db.Read(MRec,bProtect);
                 if (iRetCode == DB4RC.OK)
@@ -163,7 +163,7 @@ namespace RENREVIO.Common
 		/// </summary>
 		public int Get (int NameSpace ,string SubNmSp, string Mne, ref RENREVIO.Common.Dictionary2Recs.Master MRec, Boolean bProtect)
 		{
-            DB4RC iRetCode = 0;
+            DB4RC iRetCode = DB4RC.OK;
 			try {
 				MRec =new RENREVIO.Common.Dictionary2Recs.Master();
                 MRec.RecType= 6;
@@ -213,7 +213,7 @@ namespace RENREVIO.Common
 			return -1;
 		}
 		public int GetNextRec(int iNameSpace,int iDirection,ref RENREVIO.Common.Dictionary2Recs.Master MRec){
-            DB4RC iRetCode = 0;
+            DB4RC iRetCode = DB4RC.OK;
             do
             {
                 try

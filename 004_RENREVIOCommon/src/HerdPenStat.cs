@@ -131,7 +131,7 @@ namespace RENREVIO.Common
 
             // loop thru master records
             int BytesRead = 0;
-            DB4RC db4rcM = 0;
+            DB4RC db4rcM = DB4RC.OK;
             do
             {
                 // A fresh, zeroed buffer for each record keeps bytes from the previous record out

@@ -364,7 +364,7 @@ namespace RENREVIO.Common
 
 				List<Mne2> dataRequestKeys = new List<Mne2>(dataRequest.Keys);
 				int getcowCnt = 0;
-				DB4RC SearchState = 0;
+				DB4RC SearchState = DB4RC.OK;
 
 				for (int i = 0; i < dataRequestKeys.Count && !skipCow; i++)
 				{

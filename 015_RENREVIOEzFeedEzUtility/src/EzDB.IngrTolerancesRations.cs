@@ -246,7 +246,7 @@ namespace RENREVIO.EzFeed.EzUtility
           #region Database values
           int lastIngrID = 0;
           int lastIngrGroupID = 0;
-          DB4RC dbRC = 0;
+          DB4RC dbRC = DB4RC.OK;
           #endregion
           try
           {
@@ -530,7 +530,7 @@ namespace RENREVIO.EzFeed.EzUtility
           int tolID = 0;
           sIngrTolItem ingrTolItem = new sIngrTolItem();
           ingrTolItem.ingrID = ingrID;
-          DB4RC dbRC = 0;
+          DB4RC dbRC = DB4RC.OK;
           #endregion
           try
           {

@@ -57,7 +57,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     int index = 0;
                     sRtnIngrTolItem rtnIngrTolItem = new sRtnIngrTolItem();
-                    DB4RC readRc = 0; // Return value of read
+                    DB4RC readRc = DB4RC.OK; // Return value of read
                     while (readRc == 0) // Loop until can't read record 
                     {
                         try
@@ -628,7 +628,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         sPen pen = new sPen();
                         int index = 0; // pen.penID
-                        DB4RC readRc = 0; // Return value of read
+                        DB4RC readRc = DB4RC.OK; // Return value of read
                         while (readRc == 0) // Loop until can't read record
                         {
                             pen.penID = index;

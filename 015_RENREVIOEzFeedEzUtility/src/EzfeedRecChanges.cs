@@ -142,7 +142,7 @@ namespace RENREVIO.EzFeed.EzUtility
           admFileExists = true;
         }
 
-        LANNOLOR.DB4CLR.DB4RC rc = 0;
+        LANNOLOR.DB4CLR.DB4RC rc = LANNOLOR.DB4CLR.DB4RC.OK;
         int bytesRead = 0;
         byte[] data = null;
 

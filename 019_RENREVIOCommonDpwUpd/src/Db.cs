@@ -449,7 +449,7 @@ namespace RENREVIO.Common.Dpw.Upd
                 new UEnr(), new ULeft(), new UStr(), new UHlth(),
                 new UDefLC(), new UpdateRecFmt()
             };
-            DB4RC read = 0;
+            DB4RC read = DB4RC.OK;
             string sType = "";
             UpdateRecFmt key = new UpdateRecFmt();
             key.lHerd = this._Herd;
@@ -540,7 +540,7 @@ namespace RENREVIO.Common.Dpw.Upd
                 new UEnr(), new ULeft(), new UStr(), new UHlth(),
                 new UDefLC(), new UpdateRecFmt()
             };
-            DB4RC read = 0;
+            DB4RC read = DB4RC.OK;
             DateTime time;
             var sOrigHfr = " ";
             long num = 0;
@@ -710,45 +710,45 @@ namespace RENREVIO.Common.Dpw.Upd
         /// </summary>
         public DB4RC Get(int Mode, IDB4Record idbr, ref byte[] record, out int nRecLth)
         {
-            DB4RC f = 0;
+            DB4RC rc = DB4RC.OK;
             nRecLth = 0;
             if (Mode == 0)
             {
-                f = this._db.Read(idbr.ByteArray, record, out nRecLth);
+                rc = this._db.Read(idbr.ByteArray, record, out nRecLth);
             }
             else if (Mode == 1)
             {
-                f = this._db.Next(record, out nRecLth, false);
+                rc = this._db.Next(record, out nRecLth, false);
             }
-            return f;
+            return rc;
         }
 
         public DB4RC Get(int Mode, IDB4Record idbr)
         {
-            DB4RC f = 0;
+            DB4RC rc = DB4RC.OK;
             if (Mode == 0)
             {
-                f = this._db.Read(idbr);
+                rc = this._db.Read(idbr);
             }
             else if (Mode == 1)
             {
-                f = this._db.Next(idbr, false);
+                rc = this._db.Next(idbr, false);
             }
-            return f;
+            return rc;
         }
 
         public DB4RC Get(int Mode, UpdateRecFmt key, IDB4Record[] idbr, string sType)
         {
-            DB4RC f = 0;
+            DB4RC rc = DB4RC.OK;
             if (Mode == 0)
             {
-                f = this._db.Read(key);
+                rc = this._db.Read(key);
             }
             else if (Mode == 1)
             {
-                f = this._db.Next(idbr, out sType);
+                rc = this._db.Next(idbr, out sType);
             }
-            return f;
+            return rc;
         }
 
         /// <summary>
@@ -758,7 +758,7 @@ namespace RENREVIO.Common.Dpw.Upd
         /// </summary>
         private DB4RC Get(ref DB4 db, ref IDB4Record[] db4Rec, int Set, bool bProtect, ref string strType)
         {
-            DB4RC num = 0;
+            DB4RC rc = DB4RC.OK;
             var recbuf = new byte[1];
             short nErrCode = 0;
             if (Set > -1)
@@ -779,15 +779,15 @@ namespace RENREVIO.Common.Dpw.Upd
             {
                 if (Set == -1)
                 {
-                    num = db.Next(buffer2, out recordLth, protect);
+                    rc = db.Next(buffer2, out recordLth, protect);
                 }
                 else if (Set == -2)
                 {
-                    num = db.Prev(buffer2, out recordLth, protect);
+                    rc = db.Prev(buffer2, out recordLth, protect);
                 }
                 else if (Set >= 0)
                 {
-                    num = db.Read(recbuf, buffer2, out recordLth, protect);
+                    rc = db.Read(recbuf, buffer2, out recordLth, protect);
                 }
             }
             catch (DB4Exception exception)
@@ -796,10 +796,10 @@ namespace RENREVIO.Common.Dpw.Upd
                 // leaves the result at 0.
                 if (!exception.Message.StartsWith("Earlier version"))
                 {
-                    num = DB4RC.EOF;
+                    rc = DB4RC.EOF;
                 }
             }
-            if (num == 0)
+            if (rc == DB4RC.OK)
             {
                 // Byte 24 of the record holds the update type code, and each code fills its
                 // matching slot.
@@ -858,7 +858,7 @@ namespace RENREVIO.Common.Dpw.Upd
                     strType = "Other";
                 }
             }
-            return num;
+            return rc;
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace RENREVIO.Common.DpxUpd
             ref DBObj dbLact, int iStringLogOption, int iProdReproRetention, bool bPlannedSireReset, 
             string sClearUdfAtCalving)
         {
-            DB4RC rc = 0;
+            DB4RC rc = DB4RC.OK;
             string sStatusCode = GetField(89).Trim();
             // Status "X" means no update; returns before the master is touched.
             if (sStatusCode == "X")
@@ -423,7 +423,7 @@ namespace RENREVIO.Common.DpxUpd
 
         private DB4RC DelRepro(DBObj _dbRepro, ref Master master)
         {
-            DB4RC rc = 0;
+            DB4RC rc = DB4RC.OK;
             int status = 0;
             try
             {
@@ -482,7 +482,7 @@ namespace RENREVIO.Common.DpxUpd
         }
         private DB4RC DelProd(DBObj _dbProd, ref Master master)
         {
-            DB4RC rc = 0;
+            DB4RC rc = DB4RC.OK;
             int status = 0;
             try
             {
@@ -550,7 +550,7 @@ namespace RENREVIO.Common.DpxUpd
         }
         private DB4RC ClearUdf(DBObj _dbUdef, ref Master master, string sClearUdefAtCalving)
         {
-            DB4RC rc = 0;
+            DB4RC rc = DB4RC.OK;
             var pdb = new Db();
             try
             {
@@ -669,7 +669,7 @@ namespace RENREVIO.Common.DpxUpd
         }
         private DB4RC ClearSvSireETA(DBObj _dbLact, ref Master master)
         {
-            DB4RC rc = 0;
+            DB4RC rc = DB4RC.OK;
             try
             {
                 var pdb = new Db();

@@ -106,7 +106,7 @@ namespace RENREVIO.Common.DpxUpd
                                         ref DBObj dbRef, Int16 iUdfNoRFID)
         {
             string s_PrvStatus = "";
-            DB4RC db4rc = 0;
+            DB4RC db4rc = DB4RC.OK;
             int iLastUpd = 0;
             bool bRestoreLastUpd = false;
 
@@ -280,7 +280,7 @@ namespace RENREVIO.Common.DpxUpd
 
         public LANNOLOR.DB4CLR.DB4RC Undo(string sUpdate, string sRestore, ref DBObj cow, ref DBObj dbCow)
         {
-            LANNOLOR.DB4CLR.DB4RC db4rc = 0;
+            LANNOLOR.DB4CLR.DB4RC db4rc = DB4RC.OK;
             if (cow._Type == Upd.DBObjType.DpxMaster)
             {
                 RENREVIO.Common.Dpx.Cow.DB4Recs.Master pMaster;

@@ -387,7 +387,7 @@ namespace RENREVIO.Common.Dpw
         {
             opt = new RENREVIO.Common.Dpw.Cow.DB4Recs.HerdOptions();
             opt.herd = lHerd;
-            DB4RC RetCode = 0;
+            DB4RC RetCode = DB4RC.OK;
             try
             {
                 // The second argument must be true for HerdOptions.
@@ -435,7 +435,7 @@ namespace RENREVIO.Common.Dpw
         // Read cow record.
         public DB4RC GetCow(ref DB4 db, ref RENREVIO.Common.Dpw.Cow.DB4Recs.Master Cow, bool Protect)
         {
-            DB4RC RetCode = 0;
+            DB4RC RetCode = DB4RC.OK;
             byte[] CowRecord = new byte[Cow.RecordLth];
             for (int i = 0; i < CowRecord.Length; i++)
             {
@@ -481,7 +481,7 @@ namespace RENREVIO.Common.Dpw
         // Set pointer to next cow in the file.
         public DB4RC GetNextCow(ref DB4 db, ref RENREVIO.Common.Dpw.Cow.DB4Recs.Master Cow, bool Protect)
         {
-            DB4RC RetCode = 0;
+            DB4RC RetCode = DB4RC.OK;
             byte[] CowRecord = new byte[Cow.RecordLth];
             for (int i = 0; i < CowRecord.Length; i++)
             {
@@ -526,7 +526,7 @@ namespace RENREVIO.Common.Dpw
         // Does nexts on Prod0 and Prod1.
         public DB4RC GetProd(ref DB4 dbProd, ref IDB4Record[] db4Rec, Int32 Set, bool bProtect, ref string strType)
         {
-            DB4RC RetCode = 0;
+            DB4RC RetCode = DB4RC.OK;
             byte[] ProdRecord0 = new byte[db4Rec[1].RecordLth];
             for (int i = 0; i < ProdRecord0.Length; i++)
             {
@@ -864,7 +864,7 @@ namespace RENREVIO.Common.Dpw
         //Generic Routine
         public DB4RC GetLact(ref DB4 dbPLact, ref IDB4Record[] db4Rec, Int32 Set, bool bProtect, ref string strType)
         {
-            DB4RC RetCode = 0;
+            DB4RC RetCode = DB4RC.OK;
             byte[] ProdRecord0 = new byte[db4Rec[1].RecordLth];
             for (int i = 0; i < ProdRecord0.Length; i++)
             {
@@ -989,7 +989,7 @@ namespace RENREVIO.Common.Dpw
         // Does nexts on Repro and Health.
         public DB4RC GetRepro(ref DB4 dbRepro, ref IDB4Record[] db4Rec, Int32 Set, bool bProtect, ref string strType)
         {
-            DB4RC RetCode = 0;
+            DB4RC RetCode = DB4RC.OK;
             int BVrecAry = 0;
             byte[] ProdRecord0 = new byte[db4Rec[BVrecAry].RecordLth];       // Breeding or Health
             for (int i = 0; i < ProdRecord0.Length; i++)
@@ -1081,7 +1081,7 @@ namespace RENREVIO.Common.Dpw
         //Generic Routine
         public DB4RC GetUdef(ref DB4 dbUdef, ref IDB4Record[] db4Rec, int Set, bool bProtect, ref string strType, int RecType)
         {
-            DB4RC RetCode = 0;
+            DB4RC RetCode = DB4RC.OK;
             int BVrecAry = RecType; // UDef1 or UDef11
             byte[] cowRecord = new byte[db4Rec[BVrecAry].RecordLth]; // right UDef record
             for (int i = 0; i < cowRecord.Length; i++)
