@@ -38,7 +38,7 @@ namespace RENREVIO.EzFeed.EzUtility
         ///<param name="errorLevel">Level of error.</param>
         public EZRC AddMethodInfo(string methodName, string sMessage, EZErrorLevel errorLevel)
         {
-            EZRC eZRC = EZRC.Successful;
+            EZRC ezrc = EZRC.Successful;
 
             //Add MethodInfo.
             _methodInfos.Add(new EZErrorMethodInfo(methodName, sMessage, errorLevel));
@@ -55,7 +55,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 _errorLevel = errorLevel;
             }
 
-            return eZRC;
+            return ezrc;
         }
 
 
@@ -67,7 +67,7 @@ namespace RENREVIO.EzFeed.EzUtility
         ///<param name="errorLevel">Level of error.</param>
         public EZRC AddMethodInfo(MethodBase methodBase, string sMessage, EZErrorLevel errorLevel)
         {
-            EZRC eZRC = EZRC.Successful;
+            EZRC ezrc = EZRC.Successful;
 
             //Add MethodInfo.
             _methodInfos.Add(new EZErrorMethodInfo(methodBase, sMessage, errorLevel));
@@ -82,7 +82,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 _errorLevel = errorLevel;
             }
 
-            return eZRC;
+            return ezrc;
         }
 
         ///<summary>
@@ -95,7 +95,7 @@ namespace RENREVIO.EzFeed.EzUtility
             // no entries.
             sMessage = "";
 
-            EZRC eZRC = EZRC.Successful;
+            EZRC ezrc = EZRC.Successful;
 
             if (_methodInfos.Count > 0)
             {
@@ -106,10 +106,10 @@ namespace RENREVIO.EzFeed.EzUtility
             else
             {
                 // With no recorded methods, the caller gets a failure code and an empty message.
-                eZRC = EZRC.RequestNotSuccessful;
+                ezrc = EZRC.RequestNotSuccessful;
             }
 
-            return eZRC;
+            return ezrc;
         }
 
         ///<summary>

@@ -64,8 +64,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         // ticks 90 and 80 are stored as -90 and -80, and a seek at -100 followed
                         // by Next lands on -90.
                         penGrpItem.dateTime = dt.Ticks * -1;
-                        var dB4RC = _database.Read(penGrpItem);
-                        if (dB4RC == DB4RC.Successful)
+                        var db4RC = _database.Read(penGrpItem);
+                        if (db4RC == DB4RC.Successful)
                         {
                             if (returnDeletedRecords || penGrpItem.deletedFlag == 0)
                             {
@@ -74,16 +74,16 @@ namespace RENREVIO.EzFeed.EzUtility
                             else
                             {
                                 penGrpItem.Initialize();
-                                dB4RC = DB4RC.RecNotFound;
+                                db4RC = DB4RC.RecNotFound;
                             }
                         }
-                        else if (dB4RC == DB4RC.RecNotFound)
+                        else if (db4RC == DB4RC.RecNotFound)
                         {
                             // Next from the missing key lands on the newest record dated before
                             // dt. If this pair has none that old, it lands on a different pen or
                             // group.
-                            dB4RC = _database.Next(penGrpItem);
-                            if (dB4RC == DB4RC.Successful && penGrpItem.penID == penID && penGrpItem.penGroupID == grpID &&
+                            db4RC = _database.Next(penGrpItem);
+                            if (db4RC == DB4RC.Successful && penGrpItem.penID == penID && penGrpItem.penGroupID == grpID &&
                                 (returnDeletedRecords || penGrpItem.deletedFlag == 0))
                             {
                                 penGrpItem.dateTime *= -1;
@@ -94,9 +94,9 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // Next found a record, but it was another pen or group or an
                                 // unwanted deleted record, so the result is not found rather than
                                 // end of data.
-                                if (dB4RC == DB4RC.Successful)
+                                if (db4RC == DB4RC.Successful)
                                 {
-                                    dB4RC = DB4RC.RecNotFound;
+                                    db4RC = DB4RC.RecNotFound;
                                 }
                                 else
                                 {
@@ -105,9 +105,9 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
-                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dt.ToString("G")}, PenID: {penID}, GroupID: {grpID}", dB4RC, EZErrorLevel.cCritical);
+                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dt.ToString("G")}, PenID: {penID}, GroupID: {grpID}", db4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
                     }
@@ -202,23 +202,23 @@ namespace RENREVIO.EzFeed.EzUtility
                     try
                     {
                         penGrpItem.dateTime = dt.Ticks * -1;
-                        var dB4RC = _database.Read(penGrpItem);
-                        if (dB4RC == DB4RC.Successful)
+                        var db4RC = _database.Read(penGrpItem);
+                        if (db4RC == DB4RC.Successful)
                         {
                             if (!(returnDeletedRecords || penGrpItem.deletedFlag == 0))
                             {
-                                dB4RC = DB4RC.RecNotFound;
+                                db4RC = DB4RC.RecNotFound;
                             }
                         }
-                        else if (dB4RC == DB4RC.RecNotFound)
+                        else if (db4RC == DB4RC.RecNotFound)
                         {
-                            dB4RC = _database.Next(penGrpItem);
-                            if (dB4RC != DB4RC.Successful || penGrpItem.penGroupID != grpID || penGrpItem.penID != penID ||
+                            db4RC = _database.Next(penGrpItem);
+                            if (db4RC != DB4RC.Successful || penGrpItem.penGroupID != grpID || penGrpItem.penID != penID ||
                                 !(returnDeletedRecords || penGrpItem.deletedFlag == 0))
                             {
-                                if (dB4RC == DB4RC.Successful)
+                                if (db4RC == DB4RC.Successful)
                                 {
-                                    dB4RC = DB4RC.RecNotFound;
+                                    db4RC = DB4RC.RecNotFound;
                                 }
                                 else
                                 {
@@ -227,9 +227,9 @@ namespace RENREVIO.EzFeed.EzUtility
                             }
                         }
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
-                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dt.ToString("G")}, PenGrpID: {grpID}, PenID: {penID}", dB4RC, EZErrorLevel.cCritical);
+                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dt.ToString("G")}, PenGrpID: {grpID}, PenID: {penID}", db4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -296,20 +296,20 @@ namespace RENREVIO.EzFeed.EzUtility
                     var grpID = 0;
                     var recItm = new sPenGroupItem();
 
-                    var dB4RC = DB4RC.Successful;
+                    var db4RC = DB4RC.Successful;
                     // The scan ends when Read or Next stops succeeding, typically at the end of
                     // the record type. A database exception also ends it, and the method still
                     // returns success.
-                    while (dB4RC == DB4RC.Successful)
+                    while (db4RC == DB4RC.Successful)
                     {
                         try
                         {
                             recItm.penGroupID = grpID;
                             recItm.penID = penID;
                             recItm.dateTime = dt.Ticks * -1;
-                            dB4RC = _database.Read(recItm);
-                            var readFound = dB4RC == DB4RC.Successful;
-                            if (dB4RC == DB4RC.Successful)
+                            db4RC = _database.Read(recItm);
+                            var readFound = db4RC == DB4RC.Successful;
+                            if (db4RC == DB4RC.Successful)
                             {
                                 if (returnDeletedRecords || recItm.deletedFlag == 0)
                                 {
@@ -318,8 +318,8 @@ namespace RENREVIO.EzFeed.EzUtility
                                 }
                             }
 
-                            dB4RC = _database.Next(recItm);
-                            if (dB4RC == DB4RC.Successful)
+                            db4RC = _database.Next(recItm);
+                            if (db4RC == DB4RC.Successful)
                             {
                                 var afterDt = recItm.penID == penID && new DateTime(recItm.dateTime * -1) > dt;
                                 if (recItm.penID == penID && !(readFound && recItm.penGroupID == grpID))
@@ -410,8 +410,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     var penID = 0;
                     var recItm = new sPenGroupItem();
 
-                    var dB4RC = DB4RC.Successful;
-                    while (dB4RC == DB4RC.Successful)
+                    var db4RC = DB4RC.Successful;
+                    while (db4RC == DB4RC.Successful)
                     {
                         try
                         {
@@ -419,8 +419,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             recItm.penGroupID = penGroupID;
                             recItm.penID = penID;
                             recItm.dateTime = dt.Ticks * -1;
-                            dB4RC = _database.Read(recItm);
-                            if (dB4RC == DB4RC.Successful)
+                            db4RC = _database.Read(recItm);
+                            if (db4RC == DB4RC.Successful)
                             {
                                 if (returnDeletedRecords || recItm.deletedFlag == 0)
                                 {
@@ -430,10 +430,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                                 penHandled = true;
                             }
-                            else if (dB4RC == DB4RC.RecNotFound)
+                            else if (db4RC == DB4RC.RecNotFound)
                             {
-                                dB4RC = _database.Next(recItm);
-                                if (dB4RC == DB4RC.Successful && recItm.penGroupID == penGroupID)
+                                db4RC = _database.Next(recItm);
+                                if (db4RC == DB4RC.Successful && recItm.penGroupID == penGroupID)
                                 {
                                     var dateTime = new DateTime(recItm.dateTime * -1);
                                     if (dateTime <= dt)
@@ -502,8 +502,8 @@ namespace RENREVIO.EzFeed.EzUtility
                     var grpID = 0;
                     var penID = 0;
                     var recItm = new sPenGroupItem();
-                    var dB4RC = DB4RC.Successful;
-                    while (dB4RC == DB4RC.Successful)
+                    var db4RC = DB4RC.Successful;
+                    while (db4RC == DB4RC.Successful)
                     {
                         try
                         {
@@ -511,8 +511,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             recItm.penID = penID;
                             recItm.dateTime = dt.Ticks * -1;
                             var penHandled = false;
-                            dB4RC = _database.Read(recItm);
-                            if (dB4RC == DB4RC.Successful)
+                            db4RC = _database.Read(recItm);
+                            if (db4RC == DB4RC.Successful)
                             {
                                 if (returnDeletedRecords || recItm.deletedFlag == 0)
                                 {
@@ -522,10 +522,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                                 penHandled = true;
                             }
-                            else if (dB4RC == DB4RC.RecNotFound)
+                            else if (db4RC == DB4RC.RecNotFound)
                             {
-                                dB4RC = _database.Next(recItm);
-                                if (dB4RC == DB4RC.Successful)
+                                db4RC = _database.Next(recItm);
+                                if (db4RC == DB4RC.Successful)
                                 {
                                     var dateTime = new DateTime(recItm.dateTime * -1);
                                     if (dateTime <= dt)
@@ -601,20 +601,20 @@ namespace RENREVIO.EzFeed.EzUtility
                     penGrpItem.devicID = DeviceID;
                     penGrpItem.dateTime *= -1;
                     
-                    var dB4RC = _database.Add(penGrpItem);
+                    var db4RC = _database.Add(penGrpItem);
                     // A record with the same group, pen and date is overwritten rather than
                     // rejected, so putting the same key twice acts as an update.
-                    if (dB4RC == DB4RC.DupRecord)
+                    if (db4RC == DB4RC.DupRecord)
                     {
                         var dB4Record = (sPenGroupItem)penGrpItem.Clone();
-                        dB4RC = _database.Read(dB4Record, true);
-                        if (dB4RC == DB4RC.Successful)
+                        db4RC = _database.Read(dB4Record, true);
+                        if (db4RC == DB4RC.Successful)
                         {
-                            dB4RC = _database.Update(penGrpItem);
+                            db4RC = _database.Update(penGrpItem);
                         }
                     }
 
-                    if (dB4RC != 0)
+                    if (db4RC != 0)
                     {
                         // The date may still be in key form here; it is made positive only for the
                         // message.
@@ -624,7 +624,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         }
 
                         var dateTime = new DateTime(penGrpItem.dateTime);
-                        Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dateTime.ToString("G")}, PenGrpID: {penGrpItem.penGroupID}, PenID: {penGrpItem.penID}", dB4RC, EZErrorLevel.cCritical);
+                        Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dateTime.ToString("G")}, PenGrpID: {penGrpItem.penGroupID}, PenID: {penGrpItem.penID}", db4RC, EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
                     }
 
@@ -695,8 +695,8 @@ namespace RENREVIO.EzFeed.EzUtility
                             deletionItem.deletedFlag = 1;
                             // If a record already exists at deletionTicks, the add does not succeed, that
                             // record is left as it is, and no sync update is made.
-                            dB4RC = _database.Add(deletionItem);
-                            if (dB4RC == DB4RC.Successful)
+                            db4RC = _database.Add(deletionItem);
+                            if (db4RC == DB4RC.Successful)
                             {
                                 rc = CreateSyncUpdates(deletionItem);
                                 if (rc != 0)
@@ -714,14 +714,14 @@ namespace RENREVIO.EzFeed.EzUtility
                     // The walk below therefore starts at the newest record dated today, and
                     // records dated after today are never changed.
                     newerItem.dateTime = DateTime.Now.Date.AddDays(1).AddTicks(-1).Ticks * -1;
-                    dB4RC = _database.Read(newerItem);
+                    db4RC = _database.Read(newerItem);
                     while (true)
                     {
-                        dB4RC = _database.Next(newerItem);
+                        db4RC = _database.Next(newerItem);
                         // The walk stops when it leaves this group and pen, or when it reaches the
                         // written record or anything older. writtenKey is the written record's key, and
                         // older records have larger keys.
-                        if (dB4RC != DB4RC.Successful || newerItem.penGroupID != grpID || newerItem.penID != penID || writtenKey <= newerItem.dateTime)
+                        if (db4RC != DB4RC.Successful || newerItem.penGroupID != grpID || newerItem.penID != penID || writtenKey <= newerItem.dateTime)
                         {
                             break;
                         }
@@ -733,16 +733,16 @@ namespace RENREVIO.EzFeed.EzUtility
                         // deletionTicks.
                         if (newerItem.deletedFlag != penGrpItem.deletedFlag && (deletionTicks <= 0 || newerItem.dateTime * -1 < deletionTicks))
                         {
-                            dB4RC = _database.Read(newerItem, true);
-                            if (dB4RC == DB4RC.Successful)
+                            db4RC = _database.Read(newerItem, true);
+                            if (db4RC == DB4RC.Successful)
                             {
                                 newerItem.userID = UserID;
                                 newerItem.devicID = DeviceID;
                                 newerItem.deletedFlag = penGrpItem.deletedFlag;
-                                dB4RC = _database.Update(newerItem);
-                                if (dB4RC != 0)
+                                db4RC = _database.Update(newerItem);
+                                if (db4RC != 0)
                                 {
-                                    Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, dB4RC, EZErrorLevel.cCritical);
+                                    Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, db4RC, EZErrorLevel.cCritical);
                                 }
                                 else
                                 {
@@ -802,8 +802,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     var grpID = 0;
                     var penID = 0;
-                    var dB4RC = DB4RC.Successful;
-                    while (dB4RC == DB4RC.Successful)
+                    var db4RC = DB4RC.Successful;
+                    while (db4RC == DB4RC.Successful)
                     {
                         try
                         {
@@ -813,13 +813,13 @@ namespace RENREVIO.EzFeed.EzUtility
                             // The seek starts at end, so records dated after end are not
                             // collected.
                             recItm.dateTime = end.Ticks * -1;
-                            dB4RC = _database.Read(recItm);
-                            if (dB4RC != DB4RC.Successful)
+                            db4RC = _database.Read(recItm);
+                            if (db4RC != DB4RC.Successful)
                             {
-                                dB4RC = _database.Next(recItm);
+                                db4RC = _database.Next(recItm);
                             }
 
-                            while (dB4RC == DB4RC.Successful)
+                            while (db4RC == DB4RC.Successful)
                             {
                                 grpID = recItm.penGroupID;
                                 penID = recItm.penID;
@@ -859,7 +859,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // loop moves on to the next pen ID.
                                 if (recItm.dateTime * -1 >= start.Ticks)
                                 {
-                                    dB4RC = _database.Next(recItm);
+                                    db4RC = _database.Next(recItm);
                                     continue;
                                 }
 
@@ -963,18 +963,18 @@ namespace RENREVIO.EzFeed.EzUtility
                     try
                     {
                         rfslLeft.dateTime = dt.Ticks * -1;
-                        var dB4RC = _database.Read(rfslLeft);
-                        var bFound = dB4RC == DB4RC.Successful && (returnDeletedRecords || rfslLeft.deletedFlag == 0) && new DateTime(rfslLeft.dateTime * -1).Date == dt.Date;
+                        var db4RC = _database.Read(rfslLeft);
+                        var bFound = db4RC == DB4RC.Successful && (returnDeletedRecords || rfslLeft.deletedFlag == 0) && new DateTime(rfslLeft.dateTime * -1).Date == dt.Date;
                         if (!bFound)
                         {
-                            if (dB4RC == DB4RC.RecNotFound)
+                            if (db4RC == DB4RC.RecNotFound)
                             {
-                                dB4RC = _database.Next(rfslLeft);
-                                if (dB4RC != DB4RC.Successful || rfslLeft.penID != penId || !(returnDeletedRecords || rfslLeft.deletedFlag == 0) || new DateTime(rfslLeft.dateTime * -1).Date != dt.Date)
+                                db4RC = _database.Next(rfslLeft);
+                                if (db4RC != DB4RC.Successful || rfslLeft.penID != penId || !(returnDeletedRecords || rfslLeft.deletedFlag == 0) || new DateTime(rfslLeft.dateTime * -1).Date != dt.Date)
                                 {
-                                    if (dB4RC == DB4RC.Successful)
+                                    if (db4RC == DB4RC.Successful)
                                     {
-                                        dB4RC = DB4RC.RecNotFound;
+                                        db4RC = DB4RC.RecNotFound;
                                     }
                                     else
                                     {
@@ -982,15 +982,15 @@ namespace RENREVIO.EzFeed.EzUtility
                                     }
                                 }
                             }
-                            else if (dB4RC == DB4RC.Successful)
+                            else if (db4RC == DB4RC.Successful)
                             {
-                                dB4RC = DB4RC.RecNotFound;
+                                db4RC = DB4RC.RecNotFound;
                             }
                         }
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
-                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dt.ToString("G")}, PenID: {penId}", dB4RC, EZErrorLevel.cCritical);
+                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, $"Date: {dt.ToString("G")}, PenID: {penId}", db4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
 

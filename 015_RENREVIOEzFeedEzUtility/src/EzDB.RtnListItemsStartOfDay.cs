@@ -38,13 +38,13 @@ namespace RENREVIO.EzFeed.EzUtility
                         rtnListItem.itemID = itemID;
                         rtnListItem.subItemID = int.MaxValue;
 
-                        DB4RC dB4RC = _database.Read(rtnListItem);
-                        dB4RC = _database.Prev(rtnListItem);
+                        DB4RC db4RC = _database.Read(rtnListItem);
+                        db4RC = _database.Prev(rtnListItem);
 
                         // Prev can land on a record with another prefix when this one has none. In
                         // that case the result is 0 and the method still returns Successful. A
                         // database exception also gives 0, but returns Failed.
-                        if (rtnListItem.rtnListID == rtnListID && rtnListItem.defType == (short)defType && rtnListItem.itemID == itemID && dB4RC == DB4RC.Successful)
+                        if (rtnListItem.rtnListID == rtnListID && rtnListItem.defType == (short)defType && rtnListItem.itemID == itemID && db4RC == DB4RC.Successful)
                         {
                             subItemID = rtnListItem.subItemID + 1;
                         }
@@ -145,45 +145,45 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     try
                     {
-                        DB4RC dB4RC = _database.Read(rtnListItem);
+                        DB4RC db4RC = _database.Read(rtnListItem);
 
-                        if ((returnDeletedRecords || rtnListItem.deletedFlag == 0) && dB4RC == DB4RC.Successful)
+                        if ((returnDeletedRecords || rtnListItem.deletedFlag == 0) && db4RC == DB4RC.Successful)
                         {
                             // The sign is restored so callers always see positive ticks.
                             rtnListItem.dateTime *= -1;
                         }
-                        else if (dB4RC == DB4RC.RecordNotInPhysicalOrder)
+                        else if (db4RC == DB4RC.RecordNotInPhysicalOrder)
                         {
-                            dB4RC = _database.Next(rtnListItem);
+                            db4RC = _database.Next(rtnListItem);
 
                             // Next may leave this sub item. Comparing every key field keeps a
                             // neighbouring record from being returned as this one.
                             if ((returnDeletedRecords || rtnListItem.deletedFlag == 0) &&
-                                dB4RC == DB4RC.Successful && rtnListItem.rtnListID == rtnListID && rtnListItem.defType == (short)defType && rtnListItem.itemID == itemID && rtnListItem.subItemID == subItemID)
+                                db4RC == DB4RC.Successful && rtnListItem.rtnListID == rtnListID && rtnListItem.defType == (short)defType && rtnListItem.itemID == itemID && rtnListItem.subItemID == subItemID)
                             {
                                 rtnListItem.dateTime *= -1;
                             }
-                            else if (dB4RC == DB4RC.Successful)
+                            else if (db4RC == DB4RC.Successful)
                             {
                                 // A different record was reached, so this is reported as not found
                                 // rather than as the end of the records.
-                                dB4RC = DB4RC.RecordNotInPhysicalOrder;
+                                db4RC = DB4RC.RecordNotInPhysicalOrder;
                             }
                             else
                             {
                                 bEndOfRecType = true;
                             }
                         }
-                        else if (dB4RC == DB4RC.Successful)
+                        else if (db4RC == DB4RC.Successful)
                         {
                             // A deleted record that was not requested is reported as not found.
-                            dB4RC = DB4RC.RecordNotInPhysicalOrder;
+                            db4RC = DB4RC.RecordNotInPhysicalOrder;
                         }
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
                             Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace
-                                , "Date: " + dt.ToString("G") + ", LoadListID: " + rtnListID + ", DefType: " + defType + ", ItemID: " + itemID + ", SubItemID: " + subItemID, dB4RC, EZErrorLevel.cCritical);
+                                , "Date: " + dt.ToString("G") + ", LoadListID: " + rtnListID + ", DefType: " + defType + ", ItemID: " + itemID + ", SubItemID: " + subItemID, db4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
                     }
@@ -366,11 +366,11 @@ namespace RENREVIO.EzFeed.EzUtility
                         rtnListItem.devicID = DeviceID;
                         rtnListItem.dateTime *= -1;
 
-                        DB4RC dB4RC = _database.Add(rtnListItem);
+                        DB4RC db4RC = _database.Add(rtnListItem);
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
-                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, "Date: " + dt.ToString("G") + ", LoadListID: " + rtnListItem.rtnListID + ", DefType: " + rtnListItem.defType + ", ItemID: " + rtnListItem.itemID + ", SubItemID: " + rtnListItem.subItemID, dB4RC, EZErrorLevel.cCritical);
+                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, "Date: " + dt.ToString("G") + ", LoadListID: " + rtnListItem.rtnListID + ", DefType: " + rtnListItem.defType + ", ItemID: " + rtnListItem.itemID + ", SubItemID: " + rtnListItem.subItemID, db4RC, EZErrorLevel.cCritical);
                             rtnListItem.dateTime = dt.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }
@@ -437,11 +437,11 @@ namespace RENREVIO.EzFeed.EzUtility
                             // and last attempt.
                             lockTrys++;
                             dateTime.Initialize();
-                            DB4RC dB4RC = _database.Read(dateTime);
+                            DB4RC db4RC = _database.Read(dateTime);
 
-                            if (dB4RC != DB4RC.Successful)
+                            if (db4RC != DB4RC.Successful)
                             {
-                                Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, dB4RC, EZErrorLevel.cCritical);
+                                Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, db4RC, EZErrorLevel.cCritical);
                                 return EZRC.RequestNotSuccessful;
                             }
 
@@ -495,20 +495,20 @@ namespace RENREVIO.EzFeed.EzUtility
                         sDateTime dateTimeClone = (sDateTime)dateTime.Clone();
                         // Reading into a clone keeps the values to be written from being replaced
                         // by the stored ones.
-                        DB4RC dB4RC = _database.Read(dateTimeClone, true);
+                        DB4RC db4RC = _database.Read(dateTimeClone, true);
 
-                        if (dB4RC == DB4RC.Successful)
+                        if (db4RC == DB4RC.Successful)
                         {
-                            dB4RC = _database.Update(dateTime);
+                            db4RC = _database.Update(dateTime);
                         }
                         else
                         {
-                            dB4RC = _database.Add(dateTime);
+                            db4RC = _database.Add(dateTime);
                         }
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
-                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, dB4RC, EZErrorLevel.cCritical);
+                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, db4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
                     }
@@ -722,11 +722,11 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         sScaleTicket st = new sScaleTicket();
                         st.Initialize();
-                        DB4RC dB4RC = _database.Read(st, true);
+                        DB4RC db4RC = _database.Read(st, true);
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
-                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, dB4RC, EZErrorLevel.cCritical);
+                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, db4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -746,10 +746,10 @@ namespace RENREVIO.EzFeed.EzUtility
 
                         if (bSaveToDb)
                         {
-                            dB4RC = _database.Update(st);
-                            if (dB4RC != DB4RC.Successful)
+                            db4RC = _database.Update(st);
+                            if (db4RC != DB4RC.Successful)
                             {
-                                Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, dB4RC, EZErrorLevel.cCritical);
+                                Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, db4RC, EZErrorLevel.cCritical);
                                 return EZRC.RequestNotSuccessful;
                             }
                         }
@@ -795,16 +795,16 @@ namespace RENREVIO.EzFeed.EzUtility
                     try
                     {
                         startOfDay.dateTime = -1 * dateTime.Ticks;
-                        DB4RC dB4RC = _database.Read(startOfDay, true);
+                        DB4RC db4RC = _database.Read(startOfDay, true);
 
-                        if (dB4RC == DB4RC.RecordNotInPhysicalOrder)
+                        if (db4RC == DB4RC.RecordNotInPhysicalOrder)
                         {
-                            dB4RC = _database.Next(startOfDay);
+                            db4RC = _database.Next(startOfDay);
                         }
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
-                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, "DateTime: " + dateTime.ToString("G"), dB4RC, EZErrorLevel.cCritical);
+                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, "DateTime: " + dateTime.ToString("G"), db4RC, EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
 
@@ -909,28 +909,28 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         sStartOfDay rec = new sStartOfDay();
                         rec.dateTime = -1 * end.Ticks;
-                        DB4RC dB4RC = _database.Read(rec);
+                        DB4RC db4RC = _database.Read(rec);
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
                             // With no exact match at end, Next moves to the newest record before
                             // it.
-                            dB4RC = _database.Next(rec);
+                            db4RC = _database.Next(rec);
                         }
 
-                        while (dB4RC == DB4RC.Successful && rec.dateTime * -1 >= start.Date.Ticks && rec.dateTime * -1 <= end.Ticks)
+                        while (db4RC == DB4RC.Successful && rec.dateTime * -1 >= start.Date.Ticks && rec.dateTime * -1 <= end.Ticks)
                         {
                             // The list keeps a clone because rec goes on serving as the cursor for
                             // Next.
                             sStartOfDay sodClone = (sStartOfDay)rec.Clone();
                             sodClone.dateTime *= -1;
                             results.Add(sodClone);
-                            dB4RC = _database.Next(rec);
+                            db4RC = _database.Next(rec);
                         }
 
                         // The loop stopped on a record older than start.Date. That record is added
                         // as the one in effect at the start of the range.
-                        if (dB4RC == DB4RC.Successful)
+                        if (db4RC == DB4RC.Successful)
                         {
                             sStartOfDay sodClone = (sStartOfDay)rec.Clone();
                             sodClone.dateTime *= -1;
@@ -983,18 +983,18 @@ namespace RENREVIO.EzFeed.EzUtility
                         startOfDay.userID = UserID;
                         startOfDay.devicID = DeviceID;
                         startOfDay.dateTime = -1 * dt.Ticks;
-                        DB4RC dB4RC = _database.Add(startOfDay, false);
+                        DB4RC db4RC = _database.Add(startOfDay, false);
 
-                        if (dB4RC == DB4RC.BadKey)
+                        if (db4RC == DB4RC.BadKey)
                         {
                             sStartOfDay clone = (sStartOfDay)startOfDay.Clone();
-                            dB4RC = _database.Read(clone, true);
-                            dB4RC = _database.Update(startOfDay, false);
+                            db4RC = _database.Read(clone, true);
+                            db4RC = _database.Update(startOfDay, false);
                         }
 
-                        if (dB4RC != DB4RC.Successful)
+                        if (db4RC != DB4RC.Successful)
                         {
-                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, "DateTime: " + dt.ToString("G"), dB4RC, EZErrorLevel.cCritical);
+                            Errors.Add(MethodInfo.GetCurrentMethod(), Environment.StackTrace, "DateTime: " + dt.ToString("G"), db4RC, EZErrorLevel.cCritical);
                             startOfDay.dateTime = dt.Ticks;
                             return EZRC.RequestNotSuccessful;
                         }

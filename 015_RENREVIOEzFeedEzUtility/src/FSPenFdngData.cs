@@ -118,7 +118,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                             int penID, out FSPenFdngData fsPenFdngData)
         {
             fsPenFdngData = null;
-			EZRC eZRC = EZRC.Successful;
+			EZRC ezrc = EZRC.Successful;
 
 			try
 			{
@@ -159,8 +159,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     fsPenFdngData = (FSPenFdngData)htPen[penID];
                     fsPenFdngData._dateTime = dt;
-                    eZRC = fsPenFdngData.GetData();
-                    if (eZRC != EZRC.Successful)
+                    ezrc = fsPenFdngData.GetData();
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -174,9 +174,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     sFSPenFdng.subFdngID = subFdngID;
                     sFSPenFdng.penID = penID;
 
-                    eZRC = ezDB.GetFSPenFdng(dt, ref sFSPenFdng);
+                    ezrc = ezDB.GetFSPenFdng(dt, ref sFSPenFdng);
 
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -184,9 +184,9 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     FSPenFdngData fsPenFd = new FSPenFdngData(ezDB, dt, fsd, sFSPenFdng);
 
-                    eZRC = fsPenFd.GetData();
+                    ezrc = fsPenFd.GetData();
 
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -211,7 +211,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                                 exception1, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
-			return eZRC;
+			return ezrc;
         }
 
 
@@ -225,7 +225,7 @@ namespace RENREVIO.EzFeed.EzUtility
         {
             fsPenFdngData = null;
 
-            EZRC eZRC = EZRC.Successful;
+            EZRC ezrc = EZRC.Successful;
 
             try
             {
@@ -260,8 +260,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 {
                     fsPenFdngData = (FSPenFdngData)htPen[fsPenFdng.penID];
                     fsPenFdngData._dateTime = dt;
-                    eZRC = fsPenFdngData.GetData();
-                    if (eZRC != EZRC.Successful)
+                    ezrc = fsPenFdngData.GetData();
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -272,9 +272,9 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     fsPenFdngData = new FSPenFdngData(ezDB, dt, fsd, fsPenFdng);
 
-                    eZRC = fsPenFdngData.GetData();
+                    ezrc = fsPenFdngData.GetData();
 
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -295,7 +295,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                                 exception1, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
-            return eZRC;
+            return ezrc;
         }
 
     		/// <summary>
@@ -315,7 +315,7 @@ namespace RENREVIO.EzFeed.EzUtility
             [EZMethodInfo("Clearing all feeding scenario pen/feeding information")]
             public static EZRC ClearAll(EzDB ezDB)
             {
-                EZRC eZRC = EZRC.Successful;
+                EZRC ezrc = EZRC.Successful;
 
                 try
                 {
@@ -329,22 +329,22 @@ namespace RENREVIO.EzFeed.EzUtility
                     ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), exception, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
-                return eZRC;
+                return ezrc;
             }
 
             [EZMethodInfo("Refreshing feeding scenario - pen/feeding information")]
             public override EZRC Refresh()
             {
-                EZRC eZRC = EZRC.Successful;
+                EZRC ezrc = EZRC.Successful;
 
                 try
                 {
                     // The record is reread using the date it was loaded with; the loaded copy is
                     // reset only after a successful read, so a failed refresh keeps the old
                     // baseline.
-                    eZRC = _ezDB.GetFSPenFdng(new DateTime(_sFSPenFdngOrig.dateTime), ref _sFSPenFdng);
+                    ezrc = _ezDB.GetFSPenFdng(new DateTime(_sFSPenFdngOrig.dateTime), ref _sFSPenFdng);
 
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
 	  			        ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), 
                                         string.Format("The record was deleted since last retrieved.  Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}", 
@@ -363,13 +363,13 @@ namespace RENREVIO.EzFeed.EzUtility
                                                     exception1, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
-                return eZRC;
+                return ezrc;
             }
 
             [EZMethodInfo("Retrieving feeding scenario pen/feeding information from the database")]
             public EZRC GetData ()
             {
-                EZRC eZRC = EZRC.Successful;
+                EZRC ezrc = EZRC.Successful;
 
                 try
                 {
@@ -378,18 +378,18 @@ namespace RENREVIO.EzFeed.EzUtility
                     // values.
                     if (FdngScenData.GetNameData)
                     {
-                        eZRC = SetRtnNameData();
+                        ezrc = SetRtnNameData();
 
-                        if (eZRC != EZRC.Successful)
+                        if (ezrc != EZRC.Successful)
                         {
                             ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
                         }
 
                         FdngData fdngData;
-                        eZRC = FdngData.Constructor(_ezDB, _dateTime, this.FdngID, out fdngData);
+                        ezrc = FdngData.Constructor(_ezDB, _dateTime, this.FdngID, out fdngData);
 
-                        if (eZRC != EZRC.Successful)
+                        if (ezrc != EZRC.Successful)
                         {
                             ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
@@ -407,9 +407,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         bool savedGetScaleEffect = PenTgtData.GetScaleEffectData;
 
                         PenTgtData penTgtData;
-                        eZRC = PenTgtData.Constructor(_ezDB, _dateTime, this.PenID, out penTgtData);
+                        ezrc = PenTgtData.Constructor(_ezDB, _dateTime, this.PenID, out penTgtData);
 
-                        if (eZRC != EZRC.Successful)
+                        if (ezrc != EZRC.Successful)
                         {
                             ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
@@ -434,13 +434,13 @@ namespace RENREVIO.EzFeed.EzUtility
                                                     exception1, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
-                return eZRC;
+                return ezrc;
             }
 
             [EZMethodInfo("Retrieving ration names for feeding scenarios")]
             public EZRC SetRtnNameData()
             {
-                EZRC eZRC = EZRC.Successful;
+                EZRC ezrc = EZRC.Successful;
 
                 try
                 {
@@ -456,9 +456,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         RtnData rtnData;
                         // The ration is always looked up as a mix ration by the current record's
                         // rtnID, so after RtnID changes the name is stale until this runs again.
-                        eZRC = RtnData.Constructor(_ezDB, this.dateTime, RationType.Mix, _sFSPenFdng.rtnID, out rtnData);
+                        ezrc = RtnData.Constructor(_ezDB, this.dateTime, RationType.Mix, _sFSPenFdng.rtnID, out rtnData);
 
-                        if (eZRC != EZRC.Successful)
+                        if (ezrc != EZRC.Successful)
                         {
                             ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
@@ -479,13 +479,13 @@ namespace RENREVIO.EzFeed.EzUtility
                                                     exception1, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
-                return eZRC;
+                return ezrc;
             }
 
             [EZMethodInfo("Saving changed feeding scenario - pen/feeding information to the database")]
             public EZRC UpdateDb (DateTime dt, UpdateRec updateRec)
             {
-                EZRC eZRC = EZRC.Successful;
+                EZRC ezrc = EZRC.Successful;
 
                 try
                 {
@@ -500,9 +500,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         sFSPenFdng.subFdngID = _sFSPenFdng.subFdngID;
                         sFSPenFdng.fdngID    = _sFSPenFdng.fdngID;
 
-                        eZRC = _ezDB.GetFSPenFdng(dt, ref sFSPenFdng);
+                        ezrc = _ezDB.GetFSPenFdng(dt, ref sFSPenFdng);
                         
-                        if (eZRC != EZRC.Successful)
+                        if (ezrc != EZRC.Successful)
                         {
   			                ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), 
                                             string.Format("The record was deleted since last retrieved.  Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}", 
@@ -598,9 +598,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         // against.
                         _sFSPenFdng.dateTime = dt.Ticks;
 
-				        eZRC = _ezDB.PutFSPenFdng(_sFSPenFdng);
+				        ezrc = _ezDB.PutFSPenFdng(_sFSPenFdng);
 
-                        if (eZRC != EZRC.Successful)
+                        if (ezrc != EZRC.Successful)
                         {
                             ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
@@ -614,9 +614,9 @@ namespace RENREVIO.EzFeed.EzUtility
 				        // time.
 				        _updateSFSPenFdng = false;		// These lines must be here before ReCalc() is called
 
-                        eZRC = _fdngScenData.ReCalc();
+                        ezrc = _fdngScenData.ReCalc();
 
-                        if (eZRC != EZRC.Successful)
+                        if (ezrc != EZRC.Successful)
                         {
                             ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
@@ -632,13 +632,13 @@ namespace RENREVIO.EzFeed.EzUtility
                                                     exception1, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
-                return eZRC;
+                return ezrc;
             }
 
             [EZMethodInfo("Saving changed feeding scenario - pen/feeding information to the database")]
             public EZRC UpdateDb(UpdateRec updateRec)
             {
-                EZRC eZRC = EZRC.Successful;
+                EZRC ezrc = EZRC.Successful;
 
                 try
                 {
@@ -647,14 +647,14 @@ namespace RENREVIO.EzFeed.EzUtility
                     // date for a retry.
                     if (_dateTimeChanged)
                     {
-                        eZRC = UpdateDb(_dateTime, updateRec);
+                        ezrc = UpdateDb(_dateTime, updateRec);
                     }
                     else
                     {
-                        eZRC = UpdateDb(DateTime.Now, updateRec);
+                        ezrc = UpdateDb(DateTime.Now, updateRec);
                     }
 
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -670,7 +670,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                                     exception1, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
-                return eZRC;
+                return ezrc;
             }
 
 		    /// <summary>
@@ -681,22 +681,22 @@ namespace RENREVIO.EzFeed.EzUtility
 		    public static EZRC AddFSPenFdng (EzDB ezDB, DateTime dt, int fdngScenID, 
                                              int fdngID, int subFdngID, int penID, int rtnID)
 		    {
-			    EZRC eZRC = EZRC.Successful;
+			    EZRC ezrc = EZRC.Successful;
 
 			    try
 			    {
 				    FdngScenData fsd;
-				    eZRC = FdngScenData.Constructor(ezDB, dt, fdngScenID, out fsd);
+				    ezrc = FdngScenData.Constructor(ezDB, dt, fdngScenID, out fsd);
 
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
                     }
 
-				    eZRC = fsd.AddFSPenFdng(dt, fdngID, subFdngID, penID, rtnID);
+				    ezrc = fsd.AddFSPenFdng(dt, fdngID, subFdngID, penID, rtnID);
 
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
@@ -711,7 +711,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                                     exception, EZErrorLevel.bException);
 				    return EZRC.Failed;
 			    }
-			    return eZRC;
+			    return ezrc;
             }
 
             /// <summary>
@@ -724,7 +724,7 @@ namespace RENREVIO.EzFeed.EzUtility
             public EZRC DeleteFSPenFdng (EzDB ezDB, DateTime dt, Operation operation, 
                                          out bool okToDelete, out string relatedDeletesMsg)
             {
-                EZRC eZRC = EZRC.Successful;
+                EZRC ezrc = EZRC.Successful;
                 // okToDelete is always true on return; the message lists the record whatever the
                 // operation.
                 okToDelete = true;
@@ -738,9 +738,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     {
                         _sFSPenFdng.deletedFlag = 1;
                         _sFSPenFdng.dateTime = dt.Ticks;
-                        eZRC = ezDB.PutFSPenFdng(_sFSPenFdng);   // put back
+                        ezrc = ezDB.PutFSPenFdng(_sFSPenFdng);   // put back
 
-                        if (eZRC != EZRC.Successful)
+                        if (ezrc != EZRC.Successful)
                         {
                             ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                             return EZRC.RequestNotSuccessful;
@@ -772,9 +772,9 @@ namespace RENREVIO.EzFeed.EzUtility
                             PossFSPenFdngData possFSPenFdng;
                             // The possible entry is looked up with this object's stored date, not
                             // the dt passed in.
-                            eZRC = PossFSPenFdngData.GetPossFSPenFdngData (_ezDB, _dateTime, this.FdngScenID, 
+                            ezrc = PossFSPenFdngData.GetPossFSPenFdngData (_ezDB, _dateTime, this.FdngScenID, 
                                                             this.FdngID, this.SubFdngID, this.PenID, out possFSPenFdng);
-                            if (eZRC != EZRC.Successful)
+                            if (ezrc != EZRC.Successful)
                             {
                                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                                 return EZRC.RequestNotSuccessful;
@@ -793,7 +793,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                     exception1, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
-                return eZRC;
+                return ezrc;
             }
     }
 }

@@ -237,7 +237,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		internal static EZRC Constructor(EzDB ezDB, DateTime dt, FdngScenData fsd, PenFdngTgtData pftd, out PossFSPenFdngData possFSPenFdngData)
 		{
 			possFSPenFdngData = null;
-			EZRC eZRC = EZRC.Successful;
+			EZRC ezrc = EZRC.Successful;
 			try
 			{				
 				// The cache holds one day only: the first call for a different calendar date
@@ -288,7 +288,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					pftd.FdngID, pftd.SubFdngID, pftd.RtnID), ex, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
-			return eZRC;
+			return ezrc;
 		}
 		/// <summary>
 		/// Only sets the scenario and target; Constructor fills the date and database afterwards,
@@ -302,7 +302,7 @@ namespace RENREVIO.EzFeed.EzUtility
 		[EZMethodInfo("Clearing all feeding scenario possible pen/feeding information")]
 		public static EZRC ClearAll(EzDB ezDB)
 		{
-			EZRC eZRC = EZRC.Successful;
+			EZRC ezrc = EZRC.Successful;
 			try
 			{
 				_allPossFSPenFdngDatasHT.Clear();
@@ -315,13 +315,13 @@ namespace RENREVIO.EzFeed.EzUtility
 				ezDB.Errors.Add(MethodBase.GetCurrentMethod(), ex, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
-			return eZRC;		
+			return ezrc;		
 		}		
 				
 		[EZMethodInfo("Determining load conflict status for a possible pen/feeding setting")]
 		internal EZRC SetLoadConflictStatus()
 		{
-			EZRC eZRC = EZRC.Successful;
+			EZRC ezrc = EZRC.Successful;
 			try
 			{
 				// Stays Not_Available when the farm setting turns conflict checking off.
@@ -335,7 +335,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					if (this.PenFdngTgtData.SiblingUnldTgts.Count < 1)
 					{
 						this._loadConflict = LoadConflictStatus.No_Conflict;
-						return eZRC;
+						return ezrc;
 					}
 					string siName = this.FdngScenData.Name;
 					string penName = this.PenName;
@@ -344,8 +344,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					string rtnName_ThisScen = this.RtnName_ThisScenario;
 					int loadID_Const = this.LoadID_CurrentRtns;
 					ArrayList siblingUnldTgtPossFdngDatas;
-                    eZRC = this.GetSiblingPossFSPenFdngs(this._ezDB, this._dateTime, out siblingUnldTgtPossFdngDatas);
-					if (eZRC != EZRC.Successful)
+                    ezrc = this.GetSiblingPossFSPenFdngs(this._ezDB, this._dateTime, out siblingUnldTgtPossFdngDatas);
+					if (ezrc != EZRC.Successful)
 					{
 						this.ezDB.Errors.Add(MethodBase.GetCurrentMethod(),
 							EZErrorLevel.cCritical);
@@ -359,7 +359,7 @@ namespace RENREVIO.EzFeed.EzUtility
 						if (RtnID_ThisScenario != fsPenFdngData.RtnID_ThisScenario)
 						{
 							this._loadConflict = LoadConflictStatus.Conflict_This_Scenario;
-							return eZRC;
+							return ezrc;
 						}
 					}
 					// Reached only when every sibling matches in this scenario; the target data
@@ -367,8 +367,8 @@ namespace RENREVIO.EzFeed.EzUtility
 					// nowhere.
 					LoadConflictStatus tempLoadConflict;
 					// Determine if the ration conflict is within this scenario, or another.
-					eZRC = this.PenFdngTgtData.GetLoadConflictStatus(out tempLoadConflict);
-					if (eZRC != EZRC.Successful)
+					ezrc = this.PenFdngTgtData.GetLoadConflictStatus(out tempLoadConflict);
+					if (ezrc != EZRC.Successful)
 					{
 						this.ezDB.Errors.Add(MethodBase.GetCurrentMethod(),
 							EZErrorLevel.cCritical);
@@ -386,14 +386,14 @@ namespace RENREVIO.EzFeed.EzUtility
 					this._fsPenFdngData.SubFdngID, this._fsPenFdngData.RtnID), ex, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
-			return eZRC;
+			return ezrc;
 		}
 		[EZMethodInfo("Retrieving feeding scenario possible pen/feeding information")]
 		internal static EZRC GetPossFSPenFdngData(EzDB ezDB, DateTime dt, int fsID, int fdngID,
 			int subFdngID, int penID, out PossFSPenFdngData possFSPenFdngData)
 		{
 			possFSPenFdngData = null;
-			EZRC eZRC = EZRC.Successful;
+			EZRC ezrc = EZRC.Successful;
 			try
 			{
 				// Same day check as in Constructor, so a lookup for a new day clears the cache and
@@ -438,13 +438,13 @@ namespace RENREVIO.EzFeed.EzUtility
 					fdngID, subFdngID), ex, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
-			return eZRC;
+			return ezrc;
 		}
 		[EZMethodInfo("Deleting a possible pen/feeding setting from a feeding scenario")]
 		internal EZRC DeletePossFSPenFdng(EzDB ezDB, DateTime dt, Operation operation,
 			out bool okToDelete, out string relatedDeletesMsg)
 		{
-			EZRC eZRC = EZRC.Successful;			
+			EZRC ezrc = EZRC.Successful;			
 			okToDelete = true;
 			relatedDeletesMsg = "";
 			try
@@ -484,13 +484,13 @@ namespace RENREVIO.EzFeed.EzUtility
 					ex, EZErrorLevel.bException);				
 				return EZRC.Failed;
 			}
-			return eZRC;
+			return ezrc;
 		}
         [EZMethodInfo("Retrieving possible pen/feeding siblings")]
         public EZRC GetSiblingPossFSPenFdngs(EzDB ezDB, DateTime dt,
             out ArrayList siblingPossFSPenFdngDatas)
         {
-            EZRC eZRC = EZRC.Successful;
+            EZRC ezrc = EZRC.Successful;
             siblingPossFSPenFdngDatas = new ArrayList();
             try
             {
@@ -500,19 +500,19 @@ namespace RENREVIO.EzFeed.EzUtility
                 foreach (sUnldingTgt unldTgt in PenFdngTgtData.SiblingUnldTgts)
                 {
                     PenTgtData unldPenTgtData;
-                    eZRC = RENREVIO.EzFeed.EzUtility.PenTgtData.Constructor(
+                    ezrc = RENREVIO.EzFeed.EzUtility.PenTgtData.Constructor(
                         this._ezDB, this._dateTime, unldTgt.penID, out unldPenTgtData);
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(),
                             EZErrorLevel.cCritical);
                         return EZRC.RequestNotSuccessful;
                     }
                     PenFdngTgtData unldPenFdngTgtData;
-                    eZRC = RENREVIO.EzFeed.EzUtility.PenFdngTgtData.Constructor(
+                    ezrc = RENREVIO.EzFeed.EzUtility.PenFdngTgtData.Constructor(
                         this._ezDB, this._dateTime, unldPenTgtData,
                         unldTgt.fdngID, unldTgt.subFdngID, out unldPenFdngTgtData);
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(),
                             EZErrorLevel.cCritical);
@@ -522,10 +522,10 @@ namespace RENREVIO.EzFeed.EzUtility
                     PossFSPenFdngData unldPossFSPFD;
                     // Siblings are looked up in this object's scenario, so they must already have
                     // been built into the cache for it.
-                    eZRC = RENREVIO.EzFeed.EzUtility.PossFSPenFdngData.GetPossFSPenFdngData(this._ezDB, this._dateTime,
+                    ezrc = RENREVIO.EzFeed.EzUtility.PossFSPenFdngData.GetPossFSPenFdngData(this._ezDB, this._dateTime,
                         this.FdngScenID, unldPenFdngTgtData.FdngID, unldPenFdngTgtData.SubFdngID,
                         unldPenFdngTgtData.PenID, out unldPossFSPFD);
-                    if (eZRC != EZRC.Successful)
+                    if (ezrc != EZRC.Successful)
                     {
                         ezDB.Errors.Add(MethodBase.GetCurrentMethod(),
                             EZErrorLevel.cCritical);
@@ -542,7 +542,7 @@ namespace RENREVIO.EzFeed.EzUtility
                     ex, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
-            return eZRC;
+            return ezrc;
         }
     }	//end PossFSPenFdngData
 }	//end namespace

@@ -28,7 +28,7 @@ namespace RENREVIO.EzFeed.EzUtility {
 
             // Returned as whatever the last call in this frame left here. Failures inside the
             // loops are logged and skipped, so one failed row does not stop its siblings.
-            EZRC eZRC = EZRC.Successful;
+            EZRC ezrc = EZRC.Successful;
             try {
                 //STEP 1: show the comparison date range used for 'change' values
                 if ((gvi != null) && (HistSmry._reqInfoAttrib.Contains(RequiredInfoDetail.ChangeFromPrevValue))) {
@@ -52,9 +52,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     // GetSmryData overwrites the shared _smry. HasData must
                                     // therefore be read right after this call, before the
                                     // recursive BuildReport replaces _smry again.
-                                    eZRC = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, alLoads, alFeeders,
+                                    ezrc = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, alLoads, alFeeders,
                                         alMixers, listOfTrims, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -86,10 +86,10 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     gvi2 = this.AddReportItem(gvi, nLevel, sDescpJITRCd, nTrimInt, false);
 
                                     // Children are narrowed to this single trim value.
-                                    eZRC = BuildReport(nLevel + 1, gvi2, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
+                                    ezrc = BuildReport(nLevel + 1, gvi2, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
                                         alRtns, alLoads, alFeeders, alMixers, listOfTrims, dtBegComparison, dtEndComparison);
 
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -105,9 +105,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     //change is always the *comparison value from the one before it. store in ETooltip/Pgs==
                                     SetComparisonDateRange(range, ref dtBegComparison, ref dtEndComparison);
 
-                                    eZRC = GetSmryData(range.Beginning, range.Ending, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, alLoads, alFeeders,
+                                    ezrc = GetSmryData(range.Beginning, range.Ending, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, alLoads, alFeeders,
                                         alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -121,9 +121,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     GridViewItem gvi3; //write range
                                     gvi3 = AddReportItem(gvi, nLevel, strDateRange, range, false);
                                     //build range at the next level
-                                    eZRC = BuildReport(nLevel + 1, gvi3, range.Beginning, range.Ending, alIngrs, alIngrGrps, 
+                                    ezrc = BuildReport(nLevel + 1, gvi3, range.Beginning, range.Ending, alIngrs, alIngrGrps, 
                                         alPens, alPenGrps, alRtns, alLoads, alFeeders, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -143,9 +143,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     //change is always the *comparison value from the one before it. store in ETooltip/Pgs==
                                     SetComparisonDateRange(dtBeginningDay, ref dtBegComparison, ref dtEndComparison);
 
-                                    eZRC = GetSmryData(dtBeginningDay, dtEndingDay, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns,
+                                    ezrc = GetSmryData(dtBeginningDay, dtEndingDay, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns,
                                         alLoads, alFeeders, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         dtBeginningDay = dtBeginningDay.AddDays(1);
                                         dtEndingDay = dtEndingDay.AddDays(1);
@@ -162,9 +162,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     // The date row carries the day's start as its value.
                                     gviSmryGrpt = AddReportItem(gvi, nLevel, dtBeginningDay.ToShortDateString(), dtBeginningDay, true);
                                     //recursive step - add this instance of smry with curr trims and selections
-                                    eZRC = BuildReport(nLevel + 1, gviSmryGrpt, dtBeginningDay, dtEndingDay, alIngrs, alIngrGrps, alPens, 
+                                    ezrc = BuildReport(nLevel + 1, gviSmryGrpt, dtBeginningDay, dtEndingDay, alIngrs, alIngrGrps, alPens, 
                                         alPenGrps, alRtns, alLoads, alFeeders, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         dtBeginningDay = dtBeginningDay.AddDays(1);
                                         dtEndingDay = dtEndingDay.AddDays(1);
@@ -195,8 +195,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                             listOfIngrGrpIDs.Add(nIngrGrp);
                                         }
                                         //effect> listOfIngrGrpIDs is the subset of ingrids derived from the selected groups.
-                                        eZRC = HistIngrGroupData.Get_IngrIDs(_specData.BeginningDate, _specData.EndingDate, _ezDB, BegDate, EndDate, listOfIngrGrpIDs, out listOfIngrGrpIDs);
-                                        if (eZRC != EZRC.Successful) {
+                                        ezrc = HistIngrGroupData.Get_IngrIDs(_specData.BeginningDate, _specData.EndingDate, _ezDB, BegDate, EndDate, listOfIngrGrpIDs, out listOfIngrGrpIDs);
+                                        if (ezrc != EZRC.Successful) {
                                             _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                             listOfIngrGrpIDs = new ArrayList();
                                             continue;
@@ -210,8 +210,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     }
                                     // The merged list is sorted into display order. If sorting
                                     // fails, the error is logged and the unsorted list is kept.
-                                    eZRC = SortByDisplayOrder(EzRecType.Ingr, listOfIngrIDs);
-                                    if (eZRC != EZRC.Successful) {
+                                    ezrc = SortByDisplayOrder(EzRecType.Ingr, listOfIngrIDs);
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                     }
                                 } 
@@ -224,8 +224,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     // When no list exists, every ingredient possible within
                                     // BegDate..EndDate is used instead. If that lookup fails, the
                                     // list is empty and this level adds no rows.
-                                    eZRC = ingrFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htIngrs);
-                                    if (eZRC == EZRC.Successful) {
+                                    ezrc = ingrFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htIngrs);
+                                    if (ezrc == EZRC.Successful) {
                                         listOfIngrIDs = new ArrayList(htIngrs.Keys);
 
                                     } else {
@@ -242,9 +242,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     // The group list is cloned, so each child gets its own list
                                     // rather than sharing the caller's.
                                     ArrayList listOfIngrGrpsForRec = alIngrGrps != null && alIngrGrps.Count > 0 ? (ArrayList)alIngrGrps.Clone() : new ArrayList();
-                                    eZRC = GetSmryData(BegDate, EndDate, listOfIngrsForRec, listOfIngrGrpsForRec, alPens, alPenGrps, alRtns, alLoads, alFeeders,
+                                    ezrc = GetSmryData(BegDate, EndDate, listOfIngrsForRec, listOfIngrGrpsForRec, alPens, alPenGrps, alRtns, alLoads, alFeeders,
                                      alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     } else if (_smry.HasData == false) {
@@ -265,9 +265,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     }
                                     GridViewItem gviIngr;
                                     gviIngr = AddReportItem(gvi, nLevel, strIngr, nIngr, true);
-                                    eZRC = BuildReport(nLevel + 1, gviIngr, BegDate, EndDate, listOfIngrsForRec, listOfIngrGrpsForRec, 
+                                    ezrc = BuildReport(nLevel + 1, gviIngr, BegDate, EndDate, listOfIngrsForRec, listOfIngrGrpsForRec, 
                                         alPens, alPenGrps, alRtns, alLoads, alFeeders, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -282,8 +282,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     HdFilter ingrGrpFilter = new HdFilter(_ezDB);
                                     ingrGrpFilter.Type = HdFilterType.IngrGrp;
                                     Hashtable htIngrGrps;
-                                    eZRC = ingrGrpFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htIngrGrps);
-                                    if (eZRC == EZRC.Successful) {
+                                    ezrc = ingrGrpFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htIngrGrps);
+                                    if (ezrc == EZRC.Successful) {
                                         listOfIngrGrpIDs = new ArrayList(htIngrGrps.Keys);
 
                                     } else {
@@ -296,9 +296,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     ArrayList listOfIngrGrpsForRec = new ArrayList();
                                     Int32 nIngrGrp = (Int32)listOfIngrGrpIDs[iIngrGrp];
                                     listOfIngrGrpsForRec.Add(nIngrGrp);
-                                    eZRC = GetSmryData(BegDate, EndDate, alIngrs, listOfIngrGrpsForRec, alPens, alPenGrps, alRtns, alLoads, alFeeders,
+                                    ezrc = GetSmryData(BegDate, EndDate, alIngrs, listOfIngrGrpsForRec, alPens, alPenGrps, alRtns, alLoads, alFeeders,
                                      alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     } else if (_smry.HasData == false) {
@@ -318,9 +318,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     }
                                     GridViewItem gviIngrGrp;
                                     gviIngrGrp = AddReportItem(gvi, nLevel, strIngrGrp, nIngrGrp, true);
-                                    eZRC = BuildReport(nLevel + 1, gviIngrGrp, BegDate, EndDate, alIngrs, listOfIngrGrpsForRec, alPens,
+                                    ezrc = BuildReport(nLevel + 1, gviIngrGrp, BegDate, EndDate, alIngrs, listOfIngrGrpsForRec, alPens,
                                                alPenGrps, alRtns, alLoads, alFeeders, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -343,8 +343,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                             listOfPenGrpIDs = new ArrayList();
                                             listOfPenGrpIDs.Add(nPenGrp);
                                         }
-                                        eZRC = HistPenGroupData.Get_PenIDs(_specData.BeginningDate, _specData.EndingDate, _ezDB, BegDate, EndDate, listOfPenGrpIDs, out listOfPenGrpIDs);
-                                        if (eZRC != EZRC.Successful) {
+                                        ezrc = HistPenGroupData.Get_PenIDs(_specData.BeginningDate, _specData.EndingDate, _ezDB, BegDate, EndDate, listOfPenGrpIDs, out listOfPenGrpIDs);
+                                        if (ezrc != EZRC.Successful) {
                                             _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                             listOfPenGrpIDs = new ArrayList();
                                             continue;
@@ -357,8 +357,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                             }
                                         } 
                                     }
-                                    eZRC = SortByDisplayOrder(EzRecType.Pen, listOfPenIDs);
-                                    if (eZRC != EZRC.Successful) {
+                                    ezrc = SortByDisplayOrder(EzRecType.Pen, listOfPenIDs);
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                     }
                                 } 
@@ -369,8 +369,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     HdFilter penFilter = new HdFilter(_ezDB); 
                                     penFilter.Type = HdFilterType.Pen;
                                     Hashtable htPens;
-                                    eZRC = penFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htPens);
-                                    if (eZRC == EZRC.Successful) {
+                                    ezrc = penFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htPens);
+                                    if (ezrc == EZRC.Successful) {
                                         listOfPenIDs = new ArrayList(htPens.Keys);
                                         
                                     } else {
@@ -385,9 +385,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     // The pen group list is cloned for each pen, so children never
                                     // share the caller's list.
                                     ArrayList listOfPenGrpsForRec = alPenGrps != null && alPenGrps.Count > 0 ? (ArrayList)alPenGrps.Clone() : new ArrayList();
-                                    eZRC = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, listOfPensForRec, listOfPenGrpsForRec, alRtns, alLoads, alFeeders,
+                                    ezrc = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, listOfPensForRec, listOfPenGrpsForRec, alRtns, alLoads, alFeeders,
                                      alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     } else if (_smry.HasData == false) {
@@ -408,9 +408,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 
                                     GridViewItem gviPen;
                                     gviPen = AddReportItem(gvi, nLevel, strPen, nPen, true);
-                                    eZRC = BuildReport(nLevel + 1, gviPen, BegDate, EndDate, alIngrs, alIngrGrps, listOfPensForRec,
+                                    ezrc = BuildReport(nLevel + 1, gviPen, BegDate, EndDate, alIngrs, alIngrGrps, listOfPensForRec,
                                                 listOfPenGrpsForRec, alRtns, alLoads, alFeeders, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -426,8 +426,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     HdFilter penGrpFilter = new HdFilter(_ezDB); 
                                     penGrpFilter.Type = HdFilterType.PenGrp;
                                     Hashtable htPenGrps;
-                                    eZRC = penGrpFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htPenGrps);
-                                    if (eZRC == EZRC.Successful) {
+                                    ezrc = penGrpFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htPenGrps);
+                                    if (ezrc == EZRC.Successful) {
                                         listOfPenGrpIDs = new ArrayList(htPenGrps.Keys);
                                         
                                     } else {
@@ -438,9 +438,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     ArrayList listOfPenGrpsForRec = new ArrayList();
                                     Int32 nPenGrp = (Int32)listOfPenGrpIDs[iPenGrp];
                                     listOfPenGrpsForRec.Add(nPenGrp);
-                                    eZRC = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, listOfPenGrpsForRec, alRtns, alLoads, alFeeders,
+                                    ezrc = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, listOfPenGrpsForRec, alRtns, alLoads, alFeeders,
                                      alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     } else if (_smry.HasData == false) {
@@ -461,9 +461,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     }
                                     GridViewItem gviPenGrp;
                                     gviPenGrp = AddReportItem(gvi, nLevel, strPenGrp, nPenGrp, true);
-                                    eZRC = BuildReport(nLevel + 1, gviPenGrp, BegDate, EndDate, alIngrs, alIngrGrps, alPens,
+                                    ezrc = BuildReport(nLevel + 1, gviPenGrp, BegDate, EndDate, alIngrs, alIngrGrps, alPens,
                                                listOfPenGrpsForRec, alRtns, alLoads, alFeeders, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -478,8 +478,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     HdFilter rtnFilter = new HdFilter(_ezDB); 
                                     rtnFilter.Type = HdFilterType.Rtn;
                                     Hashtable htRtns;
-                                    eZRC = rtnFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htRtns);
-                                    if (eZRC == EZRC.Successful) {
+                                    ezrc = rtnFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htRtns);
+                                    if (ezrc == EZRC.Successful) {
                                         listOfRtnIDs = new ArrayList(htRtns.Keys);
                                        
                                     } else {
@@ -490,9 +490,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     ArrayList listOfRtnsForRec = new ArrayList();
                                     Int32 nRtn = (Int32)listOfRtnIDs[iRtn];
                                     listOfRtnsForRec.Add(nRtn);
-                                    eZRC = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, listOfRtnsForRec, alLoads, alFeeders,
+                                    ezrc = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, listOfRtnsForRec, alLoads, alFeeders,
                                      alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     } else if (_smry.HasData == false) {
@@ -513,9 +513,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 
                                     GridViewItem gviRtn;
                                     gviRtn = AddReportItem(gvi, nLevel, strRtn, nRtn, true);
-                                    eZRC = BuildReport(nLevel + 1, gviRtn, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
+                                    ezrc = BuildReport(nLevel + 1, gviRtn, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
                                                listOfRtnsForRec, alLoads, alFeeders, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -531,8 +531,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     HdFilter loadFilter = new HdFilter(_ezDB);
                                     loadFilter.Type = HdFilterType.Load;
                                     Hashtable htLoads;
-                                    eZRC = loadFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htLoads);
-                                    if (eZRC == EZRC.Successful) {
+                                    ezrc = loadFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htLoads);
+                                    if (ezrc == EZRC.Successful) {
                                         listOfLoadIDs = new ArrayList(htLoads.Keys);
                                         
                                     } else {
@@ -544,9 +544,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     ArrayList listOfLoadsForRec = new ArrayList();
                                     Int32 nLoad = (Int32)listOfLoadIDs[iLoad];
                                     listOfLoadsForRec.Add(nLoad);
-                                    eZRC = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, listOfLoadsForRec, alFeeders,
+                                    ezrc = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, listOfLoadsForRec, alFeeders,
                                      alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     } else if (_smry.HasData == false) {
@@ -567,9 +567,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 
                                     GridViewItem gviLoad;
                                     gviLoad = AddReportItem(gvi, nLevel, strLoad, nLoad, true);
-                                    eZRC = BuildReport(nLevel + 1, gviLoad, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
+                                    ezrc = BuildReport(nLevel + 1, gviLoad, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
                                                alRtns, listOfLoadsForRec, alFeeders, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -586,8 +586,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     HdFilter feederFilter = new HdFilter(_ezDB); 
                                     feederFilter.Type = HdFilterType.Feeder;
                                     Hashtable htFeeders;
-                                    eZRC = feederFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htFeeders);
-                                    if (eZRC == EZRC.Successful) {
+                                    ezrc = feederFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htFeeders);
+                                    if (ezrc == EZRC.Successful) {
                                         listOfFeederIDs = new ArrayList(htFeeders.Keys);
                                         
                                     } else {
@@ -600,9 +600,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 
                                     Int32 nFeeder = (Int32)listOfFeederIDs[iFeeder];
                                     listOfFeedersForRec.Add(nFeeder);
-                                    eZRC = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, alLoads, listOfFeedersForRec,
+                                    ezrc = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, alLoads, listOfFeedersForRec,
                                      alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     } else if (_smry.HasData == false) {
@@ -623,9 +623,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 
                                     GridViewItem gviFeeder;
                                     gviFeeder = AddReportItem(gvi, nLevel, strFeeder, nFeeder, true);
-                                    eZRC = BuildReport(nLevel + 1, gviFeeder, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
+                                    ezrc = BuildReport(nLevel + 1, gviFeeder, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
                                                alRtns, alLoads, listOfFeedersForRec, alMixers, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -641,8 +641,8 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     HdFilter mixerFilter = new HdFilter(_ezDB);
                                     mixerFilter.Type = HdFilterType.Mixer;
                                     Hashtable htMixers;
-                                    eZRC = mixerFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htMixers);
-                                    if (eZRC == EZRC.Successful) {
+                                    ezrc = mixerFilter.GetPossibleSelections(_ezDB, BegDate, EndDate, out htMixers);
+                                    if (ezrc == EZRC.Successful) {
                                         listOfMixerIDs = new ArrayList(htMixers.Keys);
                                         
                                     } else {
@@ -655,9 +655,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                                     ArrayList listOfMixersForRec = new ArrayList();
                                     Int32 nMixer = (Int32)listOfMixerIDs[iMixer];
                                     listOfMixersForRec.Add(nMixer);
-                                    eZRC = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, alLoads, alFeeders,
+                                    ezrc = GetSmryData(BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps, alRtns, alLoads, alFeeders,
                                      listOfMixersForRec, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     } else if (_smry.HasData == false) {
@@ -678,9 +678,9 @@ namespace RENREVIO.EzFeed.EzUtility {
 
                                     GridViewItem gviMixer;
                                     gviMixer = AddReportItem(gvi, nLevel, strMixer, nMixer, true);
-                                    eZRC = BuildReport(nLevel + 1, gviMixer, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
+                                    ezrc = BuildReport(nLevel + 1, gviMixer, BegDate, EndDate, alIngrs, alIngrGrps, alPens, alPenGrps,
                                                alRtns, alLoads, alFeeders, listOfMixersForRec, alTrimValues, dtBegComparison, dtEndComparison);
-                                    if (eZRC != EZRC.Successful) {
+                                    if (ezrc != EZRC.Successful) {
                                         _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                                         continue;
                                     }
@@ -693,9 +693,9 @@ namespace RENREVIO.EzFeed.EzUtility {
                 // Any exception is logged, and this whole level returns Failed. The caller logs
                 // that result and moves on to its next sibling.
                 _ezDB.Errors.Add(MethodBase.GetCurrentMethod(), exp, EZErrorLevel.bException);
-                eZRC = EZRC.Failed;
+                ezrc = EZRC.Failed;
             }
-            return eZRC;
+            return ezrc;
         }
 
     }

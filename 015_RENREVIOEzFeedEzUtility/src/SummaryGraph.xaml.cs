@@ -142,8 +142,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 EzSmryDescriptor ezsmrydescriptor = null;
 
                 List<EzSmryDescriptor> ezsmrydescriptors;
-                EZRC eZRC = EzSmryDescriptor.GetDescriptors(ezDB, EzSmryObjType.PenGroup, out ezsmrydescriptors);
-                if (eZRC != EZRC.Successful)
+                EZRC ezrc = EzSmryDescriptor.GetDescriptors(ezDB, EzSmryObjType.PenGroup, out ezsmrydescriptors);
+                if (ezrc != EZRC.Successful)
                 {
                     ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                     return;
@@ -198,16 +198,16 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
 
                 List<EzSmryDescriptor> rationDescriptors;
-                eZRC = EzSmryDescriptor.GetDescriptors(ezDB, EzSmryObjType.Rtn, out rationDescriptors);
-                if (eZRC != EZRC.Successful)
+                ezrc = EzSmryDescriptor.GetDescriptors(ezDB, EzSmryObjType.Rtn, out rationDescriptors);
+                if (ezrc != EZRC.Successful)
                 {
                     ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                     return;
                 }
 
                 List<EzSmryDescriptor> ingrGroupDescriptors;
-                eZRC = EzSmryDescriptor.GetDescriptors(ezDB, EzSmryObjType.IngrGroup, out ingrGroupDescriptors);
-                if (eZRC != EZRC.Successful)
+                ezrc = EzSmryDescriptor.GetDescriptors(ezDB, EzSmryObjType.IngrGroup, out ingrGroupDescriptors);
+                if (ezrc != EZRC.Successful)
                 {
                     ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                     return;
@@ -260,8 +260,8 @@ namespace RENREVIO.EzFeed.EzUtility
                 }
 
                 List<EzSmryDescriptor> detailDescriptors;
-                eZRC = EzSmryDescriptor.GetDescriptors(ezDB, EzSmryObjType.EzDataValue, out detailDescriptors);
-                if (eZRC != EZRC.Successful)
+                ezrc = EzSmryDescriptor.GetDescriptors(ezDB, EzSmryObjType.EzDataValue, out detailDescriptors);
+                if (ezrc != EZRC.Successful)
                 {
                     ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
                     return;
