@@ -126,9 +126,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     rc = EZRC.Failed;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Errors.Add(MethodInfo.GetCurrentMethod(), exception2, EZErrorLevel.bException);
+                Errors.Add(MethodInfo.GetCurrentMethod(), exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
 
@@ -1009,9 +1009,9 @@ namespace RENREVIO.EzFeed.EzUtility
                     rc = EZRC.Failed;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Errors.Add(MethodInfo.GetCurrentMethod(), exception2, EZErrorLevel.bException);
+                Errors.Add(MethodInfo.GetCurrentMethod(), exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
 

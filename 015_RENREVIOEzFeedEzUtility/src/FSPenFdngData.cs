@@ -202,13 +202,13 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                 }
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
 				fsPenFdngData = null;
 				ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), 
                                 string.Format("Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}", 
                                                 dt.ToString("G"), fsd.FdngScenID, penID, fdngID, subFdngID, "not available"), 
-                                                exception1, EZErrorLevel.bException);
+                                                exception, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
 			return ezrc;
@@ -286,13 +286,13 @@ namespace RENREVIO.EzFeed.EzUtility
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
                 fsPenFdngData = null;
                 ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),
                                 string.Format("Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}",
                                                 dt.ToString("G"), fsd.FdngScenID, fsPenFdng.penID, fsPenFdng.fdngID, fsPenFdng.subFdngID, fsPenFdng.rtnID),
-                                                exception1, EZErrorLevel.bException);
+                                                exception, EZErrorLevel.bException);
                 return EZRC.Failed;
             }
             return ezrc;
@@ -355,12 +355,12 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     _sFSPenFdngOrig = (sFSPenFdng)_sFSPenFdng.Clone();
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
                     ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), 
                                     string.Format("Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}", 
                                                     "-", _sFSPenFdngOrig.fdngScnrID, _sFSPenFdngOrig.penID, _sFSPenFdngOrig.fdngID, _sFSPenFdngOrig.subFdngID, _sFSPenFdngOrig.rtnID),
-                                                    exception1, EZErrorLevel.bException);
+                                                    exception, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
                 return ezrc;
@@ -426,12 +426,12 @@ namespace RENREVIO.EzFeed.EzUtility
                         _haveNameData = true;
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
                     ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), 
                                     string.Format("Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}", 
                                                     "-", _sFSPenFdngOrig.fdngScnrID, _sFSPenFdngOrig.penID, _sFSPenFdngOrig.fdngID, _sFSPenFdngOrig.subFdngID, _sFSPenFdngOrig.rtnID),
-                                                    exception1, EZErrorLevel.bException);
+                                                    exception, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
                 return ezrc;
@@ -471,12 +471,12 @@ namespace RENREVIO.EzFeed.EzUtility
                         RtnData.GetRtnIngrData = savedGetIngr;
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
                     ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),
                                     string.Format("Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}",
                                                     "-", _sFSPenFdngOrig.fdngScnrID, _sFSPenFdngOrig.penID, _sFSPenFdngOrig.fdngID, _sFSPenFdngOrig.subFdngID, _sFSPenFdngOrig.rtnID),
-                                                    exception1, EZErrorLevel.bException);
+                                                    exception, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
                 return ezrc;
@@ -624,12 +624,12 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
                     ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),
                                     string.Format("Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}",
                                                     dt.ToString("G"), _sFSPenFdngOrig.fdngScnrID, _sFSPenFdngOrig.penID, _sFSPenFdngOrig.fdngID, _sFSPenFdngOrig.subFdngID, _sFSPenFdngOrig.rtnID),
-                                                    exception1, EZErrorLevel.bException);
+                                                    exception, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
                 return ezrc;
@@ -662,12 +662,12 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     _dateTimeChanged = false;
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
                     ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),
                                     string.Format("Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}",
                                                     "-", _sFSPenFdngOrig.fdngScnrID, _sFSPenFdngOrig.penID, _sFSPenFdngOrig.fdngID, _sFSPenFdngOrig.subFdngID, _sFSPenFdngOrig.rtnID),
-                                                    exception1, EZErrorLevel.bException);
+                                                    exception, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
                 return ezrc;
@@ -785,12 +785,12 @@ namespace RENREVIO.EzFeed.EzUtility
 
                     relatedDeletesMsg += string.Format("FSPenFdng record for fdngID:{0} rtnID:{1}\n", this.FdngID, this.RtnID);
                 }
-                catch (Exception exception1) 
+                catch (Exception exception) 
                 {
                     ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),
                                     string.Format("Date: {0}, FdngScenarioID: {1}, PenID: {2}, FdngID: {3}, SubFdngID: {4}, RtnID: {5}",
                                     dt.ToString("G"), _sFSPenFdngOrig.fdngScnrID, _sFSPenFdngOrig.penID, _sFSPenFdngOrig.fdngID, _sFSPenFdngOrig.subFdngID, _sFSPenFdngOrig.rtnID),
-                                    exception1, EZErrorLevel.bException);
+                                    exception, EZErrorLevel.bException);
                     return EZRC.Failed;
                 }
                 return ezrc;
