@@ -379,20 +379,18 @@ namespace RENREVIO.Common.Dpw.Upd
                     {
                         record = (UHlth) list[index];
                         var iEventType = 80;
-                        var dt = this.ConvertToDateTime(((UHlth) record).lDate);
                         var dtRecorded = this.ConvertToDateTime(((UHlth) record).lDate);
                         upperInvariant = ((UHlth) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                             .ToUpperInvariant();
-                        this.PostEvent(iEventType, dt, dtRecorded, upperInvariant);
+                        this.PostEvent(iEventType, dtRecorded, dtRecorded, upperInvariant);
                         // Substring(0, 5) throws when cDiag is shorter than five characters.
                         if (((UHlth) record).cDiag.Substring(0, 5) == "ABORT")
                         {
                             var iAbortEventType = 0x33;
-                            var dtAbort = this.ConvertToDateTime(((UHlth) record).lDate);
                             var dtAbortRecorded = this.ConvertToDateTime(((UHlth) record).lDate);
                             upperInvariant = ((UHlth) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                                 .ToUpperInvariant();
-                            this.PostEvent(iAbortEventType, dtAbort, dtAbortRecorded, upperInvariant);
+                            this.PostEvent(iAbortEventType, dtAbortRecorded, dtAbortRecorded, upperInvariant);
                         }
                         break;
                     }
@@ -400,11 +398,10 @@ namespace RENREVIO.Common.Dpw.Upd
                     {
                         record = (UDefLC) list[index];
                         var eventType = 90;
-                        var dt = this.ConvertToDateTime(((UDefLC) record).lDate);
                         var dtRecorded = this.ConvertToDateTime(((UDefLC) record).lDate);
                         upperInvariant = ((UDefLC) record).lCtl.ToString(null, CultureInfo.InvariantCulture)
                             .ToUpperInvariant();
-                        this.PostEvent(eventType, dt, dtRecorded, upperInvariant);
+                        this.PostEvent(eventType, dtRecorded, dtRecorded, upperInvariant);
                         break;
                     }
                 }
