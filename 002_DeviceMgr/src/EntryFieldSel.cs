@@ -257,13 +257,12 @@ namespace DeviceMgr
 					for (int i = 1; i <= 20; i++)
 					{
 						string udfkey = string.Format("{0}", i);
-						string udfnum = string.Format("{0}", i);
 						// Key i of the [udf] section names UDF i. An empty value falls back to
 						// "Udf" plus the number. For example, if key 3 is missing, the third
 						// caption is "Udf3".
 						string udfname = dpwini.IniReadValue("udf", udfkey, "");
 						if (udfname == "")	// if no custom one is produced, us the old one
-							udfname = "Udf" + udfnum;
+							udfname = "Udf" + udfkey;
 						_UdfStrings.Add(udfname);
 					}
 
