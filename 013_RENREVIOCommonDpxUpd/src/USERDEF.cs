@@ -251,7 +251,8 @@ namespace RENREVIO.Common.DpxUpd
                 // The event date must be a valid yyMMdd string. The two-digit year is expanded by
                 // the current culture's calendar, and ParseExact throws on anything else.
                 DateTime dtEvent = DateTime.ParseExact(this.GetField((int)Upd.numberedFields.NFLD_UDATE), "yyMMdd", System.Globalization.CultureInfo.CurrentCulture);
-                this.PutUdfEvent(ref udRec11, ref udRec, ref UdfRecs, ref dtEvent);
+                int iUdfRc = this.PutUdfEvent(ref udRec11, ref udRec, ref UdfRecs, ref dtEvent);
+                if (iUdfRc != 0) { return iUdfRc; }
             }
             this.Serialize();
             return 0;

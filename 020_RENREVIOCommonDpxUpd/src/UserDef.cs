@@ -308,10 +308,12 @@ namespace RENREVIO.Common.DpxUpd
                 // current culture's calendar and a malformed or empty date throws here and aborts
                 // Apply.
                 DateTime EventDate = DateTime.ParseExact(sDate, "yyMMdd", CultureInfo.CurrentCulture);
-                PutUdfEvent(ref udfrec, ref udfrec1, ref dbDpw, ref EventDate);
+                int iUdfRc = PutUdfEvent(ref udfrec, ref udfrec1, ref dbDpw, ref EventDate);
+                if (iUdfRc != 0)
+                    return iUdfRc;
             }
-            // The log line is written even when no DpwDB object was given and PutUdfEvent's result
-            // is ignored.
+            // The log line is written even when no DpwDB object was given. A failed write (1) or
+            // an unchanged value (4) from PutUdfEvent is returned before it.
             Serialize();
             #endregion
             return 0;

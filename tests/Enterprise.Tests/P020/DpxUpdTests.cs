@@ -430,6 +430,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void UserDefinedFieldUnchangedIsReportedAndNotLogged()
+        {
+            var ud = Keyed(new UserDef(Upd.userDefined.DATA12, outFile));
+            ud.Add(2, "12"); ud.Add(121, "BLUE TAG"); ud.Add(6, "260301");
+            Assert.Equal(0, ud.Apply(ref cow, ref dbCow, ref dbUdf));
+            var again = Keyed(new UserDef(Upd.userDefined.DATA12, outFile));
+            again.Add(2, "12"); again.Add(121, "BLUE TAG"); again.Add(6, "260301");
+            Assert.Equal(4, again.Apply(ref cow, ref dbCow, ref dbUdf));
+            Assert.Single(Lines());
+        }
+
+        [Fact]
         public void VersionControlConfirmsPregnancy()
         {
             var m = (Master)cow._Obj;
