@@ -755,7 +755,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                     ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                     return EZRC.RequestNotSuccessful;
                 }
-                results=_htContractRecs;
+                results=_htFdngScenRecs;
             }
             catch(Exception e) {
 			    ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);
@@ -777,7 +777,7 @@ namespace RENREVIO.EzFeed.EzUtility {
                     ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
                     return EZRC.RequestNotSuccessful;
                 }
-                results=_htContractRecs;
+                results=_htFdngScenRecs;
             }
             catch(Exception e) {
 			    ezDB.Errors.Add(MethodInfo.GetCurrentMethod(),e,EZErrorLevel.bException);

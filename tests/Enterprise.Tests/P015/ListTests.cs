@@ -61,5 +61,20 @@ namespace Enterprise.Tests
             Ok(Db.GetLoadListItems(Day.AddHours(1), loadList.LoadListID, ref items));
             Assert.Equal(-12, ((sLoadListItem)Assert.Single(items)).itemID);
         }
+    
+
+        // The current feeding scenarios, over all dates or a range, are the stored scenarios.
+        [Fact]
+        public void CurrentFeedingScenarios_AreTheStoredScenarios()
+        {
+            sFdngScen scen = new sFdngScen { fdngScnrID = 1, dateTime = Day.Ticks, name = "Winter" };
+            Ok(Db.PutFdngScen(ref scen));
+            ArrayList all;
+            Ok(CurrentRecs.GetCurrentFdngScenRecs(Db, out all));
+            Assert.Contains(all.ToArray(), o => o is sFdngScen && ((sFdngScen)o).fdngScnrID == 1);
+            ArrayList inRange;
+            Ok(CurrentRecs.GetCurrentFdngScenRecs(Db, Day, Day.AddDays(1), false, out inRange));
+            Assert.Contains(inRange.ToArray(), o => o is sFdngScen && ((sFdngScen)o).fdngScnrID == 1);
+        }
     }
 }
