@@ -126,9 +126,9 @@ namespace RENREVIO.EzFeed.EzUtility
                 // 3, so ids int.MinValue to int.MinValue + 3 fall in that band.
                 long lPenClassMinId = (int.MinValue + Enum.GetValues(typeof(PenClassification)).Length);
 
-                // Fixed group order, decided before display order: positive ids first, then other
-                // negative ids, then the classification band. Ids of 0 skip these rules and go
-                // straight to display order.
+                // Fixed group order, decided before display order: positive ids first, then the
+                // classification band, then other negative ids (as PenGroupData sorts). Ids of 0
+                // skip these rules and go straight to display order.
                 if (xPenGroup.penGroupID > 0 && yPenGroup.penGroupID < 0)
                     return -1;
                 else if (xPenGroup.penGroupID < 0 && yPenGroup.penGroupID > 0)
