@@ -445,10 +445,16 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 ingrCmpItem.dateTime *= -1;
                             }
+                            else
+                            {
+                                // Deleted at this very time: not found, and the older version
+                                // after it is not tried.
+                                ret = DB4RC.NotFound;
+                            }
                         }
                         // On EOF the following record is tried. It is kept only when it matches
                         // both ingrID and compID and passes the deleted filter.
-                        if (ret == DB4RC.NotFound)
+                        else if (ret == DB4RC.NotFound)
                         {
                             bool bFound = false;
                             ret = _database.Next(ingrCmpItem);
@@ -799,10 +805,16 @@ namespace RENREVIO.EzFeed.EzUtility
                             {
                                 ingrGrpItem.dateTime *= -1;
                             }
+                            else
+                            {
+                                // Deleted at this very time: not found, and the older version
+                                // after it is not tried.
+                                ret = DB4RC.NotFound;
+                            }
                         }
                         // On EOF the following record is tried. It is kept only when it matches
                         // both ingrID and grpID and passes the deleted filter.
-                        if (ret == DB4RC.NotFound)
+                        else if (ret == DB4RC.NotFound)
                         {
                             bool bFound = false;
                             ret = _database.Next(ingrGrpItem);

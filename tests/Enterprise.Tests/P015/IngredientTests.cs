@@ -117,5 +117,36 @@ namespace Enterprise.Tests
             Ok(TolItemData.Get(Db, TolObjType.Ingr, ingr.IngrID, out tols));
             Assert.Single(tols);
         }
+    
+
+        // A component setting or group membership deleted at the very time asked for is not found then;
+        // the version before it is still found at its own time.
+        [Fact]
+        public void ComponentAndGroupItem_DeletedAtTheTimeAsked_AreNotFound()
+        {
+            sIngrComponentItem comp = new sIngrComponentItem { ingrID = 2, compID = 3, dateTime = Day.Ticks, dataValue = 4 };
+            Ok(Db.PutIngrComponentItem(ref comp));
+            sIngrComponentItem compDel = new sIngrComponentItem { ingrID = 2, compID = 3, dateTime = Day.AddDays(1).Ticks, deletedFlag = 1 };
+            Ok(Db.PutIngrComponentItem(ref compDel));
+            sIngrComponentItem compBack = new sIngrComponentItem();
+            Assert.Equal(EZRC.RequestNotSuccessful, Db.GetIngrComponentItem(Day.AddDays(1), 2, 3, ref compBack));
+            Ok(Db.GetIngrComponentItem(Day, 2, 3, ref compBack));
+            Assert.Equal(Day.Ticks, compBack.dateTime);
+
+            IngrData ingr;
+            Ok(IngrData.AddIngr(Db, Day, "Soy meal", "SOY", 0.89, 0, out ingr));
+            IngrGroupData group;
+            Ok(IngrGroupData.AddIngrGroup(Db, Day, "Proteins", out group));
+            IngrGroupItemData item;
+            Ok(ingr.AddGroupItem(Day, group.IngrGroupID, out item));
+            sIngrGroupItem grp = new sIngrGroupItem();
+            Ok(Db.GetIngrGroupItem(Day.AddHours(1), ingr.IngrID, group.IngrGroupID, ref grp));
+            sIngrGroupItem grpDel = (sIngrGroupItem)grp.Clone();
+            grpDel.dateTime = Day.AddDays(1).Ticks;
+            grpDel.deletedFlag = 1;
+            Ok(Db.PutIngrGroupItem(ref grpDel));
+            sIngrGroupItem grpBack = new sIngrGroupItem();
+            Assert.Equal(EZRC.RequestNotSuccessful, Db.GetIngrGroupItem(Day.AddDays(1), ingr.IngrID, group.IngrGroupID, ref grpBack));
+        }
     }
 }
