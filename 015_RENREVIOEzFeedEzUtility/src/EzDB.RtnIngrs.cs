@@ -742,7 +742,17 @@ namespace RENREVIO.EzFeed.EzUtility
                             rtnIngrSeTgt.dateTime = dt.Ticks * -1;
 
                             lastRC = _database.Read(rtnIngrSeTgt);
-                            if (lastRC == DB4RC.NotFound)
+                            // A version stored at exactly dt is in effect at dt.
+                            if (lastRC == DB4RC.cOK)
+                            {
+                                if (returnDeletedRecords == true || rtnIngrSeTgt.deletedFlag == 0)
+                                {
+                                    rtnIngrSeTgt.dateTime *= -1;
+                                    results.Add(rtnIngrSeTgt.Clone());
+                                }
+                                bFoundRec = true;
+                            }
+                            else if (lastRC == DB4RC.NotFound)
                             {
                                 lastRC = _database.Next(rtnIngrSeTgt);
                                 // Leaving this ingredient line, or a failed Next, ends the scan.
