@@ -300,11 +300,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public EZRC GetScaleEffect(DateTime dt, int mixerID, ScaleEffects type, bool requestedSeOnly, out GenericScaleEffect genSE, Boolean bGetDeletedRec)
         {
             EZRC ezrc = EZRC.Successful;
-            // Both flags are reset before the call, so callers' values for requestedSeOnly and
-            // bGetDeletedRec never reach the lookup.
-            requestedSeOnly = false;
             genSE = null;
-            bGetDeletedRec = false;
 
             try
             {

@@ -148,5 +148,31 @@ namespace Enterprise.Tests
             sIngrGroupItem grpBack = new sIngrGroupItem();
             Assert.Equal(EZRC.RequestNotSuccessful, Db.GetIngrGroupItem(Day.AddDays(1), ingr.IngrID, group.IngrGroupID, ref grpBack));
         }
+
+        // The mixer's scale effect is kept for the ingredient alone, not for the ration: a loading that asks for the ration's
+        // own scale effect only finds none.
+        [Fact]
+        public void LoadingScaleEffect_RequestedOnly_IsNotTheIngredientsDefault()
+        {
+            MixerData mixer;
+            Ok(MixerData.AddMixer(Db, Day, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
+            IngrData corn;
+            Ok(IngrData.AddIngr(Db, Day, "Corn", "CRN", 0.88, 0, out corn));
+            GenericScaleEffect se;
+            Ok(corn.AddScaleEffect(Day, mixer.MixerID, ScaleEffects.PrePause, out se));
+            RtnData rtn;
+            Ok(RtnData.AddRtn(Db, Day, "Lact 1", RationType.Mix, out rtn));
+            Ok(RtnIngrData.AddRtnIngr(Db, Day, RationType.Mix, rtn.RtnID, corn.IngrID, 0, 20.0));
+            LoadTgtData load;
+            Ok(LoadTgtData.AddLoadTgt(Db, Day, "Load 1", out load));
+            ClearCaches();
+            RtnIngrData rid;
+            Ok(RtnIngrData.Constructor(Db, Day.AddHours(1), rtn, corn.IngrID, 0, out rid));
+            LdingTgtData lding = new LdingTgtData(Db, Day.AddHours(1), load, rid);
+            GenericScaleEffect found;
+            Ok(lding.GetScaleEffect(Day.AddHours(1), mixer.MixerID, ScaleEffects.PrePause, false, out found, false));
+            Assert.NotNull(found);                                   // the ingredient's default
+            Assert.Equal(EZRC.RequestNotSuccessful, lding.GetScaleEffect(Day.AddHours(1), mixer.MixerID, ScaleEffects.PrePause, true, out found, false));
+        }
     }
 }
