@@ -176,7 +176,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         isAction.editDateTime = DateTime.Now.Ticks * -1;
                         drc = _database.Read(isAction);
                         
-                        if (drc == DB4RC.OK && isAction.deletedFlag == 0)
+                        if (drc == DB4RC.OK && isAction.contractID == contractID && isAction.deletedFlag == 0)
                         {
                             results.Add(isAction.Clone());
                             lastIngrID = isAction.ingrID;
