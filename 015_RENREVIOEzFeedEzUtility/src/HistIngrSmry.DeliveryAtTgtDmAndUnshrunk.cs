@@ -125,10 +125,10 @@ namespace RENREVIO.EzFeed.EzUtility
         //SQL:               DMFed_Units*
         public double DeliveryAndPmxMade_AtTgtDmAndCost_DmFed_Units
         {
-            // Dry-matter pounds for this group add shrunk delivery DM to the actual DM of premix
-            // made. All DM-based figures in this region, including the DM share and cost per DM
-            // pound, rest on this same sum.
-            get { return ( _delivery_Shrunk_DmFed_Units + _mixedPremixMade_DmfedAct ); }
+            // Dry-matter pounds for this group add shrunk delivery DM to the actual DM of the premix
+            // batches re-costed at target. All DM-based figures in this region, including the DM
+            // share and cost per DM pound, rest on this same sum.
+            get { return ( _delivery_Shrunk_DmFed_Units + _mixedPremixMade_AtTgtDmAndCost_DmfedAct ); }
         }
 
         //SQL:ToON(DMFed_Units)*    
@@ -137,7 +137,7 @@ namespace RENREVIO.EzFeed.EzUtility
             // Tons are derived from the pound total by dividing by EzDB.LbsPerTon. This
             // keeps the tons figure consistent with the units figure instead of rounding each part
             // separately.
-            get { return ((_delivery_Shrunk_DmFed_Units + _mixedPremixMade_DmfedAct) / EzDB.LbsPerTon); }
+            get { return ((_delivery_Shrunk_DmFed_Units + _mixedPremixMade_AtTgtDmAndCost_DmfedAct) / EzDB.LbsPerTon); }
         }
 
         //SQL:               ASFed_Units*
@@ -185,10 +185,10 @@ namespace RENREVIO.EzFeed.EzUtility
                     // must be edited together. Example: delivered shrunk DM 3,000 lb plus premix
                     // DM 1,000 lb at a combined cost of 800 gives 800 / 4,000 = 0.20 per lb of dry
                     // matter.
-                    if ( ( _delivery_Shrunk_DmFed_Units + _mixedPremixMade_DmfedAct) == 0 )
+                    if ( ( _delivery_Shrunk_DmFed_Units + _mixedPremixMade_AtTgtDmAndCost_DmfedAct) == 0 )
                         return 0;
                     else
-                        return ( ( _delivery_Shrunk_Cost_WithSurcharge + _mixedPremixMade_AtTgtDmAndCost_CostAct) / ( _delivery_Shrunk_DmFed_Units + _mixedPremixMade_DmfedAct) ); 
+                        return ( ( _delivery_Shrunk_Cost_WithSurcharge + _mixedPremixMade_AtTgtDmAndCost_CostAct) / ( _delivery_Shrunk_DmFed_Units + _mixedPremixMade_AtTgtDmAndCost_DmfedAct) ); 
                 }
         }
 

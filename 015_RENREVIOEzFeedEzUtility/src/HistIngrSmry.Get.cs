@@ -582,6 +582,7 @@ namespace RENREVIO.EzFeed.EzUtility
                                                 if (_reqInfoAttrib.Contains(RequiredInfoDetail.UseTgtDmAndCostInfo) && objIngrData.DmPerc > 0)
                                                 {
                                                     _mixedPremixMade_AtTgtDmAndCost_AsfedAct += objHistLoadActData.DmFedAct / objIngrData.DmPerc;
+                                                    _mixedPremixMade_AtTgtDmAndCost_DmfedAct += objHistLoadActData.DmFedAct;
                                                     if (objIngrData.DmPerc_Comparative != 0)
                                                         _mixedPremixMade_AtTgtDmAndCost_AsfedAct_Comparative += objHistLoadActData.DmFedAct / objIngrData.DmPerc_Comparative;
                                                     _mixedPremixMade_AtTgtDmAndCost_CostAct += objHistLoadActData.DmFedAct * objIngrData.CostPerUnitDmFed;

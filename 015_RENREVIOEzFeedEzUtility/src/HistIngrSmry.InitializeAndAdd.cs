@@ -73,6 +73,7 @@ namespace RENREVIO.EzFeed.EzUtility
                 this._mixedPremixMade_CostAct = 0d;
                 this._mixedPremixMade_McostAct = 0d;
                 this._mixedPremixMade_AtTgtDmAndCost_AsfedAct = 0d;
+                this._mixedPremixMade_AtTgtDmAndCost_DmfedAct = 0d;
                 this._mixedPremixMade_AtTgtDmAndCost_CostAct = 0d;
                 this._mixedPremixMade_AtTgtDmAndCost_McostAct = 0d;
                 this._mixedNonPremix_NotStartOfDayAdj_AsfedAct = 0d;

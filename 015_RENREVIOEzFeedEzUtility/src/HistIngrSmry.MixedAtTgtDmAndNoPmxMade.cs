@@ -26,7 +26,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public double Mixed_AtTgtDmAndCostforPremixMade_AsFedActTons { get { return Mixed_AtTgtDmAndCostforPremixMade_AsFedActUnits / EzDB.LbsPerTon; } }
         public double Mixed_AtTgtDmAndCostforPremixMade_AsFedActUnits_Comparative { get { return _mixedPremixMaking_AsfedAct_Comparative - _mixedPremixMade_AtTgtDmAndCost_AsfedAct_Comparative + _mixedNonPremix_AsfedAct_Comparative; } }
         public double Mixed_AtTgtDmAndCostforPremixMade_AsFedActTons_Comparative { get { return Mixed_AtTgtDmAndCostforPremixMade_AsFedActUnits_Comparative / EzDB.LbsPerTon; } }
-        public double Mixed_AtTgtDmAndCostforPremixMade_DmFedActUnits { get { return _mixedPremixMaking_DmfedAct - _mixedPremixMade_DmfedAct + _mixedNonPremix_DmfedAct; } }
+        public double Mixed_AtTgtDmAndCostforPremixMade_DmFedActUnits { get { return _mixedPremixMaking_DmfedAct - _mixedPremixMade_AtTgtDmAndCost_DmfedAct + _mixedNonPremix_DmfedAct; } }
         public double Mixed_AtTgtDmAndCostforPremixMade_DmFedActTons { get { return Mixed_AtTgtDmAndCostforPremixMade_DmFedActUnits / EzDB.LbsPerTon; } }
         /// <summary>
         /// Cost follows the same making minus made plus non-premix pattern as the as-fed total, so
@@ -52,7 +52,7 @@ namespace RENREVIO.EzFeed.EzUtility
         /// This is cost per dry-matter unit, so the denominator is the DM total. With cost 600 and
         /// DM 540 it comes to about 1.11 per unit. A zero DM total returns 0.
         /// </summary>
-        public double Mixed_AtTgtDmAndCostforPremixMade_CostAct_PerUnitDmFed_WAvg { get{ double denom = _mixedPremixMaking_DmfedAct - _mixedPremixMade_DmfedAct + _mixedNonPremix_DmfedAct, numer = _mixedPremixMaking_CostAct - _mixedPremixMade_AtTgtDmAndCost_CostAct + _mixedNonPremix_CostAct; return (denom == 0 ? 0 : numer / denom); } }
+        public double Mixed_AtTgtDmAndCostforPremixMade_CostAct_PerUnitDmFed_WAvg { get{ double denom = _mixedPremixMaking_DmfedAct - _mixedPremixMade_AtTgtDmAndCost_DmfedAct + _mixedNonPremix_DmfedAct, numer = _mixedPremixMaking_CostAct - _mixedPremixMade_AtTgtDmAndCost_CostAct + _mixedNonPremix_CostAct; return (denom == 0 ? 0 : numer / denom); } }
         public double Mixed_AtTgtDmAndCostforPremixMade_CostAct_PerTonDmFed_WAvg { get { return Mixed_AtTgtDmAndCostforPremixMade_CostAct_PerUnitDmFed_WAvg * EzDB.LbsPerTon; } }
         /// <summary>
         /// MCost is combined with exactly the same making minus made plus non-premix rule as Cost.
@@ -66,7 +66,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public double Mixed_AtTgtDmAndCostforPremixMade_MCostAct_PerTonAsFed_WAvg { get { return Mixed_AtTgtDmAndCostforPremixMade_MCostAct_PerUnitAsFed_WAvg * EzDB.LbsPerTon; } }
         public double Mixed_AtTgtDmAndCostforPremixMade_MCostAct_PerUnitAsFed_WAvg_Comparative { get{ double denom = _mixedPremixMaking_AsfedAct_Comparative - _mixedPremixMade_AtTgtDmAndCost_AsfedAct_Comparative + _mixedNonPremix_AsfedAct_Comparative, numer = _mixedPremixMaking_McostAct - _mixedPremixMade_AtTgtDmAndCost_McostAct + _mixedNonPremix_McostAct; return (denom == 0 ? 0 : numer / denom); } }
         public double Mixed_AtTgtDmAndCostforPremixMade_MCostAct_PerTonAsFed_WAvg_Comparative { get { return Mixed_AtTgtDmAndCostforPremixMade_MCostAct_PerUnitAsFed_WAvg_Comparative * EzDB.LbsPerTon; } }
-        public double Mixed_AtTgtDmAndCostforPremixMade_MCostAct_PerUnitDmFed_WAvg { get{ double denom = _mixedPremixMaking_DmfedAct - _mixedPremixMade_DmfedAct + _mixedNonPremix_DmfedAct, numer = _mixedPremixMaking_McostAct - _mixedPremixMade_AtTgtDmAndCost_McostAct + _mixedNonPremix_McostAct; return (denom == 0 ? 0 : numer / denom); } }
+        public double Mixed_AtTgtDmAndCostforPremixMade_MCostAct_PerUnitDmFed_WAvg { get{ double denom = _mixedPremixMaking_DmfedAct - _mixedPremixMade_AtTgtDmAndCost_DmfedAct + _mixedNonPremix_DmfedAct, numer = _mixedPremixMaking_McostAct - _mixedPremixMade_AtTgtDmAndCost_McostAct + _mixedNonPremix_McostAct; return (denom == 0 ? 0 : numer / denom); } }
         public double Mixed_AtTgtDmAndCostforPremixMade_MCostAct_PerTonDmFed_WAvg { get { return Mixed_AtTgtDmAndCostforPremixMade_MCostAct_PerUnitDmFed_WAvg * EzDB.LbsPerTon; } }
 
         /// <summary>

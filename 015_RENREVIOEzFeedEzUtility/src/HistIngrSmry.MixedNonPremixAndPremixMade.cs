@@ -222,15 +222,12 @@ namespace RENREVIO.EzFeed.EzUtility
         public double MixedPremixMade_AtTgtDmAndCost_AsFedActTons_Comparative { get { return MixedPremixMade_AtTgtDmAndCost_AsFedActUnits_Comparative / EzDB.LbsPerTon; } }
 
         /// <summary>
-        /// This returns the same field as MixedPremixMade_DmFedActUnits, so the target subset and
-        /// the whole made-premix group report the same dry-matter amount.
+        /// Only the batches re-costed at their target dry matter are counted, the same batches as
+        /// the subset's as-fed total, so a batch of a premix with no dry matter of its own is left
+        /// out here while MixedPremixMade_DmFedActUnits still holds it.
         /// </summary>
-        public double MixedPremixMade_AtTgtDmAndCost_DmFedActUnits { get { return _mixedPremixMade_DmfedAct; } }
-        /// <summary>
-        /// The tons value is derived from MixedPremixMade_DmFedActUnits, not from the property
-        /// above, although both read the same field.
-        /// </summary>
-        public double MixedPremixMade_AtTgtDmAndCost_DmFedActTons { get { return MixedPremixMade_DmFedActUnits / EzDB.LbsPerTon; } }
+        public double MixedPremixMade_AtTgtDmAndCost_DmFedActUnits { get { return _mixedPremixMade_AtTgtDmAndCost_DmfedAct; } }
+        public double MixedPremixMade_AtTgtDmAndCost_DmFedActTons { get { return MixedPremixMade_AtTgtDmAndCost_DmFedActUnits / EzDB.LbsPerTon; } }
 
         public double MixedPremixMade_AtTgtDmAndCost_CostAct { get { return _mixedPremixMade_AtTgtDmAndCost_CostAct; } }
         /// <summary>
@@ -244,11 +241,10 @@ namespace RENREVIO.EzFeed.EzUtility
         public double MixedPremixMade_AtTgtDmAndCost_CostAct_PerTonAsFed_WAvg_Comparative { get { return MixedPremixMade_AtTgtDmAndCost_CostAct_PerUnitAsFed_WAvg_Comparative * EzDB.LbsPerTon; } }
 
         /// <summary>
-        /// The per-unit dry-matter average divides this subset's cost by the whole made-premix
-        /// dry-matter field. So its denominator matches the one used at line 98, not a subset-only
-        /// total.
+        /// The per-unit dry-matter average divides this subset's cost by this subset's own
+        /// dry-matter total.
         /// </summary>
-        public double MixedPremixMade_AtTgtDmAndCost_CostAct_PerUnitDmFed_WAvg { get { if (_mixedPremixMade_DmfedAct == 0d) return 0d; return _mixedPremixMade_AtTgtDmAndCost_CostAct / _mixedPremixMade_DmfedAct; } }
+        public double MixedPremixMade_AtTgtDmAndCost_CostAct_PerUnitDmFed_WAvg { get { if (_mixedPremixMade_AtTgtDmAndCost_DmfedAct == 0d) return 0d; return _mixedPremixMade_AtTgtDmAndCost_CostAct / _mixedPremixMade_AtTgtDmAndCost_DmfedAct; } }
         public double MixedPremixMade_AtTgtDmAndCost_CostAct_PerTonDmFed_WAvg { get { return MixedPremixMade_AtTgtDmAndCost_CostAct_PerUnitDmFed_WAvg * EzDB.LbsPerTon; } }
 
         public double MixedPremixMade_AtTgtDmAndCost_MCostAct { get { return _mixedPremixMade_AtTgtDmAndCost_McostAct; } }
@@ -258,7 +254,7 @@ namespace RENREVIO.EzFeed.EzUtility
         public double MixedPremixMade_AtTgtDmAndCost_MCostAct_PerUnitAsFed_WAvg_Comparative { get { if (_mixedPremixMade_AtTgtDmAndCost_AsfedAct_Comparative == 0d) return 0d; return _mixedPremixMade_AtTgtDmAndCost_McostAct / _mixedPremixMade_AtTgtDmAndCost_AsfedAct_Comparative; } }
         public double MixedPremixMade_AtTgtDmAndCost_MCostAct_PerTonAsFed_WAvg_Comparative { get { return MixedPremixMade_AtTgtDmAndCost_MCostAct_PerUnitAsFed_WAvg_Comparative * EzDB.LbsPerTon; } }
 
-        public double MixedPremixMade_AtTgtDmAndCost_MCostAct_PerUnitDmFed_WAvg { get { if (_mixedPremixMade_DmfedAct == 0d) return 0d; return _mixedPremixMade_AtTgtDmAndCost_McostAct / _mixedPremixMade_DmfedAct; } }
+        public double MixedPremixMade_AtTgtDmAndCost_MCostAct_PerUnitDmFed_WAvg { get { if (_mixedPremixMade_AtTgtDmAndCost_DmfedAct == 0d) return 0d; return _mixedPremixMade_AtTgtDmAndCost_McostAct / _mixedPremixMade_AtTgtDmAndCost_DmfedAct; } }
         public double MixedPremixMade_AtTgtDmAndCost_MCostAct_PerTonDmFed_WAvg { get { return MixedPremixMade_AtTgtDmAndCost_MCostAct_PerUnitDmFed_WAvg * EzDB.LbsPerTon; } }
 
 

@@ -96,6 +96,7 @@ namespace RENREVIO.EzFeed.EzUtility
         private double _mixedPremixMade_NotStartOfDayAdj_CostAct;
         private double _mixedPremixMade_NotStartOfDayAdj_McostAct;
         private double _mixedPremixMade_AtTgtDmAndCost_AsfedAct;
+        private double _mixedPremixMade_AtTgtDmAndCost_DmfedAct;
         private double _mixedPremixMade_AtTgtDmAndCost_McostAct;
         private double _transferTo_Shrunk_AsFed_Units;
         private double _transferTo_Shrunk_AsFed_Units_Comparative;

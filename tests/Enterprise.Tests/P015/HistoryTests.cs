@@ -234,5 +234,49 @@ namespace Enterprise.Tests
             Ok(HistIngrData.Get(Day.Date, Day.Date, Db, Day.AddHours(10), 1, true, false, out hid));
             Assert.Equal(0.8, hid.DmPerc, 6);
         }
+
+        // A completed making of the premix (its load ID is its ration ID negated) from 1000 lbs of corn at 80 % DM.
+        private void PutPremixMade(DateTime start, PreData premix, int cornID)
+        {
+            long ticks = start.Ticks;
+            sLoadAct load = new sLoadAct { date = start.Date.Ticks, loadID = premix.RtnID * -1, type = (byte)LoadType.Premix, dateTime = ticks, name = premix.Name, status = (byte)ActLoadStatus.Completed, startTime = ticks, endTime = ticks + TimeSpan.TicksPerMinute * 20 };
+            Ok(Db.PutLoadAct(ref load));
+            Ok(Db.PutLdingAct(new sLdingAct { date = start.Date.Ticks, loadID = load.loadID, ingrID = cornID, dateTime = ticks, actLoadedTgt = 1000, actLoadedAct = 1000, status = (byte)ActLoadStatus.Completed }, false, false));
+        }
+
+        // Two premixes made, only one with a dry matter of its own to re-cost it at: the target subset holds that one's
+        // dry matter alone, not the whole made premix's.
+        [Fact]
+        public void PremixMadeAtTargetDm_HoldsOnlyTheDryMatterOfTheBatchesReCosted()
+        {
+            MixerData mixer;
+            Ok(MixerData.AddMixer(Db, Day.Date, "Mixer 1", 0, 9000, 30, 0, 0, 0, 0, 0, 0, out mixer));
+            IngrData corn;
+            Ok(IngrData.AddIngr(Db, Day.Date, "Corn", "CRN", 0.80, 0, out corn));
+            PreData mixA, mixB;
+            Ok(PreData.AddPre(Db, Day.Date, "Mix A", "MXA", RationType.PreMix, out mixA));
+            Ok(PreData.AddPre(Db, Day.Date, "Mix B", "MXB", RationType.PreMix, out mixB));   // its dry matter stays 0
+            sIngrDm dm = new sIngrDm { ingrID = mixA.IngrID, dateTime = Day.Date.Ticks, dataValue = 0.8 };
+            Ok(Db.PutIngredientDryMatter(ref dm, false, false));
+            PutPremixMade(Day.AddHours(1), mixA, corn.IngrID);
+            PutPremixMade(Day.AddHours(2), mixB, corn.IngrID);
+            ClearCaches();
+            RequiredInfoDetail before = HistSmry._reqInfoAttrib.ReqInfoDetail;
+            HistSmry._reqInfoAttrib.ReqInfoDetail = RequiredInfoDetail.PremixMakingInfo | RequiredInfoDetail.UseTgtDmAndCostInfo;
+            try
+            {
+                HistIngrSmry smry = new HistIngrSmry(Db);
+                ArrayList none = new ArrayList();
+                Ok(smry.Get(Day.Date, Day.Date, Db, Day.Date, Day.Date, Day.Date, Day.Date, new ArrayList { mixA.IngrID, mixB.IngrID }, null, null, null, null, null, null, null, ActInfoTrimType.None, none));
+                Assert.Equal(1600, smry.MixedPremixMade_DmFedActUnits, 6);                 // both makings
+                Assert.Equal(1000, smry.MixedPremixMade_AtTgtDmAndCost_AsFedActUnits, 6);  // Mix A's 800 DM lbs at 80 %
+                Assert.Equal(800, smry.MixedPremixMade_AtTgtDmAndCost_DmFedActUnits, 6);
+                Assert.Equal(0.8, smry.MixedPremixMade_AtTgtDmAndCost_Act_DmPerc_WAvg, 6);
+            }
+            finally
+            {
+                HistSmry._reqInfoAttrib.ReqInfoDetail = before;
+            }
+        }
     }
 }
