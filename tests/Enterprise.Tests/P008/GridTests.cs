@@ -473,5 +473,20 @@ namespace Enterprise.Tests
             Assert.Equal(5, grid.Items.Count);
             Assert.Same(pen2, grid.GetNextSiblingItem(pen1));
         }
+
+        [Fact]
+        public void BorderSetInCodeBecomesTheNeighboursOriginalBorder()
+        {
+            GridCtrl grid = MakeGrid();
+            grid.UseSubItemBorder = true;
+            GridSubItem cow = grid.Items[1].SubItems[0];
+            GridSubItem milk = grid.Items[1].SubItems[1];
+            BorderInfo line = new BorderInfo(milk.BorderSettings, Pens.Red);
+            milk.BorderSettings.LeftInfo = line;
+            PropertyInfo orig = typeof(GridSubItem).GetProperty("int_Orig_BorderSettings", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Same(line, ((BorderSettings)orig.GetValue(milk, null)).LeftInfo);
+            // the cell to the left shares that edge as its right side
+            Assert.Same(line, ((BorderSettings)orig.GetValue(cow, null)).RightInfo);
+        }
     }
 }

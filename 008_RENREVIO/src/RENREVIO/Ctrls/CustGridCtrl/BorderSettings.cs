@@ -216,8 +216,6 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         {
             if (Owner != null && Owner.owner != null && Owner.owner.GridCtrl != null && Owner.owner.GridCtrl.UseSubItemBorder)
             {
-                callingAssembly = Assembly.GetCallingAssembly();
-                
                 // The item's position in the grid and this sub item's position within the item,
                 // used as row and column.
                 int outItemIndex = Owner.owner.Index;
