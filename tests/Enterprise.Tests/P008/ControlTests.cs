@@ -93,6 +93,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void PickingAnotherFixedDayRaisesResolvedDateChanged()
+        {
+            DatePickerEx dp = new DatePickerEx();
+            dp.DateType = DateType.Date;
+            dp.DateValue = DateTime.Today.AddDays(-10).Ticks;
+            DateTime raised = DateTime.MinValue;
+            dp.ResolvedDateChanged += (s, d) => raised = d;
+            // the user clicks another day on the calendar
+            Find<MonthCalendar>(dp).SetDate(DateTime.Today.AddDays(-3));
+            Assert.Equal(DateType.Date, dp.DateType);
+            Assert.Equal(DateTime.Today.AddDays(-3), raised);
+        }
+
+        [Fact]
         public void GroupCtrlAndColumnSelection()
         {
             GroupCtrl grp = new GroupCtrl();

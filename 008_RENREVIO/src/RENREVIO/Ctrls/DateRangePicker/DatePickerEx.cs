@@ -543,9 +543,8 @@ namespace RENREVIO.Ctrls.DateRangePicker
                         {
                             DateType = DateType.Date;
                         }
-                        // Stored before the text is written, so the re-resolve triggered by the
-                        // text change finds no date change.
-                        _dtLastResolvedDT = _mcResolvedDate.SelectionStart;
+                        // Writing the text re-resolves, which records the new date and raises
+                        // ResolvedDateChanged.
                         _tbValue.Text = _mcResolvedDate.SelectionStart.ToShortDateString();
                     }
                     catch (Exception)
