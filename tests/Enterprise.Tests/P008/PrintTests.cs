@@ -89,6 +89,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SetupOpensPageSetupOfAPreviewMadeWithoutOne()
+        {
+            CustomPrintPreview cpp = new CustomPrintPreview();
+            cpp.Document = new PrintDocument();
+            ToolBarButton setup = (ToolBarButton)typeof(CustomPrintPreview).GetField("_toolSetup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cpp);
+            MethodInfo click = typeof(CustomPrintPreview).GetMethod("_toolbar_ButtonClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            bool shown = false;
+            RunModal(delegate { click.Invoke(cpp, new object[] { null, new ToolBarButtonClickEventArgs(setup) }); }, delegate(Form f)
+            {
+                if (f is PageSetupCustom)
+                    shown = true;
+            });
+            Assert.True(shown);
+        }
+
+        [Fact]
         public void PageSetupCustomSavesAndReadsSettings()
         {
             string file = Path.Combine(Path.GetTempPath(), "p008_pagesetup.xml");

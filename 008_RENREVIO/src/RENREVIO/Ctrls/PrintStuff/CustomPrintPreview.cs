@@ -60,6 +60,7 @@ namespace RENREVIO.Ctrls.PrintStuff
         public CustomPrintPreview()
 		{
 			InitializeComponent();
+			_psc = new PageSetupCustom();
 		}
         /// <summary>
         /// A non-empty restore path makes Setup build a new PageSetupCustom from it on every click.
