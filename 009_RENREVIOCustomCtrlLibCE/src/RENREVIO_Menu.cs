@@ -219,6 +219,13 @@ namespace RENREVIO.CustomCtrlLibCE
             {
                 bCenter = true;
             }
+            // An entry selected inside a pop-up stands for its top-level item, whose pop-up then
+            // lists the selected entry's own items.
+            RENREVIO_MenuItem selTop = _selectedMenuItem;
+            while (selTop != null && selTop.Parent is RENREVIO_MenuItem)
+            {
+                selTop = (RENREVIO_MenuItem)selTop.Parent;
+            }
             for (int nIndex = 0; nIndex < _menuItems.Count; nIndex++)
             {
                 RENREVIO_MenuItem mi = MenuItems[nIndex];
@@ -241,7 +248,7 @@ namespace RENREVIO.CustomCtrlLibCE
 
                 }
 
-                if (_selectedMenuItem != mi)
+                if (selTop != mi)
                 {
                     pe.Graphics.DrawString(mi.Text, _font, (mi.Enabled ? _txtMenuBrush : _disTxtBrush), fX, fY, sFormat);
                 }
@@ -260,9 +267,9 @@ namespace RENREVIO.CustomCtrlLibCE
                         // arrow. Their widths are reserved in every child row.
                         SizeF sfChkSize = pe.Graphics.MeasureString("a", _chkFont);
                         SizeF sfArrow = pe.Graphics.MeasureString("4", _chkFont);
-                        for (int nIndex2 = 0; nIndex2 < mi.MenuItems.Count; nIndex2++)
+                        for (int nIndex2 = 0; nIndex2 < _selectedMenuItem.MenuItems.Count; nIndex2++)
                         {
-                            float fItemWidth = pe.Graphics.MeasureString(mi.MenuItems[nIndex2].Text, _font).Width;
+                            float fItemWidth = pe.Graphics.MeasureString(_selectedMenuItem.MenuItems[nIndex2].Text, _font).Width;
                             fItemWidth += (sfArrow.Width + sfChkSize.Width);
                             if (fItemWidth > fTextWidth)
                             {
@@ -292,8 +299,8 @@ namespace RENREVIO.CustomCtrlLibCE
                         pe.Graphics.DrawRectangle(_borderPen, recPop);
                         // Each child row gets 5 scaled pixels of spacing, so n children need n
                         // times (text height plus 5) pixels.
-                        int nSepSpace = 5 * _scaleHeight * mi.MenuItems.Count;
-                        int nChildHeight = (int)Math.Ceiling((double)sf.Height) * mi.MenuItems.Count + nSepSpace;
+                        int nSepSpace = 5 * _scaleHeight * _selectedMenuItem.MenuItems.Count;
+                        int nChildHeight = (int)Math.Ceiling((double)sf.Height) * _selectedMenuItem.MenuItems.Count + nSepSpace;
                         Rectangle recPopChld = new Rectangle(recPop.X, 0, (int)Math.Ceiling((double)fTextWidth) + (4 * _scaleWidth), nChildHeight);
                         if (bCenter)
                         {
@@ -314,7 +321,7 @@ namespace RENREVIO.CustomCtrlLibCE
                             nTextX = recPopChld.X + (5 * _scaleWidth);
                         }
                         int nTextY = 2 * _scaleHeight;
-                        for (int nIndex2 = 0; nIndex2 < mi.MenuItems.Count; nIndex2++)
+                        for (int nIndex2 = 0; nIndex2 < _selectedMenuItem.MenuItems.Count; nIndex2++)
                         {
                             // The first child row is always drawn highlighted. No other row is
                             // ever marked selected.
@@ -322,17 +329,17 @@ namespace RENREVIO.CustomCtrlLibCE
                             {
                                 pe.Graphics.FillRectangle(_selBrush, recPopChld.X + _scaleHeight, _scaleHeight, recPopChld.Width - _scaleHeight, (int)sf.Height + (5 * _scaleHeight) - _scaleHeight);
                             }
-                            if (mi.MenuItems[nIndex2].Separator == false)
+                            if (_selectedMenuItem.MenuItems[nIndex2].Separator == false)
                             {
-                                if (mi.MenuItems[nIndex2].Checked)
+                                if (_selectedMenuItem.MenuItems[nIndex2].Checked)
                                 {
-                                    pe.Graphics.DrawString("a", _chkFont, (mi.MenuItems[nIndex2].Enabled ? (nIndex2 == 0 ? _selTxtBrush : _txtMenuBrush) : _disTxtBrush), nTextX, nTextY + (2 * _scaleHeight), sFormat);
+                                    pe.Graphics.DrawString("a", _chkFont, (_selectedMenuItem.MenuItems[nIndex2].Enabled ? (nIndex2 == 0 ? _selTxtBrush : _txtMenuBrush) : _disTxtBrush), nTextX, nTextY + (2 * _scaleHeight), sFormat);
                                 }
-                                pe.Graphics.DrawString(mi.MenuItems[nIndex2].Text, _font, (mi.MenuItems[nIndex2].Enabled ? (nIndex2 == 0 ? _selTxtBrush : _txtMenuBrush) : _disTxtBrush), nTextX + sfChkSize.Width, nTextY, sFormat);
-                                if (mi.MenuItems[nIndex2].MenuItems.Count > 0)
+                                pe.Graphics.DrawString(_selectedMenuItem.MenuItems[nIndex2].Text, _font, (_selectedMenuItem.MenuItems[nIndex2].Enabled ? (nIndex2 == 0 ? _selTxtBrush : _txtMenuBrush) : _disTxtBrush), nTextX + sfChkSize.Width, nTextY, sFormat);
+                                if (_selectedMenuItem.MenuItems[nIndex2].MenuItems.Count > 0)
                                 {
-                                    SizeF istrWidth = pe.Graphics.MeasureString(mi.MenuItems[nIndex2].Text, _font);
-                                    pe.Graphics.DrawString("4", _chkFont, (mi.MenuItems[nIndex2].Enabled ? (nIndex2 == 0 ? _selTxtBrush : _txtMenuBrush) : _disTxtBrush), nTextX + sfChkSize.Width + (int)Math.Ceiling((double)istrWidth.Width), nTextY + (2 * _scaleHeight), sFormat);
+                                    SizeF istrWidth = pe.Graphics.MeasureString(_selectedMenuItem.MenuItems[nIndex2].Text, _font);
+                                    pe.Graphics.DrawString("4", _chkFont, (_selectedMenuItem.MenuItems[nIndex2].Enabled ? (nIndex2 == 0 ? _selTxtBrush : _txtMenuBrush) : _disTxtBrush), nTextX + sfChkSize.Width + (int)Math.Ceiling((double)istrWidth.Width), nTextY + (2 * _scaleHeight), sFormat);
                                 }
                             }
                             else
@@ -341,8 +348,10 @@ namespace RENREVIO.CustomCtrlLibCE
                                 pe.Graphics.DrawLine(_borderPen, nTextX, nSepY, (int)(nTextX + fTextWidth) - (5 * _scaleWidth), nSepY);
                             }
                             // Child bounds are stored in pop-up coordinates so GetSelectedMenuItem
-                            // can hit-test them on the next press.
-                            mi.MenuItems[nIndex2].VisualBounds = new Rectangle(recPopChld.X, nTextY, recPopChld.Width, (int)Math.Ceiling((double)sf.Height) + (4 * _scaleHeight));
+                            // can hit-test them on the next press; each child is attached to the
+                            // entry whose pop-up shows it.
+                            _selectedMenuItem.MenuItems[nIndex2].Parent = _selectedMenuItem;
+                            _selectedMenuItem.MenuItems[nIndex2].VisualBounds = new Rectangle(recPopChld.X, nTextY, recPopChld.Width, (int)Math.Ceiling((double)sf.Height) + (4 * _scaleHeight));
                             nTextY += (int)Math.Ceiling((double)sf.Height) + (4 * _scaleHeight);
                         }
                     }

@@ -55,7 +55,8 @@ namespace RENREVIO.CustomCtrlLibCE
 		}
 
 		/// <summary>
-		/// The menu that shows this entry; RENREVIO_Menu sets it for its top-level entries.
+		/// The menu that shows this entry; RENREVIO_Menu sets it for its top-level entries, and to
+		/// the entry whose pop-up shows it for the others.
 		/// </summary>
 		public object Parent
 		{

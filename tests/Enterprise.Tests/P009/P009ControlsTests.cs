@@ -195,6 +195,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Menu_ChildWithItemsOpensItsOwnPopup()
+        {
+            var menu = new RENREVIO_Menu();
+            var file = new RENREVIO_MenuItem("File");
+            var recent = new RENREVIO_MenuItem("Recent");
+            var herd = new RENREVIO_MenuItem("Herd");
+            file.MenuItems.Add(new RENREVIO_MenuItem("Open"));
+            file.MenuItems.Add(recent);
+            recent.MenuItems.Add(herd);
+            menu.MenuItems.Add(file);
+            menu.MenuItems.Add(new RENREVIO_MenuItem("Help"));
+            var log = new List<string>();
+            recent.Popup += (s, e) => log.Add("recent");
+            herd.Click += (s, e) => log.Add("herd");
+            using (P009Ui.Host(menu))
+            {
+                P009Ui.Paint(menu);
+                int height = menu.Height;
+                P009Ui.Down(menu, file.VisualBounds.X + 3, file.VisualBounds.Y + 3);
+                P009Ui.Paint(menu);
+                P009Ui.Down(menu, recent.VisualBounds.X + 3, recent.VisualBounds.Y + 3);
+                Assert.True(menu.Height > height);
+                P009Ui.Paint(menu);
+                P009Ui.Down(menu, herd.VisualBounds.X + 3, herd.VisualBounds.Y + 3);
+                Assert.Equal(new[] { "recent", "herd" }, log);
+                Assert.Equal(height, menu.Height);
+            }
+        }
+
+        [Fact]
         public void GridCtrl_SortsByColumnTypeKeepsSelectionAndShowsDataTips()
         {
             var g = new GridCtrl { Size = new Size(220, 150), ShowToolTip = true };
