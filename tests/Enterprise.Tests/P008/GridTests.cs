@@ -488,5 +488,22 @@ namespace Enterprise.Tests
             // the cell to the left shares that edge as its right side
             Assert.Same(line, ((BorderSettings)orig.GetValue(cow, null)).RightInfo);
         }
+
+        [Fact]
+        public void TopBorderSetInCodeIsTheRowAbovesBottomBorder()
+        {
+            GridCtrl grid = MakeGrid();
+            grid.UseSubItemBorder = true;
+            PropertyInfo orig = typeof(GridSubItem).GetProperty("int_Orig_BorderSettings", BindingFlags.NonPublic | BindingFlags.Instance);
+            GridSubItem under = grid.Items[2].SubItems[0];
+            BorderInfo own = new BorderInfo(under.BorderSettings, Pens.Blue);
+            under.BorderSettings.TopInfo = own;
+            GridSubItem cell = grid.Items[1].SubItems[0];
+            BorderInfo line = new BorderInfo(cell.BorderSettings, Pens.Red);
+            cell.BorderSettings.TopInfo = line;
+            Assert.Same(line, ((BorderSettings)orig.GetValue(grid.Items[0].SubItems[0], null)).BottomInfo);
+            // the row below keeps its own top border
+            Assert.Same(own, ((BorderSettings)orig.GetValue(under, null)).TopInfo);
+        }
     }
 }

@@ -223,14 +223,14 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 
                 // Rows can hold different numbers of sub items. A cell in column 4 under a row of
                 // 3 sub items has no cell above it, so it is skipped.
-                if (outItemIndex > 0 && inItemIndex < Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.SubItem_Count && this.Bottom)
+                if (outItemIndex > 0 && inItemIndex < Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.SubItem_Count && this.Top)
                 {
                     if (callingAssembly != _aSelf)
                         Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.GetItem(inItemIndex).int_Orig_BorderSettings._htBorderInfo[BOTTOM] = this.TopInfo;
                     
-                    BorderInfo bInfo = (BorderInfo) this._htBorderInfo[BOTTOM];
+                    BorderInfo bInfo = (BorderInfo) this._htBorderInfo[TOP];
 
-                    BorderInfo bI = Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.GetItem(inItemIndex).BorderSettings.TopInfo;
+                    BorderInfo bI = Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.GetItem(inItemIndex).BorderSettings.BottomInfo;
                     if (bI == null)
                         bI = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.GetItem(inItemIndex).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
                     else
@@ -241,14 +241,14 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                 }
 
                 // Runs only when there is a row below with a sub item in this column.
-                if (outItemIndex < Owner.owner.GridCtrl.Items.Count-1 && outItemIndex+1 < Owner.owner.GridCtrl.Items.Count && inItemIndex < Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.SubItem_Count && this.Top)
+                if (outItemIndex < Owner.owner.GridCtrl.Items.Count-1 && outItemIndex+1 < Owner.owner.GridCtrl.Items.Count && inItemIndex < Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.SubItem_Count && this.Bottom)
                 {
                     if (callingAssembly != _aSelf)
                         Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.GetItem(inItemIndex).int_Orig_BorderSettings._htBorderInfo[TOP] = this.BottomInfo;
                     
-                    BorderInfo bInfo = (BorderInfo) this._htBorderInfo[TOP];
+                    BorderInfo bInfo = (BorderInfo) this._htBorderInfo[BOTTOM];
 
-                    BorderInfo bI = Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.GetItem(inItemIndex).BorderSettings.BottomInfo;
+                    BorderInfo bI = Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.GetItem(inItemIndex).BorderSettings.TopInfo;
                     if (bI == null)
                         bI = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.GetItem(inItemIndex).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
                     else
