@@ -117,7 +117,6 @@ namespace Enterprise.Tests
             Ok(TolItemData.Get(Db, TolObjType.Ingr, ingr.IngrID, out tols));
             Assert.Single(tols);
         }
-    
 
         // A component setting or group membership deleted at the very time asked for is not found then;
         // the version before it is still found at its own time.
