@@ -61,7 +61,6 @@ namespace Enterprise.Tests
             Ok(Db.GetLoadListItems(Day.AddHours(1), loadList.LoadListID, ref items));
             Assert.Equal(-12, ((sLoadListItem)Assert.Single(items)).itemID);
         }
-    
 
         // The current feeding scenarios, over all dates or a range, are the stored scenarios.
         [Fact]
