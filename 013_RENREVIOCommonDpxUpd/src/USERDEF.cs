@@ -543,8 +543,9 @@ namespace RENREVIO.Common.DpxUpd
             }
             catch (Exception)
             {
-                // Any other exception while writing is absorbed, and the method returns 0.
+                // Any other exception while writing is a failed write.
                 string sStatus = "";
+                return 1;
             }
 
             return 0;

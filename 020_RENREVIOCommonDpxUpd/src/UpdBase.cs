@@ -338,7 +338,7 @@ namespace RENREVIO.Common.DpxUpd
 				rfid.ctl = master.Ctl;
 				rfid.herd = master.Herd;
 				// Only the first character of Hfr is used as the key byte; an empty Hfr throws,
-				// and that throw is caught below.
+				// and the catch below returns Error.
 				byte[] bytearr = System.Text.Encoding.ASCII.GetBytes(master.Hfr, 0, 1);
 				rfid.hfr = bytearr[0];
 				rfid.type = sType;
@@ -374,11 +374,13 @@ namespace RENREVIO.Common.DpxUpd
 			{
 				string err = ex.Message;
 				err = ex.Message;
+				rc = LANNOLOR.DB4CLR.DB4RC.Error;
 			}
 			catch(Exception ex)
 			{
 				string err = ex.Message;
 				err = ex.Message;
+				rc = LANNOLOR.DB4CLR.DB4RC.Error;
 			}
 			return rc;
         }
@@ -416,11 +418,13 @@ namespace RENREVIO.Common.DpxUpd
 			{
 				string err = ex.Message;
 				err = ex.Message;
+				rc = LANNOLOR.DB4CLR.DB4RC.Error;
 			}
 			catch(Exception ex)
 			{
 				string err = ex.Message;
 				err = ex.Message;
+				rc = LANNOLOR.DB4CLR.DB4RC.Error;
 			}
 			return rc;
         }

@@ -546,7 +546,7 @@ namespace RENREVIO.Common.DpxUpd
                     {
                         // Category 21 tries increasing seq numbers after the last one found,
                         // repeating while Add returns Added. Seq is a byte, so Convert throws past
-                        // 255, and that exception is swallowed by the outer catch.
+                        // 255, and the outer catch then reports a failed write (1).
                         do // Find right seqence key in DB first run thorugh
                         {
                             UdfRec.seq = Convert.ToByte(++seqNo);
@@ -584,6 +584,7 @@ namespace RENREVIO.Common.DpxUpd
             }
             catch (Exception)
             {
+                return 1;
             }
             return 0;
 

@@ -442,6 +442,15 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void UserDefinedNumberThatIsNotANumberIsAFailedWrite()
+        {
+            var ud = Keyed(new UserDef(Upd.userDefined.NUMDATA5, outFile));
+            ud.Add(2, "5"); ud.Add(3, "ABC"); ud.Add(6, "260301");
+            Assert.Equal(1, ud.Apply(ref cow, ref dbCow, ref dbUdf));
+            Assert.False(File.Exists(outFile));
+        }
+
+        [Fact]
         public void VersionControlConfirmsPregnancy()
         {
             var m = (Master)cow._Obj;
