@@ -23,8 +23,6 @@ namespace RENREVIO.MW.Create164CE
           if ( 4 == parameter.Length )
           {
             string pd = parameter[0];
-            DateTime dt = DateTime.Parse( parameter[1] );
-            int id = Dates.DateTimeToInt( dt );
             // Underscores stand in for spaces, so a folder path containing spaces can travel
             // inside the single argument.
             string sp = parameter[2].Replace( '_', ' ' );
@@ -50,6 +48,9 @@ namespace RENREVIO.MW.Create164CE
               hklmSubKey.SetValue( "Exception", "" );
               hklmSubKey.SetValue( "Message", "" );
             }
+            // The date is parsed once the key is open, so a bad date is reported in it.
+            DateTime dt = DateTime.Parse( parameter[1] );
+            int id = Dates.DateTimeToInt( dt );
             // create file
             string fp;
             int retval = rx.Buildx( pd, id, sp, "", sp, out fp );
@@ -74,8 +75,7 @@ namespace RENREVIO.MW.Create164CE
       }
       catch ( Exception ex )
       {
-        // An exception thrown before the key is opened, such as a bad date in DateTime.Parse,
-        // leaves no trace in the registry.
+        // An exception thrown before the key is opened leaves no trace in the registry.
         if ( null != hklmSubKey )
         {
           hklmSubKey.SetValue( "Exception",

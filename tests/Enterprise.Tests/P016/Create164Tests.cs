@@ -70,6 +70,15 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ProgramReportsABadDateInTheRegistry()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(Key, false);
+            Run("1234567~2024-13-45~" + NewFolder().Replace(' ', '_') + "~x");
+            Assert.Equal("1", Reg("Status"));
+            Assert.StartsWith("An exception occurred", (string)Reg("Exception"));
+        }
+
+        [Fact]
         public void BuildxWritesEachCowOnceIntoTheOutputFolder()
         {
             string dir = NewFolder(), outDir = NewFolder();
