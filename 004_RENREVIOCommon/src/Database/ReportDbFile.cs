@@ -73,7 +73,7 @@ namespace RENREVIO.Common.Database
             catch (DB4Exception e)
             {
                 string str = e.ToString();
-                return rc;
+                return DB4RC.Error;
             }
             return rc;
         }

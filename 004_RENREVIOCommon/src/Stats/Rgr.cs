@@ -123,7 +123,9 @@ namespace RENREVIO.Common.Stats
             }
             else
             {
-                ra.se = ra.sumY2 - 2 * ra.Avg + ra.Avg * ra.Avg;
+                // n times the sum of squared deviations from Avg, as Ab forms it, so s2 is the
+                // sample variance around the weighted average.
+                ra.se = ra.n * (ra.sumY2 - 2 * ra.Avg * ra.sumY + ra.n * ra.Avg * ra.Avg);
                 ra.s2 = ra.se / (ra.n * (ra.n - 1));
                 if (ra.s2 > 0)
                 {

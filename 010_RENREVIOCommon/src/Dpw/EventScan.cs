@@ -104,6 +104,7 @@ namespace RENREVIO.Common.Dpw
                     {
                         _sCloseupStrings = rc4.sMemberList;
                     }
+                    sdHealth.Close();
                 }
             }
             catch (Exception ex)

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using LANNOLOR.DB4CLR;
 using RENREVIO.Common;
 using RENREVIO.Common.Dpw;
@@ -33,6 +35,18 @@ namespace Enterprise.Tests
             new EventScan().SelHealthArray(ref recs, ref selected, 0, 999, sel, ref events, false);
             Assert.Equal(DatedEvent.EventType.Mastitis2, events[0].Type);
             Assert.Equal(3, events.Count);
+        }
+
+        [Fact]
+        public void CloseupStringsLeaveTheReportFileClosed()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "p010_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            string closeup = "";
+            Assert.Equal("", new EventScan().GetCloseupStrings(ref closeup, dir, "", "1"));
+            var db = new DB4 { DatabaseName = dir + "lannolor251c.cw" };
+            Assert.Equal(DB4RC.OK, db.OpenExclusive(""));
+            db.Close();
         }
     }
 }

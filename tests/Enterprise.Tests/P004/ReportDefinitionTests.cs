@@ -35,6 +35,7 @@ namespace Enterprise.Tests
             Assert.Equal(0, f.DeleteRec(4, "RPT1", ref rdb));
             Assert.Equal(1, f.GetData(4, "RPT1", 0, 0, ref rdb));
             f.Close();
+            Assert.NotEqual(LANNOLOR.DB4CLR.DB4RC.OK, new ReportDbFile().Open(""));
         }
 
         [Fact]

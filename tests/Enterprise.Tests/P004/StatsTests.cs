@@ -26,5 +26,20 @@ namespace Enterprise.Tests
             rgr.Regress(ref y, 6, ref ra);
             Assert.Equal(13.0, y, 6);
         }
+
+        [Fact]
+        public void WeightedSpreadIsTheSampleVarianceAroundTheWeightedAverage()
+        {
+            var rgr = new Rgr();
+            var ra = new RgrAcmlrs();
+            rgr.Initialize(ref ra);
+            double y = 10, weight = 1;
+            rgr.Acm(ref y, ref weight, ref ra);
+            y = 20; weight = 3;
+            rgr.Acm(ref y, ref weight, ref ra);
+            rgr.WeightedStats(ref ra);
+            Assert.Equal(17.5, ra.Avg, 6);
+            Assert.Equal(62.5, ra.s2, 6);   // (7.5 * 7.5 + 2.5 * 2.5) / (2 - 1)
+        }
     }
 }
