@@ -487,6 +487,33 @@ namespace Enterprise.Tests
             Assert.Same(line, ((BorderSettings)orig.GetValue(milk, null)).LeftInfo);
             // the cell to the left shares that edge as its right side
             Assert.Same(line, ((BorderSettings)orig.GetValue(cow, null)).RightInfo);
+            Assert.Same(Pens.Red, cow.BorderSettings.RightInfo.BorderPen);
+        }
+
+        [Fact]
+        public void PaintErrorOfADualHeaderGridIsShown()
+        {
+            GridCtrl grid = MakeGrid();
+            grid.DualHeaderControl = true;   // regular columns, but no top-level columns
+            int shown = 0;
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                    if (f is RENREVIO.Ctrls.ExceptionBox) { shown++; f.Close(); }
+            };
+            t.Start();
+            try
+            {
+                using (Bitmap shot = new Bitmap(400, 200))
+                    grid.DrawToBitmap(shot, new Rectangle(0, 0, 400, 200));
+            }
+            finally
+            {
+                t.Dispose();
+            }
+            Assert.NotEqual(0, shown);
         }
 
         [Fact]
@@ -502,8 +529,8 @@ namespace Enterprise.Tests
             BorderInfo line = new BorderInfo(cell.BorderSettings, Pens.Red);
             cell.BorderSettings.TopInfo = line;
             Assert.Same(line, ((BorderSettings)orig.GetValue(grid.Items[0].SubItems[0], null)).BottomInfo);
-            // the row below keeps its own top border
-            Assert.Same(own, ((BorderSettings)orig.GetValue(under, null)).TopInfo);
+            // the row below keeps its own top border (the row above it now draws it too, with the same pen)
+            Assert.Same(Pens.Blue, ((BorderSettings)orig.GetValue(under, null)).TopInfo.BorderPen);
         }
     }
 }

@@ -232,7 +232,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                     BorderInfo bI = Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.GetItem(inItemIndex).BorderSettings.BottomInfo;
                     if (bI == null)
-                        bI = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.GetItem(inItemIndex).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
+                        Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.GetItem(inItemIndex).BorderSettings._htBorderInfo[BOTTOM] = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex-1].SubItems.GetItem(inItemIndex).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
                     else
                     {
                         bI.BorderBrush = bInfo.BorderBrush;
@@ -250,7 +250,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                     BorderInfo bI = Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.GetItem(inItemIndex).BorderSettings.TopInfo;
                     if (bI == null)
-                        bI = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.GetItem(inItemIndex).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
+                        Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.GetItem(inItemIndex).BorderSettings._htBorderInfo[TOP] = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex+1].SubItems.GetItem(inItemIndex).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
                     else
                     {
                         bI.BorderBrush = bInfo.BorderBrush;
@@ -269,7 +269,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                     BorderInfo bI = Owner.owner.GridCtrl.Items[outItemIndex].SubItems.GetItem(inItemIndex-1).BorderSettings.RightInfo;
                     if (bI == null)
-                        bI = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex].SubItems.GetItem(inItemIndex-1).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
+                        Owner.owner.GridCtrl.Items[outItemIndex].SubItems.GetItem(inItemIndex-1).BorderSettings._htBorderInfo[RIGHT] = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex].SubItems.GetItem(inItemIndex-1).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
                     else
                     {
                         bI.BorderBrush = bInfo.BorderBrush;
@@ -287,7 +287,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                     BorderInfo bI = Owner.owner.GridCtrl.Items[outItemIndex].SubItems.GetItem(inItemIndex+1).BorderSettings.LeftInfo;
                     if (bI == null)
-                        bI = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex].SubItems.GetItem(inItemIndex+1).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
+                        Owner.owner.GridCtrl.Items[outItemIndex].SubItems.GetItem(inItemIndex+1).BorderSettings._htBorderInfo[LEFT] = new BorderInfo(Owner.owner.GridCtrl.Items[outItemIndex].SubItems.GetItem(inItemIndex+1).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
                     else
                     {
                         bI.BorderBrush = bInfo.BorderBrush;
@@ -308,7 +308,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                     BorderInfo bI = Owner.owner.SubItems.GetItem(inItemIndex-1).BorderSettings.RightInfo;
                     if (bI == null)
-                        bI = new BorderInfo(Owner.owner.SubItems.GetItem(inItemIndex-1).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
+                        Owner.owner.SubItems.GetItem(inItemIndex-1).BorderSettings._htBorderInfo[RIGHT] = new BorderInfo(Owner.owner.SubItems.GetItem(inItemIndex-1).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
                     else
                     {
                         bI.BorderBrush = bInfo.BorderBrush;
@@ -325,7 +325,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 
                     BorderInfo bI = Owner.owner.SubItems.GetItem(inItemIndex+1).BorderSettings.LeftInfo;
                     if (bI == null)
-                        bI = new BorderInfo(Owner.owner.SubItems.GetItem(inItemIndex+1).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
+                        Owner.owner.SubItems.GetItem(inItemIndex+1).BorderSettings._htBorderInfo[LEFT] = new BorderInfo(Owner.owner.SubItems.GetItem(inItemIndex+1).BorderSettings, bInfo.BorderPen, bInfo.BorderBrush);
                     else
                     {
                         bI.BorderBrush = bInfo.BorderBrush;

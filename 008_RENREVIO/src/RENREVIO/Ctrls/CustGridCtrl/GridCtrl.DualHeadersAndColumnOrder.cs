@@ -21,8 +21,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
         private void Paint_Dual_Headers(PaintEventArgs pe, bool PaintTitleBar)
 		{
 			// Every exception raised below, including the two thrown on purpose, lands in the
-			// empty catch at the end, so a failure simply stops painting partway through with no
-			// report.
+			// catch at the end, which stops painting there and shows the exception.
 			try 
 			{
                 #region requirements for paintig dual header
@@ -573,7 +572,11 @@ namespace RENREVIO.Ctrls.CustGridCtrl
 				}
 				#endregion
 			}
-			catch(Exception ) { } // This exception happens on Design Mode, Since we are just initializing no need to notify the user.
+			catch(Exception e)
+			{
+				ExceptionBox eb = new ExceptionBox(e,"An exception was thrown in the Paint_Dual_Headers");
+				eb.ShowDialog();
+			}
 		}
         private void PaintSpecialHeader( Graphics g, int nWidth, Point ptLocation, string sText, HorizontalAlignment alignment, ButtonState ButtState )
 		{
