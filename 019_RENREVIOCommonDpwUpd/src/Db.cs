@@ -436,7 +436,8 @@ namespace RENREVIO.Common.Dpw.Upd
 
         /// <summary>
         /// Reads every record after the herd key in file order and collects the known update types
-        /// in al. The date, Hfr and Ctl arguments are not used to filter the records.
+        /// of this herd, recorded from StartDateTime to EndDateTime, in al. The Hfr and Ctl
+        /// arguments are not used to filter the records.
         /// </summary>
         public int GetUpdInRange(DateTime StartDateTime, DateTime EndDateTime, string Hfr, string Ctl, ref ArrayList al)
         {
@@ -471,6 +472,15 @@ namespace RENREVIO.Common.Dpw.Upd
                     break;
                 }
                 set = -1;
+                // Every update record starts with RecId, lHerd and lDate.
+                IDB4Record rec = Array.Find(dbRecord, r => r.RecordType == sType);
+                if (rec != null)
+                {
+                    object[] items = rec.ItemArray;
+                    DateTime recorded = this.ConvertToDateTime(Convert.ToInt64(items[2]));
+                    if (Convert.ToInt32(items[1]) != this._Herd || recorded < StartDateTime || recorded > EndDateTime)
+                        continue;
+                }
                 switch (sType)
                 {
                     case "UBrd":

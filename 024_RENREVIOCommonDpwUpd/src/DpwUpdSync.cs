@@ -258,9 +258,10 @@ namespace RENREVIO.Common.Dpw.Upd
 
       if (_vCtlChg.Count > 0)
       {
-        // Collapses chains: if A->B and B->C both exist, A is rewritten to point at C and B's
-        // entry is dropped. Restarts after every change because the dictionary cannot be modified
-        // while enumerating it. A cycle (A->B, B->A) ends with one entry pointing at itself and
+        // Collapses chains: if A->B and B->C both exist, A is rewritten to point at C, and B keeps
+        // its own entry, so lines carrying B are rewritten to C too. Restarts after every change
+        // because the dictionary cannot be modified while enumerating it. A link is followed only
+        // when it changes the target, so a cycle (A->B, B->A) ends with A pointing at itself and
         // then stops.
         bool bAgain = true;
         do
@@ -278,7 +279,8 @@ namespace RENREVIO.Common.Dpw.Upd
 
             Int64 newKey = (newKHerd * 10000000L) + (newKCtl * 10) + iHFR;
 
-            if (_vCtlChg.ContainsKey(newKey))
+            if (_vCtlChg.ContainsKey(newKey) && (_vCtlChg[newKey]._lNewHerd != newKHerd ||
+              _vCtlChg[newKey]._lNewCtl != newKCtl || _vCtlChg[newKey]._sNewHfr != newHfr))
             {
               ctlChg._lNewHerd = _vCtlChg[newKey]._lNewHerd;
               ctlChg._lNewCtl = _vCtlChg[newKey]._lNewCtl;
@@ -287,7 +289,6 @@ namespace RENREVIO.Common.Dpw.Upd
               // the record is a class, so its fields already changed in place.
               _vCtlChg.Remove(k.Key);
               _vCtlChg.Add(k.Key, ctlChg);
-              _vCtlChg.Remove(newKey);
               bAgain = true;
               break;
             }

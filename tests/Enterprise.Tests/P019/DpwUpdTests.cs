@@ -58,11 +58,12 @@ namespace Enterprise.Tests
                 Assert.Equal(0, db.Open(dir, "", 1234));
                 Assert.True(File.Exists(dir + "LANNOLOR200U.uw"));
                 var day = new DateTime(2024, 3, 5);
-                foreach (int ctl in new[] { 17, 18 })
+                // 19 is another herd's and 20 was recorded before the range: neither is listed.
+                foreach (int ctl in new[] { 17, 18, 19, 20 })
                 {
                     var b = new UBrd();
                     b.Initialize();
-                    b.lHerd = 1234; b.lDate = Cla(day); b.lTime = ctl; b.lCtl = ctl; b.bType = 2;
+                    b.lHerd = ctl == 19 ? 4321 : 1234; b.lDate = Cla(ctl == 20 ? new DateTime(2023, 12, 31) : day); b.lTime = ctl; b.lCtl = ctl; b.bType = 2;
                     b.lNewBrdDate = Cla(day.AddDays(-1)); b.cOldVetCkCode = ctl == 17 ? "P" : " ";
                     Assert.Equal(DB4RC.OK, db._db.Add(b));
                 }
@@ -136,6 +137,7 @@ namespace Enterprise.Tests
                 ImportLine("00000055", "   100", "BRED 20240301"),
                 ImportLine("00000055", "   101", "BRED 20240302"),
                 "short",
+                ImportLine("00000055", "   200", "BRED 20240303"),
             };
             File.WriteAllLines(file, lines);
             long result;
@@ -145,6 +147,7 @@ namespace Enterprise.Tests
             string[] now = File.ReadAllLines(file);
             Assert.Equal(ImportLine("00000055", "   300", "BRED 20240301"), now[1]);
             Assert.Equal(new[] { lines[0], lines[2], lines[3] }, new[] { now[0], now[2], now[3] });
+            Assert.Equal(ImportLine("00000055", "   300", "BRED 20240303"), now[4]);
             string[] backups = Directory.GetFiles(dir, "upd.txt.backup.*.txt");
             Assert.Single(backups);
             Assert.Equal(lines, File.ReadAllLines(backups[0]));
