@@ -1,7 +1,7 @@
 namespace Conversions.VirtualHerd
 {
     /// <summary>
-    /// Reports -2, the same code CalvingEvent returns.
+    /// Reports -3, a negative code of its own beside dry-off (-1) and calving (-2).
     /// </summary>
     public class ETFlushEvent : ReproEvent
     {
@@ -9,7 +9,7 @@ namespace Conversions.VirtualHerd
         {
             get
             {
-                return -2;
+                return -3;
             }
         }
     }

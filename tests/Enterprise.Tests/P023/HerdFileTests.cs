@@ -50,10 +50,14 @@ namespace Enterprise.Tests
         public void AddHerd_MergesOnEarTagAndKeepsTheLongerTag()
         {
             var herd = new Herd();
-            herd.AddAnimal(new Animal { Id = 7, EarTag = "5678", Name = "Bella" });
+            var bella = new Animal { Id = 7, EarTag = "5678", Name = "Bella" };
+            bella.ReproEvents.Add(new CalvingEvent { Date = new DateTime(2020, 4, 1) });
+            herd.AddAnimal(bella);
             var other = new Herd();
             other.HerdDetails.HerdName = "Farm";
-            other.AddAnimal(new Animal { Id = "NL1", EarTag = "NL 123456782", Number = 12 });
+            var nl1 = new Animal { Id = "NL1", EarTag = "NL 123456782", Number = 12 };
+            nl1.ReproEvents.Add(new ETFlushEvent { Date = new DateTime(2020, 4, 1) });
+            other.AddAnimal(nl1);
             other.AddAnimal(new Animal { Id = "NL2", EarTag = "NL 999999999" });
             herd.AddHerd(other, new[] { Herd.AnimalIdentifier.Id, Herd.AnimalIdentifier.ShortEarTag });
 
@@ -64,6 +68,7 @@ namespace Enterprise.Tests
             Assert.Equal(12, merged.Number);
             Assert.Equal("Bella", merged.Name);
             Assert.Equal("Farm", herd.HerdDetails.HerdName);
+            Assert.Equal(2, merged.ReproEvents.Count);   // a flush is not taken for the calving that day
         }
 
         [Fact]
