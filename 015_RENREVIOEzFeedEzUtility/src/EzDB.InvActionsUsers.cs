@@ -178,6 +178,8 @@ namespace RENREVIO.EzFeed.EzUtility
                         
                         if (drc == DB4RC.OK && isAction.contractID == contractID && isAction.deletedFlag == 0)
                         {
+                            isAction.dateTime *= -1;
+                            isAction.editDateTime *= -1;
                             results.Add(isAction.Clone());
                             lastIngrID = isAction.ingrID;
                             lastType = isAction.type;
