@@ -567,8 +567,9 @@ namespace RENREVIO.EzFeed.EzUtility
                         sIngrComponentItem cmpItm = new sIngrComponentItem();
                         DB4RC ret = DB4RC.SUCCESS;
                         // Each pass probes (ingrID, compID) as of dt and then also examines the
-                        // record after it. The walk ends when Next fails, leaves the ingredient,
-                        // or lands on a version dated after dt.
+                        // record after it. The walk ends when Next fails or leaves the ingredient.
+                        // A version dated after dt is a later component's newest one, so that
+                        // component is probed next as of dt.
                         while (ret == DB4RC.SUCCESS)
                         {
                             cmpItm.ingrID = ingrID;
@@ -590,11 +591,15 @@ namespace RENREVIO.EzFeed.EzUtility
                             if (ret == DB4RC.SUCCESS)
                             {
                                 DateTime origDate = new DateTime(cmpItm.dateTime * -1);
-                                // The first following record of another ingredient, or one dated
-                                // after dt, ends the walk.
-                                if (cmpItm.ingrID != ingrID || origDate > dt)
+                                // The first following record of another ingredient ends the walk.
+                                if (cmpItm.ingrID != ingrID)
                                 {
                                     break;
+                                }
+                                else if (origDate > dt)
+                                {
+                                    compID = cmpItm.compID;
+                                    continue;
                                 }
                                 else
                                 {

@@ -650,6 +650,10 @@ namespace RENREVIO.EzFeed.EzUtility
                         {
                             drc = DB4RC.NotFound;
                         }
+                        else if (drc == DB4RC.OK)
+                        {
+                            sUsr.dateTime *= -1;
+                        }
 
                     _translateRC:
                         if (drc != DB4RC.OK)

@@ -320,8 +320,8 @@ namespace RENREVIO.EzFeed.EzUtility
         }
 
         /// <summary>
-        /// Appends every version of each ingredient line of rtnID between start and end, deleted
-        /// ones included. The list is appended to, not cleared.
+        /// Appends every version of each ingredient line of rtnID from the one in force at start
+        /// to end, deleted ones included. The list is appended to, not cleared.
         /// </summary>
         [EZMethodInfo("Retrieving all ration/premix ingredient records over a date range for a specific ration/premix")]
         public EZRC GetRtnIngrRecs_All2(DateTime start, DateTime end, int rtnID, ref ArrayList rtningrRecs)
@@ -370,10 +370,13 @@ namespace RENREVIO.EzFeed.EzUtility
                                     rtningrRecs.Add(rtnIngr.Clone());
                                 }
 
-                                if (rtnIngr.dateTime <= start.Ticks * -1)
+                                // A kept version holds positive ticks: the one in force at start
+                                // ends the line.
+                                if (rtnIngr.dateTime <= start.Ticks)
                                 {
                                     // The next outer probe starts at the following subRtnIngrID of
                                     // the same ingrID.
+                                    ingrID = rtnIngr.ingrID;
                                     subRtnIngrID = rtnIngr.subRtnIngrID + 1;
                                     break;
                                 }

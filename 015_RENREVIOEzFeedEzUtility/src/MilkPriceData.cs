@@ -206,13 +206,12 @@ namespace RENREVIO.EzFeed.EzUtility
 					date = recDate.Ticks,
 					unitCost = unitCost
 				};
-				// A failed save is logged but not returned as a failure, and the in-memory table
-				// is still updated.
+				// A failed save is returned as a failure, and the in-memory table is left as it is.
 				rc = ezDB.PutMilkPrice(ref newRec);
 				if (rc != 0)
 				{
 					ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
-					rc = EZRC.Successful;
+					return EZRC.RequestNotSuccessful;
 				}
 				MilkPriceData milkPriceData = null;
 				DateTime putDate = recDate;
@@ -263,13 +262,13 @@ namespace RENREVIO.EzFeed.EzUtility
 			try
 			{
 				_sMilkPrice.unitCost = unitCost;
-				// Saves the changed struct. Other days that share this record each hold their own
-				// copy and keep the old cost in memory.
+				// Saves the changed record. The other days of this price hold the same record, so
+				// they see the new cost too.
 				rc = ezDB.PutMilkPrice(ref _sMilkPrice);
 				if (rc != 0)
 				{
 					ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), EZErrorLevel.cCritical);
-					rc = EZRC.Successful;
+					return EZRC.RequestNotSuccessful;
 				}
 				return rc;
 			}

@@ -77,6 +77,8 @@ namespace Enterprise.Tests
             sUser userBack;
             Ok(Db.GetUser(Day.AddDays(1), 7, out userBack));
             Assert.Equal("Feeder Joe", userBack.name);
+            Ok(Db.GetUser(Day, 7, out userBack));    // asked at the very time it was saved
+            Assert.Equal(Day.Ticks, userBack.dateTime);
         }
 
         [Fact]
@@ -99,6 +101,27 @@ namespace Enterprise.Tests
             sMilkPrice later;
             Ok(Db.GetMilkPrice(Day.AddDays(10), 2, out later));
             Assert.Equal(18.25, later.unitCost);
+        }
+
+        // A cost changed through one day reaches every day the price covers; a save that fails is reported, and a new
+        // price that is not saved changes no day.
+        [Fact]
+        public void MilkPriceData_CostChangeReachesEveryDayAndAFailedSaveIsReported()
+        {
+            sMilkPrice price = new sMilkPrice { penGroupID = 2, date = Day.Date.Ticks, unitCost = 18.25 };
+            Ok(Db.PutMilkPrice(ref price));
+            DateTime end = Day.Date.AddDays(5);
+            MilkPriceData first, later;
+            Ok(MilkPriceData.Get(Day.Date, end, Db, Day, 2, out first));
+            Ok(first.Update_UnitCost(19.5));
+            Ok(MilkPriceData.Get(Day.Date, end, Db, Day.AddDays(3), 2, out later));
+            Assert.Equal(19.5, later.UnitCost);
+
+            Db.Close();
+            Assert.Equal(EZRC.RequestNotSuccessful, MilkPriceData.New(Db, 2, Day.AddDays(1), 20));
+            Ok(MilkPriceData.Get(Day.Date, end, Db, Day.AddDays(3), 2, out later));
+            Assert.Equal(19.5, later.UnitCost);
+            Assert.Equal(EZRC.RequestNotSuccessful, first.Update_UnitCost(21));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using RENREVIO.EzFeed.EzRecs;
 using RENREVIO.EzFeed.EzUtility;
 using Xunit;
@@ -146,6 +147,23 @@ namespace Enterprise.Tests
             Ok(Db.PutIngrGroupItem(ref grpDel));
             sIngrGroupItem grpBack = new sIngrGroupItem();
             Assert.Equal(EZRC.RequestNotSuccessful, Db.GetIngrGroupItem(Day.AddDays(1), ingr.IngrID, group.IngrGroupID, ref grpBack));
+        }
+
+        // The components of an ingredient are each component's version as of the day, also for a component changed later.
+        [Fact]
+        public void ComponentItems_AreEachComponentAsOfTheDay()
+        {
+            foreach (sIngrComponentItem c in new[] {
+                new sIngrComponentItem { ingrID = 2, compID = 3, dateTime = Day.Ticks, dataValue = 4 },
+                new sIngrComponentItem { ingrID = 2, compID = 5, dateTime = Day.Ticks, dataValue = 6 },
+                new sIngrComponentItem { ingrID = 2, compID = 5, dateTime = Day.AddDays(2).Ticks, dataValue = 7 } })
+            {
+                sIngrComponentItem item = c;
+                Ok(Db.PutIngrComponentItem(ref item));
+            }
+            ArrayList items = new ArrayList();
+            Ok(Within(() => Db.GetIngrComponentItems(Day.AddDays(1), 2, ref items, false)));
+            Assert.Equal(new[] { 4.0, 6.0 }, items.ToArray().Select(o => ((sIngrComponentItem)o).dataValue).ToArray());
         }
 
         // The mixer's scale effect is kept for the ingredient alone, not for the ration: a loading that asks for the ration's
