@@ -243,11 +243,11 @@ namespace RENREVIO.CustomCtrlLibCE
 
 				int iVisibleButtons = iVisibleRows * _iColumns;
 
-				// Clamps the scroll position so the last page stays full instead of showing
-				// trailing empty slots.
-				if ((_items.Count > iVisibleButtons) && (_iScrollPos > (_items.Count - iVisibleButtons)))
+				// Clamps the scroll position, a row, so the last page stays full instead of
+				// showing trailing empty slots.
+				if ((_items.Count > iVisibleButtons) && (_iScrollPos > (iRows - iVisibleRows)))
 				{
-					_iScrollPos = _items.Count- iVisibleButtons;
+					_iScrollPos = iRows - iVisibleRows;
 				}
 
 				_btnPrevious.Enabled = (_iScrollPos > 0);

@@ -179,7 +179,7 @@ namespace RENREVIO.CustomCtrlLibCE
 				if(this.Text != "")
 				{
 					int nLength = SelectionLength;
-					if(SelectionLength == 0)
+					if(SelectionLength == 0 && SelectionStart < Text.Length)
 						nLength = 1;
 					
 					string sOrigText = this.Text.Substring(SelectionStart,nLength);
@@ -1244,11 +1244,11 @@ namespace RENREVIO.CustomCtrlLibCE
 			get{return _nSelectionLength;}
 			set
 			{
-				// Negative lengths are rejected. While an item is selected, the selection is also
-				// kept within that item's text.
+				// Negative lengths are rejected, and start + length is kept within the text. While
+				// an item is selected, the selection is also kept within that item's text.
 				if(value < 0)
 					throw new System.ArgumentException("The value was less than zero.","value");
-				if(value > Text.Length)
+				if(value > Text.Length - _nSelectionStart)
 					_nSelectionLength = Text.Length - _nSelectionStart;
 				else
 					_nSelectionLength = value;
@@ -1265,7 +1265,8 @@ namespace RENREVIO.CustomCtrlLibCE
 			get
 			{
 				// While an item is selected, Text reports that item's text rather than the base
-				// text. Setting Text clears the selected index.
+				// text. Setting Text clears the selected index and keeps the selection within
+				// the new text.
 				if(SelectedItem != null)
 					return SelectedItem.ToString();
 				return base.Text;
@@ -1274,6 +1275,7 @@ namespace RENREVIO.CustomCtrlLibCE
 			{
 				base.Text = value;
 				this._nSelectedIndex = -1;
+				SelectionStart = _nSelectionStart;
 				Invalidate();
 			}
 		}

@@ -447,7 +447,7 @@ namespace RENREVIO.Common.DpxUpd
                 udefrfid.herd = master.Herd;
 
                 // Only the first character of the master heifer value goes into the key; an empty
-                // value makes GetBytes throw, which the handlers below catch, and 0 is returned.
+                // value makes GetBytes throw, which the handlers below catch, and Error is returned.
                 byte[] bytes = System.Text.Encoding.ASCII.GetBytes(master.Hfr,
                                                                    0, 1);
                 udefrfid.hfr = bytes[0];
@@ -482,11 +482,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string sMsg = ex.Message;
                 sMsg = ex.Message;
+                iRc = DB4RC.Error;
             }
             catch (System.Exception ex)
             {
                 string sMsg = ex.Message;
                 sMsg = ex.Message;
+                iRc = DB4RC.Error;
             }
             return iRc;
         }
@@ -533,11 +535,13 @@ namespace RENREVIO.Common.DpxUpd
             {
                 string sMsg = ex.Message;
                 sMsg = ex.Message;
+                iRc = DB4RC.Error;
             }
             catch (System.Exception ex)
             {
                 string sMsg = ex.Message;
                 sMsg = ex.Message;
+                iRc = DB4RC.Error;
             }
             return iRc;
         }

@@ -574,6 +574,13 @@ namespace RENREVIO.Common.Dpw
                         strType = "Prod1";
                     }
                 }
+                // Any other milking number is a by-milking record, filled when the caller passes
+                // a slot for one.
+                if (db4Rec.Length > 2 && db4Rec[2].IsCorrectType(userRecordOut))
+                {
+                    db4Rec[2].SetByteArray(userRecordOut, db4Rec[2].RecordLth);
+                    strType = "ProdByMilking";
+                }
             }
             return RetCode;
         }

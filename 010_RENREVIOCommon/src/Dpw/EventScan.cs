@@ -445,6 +445,7 @@ namespace RENREVIO.Common.Dpw
                                   ref IDB4Record[] db4SelectedRecs, ref int recs)
         {
             bool transitionEvents = true;
+            int scanEndDate = SelEndDate;
             for (int i = 0; i < Scan.GetLength(0); i++)
             {
                 if (Scan[i] == "")
@@ -475,10 +476,10 @@ namespace RENREVIO.Common.Dpw
                 }
 
                 int tmpSelEndDate = Cow.calvdte + day;
-                // SelEndDate is passed by ref and only ever narrowed, so every earlier line also
-                // caps this one. With SelEndDate 5000 and calvdte 1000, a 30-day line gives 1030,
-                // and a MAST line after it stays at 1030 instead of 1060.
-                SelEndDate = SelEndDate < tmpSelEndDate ? SelEndDate : tmpSelEndDate;
+                // Each line caps the end date passed in, not the one an earlier line left. With
+                // SelEndDate 5000 and calvdte 1000, a 30-day line gives 1030, and a MAST line after
+                // it gives 1060.
+                SelEndDate = scanEndDate < tmpSelEndDate ? scanEndDate : tmpSelEndDate;
 
                 // Here any fifth field containing "Health" selects health records, not only an
                 // exact match.

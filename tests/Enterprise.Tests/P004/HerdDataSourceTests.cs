@@ -207,6 +207,10 @@ namespace Enterprise.Tests
                 p1.herd = 7001; p1.ctl = day == 160 ? 13 : 12; p1.date = day; p1.mlk1 = (short)day;
                 Assert.Equal(DB4RC.OK, prod.Add(p1));
             }
+            var milking = new RENREVIO.Common.Dpw.Cow.DB4Recs.ProdByMilking();
+            milking.Initialize();
+            milking.lHerd = 7001; milking.lCtl = 13; milking.lDate = 160; milking.MilkingTime = 600;
+            Assert.Equal(DB4RC.OK, prod.Add(milking));
             prod.Close();
 
             var d = new Db();
@@ -220,6 +224,16 @@ namespace Enterprise.Tests
                 Assert.Equal(new short[] { 250 }, Array.ConvertAll(prod0s, r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0)r).milk));
                 Assert.Equal(new short[] { 100, 130 }, Array.ConvertAll(prod1s, r => ((RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1)r).mlk1));
             }
+            // The b-milk form also collects the cow's by-milking records (their keys sort after the other records).
+            var p0List = new List<RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0>();
+            var p1List = new List<RENREVIO.Common.Dpw.Cow.DB4Recs.Prod1>();
+            var milkings = new List<RENREVIO.Common.Dpw.Cow.DB4Recs.ProdByMilking>();
+            var dpwCow = new DpwMaster();
+            dpwCow.Initialize();
+            dpwCow.herd = 7001; dpwCow.ctl = 13;
+            d.GetProdArray(ref d._dbProd, ref dpwCow, ref p0List, ref p1List, ref milkings, 0, 999, "");
+            Assert.Equal(600, Assert.Single(milkings).MilkingTime);
+            Assert.Equal(160, Assert.Single(p1List).date);
             d.Close();
         }
 

@@ -143,6 +143,22 @@ namespace Enterprise.Tests
             Assert.Equal("", copy.Items[0].SubItems[1].ItemToolTip ?? "");
         }
 
+        // A percentage entered with its sign is kept as a fraction, a negative one as well.
+        [Fact]
+        public void PercentageEntryIsKeptAsAFraction()
+        {
+            GridCtrl grid = NewGrid();
+            grid.Columns.Add("Cow", 80, HorizontalAlignment.Left);
+            grid.Columns.Add("Change", 80, HorizontalAlignment.Right, ColumnTypes.Percentage);
+            grid.Columns[1].UseSubItemValue = true;
+            GridSubItem cell = new GridSubItem("0");
+            grid.Items.Add("12").SubItems.Add(cell);
+            cell.Text = "50%";
+            Assert.Equal(0.5, cell.Value, 6);
+            cell.Text = "-20%";
+            Assert.Equal(-0.2, cell.Value, 6);
+        }
+
         [Fact]
         public void InCellEditRaisesAfterItemEdit()
         {

@@ -66,6 +66,14 @@ namespace Enterprise.Tests
                 Assert.Equal(1, bs.ScrollPos);
                 Assert.True(bs.PreviousBtn.Visible);
                 Assert.DoesNotContain(bs.Controls.OfType<ButtonEx>(), x => x.Visible && x.Text == "Only");
+
+                // In two columns a position past the last full page of rows shows that page.
+                bs.Columns = 2;
+                for (int i = 10; i < 20; i++)
+                    bs.Items.Add(new BSItem("Item " + i));
+                bs.ScrollPos = 10;
+                P009Ui.Paint(bs);
+                Assert.Contains(bs.Controls.OfType<ButtonEx>(), x => x.Visible && x.Text == "Item 19");
             }
         }
 

@@ -2329,14 +2329,14 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                     s = s.Remove(s.IndexOf("$"), 1);
                                 }
                                 // A trailing percent sign means the number is a percentage, so
-                                // "50%" is stored as 0.5. Only positive values are divided, so
-                                // "-20%" keeps -20. Text that does not parse leaves the previous
-                                // value in place because the exception is swallowed.
+                                // "50%" is stored as 0.5 and "-20%" as -0.2. Text that does not
+                                // parse leaves the previous value in place because the exception
+                                // is swallowed.
                                 if (s.IndexOf("%") != -1)
                                 {
                                     s = s.Remove(s.IndexOf("%"), 1);
                                     this._dValue = Convert.ToDouble(s);
-                                    if ((double)this._dValue > 0)
+                                    if ((double)this._dValue != 0)
                                         this._dValue = ((double)this._dValue) / 100;
                                 }
                                 else
@@ -2414,7 +2414,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                                     if (s.Trim().Length > 0)
                                                     {
                                                         this._dValue = Convert.ToDouble(s);
-                                                        if ((double)this._dValue > 0)
+                                                        if ((double)this._dValue != 0)
                                                             this._dValue = ((double)this._dValue) / 100;
                                                     }
                                                 }
@@ -2446,7 +2446,7 @@ namespace RENREVIO.Ctrls.CustGridCtrl
                                     }
                                     if (this.ColumnTypeOverride == ColumnTypes.Percentage)
                                     {
-                                        if ((double)this._dValue > 0)
+                                        if ((double)this._dValue != 0)
                                             this._dValue = ((double)this._dValue) / 100;
                                     }
                                 }
