@@ -204,8 +204,8 @@ namespace RENREVIO.Common {
         public DateTime Date_Time
         {
         // AnmlEvlDate packs year and month as (year - 2000) * 100 + month, so 2403 reads as 1
-        // March 2024. A month part of 0 or above 12 makes the DateTime constructor throw.
-        get {return new DateTime(this.AnmlEvlDate/100+2000, this.AnmlEvlDate%100, 1); }
+        // March 2024. 0, an event without an evaluation, reads as DateTime.MinValue.
+        get {return this.AnmlEvlDate == 0 ? DateTime.MinValue : new DateTime(this.AnmlEvlDate/100+2000, this.AnmlEvlDate%100, 1); }
         // Day and time are dropped, and only years 2000 to 2327 fit in a short under this packing.
         set {this.AnmlEvlDate = (short) ((value.Year - 2000) * 100 + value.Month); }
         }
@@ -306,8 +306,8 @@ namespace RENREVIO.Common {
 
         public DateTime AnmlEvlDateTime
         {
-        // Uses the same packing as PtaEvent.Date_Time: 2403 is 1 March 2024.
-        get {return new DateTime(this.AnmlEvlDate/100+2000, this.AnmlEvlDate%100, 1); }
+        // Uses the same packing as PtaEvent.Date_Time: 2403 is 1 March 2024, and 0 is DateTime.MinValue.
+        get {return this.AnmlEvlDate == 0 ? DateTime.MinValue : new DateTime(this.AnmlEvlDate/100+2000, this.AnmlEvlDate%100, 1); }
         set {this.AnmlEvlDate = (short) ((value.Year - 2000) * 100 + value.Month); }
         }
 

@@ -611,24 +611,23 @@ namespace RENREVIO.Common {
             }
         }
         /// <summary>
-        /// Shares the okbrddte key with the okbrddte property, so both views read and write the
-        /// same entry. Store a DateTime here and not null, because okbrddte unboxes the entry as a
-        /// non-nullable DateTime.
+        /// Uses its own key, separate from okbrddte, so a null stored here never reaches the
+        /// non-nullable okbrddte getter.
         /// </summary>
         public DateTime? OkBrdDte_nullable {
             get {
                 DateTime? retval = DateTime.MinValue;
-                if(Data.ContainsKey(Mne2.okbrddte)) {
-                    retval = (DateTime?)Data[Mne2.okbrddte];
+                if(Data.ContainsKey(Mne2.OkBrdDte_nullable)) {
+                    retval = (DateTime?)Data[Mne2.OkBrdDte_nullable];
 
                 }
                 return retval;
             }
             set {
-                if (Data.ContainsKey(Mne2.okbrddte)) {
-                    Data[Mne2.okbrddte] = value;
+                if (Data.ContainsKey(Mne2.OkBrdDte_nullable)) {
+                    Data[Mne2.OkBrdDte_nullable] = value;
                 } else {
-                    Data.Add(Mne2.okbrddte, value);
+                    Data.Add(Mne2.OkBrdDte_nullable, value);
                 }
             }
         }

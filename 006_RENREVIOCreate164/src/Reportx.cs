@@ -205,7 +205,7 @@ namespace RENREVIO.Create164
                             db4Prod0Recs.Add((Prod0)records[0]);
                             // A new instance replaces the one just added, so the next read cannot
                             // overwrite a record already held in the list.
-                            records[0] = new RENREVIO.Common.Dpw.Cow.DB4Recs.Prod0();
+                            records[0] = new Prod0();
                         }
                         else if (recordType == "Prod1")
                         {
@@ -417,12 +417,18 @@ namespace RENREVIO.Create164
                 }
             }
 
-            // Only buffers whose byte 13 is zero are copied into db4Rec[1] and reported as
-            // "Prod1". For any other buffer, strType is left empty.
+            // Only buffers whose byte 13 is zero are parsed. Record number 1 is copied into
+            // db4Rec[0] and reported as "Prod0"; the others go into db4Rec[1] as "Prod1". For any
+            // other buffer, strType is left empty.
             strType = "";
             if (rc == DB4RC.OK && buffer[13] == 0)
             {
-                if (buffer[29] == 0 || length == 168)
+                if (buffer[3] == 1)
+                {
+                    db4Rec[0].SetByteArray(buffer, db4Rec[0].RecordLth);
+                    strType = "Prod0";
+                }
+                else if (buffer[29] == 0 || length == 168)
                 {
                     db4Rec[1].SetByteArray(buffer, db4Rec[1].RecordLth);
                     strType = "Prod1";

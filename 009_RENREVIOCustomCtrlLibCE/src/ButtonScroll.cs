@@ -231,11 +231,10 @@ namespace RENREVIO.CustomCtrlLibCE
 					_iScrollPos = 0;
 				}
 
-				// First estimate of rows that fit, then recomputed from the height left after
-				// spacing; with height 200, button 30 and spacing 5: (195/35 - 0.5) gives 5, then
-				// (200 - 20) / 30 = 6.
+				// First estimate of rows that fit, then recomputed with the spacing above each row
+				// and none below the last; with height 200, button 30 and spacing 5: 200 / 35 = 5.
 				int iVisibleRows = System.Convert.ToInt32((this.Height - this.VSpacing) / (this.ButtonHeight + this.VSpacing) - 0.5);
-				iVisibleRows = (this.Height - (iVisibleRows - 1) * this.VSpacing) / this.ButtonHeight;
+				iVisibleRows = this.Height / (this.ButtonHeight + this.VSpacing);
 
 				// Two rows are reserved for the Previous and Next buttons when the list overflows.
 				if (bHasScroll == true)

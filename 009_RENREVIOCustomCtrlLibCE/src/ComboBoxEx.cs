@@ -140,6 +140,24 @@ namespace RENREVIO.CustomCtrlLibCE
 		}
 		protected override void Dispose(bool disposing)
 		{
+			// The timers stop with the control, and the drawing objects it made are released.
+			if(disposing)
+			{
+				_PaintTimer.Dispose();
+				_CaretTimer.Dispose();
+				_dblClickTimer.Dispose();
+				_graphics.Dispose();
+				_MarlettFont.Dispose();
+				_TextFont.Dispose();
+				_borderPen.Dispose();
+				_WindowPen.Dispose();
+				_TextPen.Dispose();
+				_sbWindowBrush.Dispose();
+				_sbWindowText.Dispose();
+				_sbHighLigthText.Dispose();
+				_sbBlack.Dispose();
+				_sbHighlight.Dispose();
+			}
 			base.Dispose (disposing);
 		}
 		
@@ -1119,7 +1137,7 @@ namespace RENREVIO.CustomCtrlLibCE
 		{
 			if(_bSetExpand)
 			{
-				if(_bMaintainExpand || DropDownStyle != ComboBoxStyle.DropDown && !_bEditing)
+				if(!_bMaintainExpand && (DropDownStyle != ComboBoxStyle.DropDown || !_bEditing))
 					Expanded = false;
 				if(_cbStyle == ComboBoxStyle.MultiSelect)
 					Expanded = false;

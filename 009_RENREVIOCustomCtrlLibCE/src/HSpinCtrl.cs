@@ -369,7 +369,7 @@ namespace RENREVIO.CustomCtrlLibCE
 
 		private void _popupButtons_ButtonClicked(object sender, BSEventArgs e)
 		{
-			if (ItemChanging != null)
+			if (ItemChanging != null && _iScrollPos < _hsItems.Count)
 			{
                 // The old item is reported before ScrollPos is replaced by the tapped button's
                 // index.

@@ -536,9 +536,9 @@ namespace RENREVIO.Common.Dpw
 				}
 			}
 
-			// Records with a nonzero byte 13, or byte 14 other than 0 or 1, are read but not
-			// unpacked. strType then keeps its previous value, so the caller may handle a stale
-			// slot again.
+			// Records with a nonzero byte 13, or byte 14 other than 0 or 1, are unpacked only as
+			// by-milking records below. Otherwise strType keeps its previous value, so the caller
+			// may handle a stale slot again.
 			if (rc == 0 & buf[13] == 0)
 			{
 				if (buf[14] == 0)
@@ -551,6 +551,13 @@ namespace RENREVIO.Common.Dpw
 					db4Rec[1].SetByteArray(buf, db4Rec[1].RecordLth);
 					strType = "Prod1";
 				}
+			}
+			// Any other milking number is a by-milking record, filled when the caller passes a
+			// slot for one.
+			if (rc == 0 && db4Rec.Length > 2 && db4Rec[2].IsCorrectType(buf))
+			{
+				db4Rec[2].SetByteArray(buf, db4Rec[2].RecordLth);
+				strType = "ProdByMilking";
 			}
     
 			return rc;

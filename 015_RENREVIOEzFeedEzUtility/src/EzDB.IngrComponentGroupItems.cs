@@ -935,6 +935,7 @@ namespace RENREVIO.EzFeed.EzUtility
                         DB4RC ret = DB4RC.SUCCESS;
                         while (ret == DB4RC.SUCCESS)
                         {
+                            bAdvance = false;
                             grpItm.ingrGroupID = grpID;
                             grpItm.ingrID = ingrID;
                             grpItm.dateTime = dt.Ticks * -1;

@@ -93,8 +93,10 @@ namespace RENREVIO.EzFeed.EzUtility
                                 // Only the first record of a date, ingredient and type group gets
                                 // here, and that is its newest edit. A deleted newest edit still
                                 // updates the last-seen key below, so older edits of that action
-                                // are skipped instead of coming back.
-                                if (isAction.deletedFlag == 0)
+                                // are skipped instead of coming back. As for the first record,
+                                // only actions with an EZweights ID and load ID are gathered.
+                                if (isAction.deletedFlag == 0
+                                    && isAction.ezWeightsID != 0 && isAction.ezWeightsLoadID != 0)
                                 {
                                     isAction.dateTime *= -1;
                                     isAction.editDateTime *= -1;

@@ -68,9 +68,10 @@ namespace RENREVIO.EzFeed.EzUtility {
 						//otherwise, it's new, so grab the ActLoadedAct
 						} else {
 							// A record that did not exist before contributes its full actLoadedAct
-							// to the delta. If Add fails in any other way, db4rc is not Successful
-							// and the method returns below before any ingredient update.
-							deltaLoad = ldingAct.actLoadedAct;
+							// to the delta, or nothing when it arrives deleted. If Add fails in any
+							// other way, db4rc is not Successful and the method returns below
+							// before any ingredient update.
+							deltaLoad = ( ldingAct.deletedFlag == 1 ) ? 0D : ldingAct.actLoadedAct;
 						}
 						//check DB4RC
 						if ( db4rc != DB4RC.Successful ) {

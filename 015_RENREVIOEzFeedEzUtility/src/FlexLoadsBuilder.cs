@@ -128,9 +128,9 @@ namespace RENREVIO.EzFeed.EzUtility
         }
 
         /// <summary>
-        /// Returns 100 once the completed amount reaches the target, but a fraction below that: 500
-        /// of 1000 gives 0.5. Callers that mix the two ranges will misread the result. A target of
-        /// 0 with 0 completed also lands in the 100 branch.
+        /// Returns a fraction of the target, as RemainingAsFed_PercOfTgt does: 500 of 1000 gives
+        /// 0.5, and 1 once the completed amount reaches the target. A target of 0 with 0 completed
+        /// also gives 1.
         /// </summary>
         public double CompletedAsFed_PercOfTgt
         {
@@ -138,7 +138,7 @@ namespace RENREVIO.EzFeed.EzUtility
             {
                 if (CompletedAsFed >= TargetAsFed)
                 {
-                    return 100;
+                    return 1;
                 }
                 else if (TargetAsFed != 0)
                 {

@@ -1933,11 +1933,11 @@ namespace RENREVIO.EzFeed.EzUtility
 
                 _ezDB.Errors.SupressErrors = false;
 
-                // The date key here is the stored date ticks as they are. The innermost key is the
-                // load date/time.
-                if (_allHistUnldingActDatasHT.ContainsKey(date))
+                // The cached scale effects of this record are removed. The date key here is the
+                // stored date ticks as they are. The innermost key is the load date/time.
+                if (HistUnldingSeActData.AllHistUnldingSeActDatasHT.ContainsKey(date))
                 {
-                    Hashtable loadDateHT = (Hashtable)_allHistUnldingActDatasHT[date];
+                    Hashtable loadDateHT = (Hashtable)HistUnldingSeActData.AllHistUnldingSeActDatasHT[date];
 
                     if (loadDateHT.ContainsKey(_sUnldingAct.penID))
                     {

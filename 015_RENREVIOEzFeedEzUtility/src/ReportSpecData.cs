@@ -360,10 +360,10 @@ namespace RENREVIO.EzFeed.EzUtility
 			{
 				// The expected length is 3 * 8 = 24 bytes, but a wrong length is only logged and
 				// parsing goes on. Only an array shorter than 18 bytes throws here, and that makes
-				// this return Failed.
+				// this return Failed. The internal constructor sets no database, so nothing is logged.
 				if (DateRange.Length != 3 * sizeof(long))
 				{
-					_ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), System.Environment.StackTrace, "Invalid byte array length", EZErrorLevel.cCritical);
+					_ezDB?.Errors.Add(MethodInfo.GetCurrentMethod(), System.Environment.StackTrace, "Invalid byte array length", EZErrorLevel.cCritical);
 				}
 				_bStartType = DateRange[0];
 				// The date range packs a type byte and a little-endian Int64 each for start and
@@ -375,7 +375,7 @@ namespace RENREVIO.EzFeed.EzUtility
 			}
 			catch(Exception e)
 			{
-				_ezDB.Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
+				_ezDB?.Errors.Add(MethodInfo.GetCurrentMethod(), e, EZErrorLevel.bException);
 				return EZRC.Failed;
 			}
 			return ezrc;

@@ -1943,8 +1943,8 @@ namespace RENREVIO.EzFeed.EzUtility
 			EZRC rc = EZRC.Successful;
 			try
 			{
-				// Each DeleteRtnIngr call is expected to remove item 0 from this list. If it does
-				// not, this loop never ends.
+				// Each DeleteRtnIngr call removes item 0 from this list. A failed delete may leave
+				// it there, so that failure ends the loop and is returned.
 				while (this.RtnIngrDatas.Count > 0)
 				{
 					bool okToDelete = false;
@@ -1953,7 +1953,7 @@ namespace RENREVIO.EzFeed.EzUtility
 					if (rc != EZRC.Successful)
 					{
 						ezDB.Errors.Add(MethodBase.GetCurrentMethod(), EZErrorLevel.cCritical);
-						rc = EZRC.Successful;
+						break;
 					}
 				}
 			}

@@ -561,8 +561,8 @@ namespace RENREVIO.Common.PdaPlus
         }
 
         /// <summary>
-        /// Copies the name, table path, report, fields, macros and categories, using each child's
-        /// Copy. Any other member of the result keeps the value set by the constructor.
+        /// Copies the name, table path, report, entry screen, entry type, string change option and
+        /// option list, and the fields, macros and categories using each child's Copy.
         /// </summary>
         public Task Copy()
         {
@@ -570,6 +570,10 @@ namespace RENREVIO.Common.PdaPlus
             cp._sName = _sName;
             cp._SelTblPath = _SelTblPath;
             cp._Report = _Report;
+            cp._EntryScreen = _EntryScreen;
+            cp._EntryType = _EntryType;
+            cp._iStrChgOpt = _iStrChgOpt;
+            cp._OptionList.AddRange(_OptionList);
             for (int i = 0; i < _Fields.Count; i++)
             {
                 cp._Fields.Add(_Fields[i].Copy());

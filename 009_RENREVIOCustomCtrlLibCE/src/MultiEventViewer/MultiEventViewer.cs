@@ -1444,7 +1444,9 @@ namespace RENREVIO.CustomCtrlLibCE.MultiEventViewer
 				this.CancelEdit();
 			}
 			
-			e.Handled = true;
+			// Only the keys taken above are kept from the editor; others, such as Left, Right
+			// and Delete, still edit its text.
+			e.Handled = _bKeyHandled;
 			if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down ||
 				e.KeyCode == Keys.Home || e.KeyCode == Keys.End ||
 				e.KeyCode == Keys.Prior|| e.KeyCode == Keys.Next)

@@ -463,7 +463,7 @@ namespace RENREVIO.Common.Dpw
                 string[] varScan = RestrictHealth.Split('\t');
                 if (varScan.Length > 2)
                 {
-                    if (varScan[2] == "MAST" || varScan[2] == "LAME" || varScan[2] == "MET" || varScan[2] == "PNU")
+                    if (varScan[2] == "MAST" || varScan[2] == "LAME" || varScan[2] == "METR" || varScan[2] == "PNU")
                         day = 60;
                 }
                 if (HeifersOnly)

@@ -37,21 +37,21 @@ namespace Enterprise.Tests
             Assert.Equal(3, events.Count);
         }
 
-        // Each line of a transition scan looks within its own window after calving: a 60-day mastitis line after a
-        // 30-day line still finds a case on day 50.
+        // Each line of a transition scan looks within its own window after calving: a 60-day mastitis or metritis line
+        // after a 30-day line still finds a case on day 50.
         [Fact]
         public void TransitionScanLinesEachKeepTheirOwnWindow()
         {
-            IDB4Record[] health = { H(120, "KETO"), H(150, "MAST LF") }, udf = null, selected = null;
+            IDB4Record[] health = { H(120, "KETO"), H(150, "MAST LF"), H(145, "METR") }, udf = null, selected = null;
             var cow = new Master();
             cow.calvdte = 100;
             string restrict = "";
             int beg = 100, end = 5000, recs = 0;
             var events = new List<DatedEvent>();
-            string[] scan = { "Ketosis\tKETO\tKETO\tEqual to\tHealth", "Mastitis\tMAST\tMAST\tContains\tHealth" };
+            string[] scan = { "Ketosis\tKETO\tKETO\tEqual to\tHealth", "Mastitis\tMAST\tMAST\tContains\tHealth", "Metritis\tMETR\tMETR\tEqual to\tHealth" };
             new EventScan().ScanForTransistionEvents(cow, scan, false, 0, ref health, ref udf, ref restrict, ref beg, ref end, 0,
                 ref events, ref selected, ref recs);
-            Assert.Equal(new[] { DatedEvent.EventType.Ketosis, DatedEvent.EventType.Mastitis }, events.ConvertAll(e => e.Type).ToArray());
+            Assert.Equal(new[] { DatedEvent.EventType.Ketosis, DatedEvent.EventType.Mastitis, DatedEvent.EventType.Metritis }, events.ConvertAll(e => e.Type).ToArray());
         }
 
         [Fact]

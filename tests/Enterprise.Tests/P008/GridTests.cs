@@ -366,6 +366,13 @@ namespace Enterprise.Tests
             Assert.Equal("c0", first.SubItems[0].Text);
             Assert.Equal("30", first.SubItems[1].Text);
             Assert.Single(pen.EmbeddedItems);
+
+            // a row cleared from a pen and added back sits at its siblings' level
+            GridViewItem kept = pen.EmbeddedItems[0];
+            Int32 level = kept.LevelEmbedded;
+            pen.EmbeddedItems.Clear();
+            pen.EmbeddedItems.Add(kept);
+            Assert.Equal(level, kept.LevelEmbedded);
         }
 
         [Fact]

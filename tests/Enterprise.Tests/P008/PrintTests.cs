@@ -141,6 +141,29 @@ namespace Enterprise.Tests
             Assert.Equal(3, back.PagesTall);
         }
 
+        // Closing page setup in the preview again keeps a percentage scale as it was, for a table and for a grid.
+        [Fact]
+        public void PercentageScaleStaysOverRepeatedPageSetups()
+        {
+            MethodInfo hidden = typeof(ReportPrinting).GetMethod("OnPageSetupHidden", BindingFlags.NonPublic | BindingFlags.Instance);
+            DataTable table = new DataTable("Milk");
+            table.Columns.Add("Cow");
+            table.Rows.Add("1");
+            foreach (object source in new object[] { table, P008GridTests.MakeGrid() })
+            {
+                ReportPrinting rp = new ReportPrinting();
+                ((CustomPageSettings)rp.PageSettings).ScalePercentage = 80;
+                rp.DataSource = source;
+                if (source == table)
+                    rp.TableStyle.ColumnStyles.Add(new CustomControls.ApplicationBlocks.ColumnStyle { MappingName = "Cow", Width = 100 });
+                int width = rp.TableStyle.ColumnStyles[0].Width;
+                for (int i = 0; i < 2; i++)
+                    hidden.Invoke(rp, new object[] { new CustomPrintPreview(), EventArgs.Empty });
+                Assert.Equal((int)Math.Ceiling(width * 0.8f), rp.TableStyle.ColumnStyles[0].Width);
+                Assert.Equal(16, rp.TableStyle.RowHeight);
+            }
+        }
+
         [Fact]
         public void MultiHeaderRowsEachStartAtTheFirstColumn()
         {

@@ -60,6 +60,7 @@ namespace Enterprise.Tests
                     bs.Items.Add(new BSItem("Item " + i));
                 P009Ui.Paint(bs);
                 Assert.True(bs.NextBtn.Visible);
+                Assert.True(bs.NextBtn.Bottom <= bs.Height);
                 Assert.False(bs.PreviousBtn.Visible);
                 P009Ui.Raise(bs.NextBtn, "OnClick", EventArgs.Empty);
                 P009Ui.Paint(bs);
@@ -104,6 +105,14 @@ namespace Enterprise.Tests
                 P009Ui.Raise(list.Controls.OfType<ButtonEx>().Single(x => x.Visible && x.Text == "Wed"), "OnClick", EventArgs.Empty);
                 Assert.Equal(2, hs.ScrollPos);
                 Assert.DoesNotContain(popup, f.Controls.Cast<Control>());
+
+                // with the shown item removed, a pick from the popup still moves to it
+                hs.ItemChanging += (s, i) => changed.Add(i.Text);
+                hs.Items.RemoveAt(2);
+                P009Ui.Raise(centre, "OnClick", EventArgs.Empty);
+                P009Ui.Paint(list);
+                P009Ui.Raise(list.Controls.OfType<ButtonEx>().Single(x => x.Visible && x.Text == "Tue"), "OnClick", EventArgs.Empty);
+                Assert.Equal(1, hs.ScrollPos);
             }
         }
 
@@ -307,6 +316,9 @@ namespace Enterprise.Tests
                 P009Ui.Paint(v);
                 P009Ui.Down(v, v.EventItems[0].SubItems[2].Location.X + 2, v.EventItems[0].SubItems[2].Location.Y + 2);
                 Assert.Same(v.EventItems[0].SubItems[2], v.EsiHighlighted);
+                var delete = new KeyEventArgs(Keys.Delete);
+                P009Ui.Raise(v.Controls.OfType<TextBox>().Single(), "OnKeyDown", delete);
+                Assert.False(delete.Handled);   // the note's editor still takes Delete
                 P009Ui.Key(v, Keys.Tab);
                 Assert.Same(v.EventItems[1].SubItems[0], v.EsiHighlighted);
                 v.EnterResult = EnterKeyAction.Move_Down;

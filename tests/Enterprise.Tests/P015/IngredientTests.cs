@@ -166,6 +166,28 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 4.0, 6.0 }, items.ToArray().Select(o => ((sIngrComponentItem)o).dataValue).ToArray());
         }
 
+        // The groups of an ingredient are each group's version as of the day, also for a group changed later.
+        [Fact]
+        public void GroupItems_AreEachGroupAsOfTheDay()
+        {
+            IngrData ingr;
+            Ok(IngrData.AddIngr(Db, Day, "Soy meal", "SOY", 0.89, 0, out ingr));
+            IngrGroupData[] groups = new IngrGroupData[3];
+            for (int i = 0; i < 3; i++)
+                Ok(IngrGroupData.AddIngrGroup(Db, Day, "Group " + i, out groups[i]));
+            foreach (sIngrGroupItem g in new[] {
+                new sIngrGroupItem { ingrGroupID = groups[0].IngrGroupID, ingrID = ingr.IngrID, dateTime = Day.Ticks },
+                new sIngrGroupItem { ingrGroupID = groups[2].IngrGroupID, ingrID = ingr.IngrID, dateTime = Day.Ticks },
+                new sIngrGroupItem { ingrGroupID = groups[2].IngrGroupID, ingrID = ingr.IngrID, dateTime = Day.AddDays(2).Ticks } })
+            {
+                sIngrGroupItem item = g;
+                Ok(Db.PutIngrGroupItem(ref item));
+            }
+            ArrayList items = new ArrayList();
+            Ok(Within(() => Db.GetIngrGroupItems(Day.AddDays(1), ingr.IngrID, ref items, false)));
+            Assert.Equal(new[] { groups[0].IngrGroupID, groups[2].IngrGroupID }, items.ToArray().Select(o => ((sIngrGroupItem)o).ingrGroupID).ToArray());
+        }
+
         // The mixer's scale effect is kept for the ingredient alone, not for the ration: a loading that asks for the ration's
         // own scale effect only finds none.
         [Fact]

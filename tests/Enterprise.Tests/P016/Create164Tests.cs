@@ -101,6 +101,33 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "  34.5   30.1    0.0      7 A     12  3" }, cows);
         }
 
+        // A cow's summary records fill the first list and her test-day records the second.
+        [Fact]
+        public void GetProdArraySortsACowsRecordsByType()
+        {
+            string dir = NewFolder();
+            var day = new DateTime(2024, 3, 5);
+            var db = new DB4 { DatabaseName = Path.Combine(dir, "lannolor300p.px"), KeyLth = 30, MaxRecLth = 400 };
+            Assert.Equal(DB4RC.OK, db.Create());
+            Assert.Equal(DB4RC.OK, db.Open());
+            foreach (DateTime d in new[] { day.AddDays(-30), day })
+            {
+                var p0 = new Prod0();
+                p0.Initialize();
+                p0.Herd = 1234567; p0.Hfr = new char[4]; p0.Ctl = 12; p0.date = Dates.DateTimeToInt(d);
+                Assert.Equal(DB4RC.OK, db.Add(p0));
+            }
+            AddProd(db, 1234567, 12, day, 345, 301, 7, "A", 3);
+
+            var cow = new RENREVIO.Common.Dpw.Cow.DB4Recs.Master { herd = 1234567, ctl = 12 };
+            var prod0s = new System.Collections.Generic.List<Prod0>();
+            var prod1s = new System.Collections.Generic.List<Prod1>();
+            new Reportx().GetProdArray(ref db, ref cow, ref prod0s, ref prod1s, Dates.DateTimeToInt(day.AddDays(-30)), Dates.DateTimeToInt(day), "");
+            db.Close();
+            Assert.Equal(new[] { day.AddDays(-30), day }.Select(Dates.DateTimeToInt), prod0s.Select(p => p.date));
+            Assert.Equal(345, Assert.Single(prod1s).mlk1);
+        }
+
         [Fact]
         public void MissingProductionFileGivesMinusOneAndBadArgumentWritesNothing()
         {

@@ -408,6 +408,11 @@ namespace RENREVIO.Ctrls.CustGridCtrl
             // list is emptied.
             if (_parent.IsExpanded)
                 _parent.Collapse();
+            foreach (GridViewItem gvi in this)
+            {
+                gvi.LevelEmbedded = 0;
+                gvi.EParentItem = null;
+            }
             base.Clear();
         }
         /// <summary>

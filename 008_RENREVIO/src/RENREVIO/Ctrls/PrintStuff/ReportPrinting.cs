@@ -46,6 +46,7 @@ namespace RENREVIO.Ctrls.PrintStuff
 
 		private PageSettings		_pageSettings = new PageSettings();
 		private		PageSetupCustom		_pageSetupCustom;
+		private float				_fScaleApplied = 1.0f;
 		#endregion variable declaration
 
 		#region properties
@@ -835,11 +836,16 @@ namespace RENREVIO.Ctrls.PrintStuff
 			int nRowHeight	= TableStyle.RowHeight;
 			float fScalePercentage = 1.0f;
 
-			// Scales the current widths, fonts and row height in place, so each call multiplies
-			// again. For example, 80% applied twice leaves 64% of the starting width.
+			// Scales the current widths, fonts and row height in place. They already hold the
+			// percentage of the last call, so only the change from it is applied: 80% applied
+			// twice leaves 80% of the starting width. A grid source rebuilds its column styles
+			// unscaled on each rebind, so those take the whole percentage.
 			if(cps.Scaling == 0 && cps.ScalePercentage != 100)
 			{
 				fScalePercentage = cps.ScalePercentage*0.01f;
+				float fScaleBy = fScalePercentage / _fScaleApplied;
+				float fColScaleBy = (_oDataSource is GridCtrl) ? fScalePercentage : fScaleBy;
+				_fScaleApplied = fScalePercentage;
 
 				if(TableStyle.MultiHeaders.Count>0)
 				{
@@ -849,20 +855,20 @@ namespace RENREVIO.Ctrls.PrintStuff
 						ArrayList headers = (ArrayList)TableStyle.MultiHeaders[(int)keys[i]];
 						foreach(ColumnStyle cs in headers)
 						{
-							cs.Width = Convert.ToInt32(Math.Ceiling(cs.Width * fScalePercentage));
-							float fEleFontSize = cs.Font.Size*fScalePercentage;
+							cs.Width = Convert.ToInt32(Math.Ceiling(cs.Width * fColScaleBy));
+							float fEleFontSize = cs.Font.Size*fColScaleBy;
 							cs.Font = new Font(cs.Font.FontFamily,fEleFontSize, cs.Font.Style, cs.Font.Unit, cs.Font.GdiCharSet, cs.Font.GdiVerticalFont);
 						}
 					}
 				}
 				foreach(ColumnStyle cs in TableStyle.ColumnStyles)
 				{
-					cs.Width = Convert.ToInt32(Math.Ceiling(cs.Width * fScalePercentage));
-					float fEleFontSize = cs.Font.Size*fScalePercentage;
+					cs.Width = Convert.ToInt32(Math.Ceiling(cs.Width * fColScaleBy));
+					float fEleFontSize = cs.Font.Size*fColScaleBy;
 					cs.Font = new Font(cs.Font.FontFamily,fEleFontSize, cs.Font.Style, cs.Font.Unit, cs.Font.GdiCharSet, cs.Font.GdiVerticalFont);
 				}
 
-				TableStyle.RowHeight = Convert.ToInt32(Math.Ceiling(TableStyle.RowHeight * fScalePercentage));
+				TableStyle.RowHeight = Convert.ToInt32(Math.Ceiling(TableStyle.RowHeight * fScaleBy));
 				nRowHeight = TableStyle.RowHeight;
 			}
 			//Calculate sizes that will proportionally (within a % range because of AVG character width, and font element size) 
