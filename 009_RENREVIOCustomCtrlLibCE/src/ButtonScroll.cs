@@ -231,10 +231,9 @@ namespace RENREVIO.CustomCtrlLibCE
 					_iScrollPos = 0;
 				}
 
-				// First estimate of rows that fit, then recomputed with the spacing above each row
-				// and none below the last; with height 200, button 30 and spacing 5: 200 / 35 = 5.
-				int iVisibleRows = System.Convert.ToInt32((this.Height - this.VSpacing) / (this.ButtonHeight + this.VSpacing) - 0.5);
-				iVisibleRows = this.Height / (this.ButtonHeight + this.VSpacing);
+				// Rows that fit with the spacing above each row and none below the last; with
+				// height 200, button 30 and spacing 5: 200 / 35 = 5.
+				int iVisibleRows = this.Height / (this.ButtonHeight + this.VSpacing);
 
 				// Two rows are reserved for the Previous and Next buttons when the list overflows.
 				if (bHasScroll == true)

@@ -43,14 +43,21 @@ namespace Enterprise.Tests
             Assert.Equal(DB4RC.OK, db.Add(p));
         }
 
+        // An empty production file in the folder, open.
+        static DB4 NewProductionFile(string dir)
+        {
+            var db = new DB4 { DatabaseName = Path.Combine(dir, "lannolor300p.px"), KeyLth = 30, MaxRecLth = 400 };
+            Assert.Equal(DB4RC.OK, db.Create());
+            Assert.Equal(DB4RC.OK, db.Open());
+            return db;
+        }
+
         [Fact]
         public void ProgramBuildsCr164FromProductionFileAndReportsInRegistry()
         {
             string dir = NewFolder();
             var day = new DateTime(2024, 3, 5);
-            var db = new DB4 { DatabaseName = Path.Combine(dir, "lannolor300p.px"), KeyLth = 30, MaxRecLth = 400 };
-            Assert.Equal(DB4RC.OK, db.Create());
-            Assert.Equal(DB4RC.OK, db.Open());
+            DB4 db = NewProductionFile(dir);
             AddProd(db, 1234567, 12, day, 345, 301, 7, "A", 3);
             AddProd(db, 1234567, 12, day.AddDays(-30), 111, 0, 1, "A", 3);   // other test date: not listed
             AddProd(db, 1234567, 40, day, 250, 0, 8, "B", 12);
@@ -83,9 +90,7 @@ namespace Enterprise.Tests
         {
             string dir = NewFolder(), outDir = NewFolder();
             var day = new DateTime(2024, 3, 5);
-            var db = new DB4 { DatabaseName = Path.Combine(dir, "lannolor300p.px"), KeyLth = 30, MaxRecLth = 400 };
-            Assert.Equal(DB4RC.OK, db.Create());
-            Assert.Equal(DB4RC.OK, db.Open());
+            DB4 db = NewProductionFile(dir);
             var p = new Prod1();
             p.Initialize();
             p.Herd = 1234567; p.Hfr = new char[4]; p.Ctl = 12; p.date = Dates.DateTimeToInt(day); p.mno = 1; p.kspare = new byte[] { 0, 1 };
@@ -107,9 +112,7 @@ namespace Enterprise.Tests
         {
             string dir = NewFolder();
             var day = new DateTime(2024, 3, 5);
-            var db = new DB4 { DatabaseName = Path.Combine(dir, "lannolor300p.px"), KeyLth = 30, MaxRecLth = 400 };
-            Assert.Equal(DB4RC.OK, db.Create());
-            Assert.Equal(DB4RC.OK, db.Open());
+            DB4 db = NewProductionFile(dir);
             foreach (DateTime d in new[] { day.AddDays(-30), day })
             {
                 var p0 = new Prod0();
